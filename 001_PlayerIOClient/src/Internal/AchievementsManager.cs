@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+
+namespace PlayerIOClient.Internal {
+	/// <summary>
+	/// Caches the player's achievements between refreshes, keyed by the server's version string,
+	/// and raises OnComplete when a progress call reports that an achievement was just completed.
+	/// </summary>
+	internal class AchievementsManager : Achievements {
+		private identifier142 channel;
+		private string version;
+		private Achievement[] myAchievements;
+		private AchievementCompletedEventHandler onComplete;
+
+		public AchievementsManager(identifier142 channel) {
+			this.channel = channel;
+		}
+		
+		/// <summary>
+		/// Subscribing and unsubscribing through the event take a lock on this instance, while
+		/// AddOnComplete below adds without one.
+		/// </summary>
+		public override event AchievementCompletedEventHandler OnComplete {
+			add { lock (this) { onComplete += value; } }
+			remove { lock (this) { onComplete -= value; } }
+		}
+
+		public override void AddOnComplete(AchievementCompletedEventHandler onCompleteHandler) {
+			onComplete += onCompleteHandler;
+		}
+		
+		internal class AchievementEntry : Achievement {
+			private string id;
+			private string title;
+			private string description;
+			private string imageUrl;
+			private int progress;
+			private int progressGoal;
+			private DateTime lastUpdated;
+			
+			public override string Id { get { return id; } }
+			public override string Title { get { return title; } }
+			public override string Description { get { return description; } }
+			public override string ImageUrl { get { return imageUrl; } }
+			public override int Progress { get { return progress; } }
+			public override int ProgressGoal { get { return progressGoal; } }
+			public override DateTime LastUpdated { get { return lastUpdated; } }
+			
+			/// <summary>
+			/// A goal of zero gives a ratio of 0 instead of a division by zero; progress 3 of goal
+			/// 4 gives 0.75.
+			/// </summary>
+			public override double ProgressRatio { get { return progressGoal == 0 ? 0 : (double)progress / (double)progressGoal; } }
+			
+			/// <summary>
+			/// Only exact equality counts, so progress above the goal reads as not completed.
+			/// </summary>
+			public override bool Completed { get { return progress == progressGoal; } }
+			
+			private static DateTime epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+			/// <summary>
+			/// The server sends whole seconds since the Unix epoch; 86400 becomes 2 January 1970,
+			/// 00:00 UTC.
+			/// </summary>
+			private static DateTime fromUnixTime(long unixtime) { return epoch.AddSeconds(unixtime); }
+			
+			public AchievementEntry(identifier142.identifier517 achievement) {
+				Read(achievement);
+			}
+
+			/// <summary>
+			/// Also used to overwrite a cached entry in place, so callers holding that object see
+			/// the update.
+			/// </summary>
+			public void Read(identifier142.identifier517 achievement) {
+				id = achievement.identifier518; //Id;	
+				title = achievement.identifier519; //Title;
+				description = achievement.identifier520; //Description;
+				imageUrl = achievement.identifier521; //ImageUrl;
+				// The server's 64-bit progress values are cut down to int here and on the next
+				// line.
+				progress = (int)(achievement.identifier523); //Progress;
+				progressGoal = (int)(achievement.identifier522); //ProgressGoal;
+				lastUpdated = fromUnixTime(achievement.identifier524);
+			}
+		}
+		
+		public override Achievement[] MyAchievements {
+			get {
+				// Null means Refresh has never completed, which differs from an empty array after
+				// a refresh.
+				if (myAchievements == null)
+					throw new PlayerIOError(ErrorCode.AchievementsNotLoaded, "Cannot access achievements before refresh is called. Please call client.Achievements.Refresh() first");
+				return myAchievements;
+			}
+		}
+		
+		public override void Refresh() {
+			// Sends the last known version so the reply can be compared with it in refreshed.
+			refreshed(channel.AchievementsRefresh(version));
+		}
+
+		public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
+			channel.AchievementsRefresh(version, delegate(identifier142.identifier514 output) {
+				refreshed(output);
+				if (successCallback != null)
+					successCallback();
+			}, errorCallback);
+		}
+		
+		private void refreshed(identifier142.identifier514 output) {
+			// The array is rebuilt only when the version changed; an unchanged version keeps the
+			// cached entries and their identities.
+			if (version != output.identifier515) {
+				version = output.identifier515;
+				// A missing list from the server becomes an empty array, which marks achievements
+				// as loaded.
+				myAchievements = (output.identifier516 ?? new System.Collections.Generic.List<identifier142.identifier517>()).ConvertAll(ach => new AchievementEntry(ach)).ToArray();
+			}
+		}
+		
+		/// <summary>
+		/// A user id seen twice in the reply keeps its last entry; a user with no list maps to an
+		/// empty array.
+		/// </summary>
+		public override Dictionary<string, Achievement[]> Load(string[] userIds) {
+			List<identifier142.identifier530> list = channel.AchievementsLoad(new List<string>(userIds));
+			Dictionary<string, Achievement[]> result = new Dictionary<string, Achievement[]>();
+			if (list != null)
+				foreach (var item in list) {
+					result[item.identifier531] /*UserId*/ = (Achievement[]) (item.identifier532 == null ? new AchievementEntry[0] //list of achievements for the user
+									: item.identifier532.ConvertAll(ach => new AchievementEntry(ach)).ToArray());
+				}
+			return result;
+		}
+		
+		public override void Load(string[] userIds, Callback<Dictionary<string, Achievement[]>> successCallback, Callback<PlayerIOError> errorCallback) {
+			// With no success callback the request is never sent, so errorCallback is never called
+			// either.
+			if (successCallback != null)
+				channel.AchievementsLoad(new List<string>(userIds), delegate(List<identifier142.identifier530> userAchievements) {
+					Dictionary<string, Achievement[]> result = new Dictionary<string, Achievement[]>();
+					if (userAchievements != null)
+						foreach (var item in userAchievements) {
+							result[item.identifier531] /*UserId*/ = (Achievement[]) (item.identifier532 == null ? new AchievementEntry[0] //list of achievements for the user
+											: item.identifier532.ConvertAll(ach => new AchievementEntry(ach)).ToArray());
+						}
+					successCallback(result);
+				}, errorCallback);
+		}
+		
+		public override Achievement ProgressSet(string achievementId, int progress) {
+			var result = channel.AchievementsProgressSet(achievementId, progress);
+			return done(result.identifier538, result.identifier539);
+		}
+		
+		public override void ProgressSet(string achievementId, int progress, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
+			channel.AchievementsProgressSet(achievementId, progress, delegate(identifier142.identifier537 r) { done(r.identifier538, r.identifier539, successCallback); }, errorCallback);
+		}
+		
+		public override Achievement ProgressAdd(string achievementId, int progressDelta) {
+			var result = channel.AchievementsProgressAdd(achievementId, progressDelta); 
+			return done(result.identifier545, result.identifier546);			
+		}
+		
+		public override void ProgressAdd(string achievementId, int progressDelta, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
+			channel.AchievementsProgressAdd(achievementId, progressDelta, delegate(identifier142.identifier544 r) { done(r.identifier545, r.identifier546, successCallback); }, errorCallback);
+		}
+		
+		public override Achievement ProgressMax(string achievementId, int progress) {
+			var result = channel.AchievementsProgressMax(achievementId, progress); 
+			return done(result.identifier552, result.identifier553);			
+		}
+		
+		public override void ProgressMax(string achievementId, int progress, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
+			channel.AchievementsProgressMax(achievementId, progress, delegate(identifier142.identifier551 r) { done(r.identifier552, r.identifier553, successCallback); }, errorCallback);  
+		}
+		
+		public override Achievement ProgressComplete(string achievementId) {
+			var result = channel.AchievementsProgressComplete(achievementId);
+			return done(result.identifier558, result.identifier559);
+		}
+		
+		public override void ProgressComplete(string achievementId, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
+			channel.AchievementsProgressComplete(achievementId, delegate(identifier142.identifier557 r) { done(r.identifier558, r.identifier559, successCallback); }, errorCallback);
+		}
+		
+		private void done(identifier142.identifier517 achievement, bool completedNow, Callback<Achievement> successCallback) {
+			Achievement achievement2 = done(achievement, completedNow); 
+			if (successCallback != null)
+				successCallback(achievement2);
+		}
+
+		/// <summary>
+		/// Merges the updated achievement into the cache by Id, appending it when it is new, and
+		/// returns that entry. Before the first refresh the cache stays null and a detached entry
+		/// is returned.
+		/// </summary>
+		private Achievement done(identifier142.identifier517 achievement, bool completedNow) {
+			AchievementEntry found = null;
+			if (myAchievements != null) {
+				for (int i = 0; i != myAchievements.Length; i++)
+					if (myAchievements[i].Id == achievement.identifier518) {
+						found = (AchievementEntry) myAchievements[i];
+						found.Read(achievement);
+						break;
+					}
+				if (found == null) {
+					found = new AchievementEntry(achievement);
+					// The array is copied and replaced, so an array a caller got earlier from
+					// MyAchievements does not grow.
+					List<Achievement> list = new List<Achievement>(myAchievements);
+					list.Add(found);
+					myAchievements = list.ToArray();
+				}
+			} else
+				found = new AchievementEntry(achievement);
+
+			// Fires only for the call the server reported as completing the achievement, not for
+			// every completed entry.
+			if (completedNow && onComplete != null)
+				onComplete(this, found);
+
+			return found;
+		}
+	}
+}

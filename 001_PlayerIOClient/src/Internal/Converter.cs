@@ -1,0 +1,102 @@
+namespace PlayerIOClient.Internal
+{
+  using System;
+  using System.Collections.Generic;
+  using System.Diagnostics.CodeAnalysis;
+
+  /// <summary>
+  /// Both directions map one pair per key, so a dictionary survives a round trip through Convert
+  /// unchanged.
+  /// </summary>
+  internal class Converter
+    {
+
+        /// <summary>
+        /// Transformation from a dictionary of &lt;string,string&gt; to Key,Value pair used with the server
+        /// </summary>
+        /// <param name="dict">The dictionary that we are converting to Key Value pairs</param>
+        /// <returns>The converted Key-Value pairs in a KeyValuePair list</returns>
+        public static List<identifier142.identifier271> GetObjectProperties(Dictionary<string, string> dict)
+        {
+            var res = new List<identifier142.identifier271>();
+            // A null dictionary gives an empty list rather than null, so callers can always
+            // enumerate the result.
+            if (dict != null)
+            {
+                foreach (var pair in dict)
+                {
+                    // Every value is tagged as the String type; no other value type is produced
+                    // here.
+                    res.Add(new identifier142.identifier271 {
+                    identifier272=pair.Key,
+                        identifier273 = new identifier142.identifier274 {
+                            identifier275 = identifier142.identifier297.String,
+                            identifier276=pair.Value
+                        }
+                    });
+                }
+            }
+            return res;
+        }
+
+        /// <summary>
+        /// Transformation from a dictionary of &lt;string,string&gt; to Key,Value pair used with the server
+        /// </summary>
+        /// <param name="dict">Dictionary to convert</param>
+        /// <returns>Coverted Key-Value pairs in a KeyValuePair list</returns>
+        public static List<identifier142.identifier154> Convert(Dictionary<string, string> dict)
+        {
+            var res = new List<identifier142.identifier154>();
+            // Null input gives an empty list, as in GetObjectProperties.
+            if (dict != null)
+            {
+                foreach (var pair in dict)
+                {
+                    res.Add(new identifier142.identifier154
+                                {
+                                    identifier155=pair.Key,
+                                    identifier156=pair.Value
+                                }
+                        );
+                }
+            }
+            return res;
+        }
+
+        /// <summary>
+        /// Transformation from Key,Value pairs used with the server to a dictionary of &lt;string,string&gt;
+        /// </summary>
+        /// <param name="kvs">Key-Value pairs</param>
+        /// <returns>A dictionary object of string, string</returns>
+        public static Dictionary<string, string> Convert(List<identifier142.identifier154> kvs)
+        {
+            var res = new Dictionary<string, string>();
+            if (kvs != null)
+            {
+                foreach (var kv in kvs)
+                {
+                    // The indexer overwrites, so if the list repeats a key the last pair wins
+                    // instead of throwing as Add would.
+                    res[kv.identifier155] = kv.identifier156;
+                }
+            }
+            return res;
+        }
+
+        /// <summary>
+        /// No null check here, so a null endpoint throws NullReferenceException.
+        /// </summary>
+        internal static ServerEndpoint Convert(identifier142.identifier214 serverEndpoint)
+        {
+            return new ServerEndpoint(serverEndpoint.identifier215, serverEndpoint.identifier216);
+        }
+
+        internal static RoomInfo[] Convert(List<identifier142.identifier238> roomInfo)
+        {
+            // A null list yields an empty array, never null, and each room's pair list goes
+            // through the list-to-dictionary overload, so rooms with no pairs get an empty
+            // dictionary.
+            return roomInfo == null ? new RoomInfo[0] : identifier104.ConvertToArray<identifier142.identifier238, RoomInfo>(roomInfo, r => new RoomInfo(r.identifier239, r.identifier240, r.identifier241, Convert(r.identifier242)));
+        }
+    }
+}

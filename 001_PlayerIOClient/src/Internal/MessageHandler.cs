@@ -1,0 +1,20 @@
+using System;
+
+namespace PlayerIOClient.Internal {
+  abstract class MessageHandler : Logged {    
+    public abstract void GotMessage(Message message);
+    
+    /// <summary>
+    /// Exceptions from GotMessage are logged as warnings and swallowed, so they never propagate to
+    /// the caller.
+    /// </summary>
+    internal void SafeFireGotMessage(Message message) {
+      Benchmark.Received(0, 1);
+      try {
+        GotMessage(message);
+      } catch (Exception e) {
+        LogWarn("Unhandled exception in GotMessage()", e);
+      }
+    }
+  }
+}

@@ -1,0 +1,782 @@
+using System;
+using System.Collections.Generic;
+using pb = global::PlayerIOClient.Internal;
+
+namespace PlayerIOClient.Internal
+{
+    public abstract partial class Messages
+    {
+        public partial class ExternalSiteRunningRooms : pb::IBufferMessage
+        {
+            /// <summary>
+            /// Field numbers here must stay in step with the serializer for this type; each known
+            /// field rejects an unexpected wire type rather than guessing.
+            /// </summary>
+            public void Deserialize(pb::ICodedInputBuffer reader)
+            {
+                int fieldNumber;
+                pb::WireFormat.WireType wireType;
+                while (reader.ReadHeader (out fieldNumber, out wireType))
+                {
+                    switch (fieldNumber) {
+                    case 1:
+                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                            ExtendedRoomId = reader.ReadString();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(1, "ExtendedRoomId");
+                        break;
+                    case 2:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            OnlineCount = (int) reader.ReadInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(2, "OnlineCount");
+                        break;
+                    case 3:
+                        if (wireType == pb::WireFormat.WireType.LengthDelimited) {
+                            if (RoomData == null)
+                                RoomData = new List<RunningRoom>();
+                            // Each tag-3 field is one whole nested room message; repeated tags
+                            // append rather than merge, so order on the wire is the list order.
+                            RoomData.Add(reader.ReadMessage(new RunningRoom()));
+                        } else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(3, "RoomData");
+                        break;
+                    case 4:
+                        // Only the unpacked varint form is accepted for the user ids; a packed
+                        // length-delimited run under tag 4 throws.
+                        if (wireType == pb::WireFormat.WireType.Varint) {
+                            if (OnlineUserIds == null)
+                                OnlineUserIds = new List<uint>();
+                            OnlineUserIds.Add(reader.ReadUInt32());
+                        } else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(4, "OnlineUserIds");
+                        break;
+                    case 5:
+                        if (wireType == pb::WireFormat.WireType.LengthDelimited) {
+                            if (OnlinePlayerTokens == null)
+                                OnlinePlayerTokens = new List<string>();
+                            OnlinePlayerTokens.Add(reader.ReadString());
+                        } else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(5, "OnlinePlayerTokens");
+                        break;
+                    default:
+                        reader.Skip(fieldNumber, wireType);
+                        break;
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Sizes are summed in the same skip rules the writer uses: zero counts, null strings
+            /// and null list entries contribute nothing.
+            /// </summary>
+            public int CalculateSize (object sizeCacheId)
+            {
+                if (cachedSizeId == sizeCacheId)
+                    return cachedSize;
+                int size = 0;
+                
+                if (ExtendedRoomId != null)
+                    size += pb::CodedOutputBuffer.GetTagSize(1) + pb::CodedOutputBuffer.GetStringSize(ExtendedRoomId); 
+                // OnlineCount of zero is omitted, so a reader sees zero whether the field was sent
+                // as zero or not sent at all.
+                if (OnlineCount != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(2) + pb::CodedOutputBuffer.GetInt32Size((int) OnlineCount); 
+                if (RoomData != null && RoomData.Count != 0) {
+                    foreach (RunningRoom message in RoomData)
+                        if (message != null)
+                            size += pb::CodedOutputBuffer.GetTagSize(3) + pb::CodedOutputBuffer.GetMessageSize(message, sizeCacheId); 
+                } 
+                // Unlike the other lists, ids have no null check because uint entries cannot be
+                // null; a zero id is still counted and sent.
+                if (OnlineUserIds != null && OnlineUserIds.Count != 0) {
+                    foreach (uint userIdses in OnlineUserIds)
+                        size += pb::CodedOutputBuffer.GetTagSize(4) + pb::CodedOutputBuffer.GetUInt32Size(userIdses);
+                } 
+                if (OnlinePlayerTokens != null && OnlinePlayerTokens.Count != 0) {
+                    foreach (string tokens in OnlinePlayerTokens)
+                        if (tokens != null)
+                            size += pb::CodedOutputBuffer.GetTagSize(5) + pb::CodedOutputBuffer.GetStringSize(tokens);
+                } 
+                
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+    
+        /// <summary>
+        /// Per-game usage counters reported with a status update; every field is a varint and every
+        /// zero value is left off the wire.
+        /// </summary>
+        public class ExternalSiteResourceUsage : pb::IBufferMessage
+        {
+            private object cachedSizeId;
+            private int cachedSize;
+
+            public uint GameId { get; set; }
+            public long CodeTicks { get; set; }
+            public uint ServerToClientBytesSent { get; set; }
+            public uint ServerToClientBytesReceived { get; set; }
+            public uint ServerToClientMessagesSent { get; set; }
+            public uint ServerToClientMessagesReceived { get; set; }
+            public uint ServerToWebserviceBytesSent { get; set; }
+            public uint ServerToWebserviceBytesReceived { get; set; }
+            public uint ServerToWebserviceRequests { get; set; }
+            public uint ServerToWebserviceRequestsError { get; set; }
+            public uint ServerToWebserviceRequestsFailed { get; set; }
+            public uint ServerToWebserviceRequestsTime { get; set; }
+            public uint ServerToExternalSiteBytesSent { get; set; }
+            public uint ServerToExternalSiteBytesReceived { get; set; }
+            public uint ServerToExternalSiteRequests { get; set; }
+            public uint ServerCPUAborts { get; set; }
+            
+            /// <summary>
+            /// Fields are written in this order rather than tag order; readers match by tag, so the
+            /// order only matters if byte-for-byte output must stay stable.
+            /// </summary>
+            public void Serialize(pb::ICodedOutputBuffer writer, object sizeCacheId)
+            {
+                if (GameId != 0) {
+                    writer.WriteTag(1, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) GameId);
+                }
+
+                // CodeTicks is signed 64-bit, so a negative value still serializes but takes the
+                // longest varint form.
+                if (CodeTicks != 0) {
+                    writer.WriteTag(2, pb::WireFormat.WireType.Varint);
+                    writer.WriteInt64((long) CodeTicks);
+                }
+
+                if (ServerToClientBytesSent != 0) {
+                    writer.WriteTag(3, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToClientBytesSent);
+                }
+
+                if (ServerToClientBytesReceived != 0) {
+                    writer.WriteTag(4, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToClientBytesReceived);
+                }
+
+                if (ServerToClientMessagesSent != 0) {
+                    writer.WriteTag(10, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToClientMessagesSent);
+                }
+
+                if (ServerToClientMessagesReceived != 0) {
+                    writer.WriteTag(11, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToClientMessagesReceived);
+                }
+
+                if (ServerToWebserviceBytesSent != 0) {
+                    writer.WriteTag(5, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToWebserviceBytesSent);
+                }
+
+                if (ServerToWebserviceBytesReceived != 0) {
+                    writer.WriteTag(6, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToWebserviceBytesReceived);
+                }
+
+                if (ServerToWebserviceRequests != 0) {
+                    writer.WriteTag(14, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToWebserviceRequests);
+                }
+
+                if (ServerToWebserviceRequestsError != 0) {
+                    writer.WriteTag(15, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToWebserviceRequestsError);
+                }
+
+                if (ServerToWebserviceRequestsFailed != 0) {
+                    writer.WriteTag(16, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToWebserviceRequestsFailed);
+                }
+
+                if (ServerToWebserviceRequestsTime != 0) {
+                    writer.WriteTag(17, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToWebserviceRequestsTime);
+                }
+
+                if (ServerToExternalSiteBytesSent != 0) {
+                    writer.WriteTag(7, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToExternalSiteBytesSent);
+                }
+
+                if (ServerToExternalSiteBytesReceived != 0) {
+                    writer.WriteTag(8, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToExternalSiteBytesReceived);
+                }
+
+                if (ServerToExternalSiteRequests != 0) {
+                    writer.WriteTag(12, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerToExternalSiteRequests);
+                }
+
+                if (ServerCPUAborts != 0) {
+                    writer.WriteTag(9, pb::WireFormat.WireType.Varint);
+                    writer.WriteUInt32((uint) ServerCPUAborts);
+                }
+            }
+        
+            /// <summary>
+            /// Field numbers must stay in step with Serialize and CalculateSize; changing a tag in
+            /// one place only breaks round-tripping without any error.
+            /// </summary>
+            public void Deserialize(pb::ICodedInputBuffer reader)
+            {
+                int fieldNumber;
+                pb::WireFormat.WireType wireType;
+                while (reader.ReadHeader (out fieldNumber, out wireType))
+                {
+                    switch (fieldNumber) {
+                    case 1:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            GameId = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(1, "GameId");
+                        break;
+                    case 2:
+                        // A counter sent as a wider varint than 32 bits is read through ReadUInt32
+                        // for the uint fields, so only CodeTicks may carry 64-bit values.
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            CodeTicks = (long) reader.ReadInt64();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(2, "CodeTicks");
+                        break;
+                    case 3:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToClientBytesSent = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(3, "ServerToClientBytesSent");
+                        break;
+                    case 4:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToClientBytesReceived = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(4, "ServerToClientBytesReceived");
+                        break;
+                    case 10:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToClientMessagesSent = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(10, "ServerToClientMessagesSent");
+                        break;
+                    case 11:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToClientMessagesReceived = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(11, "ServerToClientMessagesReceived");
+                        break;
+                    case 5:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToWebserviceBytesSent = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(5, "ServerToWebserviceBytesSent");
+                        break;
+                    case 6:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToWebserviceBytesReceived = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(6, "ServerToWebserviceBytesReceived");
+                        break;
+                    case 14:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToWebserviceRequests = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(14, "ServerToWebserviceRequests");
+                        break;
+                    case 15:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToWebserviceRequestsError = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(15, "ServerToWebserviceRequestsError");
+                        break;
+                    case 16:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToWebserviceRequestsFailed = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(16, "ServerToWebserviceRequestsFailed");
+                        break;
+                    case 17:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToWebserviceRequestsTime = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(17, "ServerToWebserviceRequestsTime");
+                        break;
+                    case 7:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToExternalSiteBytesSent = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(7, "ServerToExternalSiteBytesSent");
+                        break;
+                    case 8:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToExternalSiteBytesReceived = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(8, "ServerToExternalSiteBytesReceived");
+                        break;
+                    case 12:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerToExternalSiteRequests = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(12, "ServerToExternalSiteRequests");
+                        break;
+                    case 9:
+                        if (wireType == pb::WireFormat.WireType.Varint)
+                            ServerCPUAborts = (uint) reader.ReadUInt32();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(9, "ServerCPUAborts");
+                        break;
+                    default:
+                        reader.Skip(fieldNumber, wireType);
+                        break;
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Every property contributes its tag plus varint length only when nonzero, matching
+            /// the conditions in Serialize exactly.
+            /// </summary>
+            public int CalculateSize (object sizeCacheId)
+            {
+                if (cachedSizeId == sizeCacheId)
+                    return cachedSize;
+                int size = 0;
+                
+                // For example a GameId of 300 adds one tag byte plus two varint bytes, so this
+                // entry contributes 3.
+                if (GameId != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(1) + pb::CodedOutputBuffer.GetUInt32Size((uint) GameId); 
+
+                if (CodeTicks != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(2) + pb::CodedOutputBuffer.GetInt64Size((long) CodeTicks); 
+                if (ServerToClientBytesSent != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(3) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToClientBytesSent); 
+                if (ServerToClientBytesReceived != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(4) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToClientBytesReceived); 
+                if (ServerToClientMessagesSent != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(10) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToClientMessagesSent); 
+                if (ServerToClientMessagesReceived != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(11) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToClientMessagesReceived); 
+                if (ServerToWebserviceBytesSent != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(5) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToWebserviceBytesSent); 
+                if (ServerToWebserviceBytesReceived != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(6) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToWebserviceBytesReceived); 
+                if (ServerToWebserviceRequests != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(14) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToWebserviceRequests); 
+                if (ServerToWebserviceRequestsError != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(15) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToWebserviceRequestsError); 
+                if (ServerToWebserviceRequestsFailed != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(16) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToWebserviceRequestsFailed); 
+                if (ServerToWebserviceRequestsTime != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(17) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToWebserviceRequestsTime); 
+                if (ServerToExternalSiteBytesSent != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(7) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToExternalSiteBytesSent); 
+                if (ServerToExternalSiteBytesReceived != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(8) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToExternalSiteBytesReceived); 
+                if (ServerToExternalSiteRequests != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(12) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToExternalSiteRequests); 
+                if (ServerCPUAborts != 0)
+                    size += pb::CodedOutputBuffer.GetTagSize(9) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerCPUAborts); 
+                
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+    
+        /// <summary>
+        /// Base for sending a self-notify status report under request type 510 and turning the
+        /// StatusReportOutput reply into T through Convert.
+        /// </summary>
+        public abstract class ExternalSiteCaller<T> {
+            public Messages Channel;
+            /// <summary>
+            /// Guards against a second CallAsync on the same instance, since onSuccess is stored in
+            /// a single field and would be overwritten.
+            /// </summary>
+            private bool inUse = false;
+            Callback<T> onSuccess;
+            
+            public string ServerId;
+            public int AppDomains;
+            public int ServerTypes;
+            public int MachineCPU;
+            public int ProcessCPU;
+            public int MemoryUsage;
+            public int AvaliableMemory;
+            public int FreeMemory;
+            /// <summary>
+            /// These lists are passed into the request by reference, so changes to them before the
+            /// request is serialized change what is sent.
+            /// </summary>
+            public List<ExternalSiteRunningRooms> RunningRooms;
+            public List<ExternalSiteResourceUsage> UsedResources;
+            public uint APIRequests;
+            public uint APIRequestsError;
+            public uint APIRequestsFailed;
+            public uint APIRequestsExecuting;
+            public uint APIRequestsQueued;
+            public uint APIRequestsTime;
+            public long ServerUnixTimeUtc;
+            
+            abstract public T Convert (Messages.StatusReportOutput output);
+            
+            /// <summary>
+            /// The blocking form does not touch inUse, so it can be called repeatedly and alongside
+            /// an async call.
+            /// </summary>
+            public T Call () {
+                return Convert (Channel.Call<Messages.ExternalSiteSelfNotify, Messages.StatusReportOutput, PlayerIOError> (510, new Messages.ExternalSiteSelfNotify {
+                    ServerId = ServerId,
+                    AppDomains = AppDomains,
+                    ServerTypes = ServerTypes,
+                    MachineCPU = MachineCPU,
+                    ProcessCPU = ProcessCPU,
+                    MemoryUsage = MemoryUsage,
+                    AvaliableMemory = AvaliableMemory,
+                    FreeMemory = FreeMemory,
+                    RunningRooms = RunningRooms,
+                    UsedResources = UsedResources,
+                    APIRequests = APIRequests,
+                    APIRequestsError = APIRequestsError,
+                    APIRequestsFailed = APIRequestsFailed,
+                    APIRequestsExecuting = APIRequestsExecuting,
+                    APIRequestsQueued = APIRequestsQueued,
+                    APIRequestsTime = APIRequestsTime,
+                    ServerUnixTimeUtc = ServerUnixTimeUtc
+                }));
+            }
+            
+            /// <summary>
+            /// Each instance allows one CallAsync only; inUse is set and never cleared in this
+            /// class, so a second call always throws.
+            /// </summary>
+            public void CallAsync (Callback<T> onSuccess, Callback<PlayerIOError> onError) {
+                if (inUse)
+                    throw new Exception("Caller already in use");
+                // The flag is set before the callback is stored and the request sent, so a
+                // rejected second call leaves the first one's callback intact.
+                inUse = true;
+                
+                this.onSuccess = onSuccess;
+                Channel.Call<Messages.ExternalSiteSelfNotify, Messages.StatusReportOutput, PlayerIOError> (510, new Messages.ExternalSiteSelfNotify {
+                    ServerId = ServerId,
+                    AppDomains = AppDomains,
+                    ServerTypes = ServerTypes,
+                    MachineCPU = MachineCPU,
+                    ProcessCPU = ProcessCPU,
+                    MemoryUsage = MemoryUsage,
+                    AvaliableMemory = AvaliableMemory,
+                    FreeMemory = FreeMemory,
+                    RunningRooms = RunningRooms,
+                    UsedResources = UsedResources,
+                    APIRequests = APIRequests,
+                    APIRequestsError = APIRequestsError,
+                    APIRequestsFailed = APIRequestsFailed,
+                    APIRequestsExecuting = APIRequestsExecuting,
+                    APIRequestsQueued = APIRequestsQueued,
+                    APIRequestsTime = APIRequestsTime,
+                    ServerUnixTimeUtc = ServerUnixTimeUtc
+                }, success, onError);
+            }
+    
+            /// <summary>
+            /// Convert runs before the null check, so it is called even when no success callback
+            /// was given; an exception from Convert propagates to the channel.
+            /// </summary>
+            void success (Messages.StatusReportOutput output)
+            {
+                T converted = Convert (output);
+                if (onSuccess != null)
+                    onSuccess(converted);
+            }
+        }
+    
+        /// <summary>
+        /// Request for the routing file locations of a cluster; all three strings are optional on
+        /// the wire and omitted when null.
+        /// </summary>
+        public class ExternalSiteGetClusterRoutingRequest : pb::IBufferMessage
+        {
+            private object cachedSizeId;
+            private int cachedSize;
+
+            public string ClusterAccessKey { get; set; }
+            public string GameCodeId { get; set; }
+            public string MachineId { get; set; }
+            
+            public void Serialize(pb::ICodedOutputBuffer writer, object sizeCacheId)
+            {
+                if (ClusterAccessKey != null) {
+                    writer.WriteTag(1, pb::WireFormat.WireType.LengthDelimited);
+                    writer.WriteString(ClusterAccessKey);
+                }
+
+                if (GameCodeId != null) {
+                    writer.WriteTag(2, pb::WireFormat.WireType.LengthDelimited);
+                    writer.WriteString(GameCodeId);
+                }
+
+                if (MachineId != null) {
+                    writer.WriteTag(3, pb::WireFormat.WireType.LengthDelimited);
+                    writer.WriteString(MachineId);
+                }
+            }
+
+            public void Deserialize(pb::ICodedInputBuffer reader)
+            {
+                int fieldNumber;
+                pb::WireFormat.WireType wireType;
+                while (reader.ReadHeader (out fieldNumber, out wireType))
+                {
+                    switch (fieldNumber) {
+                    case 1:
+                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                            ClusterAccessKey = reader.ReadString();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(1, "ClusterAccessKey");
+                        break;
+                    case 2:
+                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                            GameCodeId = reader.ReadString();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(2, "GameCodeId");
+                        break;
+                    case 3:
+                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                            MachineId = reader.ReadString();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(3, "MachineId");
+                        break;
+                    default:
+                        reader.Skip(fieldNumber, wireType);
+                        break;
+                    }
+                }
+            }
+            
+            public int CalculateSize (object sizeCacheId)
+            {
+                if (cachedSizeId == sizeCacheId)
+                    return cachedSize;
+                int size = 0;
+                
+                if (ClusterAccessKey != null)
+                    size += pb::CodedOutputBuffer.GetTagSize(1) + pb::CodedOutputBuffer.GetStringSize(ClusterAccessKey); 
+                if (GameCodeId != null)
+                    size += pb::CodedOutputBuffer.GetTagSize(2) + pb::CodedOutputBuffer.GetStringSize(GameCodeId); 
+                if (MachineId != null)
+                    size += pb::CodedOutputBuffer.GetTagSize(3) + pb::CodedOutputBuffer.GetStringSize(MachineId); 
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+    
+        /// <summary>
+        /// Reply holding only the list of file locations, all under tag 1.
+        /// </summary>
+        public class ExternalSiteGetClusterRoutingResult : pb::IBufferMessage
+        {
+            private object cachedSizeId;
+            private int cachedSize;
+
+            public List<string> FileUrls { get; set; }
+            
+            public void Serialize(pb::ICodedOutputBuffer writer, object sizeCacheId)
+            {
+                // Null and empty lists both serialize to nothing, and null entries are dropped, so
+                // a reader gets only the non-null locations in order.
+                if (FileUrls != null && FileUrls.Count != 0) {
+                    foreach (string urls in FileUrls)
+                        if (urls != null) {
+                            writer.WriteTag(1, pb::WireFormat.WireType.LengthDelimited);
+                            writer.WriteString(urls);
+                        }
+                } 
+            }
+    
+            public void Deserialize(pb::ICodedInputBuffer reader)
+            {
+                int fieldNumber;
+                pb::WireFormat.WireType wireType;
+                while (reader.ReadHeader (out fieldNumber, out wireType))
+                {
+                    switch (fieldNumber) {
+                    case 1:
+                        if (wireType == pb::WireFormat.WireType.LengthDelimited) {
+                            if (FileUrls == null)
+                                FileUrls = new List<string>();
+                            FileUrls.Add(reader.ReadString());
+                        } else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(1, "FileUrls");
+                        break;
+                    default:
+                        reader.Skip(fieldNumber, wireType);
+                        break;
+                    }
+                }
+            }
+    
+            public int CalculateSize (object sizeCacheId)
+            {
+                if (cachedSizeId == sizeCacheId)
+                    return cachedSize;
+                int size = 0;
+                
+                if (FileUrls != null && FileUrls.Count != 0) {
+                    foreach (string urls in FileUrls)
+                        if (urls != null)
+                            size += pb::CodedOutputBuffer.GetTagSize(1) + pb::CodedOutputBuffer.GetStringSize(urls);
+                } 
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+        
+        /// <summary>
+        /// Base for the cluster routing request under type 513; same single-use CallAsync rule as
+        /// the status caller.
+        /// </summary>
+        public abstract class ExternalSiteGetClusterRoutingCaller<T> {
+            public Messages Channel;
+            private bool inUse = false;
+            Callback<T> onSuccess;
+            public string ClusterAccessKey;
+            public string GameCodeId;
+            public string MachineId;
+            
+            abstract public T Convert (Messages.ExternalSiteGetClusterRoutingResult output);
+            
+            public T Call () {
+                return Convert (Channel.Call<Messages.ExternalSiteGetClusterRoutingRequest, Messages.ExternalSiteGetClusterRoutingResult, PlayerIOError> (513, new Messages.ExternalSiteGetClusterRoutingRequest {
+                    ClusterAccessKey = ClusterAccessKey,
+                    GameCodeId = GameCodeId,
+                    MachineId = MachineId
+                }));
+            }
+            
+            /// <summary>
+            /// One async call per instance: the guard is never reset, so a retry needs a new
+            /// caller.
+            /// </summary>
+            public void CallAsync (Callback<T> onSuccess, Callback<PlayerIOError> onError) {
+                if (inUse)
+                    throw new Exception("Caller already in use");
+                inUse = true;
+                
+                this.onSuccess = onSuccess;
+                Channel.Call<Messages.ExternalSiteGetClusterRoutingRequest, Messages.ExternalSiteGetClusterRoutingResult, PlayerIOError> (513, new Messages.ExternalSiteGetClusterRoutingRequest {
+                    ClusterAccessKey = ClusterAccessKey,
+                    GameCodeId = GameCodeId,
+                    MachineId = MachineId
+                }, success, onError);
+            }
+    
+            /// <summary>
+            /// Convert always runs on the reply, even when onSuccess is null.
+            /// </summary>
+            void success (Messages.ExternalSiteGetClusterRoutingResult output)
+            {
+                T converted = Convert (output);
+                if (onSuccess != null)
+                    onSuccess(converted);
+            }
+        }
+        
+        /// <summary>
+        /// Login request with username and password as optional strings; a null value is omitted,
+        /// while an empty string is still written as a tag with zero length.
+        /// </summary>
+        public class ExternalSiteLoginReq : pb::IBufferMessage
+        {
+            private object cachedSizeId;
+            private int cachedSize;
+
+            public string Username { get; set; }
+            public string Password { get; set; }
+
+            public void Serialize(pb::ICodedOutputBuffer writer, object sizeCacheId)
+            {
+                if (Username != null) {
+                    writer.WriteTag(1, pb::WireFormat.WireType.LengthDelimited);
+                    writer.WriteString(Username);
+                }
+
+                if (Password != null) {
+                    writer.WriteTag(2, pb::WireFormat.WireType.LengthDelimited);
+                    writer.WriteString(Password);
+                }
+            }
+        
+            public void Deserialize(pb::ICodedInputBuffer reader)
+            {
+                int fieldNumber;
+                pb::WireFormat.WireType wireType;
+                while (reader.ReadHeader (out fieldNumber, out wireType))
+                {
+                    switch (fieldNumber) {
+                    case 1:
+                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                            Username = reader.ReadString();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(1, "Username");
+                        break;
+                    case 2:
+                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                            Password = reader.ReadString();
+                        else
+                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(2, "Password");
+                        break;
+                    default:
+                        reader.Skip(fieldNumber, wireType);
+                        break;
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Each present string adds its tag byte plus length prefix and bytes, so a
+            /// five-character ASCII username adds 1 + 1 + 5 = 7.
+            /// </summary>
+            public int CalculateSize (object sizeCacheId)
+            {
+                if (cachedSizeId == sizeCacheId)
+                    return cachedSize;
+                int size = 0;
+                
+                if (Username != null)
+                    size += pb::CodedOutputBuffer.GetTagSize(1) + pb::CodedOutputBuffer.GetStringSize(Username); 
+
+                if (Password != null)
+                    size += pb::CodedOutputBuffer.GetTagSize(2) + pb::CodedOutputBuffer.GetStringSize(Password); 
+                
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+
+        public partial class ExternalSiteLoginResult : pb::IBufferMessage
+        {
+            /// <summary>
+            /// Size cache fields follow the same rule as the other messages: keyed by reference to
+            /// the caller's size pass object.
+            /// </summary>
+            private object cachedSizeId;
+            private int cachedSize;
+            private string token;
+            private string userId;
+
+            public string Token {
+                get { return token; }
+                set { token = value; }
+            }
+        }
+    }
+}

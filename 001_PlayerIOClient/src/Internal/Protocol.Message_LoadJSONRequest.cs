@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+namespace PlayerIOClient.Internal {
+	public abstract partial class Protocol {
+		public class Message_LoadJSONRequest: IMessage {
+			/// <summary>
+			/// Each id is written as its own tag 1 submessage.
+			/// </summary>
+			public List<Message_ObjectId> ObjectIds { get; set; }
+
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
+				if (ObjectIds!=null && ObjectIds.Count>0) {
+					foreach(Message_ObjectId item in ObjectIds) {
+						// Null ids are skipped in both Serialize and CalculateSize.
+						if (item!=null) {
+							writer.WriteTag(1, WireType.LengthDelimited);
+							writer.WriteMessage(item, sizeCacheId);
+						}
+					}
+				}
+			}
+			public void Deserialize(MessageReader reader) {
+				int num;
+				WireType type;
+				while(reader.ReadHeader(out num, out type)) {
+					switch(num) {
+					case 1:
+						if (type==WireType.LengthDelimited) {
+							if (ObjectIds==null) {
+								ObjectIds=new List<Message_ObjectId>();
+							}
+							this.ObjectIds.Add(reader.ReadMessage<Message_ObjectId>(new Message_ObjectId()));
+						} else {
+							throw new ProtocolError.InvalidWireType(1, "ObjectIds");
+						}
+						break;
+					default:
+						reader.Skip(num, type);
+						break;
+					}
+				}
+			}
+			object cachedSizeId;
+			int cachedSize;
+			public int CalculateSize(object sizeCacheId) {
+				// Cached by reference to the size id.
+				if (cachedSizeId==sizeCacheId) {
+					return cachedSize;
+				}
+				int size=0;
+				if (ObjectIds!=null && ObjectIds.Count>0) {
+					foreach(Message_ObjectId item in this.ObjectIds) {
+						if (item!=null) {
+							size+=SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(item, sizeCacheId);
+						}
+					}
+				}
+				cachedSizeId=sizeCacheId;
+				cachedSize=size;
+				return size;
+			}
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using PlayerIOClient.Internal;
+
+namespace PlayerIOClient.Internal {
+	class VaultItemPropertyBagImpl : GenericPropertyBag<string> {
+
+		private List<Messages.Property> properties;
+
+		public VaultItemPropertyBagImpl(List<Messages.Property> properties) {
+			InObjectGraph = true;
+
+			this.properties = properties;
+		}
+
+		public override void AddInitialValues(IDictionary<string, PropertyBagValue> dict) {
+			if (properties != null) {
+				foreach (var p in properties) {
+					// A missing key gets a unique generated name, so the value is kept and never
+					// overwrites another entry.
+					var key = p.key != null ? p.key : "property_key_not_found_" + Guid.NewGuid();
+					// Repeated keys keep the last value.
+					dict[key] = new PropertyBagValueDirect(p.value);
+				}
+			}
+		}
+
+		public override string MakeKey(string value) {
+			return value;
+		}
+	}
+}

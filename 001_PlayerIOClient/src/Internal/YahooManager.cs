@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+
+namespace PlayerIOClient.Internal {
+	internal class YahooManager : Yahoo {
+		internal identifier142 Channel;
+		private identifier86 profiles;
+		private identifier98 relations;
+		private string userToken;
+		private identifier83 payments;
+		
+		public override YahooProfiles Profiles { get { return profiles; } }
+		public override YahooRelations Relations { get { return relations; } }
+		public override string UserToken { get { return userToken; } }
+		public override YahooPayments Payments { get { return payments; } }
+
+		public YahooManager(identifier142 channel) {
+			Channel = channel;
+			profiles = new identifier86(Channel, this);
+			relations = new identifier98(Channel, this);
+			payments = new identifier83(Channel, this);
+		}
+
+		public override void Refresh() {
+			refreshed(Channel.SocialRefresh());
+		}
+
+		public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
+			Channel.SocialRefresh(delegate (identifier142.identifier825 content) {
+				refreshed(content);
+				if (successCallback != null)
+					successCallback();
+			}, errorCallback);
+		}
+		
+		/// <summary>
+		/// The profile is refreshed before the relations, and the user token comes from the same
+		/// user info block in the reply.
+		/// </summary>
+		private void refreshed(identifier142.identifier825 content) {
+			profiles.Refreshed(new identifier92(content.identifier826)); //UserInfo
+			relations.Refreshed(content);
+			userToken = content.identifier826.identifier835; //UserInfo.UserToken
+		}
+
+		#region backwards compability with iframe support
+		/// <summary>
+		/// Always throws, whatever the arguments, so callers such as ShowSendDialog fail before
+		/// their callback runs.
+		/// </summary>
+		internal static void ShowDialog(string dialog, Dictionary<string, string> arguments, identifier142 channel, Callback<Dictionary<string, string>> callback) {
+			throw new PlayerIOError(ErrorCode.GeneralError, "Cannot show the '" + dialog + "' dialog. Dialogs aren't supported in the current runtime environment.");
+		}
+		#endregion
+	}
+}

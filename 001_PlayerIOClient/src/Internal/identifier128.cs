@@ -1,0 +1,1139 @@
+using System;
+using System.Collections.Generic;
+using PlayerIOClient.Internal;
+using System.Threading;
+namespace PlayerIOClient.Internal
+{
+    class identifier128 : BigDB
+    {
+        LinkedList<SaveOperation> queuedSaves = new LinkedList<SaveOperation>();
+        identifier142 channel;
+
+        public identifier128(identifier142 channel)
+        {
+            this.channel = channel;
+        }
+
+        public override DatabaseObject CreateObject(string table, string key, DatabaseObject obj)
+        {
+            return createObjects(table, key, obj).Call();
+        }
+
+        public override void CreateObject(string table, string key, DatabaseObject obj, Callback<DatabaseObject> successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            createObjects(table, key, obj).CallAsync(successCallback, errorCallback);
+        }
+
+        private CreateObjectsRequest createObjects(string table, string key, DatabaseObject obj)
+        {
+            List<identifier142.identifier271> properties = getAllProperties(obj);
+            return new CreateObjectsRequest()
+            {
+                Channel = this.channel,
+                Owner = this,
+                Table = table,
+                Properties = properties,
+                Objects = new List<identifier142.identifier267>(1)
+                {
+                    new identifier142.identifier267()
+                    {
+                        identifier268 = table,
+                        identifier269 = key,
+                        identifier270 = properties
+                    }
+                }
+            };
+        }
+
+        public override DatabaseObject LoadMyPlayerObject()
+        {
+            return new LoadMyPlayerObjectRequest()
+            {
+                Channel = this.channel,
+                Owner = this
+            }.Call();
+        }
+
+        public override void LoadMyPlayerObject(Callback<DatabaseObject> successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            new LoadMyPlayerObjectRequest()
+            {
+                Channel = this.channel,
+                Owner = this
+            }.CallAsync(successCallback, errorCallback);
+        }
+
+        /// <summary>
+        /// Returns null both when the key is not found and in any other case where the result does
+        /// not hold exactly one object.
+        /// </summary>
+        public override DatabaseObject Load(string table, string key)
+        {
+            DatabaseObject[] objs = LoadKeys(table, key);
+            if (objs.Length != 1)
+                return null;
+            return objs[0];
+        }
+
+        public override void Load(string table, string key, Callback<DatabaseObject> successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            // The async wrapper maps the result the same way as the sync Load: anything but a
+            // single object gives null.
+            LoadKeys(table, new string[] { key }, successCallback == null ? null : (Callback<DatabaseObject[]>)delegate(DatabaseObject[] objs) { successCallback(objs != null && objs.Length == 1 ? objs[0] : null); }, errorCallback);
+        }
+
+        public override DatabaseObject[] LoadKeys(string table, params string[] keys)
+        {
+            return new LoadKeysRequest(this, table, keys).Call();
+        }
+
+        public override void LoadKeys(string table, string[] keys, Callback<DatabaseObject[]> successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            new LoadKeysRequest(this, table, keys).CallAsync(successCallback, errorCallback);
+        }
+
+        public override DatabaseObject LoadOrCreate(string table, string key)
+        {
+            // Takes the first element, which assumes the server returns one object for the one key
+            // requested.
+            return LoadKeysOrCreate(table, new string[] { key })[0];
+        }
+
+        public override void LoadOrCreate(string table, string key, Callback<DatabaseObject> successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            LoadKeysOrCreate(table, new string[] { key }, successCallback == null ? null : (Callback<DatabaseObject[]>)delegate(DatabaseObject[] objs) { successCallback(objs[0]); }, errorCallback);
+        }
+
+        public override DatabaseObject[] LoadKeysOrCreate(string table, params string[] keys)
+        {
+            return loadKeysOrCreate(table, keys).Call();
+        }
+
+        public override void LoadKeysOrCreate(string table, string[] keys, Callback<DatabaseObject[]> successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            loadKeysOrCreate(table, keys).CallAsync(successCallback, errorCallback);
+        }
+
+        /// <summary>
+        /// LoadExisting is set, so existing records are returned. The request's Objects carry only
+        /// table and key, so any record created this way starts without properties.
+        /// </summary>
+        private LoadKeysOrCreateRequest loadKeysOrCreate(string table, string[] keys)
+        {            
+            return new LoadKeysOrCreateRequest()
+            {
+                Owner = this,
+                Channel = this.channel,
+                LoadExisting = true,
+                Table = table,
+                Objects = identifier104.ConvertAll<string, identifier142.identifier267>(keys, k => new identifier142.identifier267()
+                {
+                    identifier269 = k,
+                    identifier268 = table
+                })
+            };
+        }
+
+        public override DatabaseObject LoadSingle(string table, string index, params object[] indexValue)
+        {
+            return new LoadSingleRequest()
+            {
+                Channel = channel,
+                Owner = this,
+                Table = table,
+                Index = index,
+                IndexValue = convertIndexValue(indexValue),
+                Limit = 1
+            }.Call();
+        }
+
+        public override void LoadSingle(string table, string index, object[] indexValue, Callback<DatabaseObject> successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            new LoadSingleRequest()
+            {
+                Channel = channel,
+                Owner = this,
+                Table = table,
+                Index = index,
+                IndexValue = convertIndexValue(indexValue),
+                Limit = 1
+            }.CallAsync(successCallback, errorCallback);
+        }
+
+        public override DatabaseObject[] LoadRange(string table, string index, object[] indexPath, object start, object stop, int limit)
+        {
+            return new LoadRangeRequest()
+            {
+                Owner = this,
+                Channel = channel,
+                Table = table,
+                Index = index,
+                StartIndexValue = makeRange(indexPath, start),
+                StopIndexValue = makeRange(indexPath, stop),
+                Limit = limit
+            }.Call();
+        }
+
+        public override void LoadRange(string table, string index, object[] indexPath, object start, object stop, int limit, Callback<DatabaseObject[]> successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            new LoadRangeRequest()
+            {
+                Owner = this,
+                Channel = channel,
+                Table = table,
+                Index = index,
+                StartIndexValue = makeRange(indexPath, start),
+                StopIndexValue = makeRange(indexPath, stop),
+                Limit = limit
+            }.CallAsync(successCallback, errorCallback);
+        }
+
+        protected override void DoSaveChanges(bool useOptimisticLocks, bool fullOverwrite, bool createIfMissing, params DatabaseObject[] objects)
+        {
+            saveChanges(useOptimisticLocks, fullOverwrite, createIfMissing, objects, false, null, null);
+        }
+
+        protected override void DoSaveChanges(bool useOptimisticLocks, bool fullOverwrite, bool createIfMissing, DatabaseObject[] objects, Callback successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            saveChanges(useOptimisticLocks, fullOverwrite, createIfMissing, objects, true, successCallback, errorCallback);
+        }
+
+        private void saveChanges(bool useOptimisticLocks, bool fullOverwrite, bool createIfMissing, DatabaseObject[] objects, bool callAsync, Callback successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            var saveOp = new SaveOperation()
+            {
+                Owner = this,
+                Objects = new List<DatabaseObject>(objects.Length),
+                TargetState = new List<identifier142.identifier311>(objects.Length),
+                FullOverwrite = fullOverwrite,
+                UseOptimisticLocks = useOptimisticLocks,
+                CreateIfMissing = createIfMissing,
+                SuccessCallback = successCallback,
+                ErrorCallback = errorCallback
+            };
+
+            // Any null object, or one not yet in the database, throws before anything is queued,
+            // so a bad array never leaves a partial save behind.
+            for (int i = 0; i != objects.Length; i++)
+            {
+                var obj = objects[i];
+                if (obj == null || !obj.ExistsInDatabase)
+                    throw new PlayerIOError(ErrorCode.GeneralError, "You can only save database objects that exists in the database");
+                saveOp.Objects.Add(obj);
+                // The target state is a snapshot of every property taken now. Edits made to the
+                // object after this call are not part of this save, even if the save starts later.
+                saveOp.TargetState.Add(new identifier142.identifier311()
+                {
+                    identifier315 = getAllProperties(obj),
+                    identifier313 = obj.Key,
+                    identifier314 = useOptimisticLocks ? getVersion(obj) : null,
+                    identifier312 = obj.Table,
+                    identifier316 = fullOverwrite
+                });
+            }
+
+            // The queue is shared by all callers and by the completion handlers of running saves,
+            // so every read or change of it happens under this lock.
+            lock (queuedSaves)
+                queuedSaves.AddLast(saveOp);
+
+            startSaves();
+
+            // Async callers return at once and are told the result through their callbacks from
+            // Done. Sync callers wait on IsDone and get the error rethrown here.
+            if (!callAsync)
+            {
+                saveOp.IsDone.WaitOne();
+                if (saveOp.FinalError != null)
+                    throw saveOp.FinalError;
+            }
+        }
+
+        /// <summary>
+        /// Starts every queued save that can run now. It is called after each enqueue and again
+        /// from Done, so a save that waited behind a busy object starts as soon as that object is
+        /// freed.
+        /// </summary>
+        private void startSaves()
+        {
+            List<SaveOperation> saves = null;
+
+            lock (queuedSaves)
+            {
+                for (LinkedListNode<SaveOperation> node = queuedSaves.First; node != null; node = node.Next)
+                {
+                    SaveOperation saveOp = node.Value;
+
+                    bool canSave = true;
+
+                    // If any object of this operation is still being saved, the scan stops here
+                    // instead of skipping to later entries. Saves therefore start in the order
+                    // they were queued, even when a later one touches other objects.
+                    if (saveOp.HasObjectsSaving)
+                    {
+                        canSave = false;
+                        break;
+                    }
+
+                    if (canSave)
+                    {
+                        // Merges later queued saves into this one. For each object, a later
+                        // operation with the same FullOverwrite and UseOptimisticLocks flags
+                        // replaces this object's target state, version included, with its newer
+                        // one. When several later operations match, the last one in the queue
+                        // wins.
+                        for (int i = 0; i != saveOp.Objects.Count; i++)
+                        {
+                            var node2 = node.Next;
+                            while (node2 != null)
+                            {
+                                var saveOp2 = node2.Value;
+                                int match = 0;
+                                for (int j = 0; j < saveOp2.Objects.Count; j++)
+                                {
+                                    if (saveOp2.Objects[j] == saveOp.Objects[i] && saveOp2.FullOverwrite == saveOp.FullOverwrite && saveOp2.UseOptimisticLocks == saveOp.UseOptimisticLocks)
+                                    {
+                                        saveOp.TargetState[i] = saveOp2.TargetState[j];
+                                        match++;
+                                    }
+                                }
+                                // A later operation is dropped only if every one of its objects
+                                // was merged and it has no callbacks. Nobody waits on a callback
+                                // from such an operation, and its state is already carried by this
+                                // one. A sync caller's operation also has no callbacks, but its
+                                // objects are all merged, so it could be removed here while that
+                                // caller still waits on its IsDone.
+                                if (match > 0 && match == saveOp2.Objects.Count && saveOp2.SuccessCallback == null && saveOp2.ErrorCallback == null)
+                                {
+                                    var old = node2.Next;
+                                    queuedSaves.Remove(node2);
+                                    node2 = old;
+                                }
+                                else
+                                {
+                                    node2 = node2.Next;
+                                }
+                            }
+                        }
+                        // The node leaves the queue before Execute runs, and the objects are
+                        // marked as saving while the lock is still held. A concurrent startSaves
+                        // therefore cannot pick up the same operation or its objects.
+                        queuedSaves.Remove(node);
+                        saveOp.SetSaving(true);
+                        if (saves == null)
+                            saves = new List<SaveOperation>();
+                        saves.Add(saveOp);
+                    }
+                }
+            }
+
+            // Execute runs outside the lock, because its completion calls back into startSaves,
+            // which takes the lock again.
+            if (saves != null)
+            {
+                foreach (SaveOperation saveOp in saves)
+                    saveOp.Execute();
+            }
+        }
+
+        /// <summary>
+        /// Deletes the given keys in one table through a single request. The async overload below
+        /// builds the same request.
+        /// </summary>
+        public override void DeleteKeys(string table, params string[] keys)
+        {
+            new identifier142.identifier324()
+            {
+                Channel = channel,
+                ObjectIds = new List<identifier142.identifier301>(1)
+                {
+                    new identifier142.identifier301()
+                    {
+                        identifier302 = table,
+                        identifier303 = new List<string>(keys)
+                    }
+                }
+            }.Call();
+        }
+
+        public override void DeleteKeys(string table, string[] keys, Callback successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            new identifier142.identifier324()
+            {
+                Channel = channel,
+                ObjectIds = new List<identifier142.identifier301>(1)
+                {
+                    new identifier142.identifier301()
+                    {
+                        identifier302 = table,
+                        identifier303 = new List<string>(keys)
+                    }
+                }
+            }.CallAsync(successCallback, errorCallback);
+        }
+
+        /// <summary>
+        /// The delete range is bounded by the same path-plus-tail index values that LoadRange uses.
+        /// </summary>
+        public override void DeleteRange(string table, string index, object[] indexPath, object start, object stop)
+        {
+            new identifier142.identifier348()
+            {
+                Channel = channel,
+                Table = table,
+                Index = index,
+                StartIndexValue = makeRange(indexPath, start),
+                StopIndexValue = makeRange(indexPath, stop)
+            }.Call();
+        }
+
+        public override void DeleteRange(string table, string index, object[] indexPath, object start, object stop, Callback successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            new identifier142.identifier348()
+            {
+                Channel = channel,
+                Table = table,
+                Index = index,
+                StartIndexValue = makeRange(indexPath, start),
+                StopIndexValue = makeRange(indexPath, stop)
+            }.CallAsync(successCallback, errorCallback);
+        }
+
+        /// <summary>
+        /// Concatenates the index path and the optional tail into one index value list. For
+        /// example, the path ["a", 2] with tail 5 gives ["a", 2, 5], and with a null tail it gives
+        /// just ["a", 2]. A null path counts as empty.
+        /// </summary>
+        private List<identifier142.identifier274> makeRange(object[] indexPath, object tail)
+        {
+            var array = new object[(indexPath == null ? 0 : indexPath.Length) + (tail == null ? 0 : 1)];
+            if (indexPath != null)
+                Array.Copy(indexPath, array, indexPath.Length);
+            if (tail != null)
+                array[array.Length - 1] = tail;
+            return convertIndexValue(array);
+        }
+
+        /// <summary>
+        /// Types are matched exactly, so each value must be non-null and of one of the listed
+        /// types. Other types, short or decimal for example, throw PlayerIOError.
+        /// </summary>
+        private List<identifier142.identifier274> convertIndexValue(params object[] values)
+        {
+            return identifier104.ConvertAll<object, identifier142.identifier274>(values, value =>
+                {
+                    Type type = value.GetType();
+                    if (type == typeof(string))
+                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.String, identifier276 = (string)value };
+                    if (type == typeof(int))
+                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.Int, identifier277 = (int)value };
+                    if (type == typeof(uint))
+                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.UInt, identifier278 = (uint)value };
+                    if (type == typeof(long))
+                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.Long, identifier279 = (long)value };
+                    if (type == typeof(float))
+                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.Float, identifier281 = (float)value };
+                    if (type == typeof(bool))
+                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.Bool, identifier280 = (bool)value };
+                    if (type == typeof(double))
+                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.Double, identifier282 = (double)value };
+                    if (type == typeof(DateTime))
+                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.DateTime, identifier284 = (long)((DateTime)value - new DateTime(1970, 1, 1)).TotalMilliseconds };
+                    throw new PlayerIOError(ErrorCode.InternalError, "You cannot use the type " + type.Name + " in an index value");
+                });
+        }
+
+        private static string getVersion(DatabaseObject obj)
+        {
+            return identifier918<string>.GetVersion(obj);
+        }
+
+        private static void setVersion(DatabaseObject obj, string newVersion)
+        {
+            identifier918<string>.SetVersion(obj, newVersion);
+        }
+
+        private static identifier918<string> getCore(DatabaseObject obj)
+        {
+            return identifier918<string>.GetCore(obj);
+        }
+
+        private static identifier918<int> getCore(DatabaseArray arr)
+        {
+            return identifier918<int>.GetCore(arr);
+        }
+
+        internal static List<identifier142.identifier271> GetProperties(BuyItemInfo item)
+        {
+            return getAllProperties(identifier918<string>.GetCore(item));
+        }
+
+        /// <summary>
+        /// Builds the list of property changes that turn current into target. A property with a new
+        /// type, or a new property, is sent whole. Nested objects and arrays are sent as their own
+        /// inner diffs. Properties present only in current come back with a null value, which marks
+        /// them as removed.
+        /// </summary>
+        private static List<identifier142.identifier271> getChanges(List<identifier142.identifier271> current, List<identifier142.identifier271> target)
+        {
+            List<identifier142.identifier271> retval = new List<identifier142.identifier271>();
+
+            foreach (var tp in target)
+            {
+                identifier142.identifier274 cp = null;
+
+                if (current != null)
+                {
+                    foreach (var fov in current)
+                    {
+                        if (fov.identifier272 == tp.identifier272)
+                        {
+                            cp = fov.identifier273;
+                            break;
+                        }
+                    }
+                }
+
+                // A type change, or a missing current value, sends the target value as it stands,
+                // since a value of another type cannot be diffed.
+                if (cp == null || cp.identifier275 != tp.identifier273.identifier275)
+                {
+                    retval.Add(tp);
+                }
+                else
+                {
+                    switch (tp.identifier273.identifier275)
+                    {
+                        case identifier142.identifier297.Obj:
+                            // Object and array entries are always added, even when the inner diff
+                            // is empty, so the result for such a property may hold an empty nested
+                            // list.
+                            List<identifier142.identifier271> innerDiff = cp != null && cp.identifier275 == identifier142.identifier297.Obj ? getChanges(cp.identifier286, tp.identifier273.identifier286) : tp.identifier273.identifier286;
+                            retval.Add(new identifier142.identifier271()
+                            {
+                                identifier272 = tp.identifier272,
+                                identifier273 = new identifier142.identifier274()
+                                {
+                                    identifier275 = identifier142.identifier297.Obj,
+                                    identifier286 = innerDiff
+                                }
+                            });
+                            break;
+                        case identifier142.identifier297.Array:
+                            List<identifier142.identifier287> innerDiffs = cp != null && cp.identifier275 == identifier142.identifier297.Array ? getChanges(cp.identifier285, tp.identifier273.identifier285) : tp.identifier273.identifier285;
+                            retval.Add(new identifier142.identifier271()
+                            {
+                                identifier272 = tp.identifier272,
+                                identifier273 = new identifier142.identifier274()
+                                {
+                                    identifier275 = identifier142.identifier297.Array,
+                                    identifier285 = innerDiffs
+                                }
+                            });
+                            break;
+                        case identifier142.identifier297.String: if (cp.identifier276 != tp.identifier273.identifier276) retval.Add(tp); break;
+                        case identifier142.identifier297.Int: if (cp.identifier277 != tp.identifier273.identifier277) retval.Add(tp); break;
+                        case identifier142.identifier297.UInt: if (cp.identifier278 != tp.identifier273.identifier278) retval.Add(tp); break;
+                        case identifier142.identifier297.Long: if (cp.identifier279 != tp.identifier273.identifier279) retval.Add(tp); break;
+                        case identifier142.identifier297.Bool: if (cp.identifier280 != tp.identifier273.identifier280) retval.Add(tp); break;
+                        case identifier142.identifier297.Float: if (cp.identifier281 != tp.identifier273.identifier281) retval.Add(tp); break;
+                        case identifier142.identifier297.Double: if (cp.identifier282 != tp.identifier273.identifier282) retval.Add(tp); break;
+                        case identifier142.identifier297.ByteArray: if (!equal(cp.identifier283, tp.identifier273.identifier283)) retval.Add(tp); break;
+                        case identifier142.identifier297.DateTime: if (cp.identifier284 != tp.identifier273.identifier284) retval.Add(tp); break;
+                    }
+                }
+            }
+
+            // Second pass. Every current property missing from target gets a null-valued entry.
+            // With a null current list there is nothing to remove.
+            if (current != null)
+            {
+                foreach (var fo in current)
+                {
+                    bool found = false;
+                    foreach (var to in target)
+                    {
+                        if (fo.identifier272 == to.identifier272)
+                        {
+                            found = true;
+                            break;
+                        }
+                    }
+                    if (!found)
+                    {
+                        retval.Add(new identifier142.identifier271()
+                        {
+                            identifier272 = fo.identifier272,
+                            identifier273 = null
+                        });
+                    }
+                }
+            }
+
+            return retval;
+        }
+
+        /// <summary>
+        /// Same rules as the property-list overload, keyed by array index instead of property name.
+        /// </summary>
+        private static List<identifier142.identifier287> getChanges(List<identifier142.identifier287> current, List<identifier142.identifier287> target)
+        {
+            List<identifier142.identifier287> retval = new List<identifier142.identifier287>();
+
+            foreach (var tp in target)
+            {
+                identifier142.identifier274 cp = null;
+
+                if (current != null)
+                {
+                    foreach (var fov in current)
+                    {
+                        if (fov.identifier288 == tp.identifier288)
+                        {
+                            cp = fov.identifier289;
+                            break;
+                        }
+                    }
+                }
+
+                if (cp == null || cp.identifier275 != tp.identifier289.identifier275)
+                {
+                    retval.Add(tp);
+                }
+                else
+                {
+                    switch (tp.identifier289.identifier275)
+                    {
+                        case identifier142.identifier297.Obj:
+                            List<identifier142.identifier271> innerDiff = cp != null && cp.identifier275 == identifier142.identifier297.Obj ? getChanges(cp.identifier286, tp.identifier289.identifier286) : tp.identifier289.identifier286;
+                            retval.Add(new identifier142.identifier287()
+                            {
+                                identifier288 = tp.identifier288,
+                                identifier289 = new identifier142.identifier274()
+                                {
+                                    identifier275 = identifier142.identifier297.Obj,
+                                    identifier286 = innerDiff
+                                }
+                            });
+                            break;
+                        case identifier142.identifier297.Array:
+                            List<identifier142.identifier287> innerDiffs = cp != null && cp.identifier275 == identifier142.identifier297.Array ? getChanges(cp.identifier285, tp.identifier289.identifier285) : tp.identifier289.identifier285;
+                            retval.Add(new identifier142.identifier287()
+                            {
+                                identifier288 = tp.identifier288,
+                                identifier289 = new identifier142.identifier274()
+                                {
+                                    identifier275 = identifier142.identifier297.Array,
+                                    identifier285 = innerDiffs
+                                }
+                            });
+                            break;
+                        case identifier142.identifier297.String: if (cp.identifier276 != tp.identifier289.identifier276) retval.Add(tp); break;
+                        case identifier142.identifier297.Int: if (cp.identifier277 != tp.identifier289.identifier277) retval.Add(tp); break;
+                        case identifier142.identifier297.UInt: if (cp.identifier278 != tp.identifier289.identifier278) retval.Add(tp); break;
+                        case identifier142.identifier297.Long: if (cp.identifier279 != tp.identifier289.identifier279) retval.Add(tp); break;
+                        case identifier142.identifier297.Bool: if (cp.identifier280 != tp.identifier289.identifier280) retval.Add(tp); break;
+                        case identifier142.identifier297.Float: if (cp.identifier281 != tp.identifier289.identifier281) retval.Add(tp); break;
+                        case identifier142.identifier297.Double: if (cp.identifier282 != tp.identifier289.identifier282) retval.Add(tp); break;
+                        case identifier142.identifier297.ByteArray: if (!equal(cp.identifier283, tp.identifier289.identifier283)) retval.Add(tp); break;
+                        case identifier142.identifier297.DateTime: if (cp.identifier284 != tp.identifier289.identifier284) retval.Add(tp); break;
+                    }
+                }
+            }
+
+            if (current != null)
+            {
+                foreach (var fo in current)
+                {
+                    bool found = false;
+                    foreach (var to in target)
+                    {
+                        if (fo.identifier288 == to.identifier288)
+                        {
+                            found = true;
+                            break;
+                        }
+                    }
+                    if (!found)
+                    {
+                        // An index present only in current is reported with a null value to mark
+                        // its removal.
+                        retval.Add(new identifier142.identifier287()
+                        {
+                            identifier288 = fo.identifier288,
+                            identifier289 = null
+                        });
+                    }
+                }
+            }
+
+            return retval;
+        }
+
+        /// <summary>
+        /// Two nulls count as equal, and null never equals a non-null array. Otherwise the arrays
+        /// must match in length and byte for byte.
+        /// </summary>
+        private static bool equal(byte[] a, byte[] b)
+        {
+            if (a == null && b == null)
+                return true;
+            else if (a == null && b != null || b == null && a != null)
+                return false;
+            if (a.Length != b.Length)
+                return false;
+            for (int i = 0; i != a.Length; i++)
+            {
+                if (a[i] != b[i])
+                    return false;
+            }
+            return true;
+        }
+
+        private static List<identifier142.identifier271> getAllProperties(DatabaseObject obj)
+        {
+            return getAllProperties(identifier918<string>.GetCore(obj));
+        }
+
+        /// <summary>
+        /// Converts an object's whole content into property entries, recursing into nested objects
+        /// and arrays. The result is a full snapshot, not a diff.
+        /// </summary>
+        private static List<identifier142.identifier271> getAllProperties(identifier918<string> core)
+        {
+            var retval = new List<identifier142.identifier271>();
+
+            foreach (var kvp in core.identifier919)
+            {
+                switch (kvp.Value.identifier923)
+                {
+                    case identifier963.Obj:
+                        retval.Add(new identifier142.identifier271()
+                        {
+                            identifier272 = kvp.Key,
+                            identifier273 = new identifier142.identifier274()
+                            {
+                                identifier275 = identifier142.identifier297.Obj,
+                                identifier286 = getAllProperties(getCore(kvp.Value.GetObject()))
+                            }
+                        });
+                        break;
+                    case identifier963.Array:
+                        retval.Add(new identifier142.identifier271()
+                        {
+                            identifier272 = kvp.Key,
+                            identifier273 = new identifier142.identifier274()
+                            {
+                                identifier275 = identifier142.identifier297.Array,
+                                identifier285 = getAllProperties(getCore(kvp.Value.GetArray()))
+                            }
+                        });
+                        break;
+                    default:
+                        retval.Add(new identifier142.identifier271()
+                        {
+                            identifier272 = kvp.Key,
+                            identifier273 = getValue(kvp.Value)
+                        });
+                        break;
+                }
+            }
+
+            return retval;
+        }
+
+        private static List<identifier142.identifier287> getAllProperties(identifier918<int> core)
+        {
+            var retval = new List<identifier142.identifier287>();
+
+            foreach (var kvp in core.identifier919)
+            {
+                switch (kvp.Value.identifier923)
+                {
+                    case identifier963.Obj:
+                        retval.Add(new identifier142.identifier287()
+                        {
+                            identifier288 = kvp.Key,
+                            identifier289 = new identifier142.identifier274()
+                            {
+                                identifier275 = identifier142.identifier297.Obj,
+                                identifier286 = getAllProperties(getCore(kvp.Value.GetObject()))
+                            }
+                        });
+                        break;
+                    case identifier963.Array:
+                        retval.Add(new identifier142.identifier287()
+                        {
+                            identifier288 = kvp.Key,
+                            identifier289 = new identifier142.identifier274()
+                            {
+                                identifier275 = identifier142.identifier297.Array,
+                                identifier285 = getAllProperties(getCore(kvp.Value.GetArray()))
+                            }
+                        });
+                        break;
+                    default:
+                        retval.Add(new identifier142.identifier287()
+                        {
+                            identifier288 = kvp.Key,
+                            identifier289 = getValue(kvp.Value)
+                        });
+                        break;
+                }
+            }
+
+            return retval;
+        }
+
+        private static identifier142.identifier274 getValue(identifier922 value)
+        {
+            switch (value.identifier923)
+            {
+                case identifier963.String:
+                    return new identifier142.identifier274()
+                    {
+                        identifier275 = identifier142.identifier297.String,
+                        identifier276 = value.GetString()
+                    };
+                case identifier963.Int:
+                    return new identifier142.identifier274()
+                    {
+                        identifier275 = identifier142.identifier297.Int,
+                        identifier277 = value.GetInt()
+                    };
+                case identifier963.UInt:
+                    return new identifier142.identifier274()
+                    {
+                        identifier275 = identifier142.identifier297.UInt,
+                        identifier278 = value.GetUInt()
+                    };
+                case identifier963.Long:
+                    return new identifier142.identifier274()
+                    {
+                        identifier275 = identifier142.identifier297.Long,
+                        identifier279 = value.GetLong()
+                    };
+                case identifier963.Bool:
+                    return new identifier142.identifier274()
+                    {
+                        identifier275 = identifier142.identifier297.Bool,
+                        identifier280 = value.GetBool()
+                    };
+                case identifier963.Float:
+                    return new identifier142.identifier274()
+                    {
+                        identifier275 = identifier142.identifier297.Float,
+                        identifier281 = value.GetFloat()
+                    };
+                case identifier963.Double:
+                    return new identifier142.identifier274()
+                    {
+                        identifier275 = identifier142.identifier297.Double,
+                        identifier282 = value.GetDouble()
+                    };
+                case identifier963.ByteArray:
+                    // The bytes are copied, so later edits to the object's byte array do not
+                    // change a snapshot that is already queued.
+                    var srcBytes = value.GetBytes();
+                    var dstBytes = new byte[srcBytes.Length];
+                    Array.Copy(srcBytes, dstBytes, srcBytes.Length);
+                    return new identifier142.identifier274()
+                    {
+                        identifier275 = identifier142.identifier297.ByteArray,
+                        identifier283 = dstBytes
+                    };
+                case identifier963.DateTime:
+                    return new identifier142.identifier274()
+                    {
+                        identifier275 = identifier142.identifier297.DateTime,
+                        identifier284 = (long)(value.GetDateTime() - new DateTime(1970, 1, 1)).TotalMilliseconds
+                    };
+                case identifier963.Obj:
+                    var objms = getCore(value.GetObject()).identifier919;
+                    var objsub = new List<identifier142.identifier271>(objms.Count);
+                    foreach (KeyValuePair<string, identifier922> kvp in objms)
+                    {
+                        objsub.Add(new identifier142.identifier271()
+                        {
+                            identifier272 = kvp.Key,
+                            identifier273 = getValue(kvp.Value)
+                        });
+                    }
+                    return new identifier142.identifier274()
+                    {
+                        identifier275 = identifier142.identifier297.Obj,
+                        identifier286 = objsub
+                    };
+                case identifier963.Array:
+                    var arrms = getCore(value.GetArray()).identifier919;
+                    var arrsub = new List<identifier142.identifier287>(arrms.Count);
+                    foreach (KeyValuePair<int, identifier922> kvp in arrms)
+                    {
+                        arrsub.Add(new identifier142.identifier287()
+                        {
+                            identifier288 = kvp.Key,
+                            identifier289 = getValue(kvp.Value)
+                        });
+                    }
+                    return new identifier142.identifier274()
+                    {
+                        identifier275 = identifier142.identifier297.Array,
+                        identifier285 = arrsub
+                    };
+                default:
+                    throw new Exception("Unexpected DbValueType:" + value.identifier923);
+            }
+        }
+        public class CreateObjectsRequest : identifier142.identifier298<DatabaseObject>
+        {
+            public BigDB Owner;
+            public string Table;
+            public List<identifier142.identifier271> Properties;
+
+            public override DatabaseObject Convert(identifier142.identifier290 output)
+            {
+                // The new object is built from the properties that were sent, together with the
+                // key and version the server returned.
+                return new identifier916(Owner, Table, output.identifier291[0].identifier293, output.identifier291[0].identifier294, Properties, false);
+            }
+        }
+
+        public class LoadMyPlayerObjectRequest : identifier142.identifier352<DatabaseObject>
+        {
+            public BigDB Owner;
+
+            public override DatabaseObject Convert(identifier142.identifier350 output)
+            {
+                // The player object always belongs to the "PlayerObjects" table, which is why the
+                // table name is fixed here.
+                return new identifier916(Owner, "PlayerObjects", output.identifier351.identifier293, output.identifier351.identifier294, output.identifier351.identifier295, true);
+            }
+        }
+
+        public class LoadKeysRequest : identifier142.identifier306<DatabaseObject[]>
+        {
+            public BigDB Owner;
+            public string Table;
+            public string[] Keys;
+
+            public LoadKeysRequest(identifier128 owner, string table, string[] keys)
+            {
+                // An empty key list throws here, before any request is sent.
+                if (keys.Length == 0)
+                    throw new PlayerIOError(ErrorCode.GeneralError, "You must specify at least one key to load");
+                this.Channel = owner.channel;
+                this.Owner = owner;
+                this.Table = table;
+                this.Keys = keys;
+                this.ObjectIds = new List<identifier142.identifier301>(1)
+                {
+                    new identifier142.identifier301()
+                    {
+                        identifier302 = table,
+                        identifier303 = new List<string>(keys)
+                    }
+                };
+            }
+
+            /// <summary>
+            /// The result has one slot per requested key, in request order. Keys the server did not
+            /// return stay null, and a null object list from the server leaves every slot null.
+            /// </summary>
+            public override DatabaseObject[] Convert(identifier142.identifier304 output)
+            {
+                DatabaseObject[] retval = new DatabaseObject[Keys.Length];
+                for (int i = 0; i != Keys.Length; i++)
+                {
+                    var key = Keys[i];
+                    // Objects are matched to keys by key, so the server may return them in any
+                    // order.
+                    var obj = output.identifier305 == null ? null : output.identifier305.Find(o => o.identifier293 == key);
+                    retval[i] = obj != null ? new identifier916(Owner, Table, obj.identifier293, obj.identifier294, obj.identifier295, false) : null;
+                }
+                return retval;
+            }
+        }
+
+        private class LoadKeysOrCreateRequest : identifier142.identifier298<DatabaseObject[]>
+        {
+            public BigDB Owner;
+            public string Table;
+
+            public override DatabaseObject[] Convert(identifier142.identifier290 output)
+            {
+                // A null object list from the server yields an empty array rather than null.
+                if (output.identifier291 == null)
+                    return new DatabaseObject[0];
+                return identifier104.ConvertToArray<identifier142.identifier292, identifier916>(output.identifier291, obj => new identifier916(Owner, Table, obj.identifier293, obj.identifier294, obj.identifier295, false));
+            }
+        }
+
+        public class LoadSingleRequest : identifier142.identifier332<DatabaseObject>
+        {
+            public BigDB Owner;
+
+            /// <summary>
+            /// With no match the result is null. Otherwise only the first returned object is used,
+            /// which fits the Limit of 1 set by both LoadSingle overloads.
+            /// </summary>
+            public override DatabaseObject Convert(identifier142.identifier330 output)
+            {
+                if (output.identifier331 == null)
+                    return null;
+                return new identifier916(Owner, Table, output.identifier331[0].identifier293, output.identifier331[0].identifier294, output.identifier331[0].identifier295, false);
+            }
+        }
+
+        public class LoadRangeRequest : identifier142.identifier341<DatabaseObject[]>
+        {
+            public BigDB Owner;
+
+            public override DatabaseObject[] Convert(identifier142.identifier339 output)
+            {
+                return identifier104.ConvertToArray<identifier142.identifier292, identifier916>(output.identifier340, o => new identifier916(Owner, Table, o.identifier293, o.identifier294, o.identifier295, false));
+            }
+        }
+
+        /// <summary>
+        /// One queued save call: its objects, their target states (merged from later queued saves
+        /// when allowed), the flags it was queued with, and how its completion is reported.
+        /// </summary>
+        private class SaveOperation
+        {
+            public identifier128 Owner;
+            public List<DatabaseObject> Objects;
+            public List<identifier142.identifier311> TargetState;
+            public bool FullOverwrite;
+            public bool UseOptimisticLocks;
+            public bool CreateIfMissing;
+            public Callback SuccessCallback;
+            public Callback<PlayerIOError> ErrorCallback;
+            public PlayerIOError FinalError;
+            public ManualResetEvent IsDone = new ManualResetEvent(false);
+
+            /// <summary>
+            /// True while any of this operation's objects is held by an operation that is already
+            /// running.
+            /// </summary>
+            public bool HasObjectsSaving
+            {
+                get
+                {
+                    foreach (var obj in Objects)
+                    {
+                        if (identifier128.getCore(obj).IsSaving)
+                            return true;
+                    }
+
+                    return false;
+                }
+            }
+
+            public void SetSaving(bool value)
+            {
+                foreach (var obj in Objects)
+                {
+                    identifier128.getCore(obj).IsSaving = value;
+                }
+            }
+
+            /// <summary>
+            /// Objects are freed and the queue is restarted before waiters are released. The next
+            /// save for the same objects can therefore start even if a callback below blocks or
+            /// throws.
+            /// </summary>
+            public void Done(PlayerIOError error)
+            {
+                SetSaving(false);
+                Owner.startSaves();
+                // FinalError is set before IsDone, so a sync caller woken by the event sees the
+                // final error.
+                FinalError = error;
+                IsDone.Set();
+                if (error == null && SuccessCallback != null)
+                {
+                    // Exceptions from user callbacks are swallowed so they cannot break the save
+                    // pipeline that invoked Done.
+                    try
+                    {
+                        SuccessCallback();
+                    }
+                    catch { }
+                }
+                else if (error != null && ErrorCallback != null)
+                {
+                    try
+                    {
+                        ErrorCallback(error);
+                    }
+                    catch { }
+                }
+            }
+
+            /// <summary>
+            /// Sends only what differs from the last state the server confirmed. With no known
+            /// server state, or with a full overwrite, the whole target state is sent.
+            /// </summary>
+            public void Execute()
+            {
+                List<identifier142.identifier311> updatedTargets = new List<identifier142.identifier311>();
+                bool[] hasChanged = new bool[TargetState.Count];
+                for (int i = 0; i != TargetState.Count; i++)
+                {
+                    List<identifier142.identifier271> currentState = identifier128.getCore(Objects[i]).ServerState as List<identifier142.identifier271>;
+                    List<identifier142.identifier271> changes = currentState == null || TargetState[i].identifier316 ? TargetState[i].identifier315 : identifier128.getChanges(currentState, TargetState[i].identifier315);
+                    // A full overwrite is sent even with an empty change list, since it must
+                    // replace the stored object. Otherwise objects without changes are left out of
+                    // the request entirely.
+                    if (changes.Count > 0 || TargetState[i].identifier316)
+                    {
+                        updatedTargets.Add(new identifier142.identifier311()
+                        {
+                            identifier315 = changes,
+                            identifier316 = TargetState[i].identifier316,
+                            identifier313 = TargetState[i].identifier313,
+                            identifier314 = TargetState[i].identifier314,
+                            identifier312 = TargetState[i].identifier312
+                        });
+                        hasChanged[i] = true;
+                    }
+                }
+
+                if (updatedTargets.Count > 0)
+                {
+                    // The server returns one new version per sent target, in send order. The j
+                    // counter walks those versions over only the objects that were sent, so e.g.
+                    // with objects A, B and C where only A and C changed, A gets newVersions[0]
+                    // and C gets newVersions[1].
+                    Owner.channel.SaveObjectChanges(identifier142.identifier319.identifier364, updatedTargets, CreateIfMissing, delegate(List<string> newVersions)
+                    {
+                        int j = 0;
+                        for (int i = 0; i != Objects.Count; i++)
+                        {
+                            if (hasChanged[i])
+                            {
+                                var obj = Objects[i];
+                                setVersion(obj, newVersions[j++]);
+                                // The full target state, not the diff, becomes the new server
+                                // state. The next save then diffs against exactly what the server
+                                // now holds.
+                                identifier128.getCore(obj).ServerState = TargetState[i].identifier315;
+                            }
+                        }
+                        Done(null);
+                    }, delegate(PlayerIOError error)
+                    {
+                        Done(error);
+                    });
+                }
+                else
+                {
+                    // With nothing to send, Done still runs, but on a queued work item rather than
+                    // inline, so callbacks and the queue restart happen the same way as after a
+                    // real request.
+                    identifier1024.QueueUserWorkItem(new WaitCallback(delegate { Done(null); }), null);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,67 @@
+namespace PlayerIOClient.Internal {
+    public abstract partial class identifier142 {
+        /// <summary>
+        /// Caller for request 421. Subclasses supply Convert to turn the reply into T; the public
+        /// fields below fill the request when a call is made, not when they are set.
+        /// </summary>
+        public abstract class identifier716<T> {
+            public identifier142 Channel;
+            public abstract T Convert(identifier142.identifier709 output);
+
+            /// <summary>
+            /// Blocking variant; it does not touch inUse, so it can run any number of times.
+            /// </summary>
+            public T Call() {
+                return Convert(Channel.Call<identifier142.identifier702, identifier142.identifier709, PlayerIOError>(421, new identifier142.identifier702 {
+                    identifier703 = GameId,
+                    identifier704 = SteamAppId,
+                    identifier705 = SteamSessionTicket,
+                    identifier706 = PlayerInsightSegments,
+                    identifier707 = ClientAPI,
+                    identifier708 = identifier29.Convert(ClientInfo)
+                }));
+            }
+
+            /// <summary>
+            /// Set once and never cleared, so each instance supports exactly one CallAsync in its
+            /// lifetime.
+            /// </summary>
+            private bool inUse;
+            private Callback<T> onSuccess;
+            
+            public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
+                if(inUse)throw new System.Exception("Caller already in use");
+                inUse = true;
+                this.onSuccess = onSuccess;
+                Channel.Call<identifier142.identifier702, identifier142.identifier709, PlayerIOError>(421, new identifier142.identifier702 {
+                    identifier703 = GameId,
+                    identifier704 = SteamAppId,
+                    identifier705 = SteamSessionTicket,
+                    identifier706 = PlayerInsightSegments,
+                    identifier707 = ClientAPI,
+                    identifier708 = identifier29.Convert(ClientInfo)
+                }, success, onError);
+            }
+
+            /// <summary>
+            /// Runs on the reply; a null onSuccess still runs Convert but discards the result.
+            /// </summary>
+            private void success(identifier142.identifier709 output) {
+                T result = Convert(output);
+                if(onSuccess != null) onSuccess(result);
+            }
+
+            public string GameId;
+
+            public string SteamAppId;
+
+            public string SteamSessionTicket;
+
+            public System.Collections.Generic.List<string> PlayerInsightSegments;
+
+            public string ClientAPI;
+
+            public System.Collections.Generic.Dictionary<string, string> ClientInfo;
+        }
+    }
+}

@@ -1,0 +1,879 @@
+using System;
+using System.Text;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+#if UNITY
+using UnityEngine;
+#endif
+
+namespace PlayerIOClient.Internal
+{
+    public abstract partial class identifier142
+    {
+        public partial class identifier632 : identifier1026
+        {
+            public void Deserialize(identifier1050 reader)
+            {
+                int tag; identifier1030 wireType;
+                while(reader.ReadHeader(out tag, out wireType))
+                    switch (tag)
+                    {
+                        case 1:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier633 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(1, "GameId");
+                            break;
+                        case 2:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier634 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(2, "Username");
+                            break;
+                        case 3:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier635 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(3, "Password");
+                            break;
+                        case 4:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier636 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(4, "Email");
+                            break;
+                        case 6:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier637 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(6, "CaptchaKey");
+                            break;
+                        case 7:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier638 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(7, "CaptchaValue");
+                            break;
+                        case 5:
+                            if (wireType == identifier1030.LengthDelimited)
+                                {
+                                    if (identifier639 == null) identifier639 = new global::System.Collections.Generic.List<identifier142.identifier154>();
+                                    identifier639.Add(reader.ReadMessage<identifier142.identifier154>(new identifier142.identifier154()));
+                                }
+                            else
+                                throw new identifier1045.identifier1046(5, "ExtraData");
+                            break;
+                        case 8:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier640 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(8, "PartnerId");
+                            break;
+                        case 9:
+                            if (wireType == identifier1030.LengthDelimited)
+                                {
+                                    if (identifier641 == null) identifier641 = new global::System.Collections.Generic.List<string>();
+                                    identifier641.Add(reader.ReadString());
+                                }
+                            else
+                                throw new identifier1045.identifier1046(9, "PlayerInsightSegments");
+                            break;
+                        case 10:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier642 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(10, "ClientAPI");
+                            break;
+                        case 11:
+                            if (wireType == identifier1030.LengthDelimited)
+                                {
+                                    if (identifier643 == null) identifier643 = new global::System.Collections.Generic.List<identifier142.identifier154>();
+                                    identifier643.Add(reader.ReadMessage<identifier142.identifier154>(new identifier142.identifier154()));
+                                }
+                            else
+                                throw new identifier1045.identifier1046(11, "ClientInfo");
+                            break;
+                        default:
+                            reader.Skip(tag, wireType); break;
+                    }
+            }
+            public int CalculateSize(object sizeCacheId)
+            {
+                if (cachedSizeId == sizeCacheId) return cachedSize;
+                int size = 0;
+                
+                if(identifier633 != null) size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(identifier633);
+                
+                if(identifier634 != null) size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(identifier634);
+                
+                if(identifier635 != null) size += identifier1051.GetTagSize(3) + identifier1051.GetStringSize(identifier635);
+                
+                if(identifier636 != null) size += identifier1051.GetTagSize(4) + identifier1051.GetStringSize(identifier636);
+                
+                if(identifier637 != null) size += identifier1051.GetTagSize(6) + identifier1051.GetStringSize(identifier637);
+                
+                if(identifier638 != null) size += identifier1051.GetTagSize(7) + identifier1051.GetStringSize(identifier638);
+                
+                if(identifier639 != null && identifier639.Count > 0)foreach (identifier142.identifier154 value in identifier639)
+                    if (value != null) size += identifier1051.GetTagSize(5) + identifier1051.GetMessageSize(value, sizeCacheId);
+                
+                if(identifier640 != null) size += identifier1051.GetTagSize(8) + identifier1051.GetStringSize(identifier640);
+                
+                if(identifier641 != null && identifier641.Count > 0)foreach (string value in identifier641)
+                    if (value != null) size += identifier1051.GetTagSize(9) + identifier1051.GetStringSize(value);
+                
+                if(identifier642 != null) size += identifier1051.GetTagSize(10) + identifier1051.GetStringSize(identifier642);
+                
+                if(identifier643 != null && identifier643.Count > 0)foreach (identifier142.identifier154 value in identifier643)
+                    if (value != null) size += identifier1051.GetTagSize(11) + identifier1051.GetMessageSize(value, sizeCacheId);
+                cachedSize = size; cachedSizeId = sizeCacheId;
+                return size;
+            }
+            
+        }
+        public class identifier644 : identifier1026
+        {
+            private string rm;
+            public string identifier645 {
+                get { return rm; }
+                set { rm = value; }
+            }
+            
+            private string rn;
+            public string identifier646 {
+                get { return rn; }
+                set { rn = value; }
+            }
+            
+            private bool ro;
+            public bool identifier647 {
+                get { return ro; }
+                set { ro = value; }
+            }
+            
+            private string rp;
+            public string identifier648 {
+                get { return rp; }
+                set { rp = value; }
+            }
+            
+            private string rq;
+            public string identifier649 {
+                get { return rq; }
+                set { rq = value; }
+            }
+            
+            private identifier142.identifier164 rr;
+            public identifier142.identifier164 identifier650 {
+                get { return rr; }
+                set { rr = value; }
+            }
+            
+            public void Serialize(identifier1052 writer, object sizeCacheId)
+            {
+                if(identifier645 != null)
+                {
+                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier645);
+                }
+                if(identifier646 != null)
+                {
+                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier646);
+                }
+                
+                if(identifier647 != false)
+                {
+                    writer.WriteTag(3, identifier1030.Varint);
+                    writer.WriteBool(identifier647);
+                }
+                if(identifier648 != null)
+                {
+                    writer.WriteTag(4, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier648);
+                }
+                if(identifier649 != null)
+                {
+                    writer.WriteTag(5, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier649);
+                }
+                if(identifier650 != null)
+                {
+                    writer.WriteTag(6, identifier1030.LengthDelimited);
+                    writer.WriteMessage(identifier650, sizeCacheId);
+                }
+                
+            }
+            
+            public void Deserialize(identifier1050 reader)
+            {
+                int tag; identifier1030 wireType;
+                while(reader.ReadHeader(out tag, out wireType))
+                    switch (tag)
+                    {
+                        case 1:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier645 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(1, "Token");
+                            break;
+                        case 2:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier646 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(2, "UserId");
+                            break;
+                        case 3:
+                            if (wireType == identifier1030.Varint)
+                                identifier647 = reader.ReadBool();
+                            else
+                                throw new identifier1045.identifier1046(3, "ShowBranding");
+                            break;
+                        case 4:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier648 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(4, "GameFSRedirectMap");
+                            break;
+                        case 5:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier649 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(5, "PartnerId");
+                            break;
+                        case 6:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier650 = reader.ReadMessage<identifier142.identifier164>(new identifier142.identifier164());
+                            else
+                                throw new identifier1045.identifier1046(6, "PlayerInsightState");
+                            break;
+                        default:
+                            reader.Skip(tag, wireType); break;
+                    }
+            }
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public int CalculateSize(object sizeCacheId){
+                if (cachedSizeId == sizeCacheId) return cachedSize;
+                int size = 0;
+                
+                if(identifier645 != null) size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(identifier645);
+                
+                if(identifier646 != null) size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(identifier646);
+                
+                
+                if(identifier647 != false) size += identifier1051.GetTagSize(3) + identifier1051.GetBoolSize(identifier647);
+                
+                if(identifier648 != null) size += identifier1051.GetTagSize(4) + identifier1051.GetStringSize(identifier648);
+                
+                if(identifier649 != null) size += identifier1051.GetTagSize(5) + identifier1051.GetStringSize(identifier649);
+                
+                if(identifier650 != null) size += identifier1051.GetTagSize(6) + identifier1051.GetMessageSize(identifier650, sizeCacheId);
+                cachedSize = size; cachedSizeId = sizeCacheId;
+                return size;
+            }
+            
+        }
+        public class identifier651 : identifier1026
+        {
+            private int rs;
+            public int identifier652 {
+                get { return rs; }
+                set { rs = value; }
+            }
+            
+            private string rt;
+            public string identifier653 {
+                get { return rt; }
+                set { rt = value; }
+            }
+            
+            private string ru;
+            public string identifier654 {
+                get { return ru; }
+                set { ru = value; }
+            }
+            
+            private string rv;
+            public string identifier655 {
+                get { return rv; }
+                set { rv = value; }
+            }
+            
+            private string rw;
+            public string identifier656 {
+                get { return rw; }
+                set { rw = value; }
+            }
+            
+            private string rx;
+            public string identifier657 {
+                get { return rx; }
+                set { rx = value; }
+            }
+            
+            public void Serialize(identifier1052 writer, object sizeCacheId)
+            {
+                if(identifier652 != 0)
+                {
+                    writer.WriteTag(1, identifier1030.Varint);
+                    writer.WriteInt32(identifier652);
+                }
+                if(identifier653 != null)
+                {
+                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier653);
+                }
+                if(identifier654 != null)
+                {
+                    writer.WriteTag(3, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier654);
+                }
+                if(identifier655 != null)
+                {
+                    writer.WriteTag(4, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier655);
+                }
+                if(identifier656 != null)
+                {
+                    writer.WriteTag(5, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier656);
+                }
+                if(identifier657 != null)
+                {
+                    writer.WriteTag(6, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier657);
+                }
+                
+            }
+            
+            public void Deserialize(identifier1050 reader)
+            {
+                int tag; identifier1030 wireType;
+                while(reader.ReadHeader(out tag, out wireType))
+                    switch (tag)
+                    {
+                        case 1:
+                            if (wireType == identifier1030.Varint)
+                                identifier652 = reader.ReadInt32();
+                            else
+                                throw new identifier1045.identifier1046(1, "ErrorCode");
+                            break;
+                        case 2:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier653 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(2, "Message");
+                            break;
+                        case 3:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier654 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(3, "UsernameError");
+                            break;
+                        case 4:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier655 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(4, "PasswordError");
+                            break;
+                        case 5:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier656 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(5, "EmailError");
+                            break;
+                        case 6:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier657 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(6, "CaptchaError");
+                            break;
+                        default:
+                            reader.Skip(tag, wireType); break;
+                    }
+            }
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public int CalculateSize(object sizeCacheId){
+                if (cachedSizeId == sizeCacheId) return cachedSize;
+                int size = 0;
+                
+                if(identifier652 != 0) size += identifier1051.GetTagSize(1) + identifier1051.GetInt32Size(identifier652);
+                
+                if(identifier653 != null) size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(identifier653);
+                
+                if(identifier654 != null) size += identifier1051.GetTagSize(3) + identifier1051.GetStringSize(identifier654);
+                
+                if(identifier655 != null) size += identifier1051.GetTagSize(4) + identifier1051.GetStringSize(identifier655);
+                
+                if(identifier656 != null) size += identifier1051.GetTagSize(5) + identifier1051.GetStringSize(identifier656);
+                
+                if(identifier657 != null) size += identifier1051.GetTagSize(6) + identifier1051.GetStringSize(identifier657);
+                cachedSize = size; cachedSizeId = sizeCacheId;
+                return size;
+            }
+            
+        }
+
+        public abstract class identifier658<T>
+        {
+
+            /// <summary>
+            /// Assign the channel for this request.
+            /// </summary>
+            public identifier142 Channel;
+            private bool inUse;
+            private Callback<T> onSuccess;
+
+            /// <summary>
+            /// Sets the gameid parameter
+            /// </summary>
+            public string GameId;
+
+            /// <summary>
+            /// Sets the username parameter
+            /// </summary>
+            public string Username;
+
+            /// <summary>
+            /// Sets the password parameter
+            /// </summary>
+            public string Password;
+
+            /// <summary>
+            /// Sets an email address for the player.
+            /// </summary>
+            public string Email;
+
+            /// <summary>
+            /// The captcha key.
+            /// </summary>
+            public string CaptchaKey;
+
+            /// <summary>
+            /// The captcha value.
+            /// </summary>
+            public string CaptchaValue;
+
+            /// <summary>
+            /// Used to store extra optional information.
+            /// </summary>
+            public System.Collections.Generic.Dictionary<string,string> ExtraData;
+
+            /// <summary>
+            /// Used to associate a player with a partner account
+            /// </summary>
+            public string PartnerId;
+
+            /// <summary>
+            /// The segments that the player should be added to when creating the account.
+            /// </summary>
+            public System.Collections.Generic.List<string> PlayerInsightSegments;
+
+            /// <summary>
+            /// The client you are currently using (ex. &quot;flash&quot;, &quot;csharp&quot;, &quot;as3&quot;, &quot;html5&quot;, &quot;java&quot;)
+            /// </summary>
+            public string ClientAPI;
+
+            /// <summary>
+            /// Information about the actual machine that the client is running on.
+            /// </summary>
+            public System.Collections.Generic.Dictionary<string,string> ClientInfo;
+
+            /// <summary>
+            /// Intended to parse the reply message in the derived class.
+            /// </summary>
+            public abstract T Convert(identifier142.identifier644 output);
+
+            /// <summary>
+            /// Registers a new account and returns the converted reply.
+            /// </summary>
+            public T Call()
+            {
+
+                return Convert(Channel.Call<identifier142.identifier632, identifier142.identifier644, PlayerIORegistrationError>(403, new identifier142.identifier632(){identifier633 = GameId,identifier634 = Username,identifier635 = Password,identifier636 = Email,identifier637 = CaptchaKey,identifier638 = CaptchaValue,identifier639 = identifier29.Convert(ExtraData),identifier640 = PartnerId,identifier641 = PlayerInsightSegments,identifier642 = ClientAPI,identifier643 = identifier29.Convert(ClientInfo)}));
+            }
+
+            /// <summary>
+            /// Registers a new account and passes the converted reply to the callback.
+            /// </summary>
+            public void CallAsync(Callback<T> onSuccess, Callback<PlayerIORegistrationError> onError)
+            {
+
+                if (inUse)
+                    throw new Exception("Caller already in use");
+                inUse = true;
+                this.onSuccess = onSuccess;
+                Channel.Call<identifier142.identifier632, identifier142.identifier644, PlayerIORegistrationError>(403, new identifier142.identifier632(){identifier633 = GameId,identifier634 = Username,identifier635 = Password,identifier636 = Email,identifier637 = CaptchaKey,identifier638 = CaptchaValue,identifier639 = identifier29.Convert(ExtraData),identifier640 = PartnerId,identifier641 = PlayerInsightSegments,identifier642 = ClientAPI,identifier643 = identifier29.Convert(ClientInfo)}, new Callback<identifier142.identifier644>(success), onError);
+            }
+
+            private void success(identifier142.identifier644 output)
+            {
+                   T value = Convert(output);
+                   if (onSuccess != null)
+                   {
+                       onSuccess(value);
+                   }
+            }
+        }
+        public class identifier659 : identifier1026
+        {
+            private string ry;
+            public string identifier660 {
+                get { return ry; }
+                set { ry = value; }
+            }
+            
+            private string rz;
+            public string identifier661 {
+                get { return rz; }
+                set { rz = value; }
+            }
+            
+            public void Serialize(identifier1052 writer, object sizeCacheId)
+            {
+                if(identifier660 != null)
+                {
+                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier660);
+                }
+                if(identifier661 != null)
+                {
+                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier661);
+                }
+                
+            }
+            
+            public void Deserialize(identifier1050 reader)
+            {
+                int tag; identifier1030 wireType;
+                while(reader.ReadHeader(out tag, out wireType))
+                    switch (tag)
+                    {
+                        case 1:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier660 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(1, "GameId");
+                            break;
+                        case 2:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier661 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(2, "UsernameOrEmail");
+                            break;
+                        default:
+                            reader.Skip(tag, wireType); break;
+                    }
+            }
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public int CalculateSize(object sizeCacheId){
+                if (cachedSizeId == sizeCacheId) return cachedSize;
+                int size = 0;
+                
+                if(identifier660 != null) size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(identifier660);
+                
+                if(identifier661 != null) size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(identifier661);
+                cachedSize = size; cachedSizeId = sizeCacheId;
+                return size;
+            }
+            
+        }
+        public class identifier662 : identifier1026
+        {
+            public void Serialize(identifier1052 writer, object sizeCacheId)
+            {
+            
+            }
+            public void Deserialize(identifier1050 reader)
+            {
+                int tag; identifier1030 wireType;
+                while(reader.ReadHeader(out tag, out wireType))
+                    reader.Skip(tag, wireType);
+            }
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public int CalculateSize(object sizeCacheId){
+                if (cachedSizeId == sizeCacheId) return cachedSize;
+                int size = 0;
+                 cachedSize = size; cachedSizeId = sizeCacheId;
+                return size;
+            }
+            
+        }
+
+        public class identifier663
+        {
+
+            /// <summary>
+            /// Assign the channel for this request.
+            /// </summary>
+            public identifier142 Channel;
+            private bool inUse;
+            private Callback onSuccess;
+
+            /// <summary>
+            /// The gameid of the game that should receive the password reset email
+            /// </summary>
+            public string GameId;
+
+            /// <summary>
+            /// The username or email address of the account that needs a password reset
+            /// </summary>
+            public string UsernameOrEmail;
+
+            /// <summary>
+            /// Requests a password reset email for the account.
+            /// </summary>
+            public void Call()
+            {
+
+                Channel.Call<identifier142.identifier659, identifier142.identifier662, PlayerIOError>(406, new identifier142.identifier659(){identifier660 = GameId,identifier661 = UsernameOrEmail});
+            }
+
+            /// <summary>
+            /// Requests a password reset email for the account.
+            /// </summary>
+            public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError)
+            {
+
+                if (inUse)
+                    throw new Exception("Caller already in use");
+                inUse = true;
+                this.onSuccess = onSuccess;
+                Channel.Call<identifier142.identifier659, identifier142.identifier662, PlayerIOError>(406, new identifier142.identifier659(){identifier660 = GameId,identifier661 = UsernameOrEmail}, new Callback<identifier142.identifier662>(success), onError);
+            }
+
+            private void success(identifier142.identifier662 output)
+            {
+                if (onSuccess != null) { onSuccess(); }
+            }
+        }
+        public class identifier664 : identifier1026
+        {
+            private string sa;
+            public string identifier665 {
+                get { return sa; }
+                set { sa = value; }
+            }
+            
+            private string sc;
+            public string identifier666 {
+                get { return sc; }
+                set { sc = value; }
+            }
+            
+            private string sd;
+            public string identifier667 {
+                get { return sd; }
+                set { sd = value; }
+            }
+            
+            private global::System.Collections.Generic.List<string> se;
+            public global::System.Collections.Generic.List<string> identifier668 {
+                get { return se; }
+                set { se = value; }
+            }
+            
+            private string sf;
+            public string identifier669 {
+                get { return sf; }
+                set { sf = value; }
+            }
+            
+            private global::System.Collections.Generic.List<identifier142.identifier154> sg;
+            public global::System.Collections.Generic.List<identifier142.identifier154> identifier670 {
+                get { return sg; }
+                set { sg = value; }
+            }
+            
+            public void Serialize(identifier1052 writer, object sizeCacheId)
+            {
+                if(identifier665 != null)
+                {
+                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier665);
+                }
+                if(identifier666 != null)
+                {
+                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier666);
+                }
+                if(identifier667 != null)
+                {
+                    writer.WriteTag(3, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier667);
+                }
+                if(identifier668 != null)
+                    foreach (string value in identifier668)
+                    {
+                        if (value != null)
+                        {
+                            writer.WriteTag(4, identifier1030.LengthDelimited);
+                            writer.WriteString(value);
+                        }
+                    }
+                if(identifier669 != null)
+                {
+                    writer.WriteTag(5, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier669);
+                }
+                if(identifier670 != null)
+                    foreach (identifier142.identifier154 value in identifier670)
+                    {
+                        if (value != null)
+                        {
+                            writer.WriteTag(6, identifier1030.LengthDelimited);
+                            writer.WriteMessage(value, sizeCacheId);
+                        }
+                    }
+                
+            }
+            
+            public void Deserialize(identifier1050 reader)
+            {
+                int tag; identifier1030 wireType;
+                while(reader.ReadHeader(out tag, out wireType))
+                    switch (tag)
+                    {
+                        case 1:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier665 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(1, "GameId");
+                            break;
+                        case 2:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier666 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(2, "UserId");
+                            break;
+                        case 3:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier667 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(3, "GameAuthToken");
+                            break;
+                        case 4:
+                            if (wireType == identifier1030.LengthDelimited)
+                                {
+                                    if (identifier668 == null) identifier668 = new global::System.Collections.Generic.List<string>();
+                                    identifier668.Add(reader.ReadString());
+                                }
+                            else
+                                throw new identifier1045.identifier1046(4, "PlayerInsightSegments");
+                            break;
+                        case 5:
+                            if (wireType == identifier1030.LengthDelimited)
+                                identifier669 = reader.ReadString();
+                            else
+                                throw new identifier1045.identifier1046(5, "ClientAPI");
+                            break;
+                        case 6:
+                            if (wireType == identifier1030.LengthDelimited)
+                                {
+                                    if (identifier670 == null) identifier670 = new global::System.Collections.Generic.List<identifier142.identifier154>();
+                                    identifier670.Add(reader.ReadMessage<identifier142.identifier154>(new identifier142.identifier154()));
+                                }
+                            else
+                                throw new identifier1045.identifier1046(6, "ClientInfo");
+                            break;
+                        default:
+                            reader.Skip(tag, wireType); break;
+                    }
+            }
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+            public int CalculateSize(object sizeCacheId){
+                if (cachedSizeId == sizeCacheId) return cachedSize;
+                int size = 0;
+                
+                if(identifier665 != null) size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(identifier665);
+                
+                if(identifier666 != null) size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(identifier666);
+                
+                if(identifier667 != null) size += identifier1051.GetTagSize(3) + identifier1051.GetStringSize(identifier667);
+                
+                if(identifier668 != null && identifier668.Count > 0)foreach (string value in identifier668)
+                    if (value != null) size += identifier1051.GetTagSize(4) + identifier1051.GetStringSize(value);
+                
+                if(identifier669 != null) size += identifier1051.GetTagSize(5) + identifier1051.GetStringSize(identifier669);
+                
+                if(identifier670 != null && identifier670.Count > 0)foreach (identifier142.identifier154 value in identifier670)
+                    if (value != null) size += identifier1051.GetTagSize(6) + identifier1051.GetMessageSize(value, sizeCacheId);
+                cachedSize = size; cachedSizeId = sizeCacheId;
+                return size;
+            }
+            
+        }
+        public partial class identifier671 : identifier1026
+        {
+            private object cachedSizeId = null;
+            private int cachedSize = 0;
+
+            private string sh;
+            public string identifier672 {
+                get { return sh; }
+                set { sh = value; }
+            }
+            
+            private string si;
+            public string identifier673 {
+                get { return si; }
+                set { si = value; }
+            }
+            
+            private bool sj;
+            public bool identifier674 {
+                get { return sj; }
+                set { sj = value; }
+            }
+            
+            private string sk;
+            public string identifier675 {
+                get { return sk; }
+                set { sk = value; }
+            }
+            
+            private identifier142.identifier164 sl;
+            public identifier142.identifier164 identifier676 {
+                get { return sl; }
+                set { sl = value; }
+            }
+            
+            public void Serialize(identifier1052 writer, object sizeCacheId)
+            {
+                if(identifier672 != null)
+                {
+                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier672);
+                }
+                if(identifier673 != null)
+                {
+                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier673);
+                }
+                
+                if(identifier674 != false)
+                {
+                    writer.WriteTag(3, identifier1030.Varint);
+                    writer.WriteBool(identifier674);
+                }
+                if(identifier675 != null)
+                {
+                    writer.WriteTag(4, identifier1030.LengthDelimited);
+                    writer.WriteString(identifier675);
+                }
+                if(identifier676 != null)
+                {
+                    writer.WriteTag(5, identifier1030.LengthDelimited);
+                    writer.WriteMessage(identifier676, sizeCacheId);
+                }
+                
+            }
+        }
+    }
+}

@@ -1,0 +1,39 @@
+namespace PlayerIOClient.Internal {
+    public abstract partial class identifier142 {
+        /// <summary>
+        /// Caller for request 424, which sends the empty message and converts the key and nonce
+        /// reply through Convert.
+        /// </summary>
+        public abstract class identifier721<T> {
+            public identifier142 Channel;
+            public abstract T Convert(identifier142.identifier718 output);
+
+            public T Call() {
+                // Blocking call; it ignores inUse, so it can be repeated on one instance.
+                return Convert(Channel.Call<identifier142.identifier717, identifier142.identifier718, PlayerIOError>(424, new identifier142.identifier717 { }));
+            }
+
+            private bool inUse;
+            private Callback<T> onSuccess;
+            
+            /// <summary>
+            /// One-shot: inUse is never reset, so a second call throws even after the first
+            /// finishes or fails.
+            /// </summary>
+            public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
+                if(inUse)throw new System.Exception("Caller already in use");
+                inUse = true;
+                this.onSuccess = onSuccess;
+                Channel.Call<identifier142.identifier717, identifier142.identifier718, PlayerIOError>(424, new identifier142.identifier717 { }, success, onError);
+            }
+
+            /// <summary>
+            /// A null onSuccess still invokes Convert but drops the result.
+            /// </summary>
+            private void success(identifier142.identifier718 output) {
+                T result = Convert(output);
+                if(onSuccess != null) onSuccess(result);
+            }
+        }
+    }
+}
