@@ -128,7 +128,7 @@ namespace PlayerIOClient
 			con.Setup(s, endpoint, null, 0, 0, useSecureConnection);
 
 			// setup what protocol to use
-			con.SendProtocolSelection(Internal.Protocol.Binary);
+			con.SendProtocolSelection(Internal.ConnectionProtocol.Binary);
 
 			// send the init message for initializing the connection
 			var message = PlayerIOClient.Message.Create("join", joinKey);

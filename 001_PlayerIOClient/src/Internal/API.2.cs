@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 
 namespace PlayerIOClient.Internal {
-  public abstract partial class API {
+  public abstract partial class identifier142 {
     /// <summary>
     /// This is a generic caller. Subclasses supply Convert to turn the raw output into the caller's
     /// own result type.
@@ -55,7 +55,7 @@ namespace PlayerIOClient.Internal {
 
     // Messages
 
-    public class PushMessageInput : Message {
+    public class PushMessageInput : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private string field_requestType;
@@ -170,7 +170,7 @@ namespace PlayerIOClient.Internal {
       }
     }
 
-    public class PushMessageOutput : Message {
+    public class PushMessageOutput : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       /// <summary>
@@ -247,7 +247,7 @@ namespace PlayerIOClient.Internal {
     /// <summary>
     /// This carries repeated string values under tag 1, one record per non-null entry.
     /// </summary>
-    public class GetAchievementProgressForUsersInput : Message {
+    public class GetAchievementProgressForUsersInput : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private System.Collections.Generic.List<string> field_playCodes;
@@ -340,7 +340,7 @@ namespace PlayerIOClient.Internal {
     /// <summary>
     /// This carries repeated request ids under tag 1. Null entries are dropped on write.
     /// </summary>
-    public class GetAchievementProgressByRequestIdInput : Message {
+    public class GetAchievementProgressByRequestIdInput : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private System.Collections.Generic.List<string> field_requestIds;
@@ -430,7 +430,7 @@ namespace PlayerIOClient.Internal {
     /// LastVersion is optional: null omits tag 1 entirely, and that is different from an empty
     /// string.
     /// </summary>
-    public class GetAchievementProgressInput : Message {
+    public class GetAchievementProgressInput : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private string field_lastVersion;
@@ -506,7 +506,7 @@ namespace PlayerIOClient.Internal {
     /// <summary>
     /// This carries repeated user ids under tag 1, with nulls skipped.
     /// </summary>
-    public class GetAchievementProgressForUsersByCodeInput : Message {
+    public class GetAchievementProgressForUsersByCodeInput : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private System.Collections.Generic.List<string> field_userIds;
@@ -562,7 +562,7 @@ namespace PlayerIOClient.Internal {
     /// Each result is a nested message under tag 1, length-prefixed using the size cached for the
     /// pass.
     /// </summary>
-    public class GetAchievementProgressForUsersByCodeOutput : Message {
+    public class GetAchievementProgressForUsersByCodeOutput : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private System.Collections.Generic.List<UserAchievementsResult> field_userAchievements;
@@ -654,7 +654,7 @@ namespace PlayerIOClient.Internal {
     /// Progress is a varint under tag 2. A value of 0 is never written, so the receiver cannot tell
     /// 0 from an absent field.
     /// </summary>
-    public class ReportAchievementProgressInput : Message {
+    public class ReportAchievementProgressInput : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private string field_achievementId;
@@ -752,7 +752,7 @@ namespace PlayerIOClient.Internal {
     /// This has the same layout as the progress report, but tag 2 holds a change rather than a
     /// total. A delta of 0 is omitted on the wire.
     /// </summary>
-    public class ReportAchievementProgressDeltaInput : Message {
+    public class ReportAchievementProgressDeltaInput : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private string field_achievementId;
@@ -845,7 +845,7 @@ namespace PlayerIOClient.Internal {
     /// This has the same two fields and tags as ReportAchievementProgressInput. A Progress of 0 is
     /// omitted.
     /// </summary>
-    public class UnlockAchievementInput : Message {
+    public class UnlockAchievementInput : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private string field_achievementId;
@@ -933,7 +933,7 @@ namespace PlayerIOClient.Internal {
       }
     }
 
-    public partial class AchievementRequestInput : Message {
+    public partial class AchievementRequestInput : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private string field_value;

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class API
+	public abstract partial class identifier142
 	{
-		public partial class MessageObjectsIndex : Protocol.Serialization.IMessage
+		public partial class MessageObjectsIndex : IMessage
 		{
-			public void Deserialize(Protocol.Serialization.Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
 				Protocol.Serialization.WireType wire_type;
@@ -120,14 +120,14 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class MessageObjects : Protocol.Serialization.IMessage
+		public class MessageObjects : IMessage
 		{
 			private object cachedSizeId = null;
 			private int cachedSize;
 			private List<DatabaseObject> objects;
 			public List<DatabaseObject> Objects { get { return objects; } set { this.objects = value; } }
 
-			public void Serialize(Protocol.Serialization.Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (Objects != null)
 				{
@@ -147,7 +147,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Protocol.Serialization.Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
 				Protocol.Serialization.WireType wire_type;
@@ -203,7 +203,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class MessageSave : Protocol.Serialization.IMessage
+		public class MessageSave : IMessage
 		{
 			private object cachedSizeId = null;
 			private int cachedSize;
@@ -218,7 +218,7 @@ namespace PlayerIOClient.Internal
 			public List<DatabaseProperty> Changes { get { return changes; } set { this.changes = value; } }
 			public bool FullOverwrite { get { return fullOverwrite; } set { this.fullOverwrite = value; } }
 
-			public void Serialize(Protocol.Serialization.Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (Table != null)
 				{
@@ -261,7 +261,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Protocol.Serialization.Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
 				Protocol.Serialization.WireType wire_type;
@@ -351,7 +351,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class MessageSaveSingle : Protocol.Serialization.IMessage
+		public class MessageSaveSingle : IMessage
 		{
 			private object cachedSizeId = null;
 			private int cachedSize;
@@ -362,7 +362,7 @@ namespace PlayerIOClient.Internal
 			public string Key { get { return key; } set { this.key = value; } }
 			public List<DatabaseProperty> Properties { get { return properties; } set { this.properties = value; } }
 
-			public void Serialize(Protocol.Serialization.Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (Table != null)
 				{
@@ -392,7 +392,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Protocol.Serialization.Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
 				Protocol.Serialization.WireType wire_type;
@@ -540,7 +540,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class RefreshObjectPool : Protocol.Serialization.IMessage
+		public class RefreshObjectPool : IMessage
 		{
 			private object cachedSizeId = null;
 			private int cachedSize;
@@ -549,7 +549,7 @@ namespace PlayerIOClient.Internal
 			public int Index { get { return index; } set { this.index = value; } }
 			public Value Value { get { return indexValue; } set { this.indexValue = value; } }
 
-			public void Serialize(Protocol.Serialization.Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				// Zero is omitted as the default, so an Index of 0 and an absent Index read back
 				// the same; negative values are still written as varints and can take the full ten
@@ -566,7 +566,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Protocol.Serialization.Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
 				Protocol.Serialization.WireType wire_type;
@@ -614,7 +614,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class Identification : Protocol.Serialization.IMessage
+		public class Identification : IMessage
 		{
 			private object cachedSizeId = null;
 			private int cachedSize;
@@ -631,7 +631,7 @@ namespace PlayerIOClient.Internal
 			public string ClientAPI { get { return clientAPI; } set { this.clientAPI = value; } }
 			public List<ClientInfoKV> ClientInfo { get { return clientInfo; } set { this.clientInfo = value; } }
 
-			public void Serialize(Protocol.Serialization.Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (GameId != null)
 				{
@@ -697,7 +697,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Protocol.Serialization.Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
 				Protocol.Serialization.WireType wire_type;
@@ -823,7 +823,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class UserInformation : Protocol.Serialization.IMessage
+		public partial class UserInformation : IMessage
 		{
 			private object cachedSizeId = null;
 			private int cachedSize;
@@ -838,7 +838,7 @@ namespace PlayerIOClient.Internal
 			public string PartnerId { get { return partnerId; } set { this.partnerId = value; } }
 			public PlayerInsightState PlayerInsightState { get { return playerInsightState; } set { this.playerInsightState = value; } }
 
-			public void Serialize(Protocol.Serialization.Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (Token != null)
 				{
@@ -874,7 +874,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Protocol.Serialization.Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
 				Protocol.Serialization.WireType wire_type;

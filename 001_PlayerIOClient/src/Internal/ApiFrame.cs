@@ -4,22 +4,8 @@ using System.Collections.Generic;
 #pragma warning disable 1591
 
 namespace PlayerIOClient.Internal {
-	public abstract partial class ApiFrame
+	public abstract partial class identifier142
 	{
-		/// <summary>
-		/// Blocking form of every remote call. methodId picks the server operation, A is the
-		/// request message, O is the reply type it is parsed into, and E is the error type that is
-		/// raised. Each wrapper below pairs one fixed methodId with one A/O pair, so changing
-		/// either side alone leaves the request and the reply out of step.
-		/// </summary>
-		public abstract O Call<A,O,E>(int methodId, A args) where A : Message, new() where O : Message, new() where E : Exception;
-		/// <summary>
-		/// Callback form of the same call. It returns nothing, and the reply reaches the caller
-		/// only through success or error. The wrappers below pass null for success when the caller
-		/// gave none, so an implementation has to accept a null success callback.
-		/// </summary>
-		public abstract void Call<A,O,E>(int methodId, A args, Callback<O> success, Callback<E> error) where A : Message, new() where O : Message, new() where E : Exception;
-
 		#region PlayerPayService
 		/// <summary>Tracks that this player came to the game from a partner. Only the first call for each user is sent to PlayerIO and any subsequent calls are ignored.</summary>
 		public void PartnerPaySetTag(string partnerId) {

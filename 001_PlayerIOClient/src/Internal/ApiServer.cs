@@ -4,7 +4,7 @@ using PlayerIOClient.Internal.ProtobufFormat;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class ApiServer
+    public abstract partial class identifier142
     {
         public partial class AuthenticationArguments : IProtocolMessage
         {

@@ -552,7 +552,7 @@ namespace PlayerIOClient.Internal {
             /// headers passed to the constructor are dropped. Reading the token throws if headers
             /// is null or has no "playertoken" entry.
             /// </summary>
-            public override string PlayerToken {
+            public override string Token {
                 get { return headers["playertoken"]; }
                 set {
                     System.Collections.Generic.Dictionary<string, string> dictionary = new System.Collections.Generic.Dictionary<string, string>();

@@ -7,7 +7,7 @@ using PlayerIOClient;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class HttpChannelBase
+    public abstract partial class identifier142
     {
         string partnerId;
         /// <summary>

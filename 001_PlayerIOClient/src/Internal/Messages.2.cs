@@ -4,15 +4,15 @@ using pb = global::PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class Messages
+    public abstract partial class identifier142
     {
-        public partial class ExternalSiteRunningRooms : pb::IBufferMessage
+        public partial class ExternalSiteRunningRooms : pb::IMessage
         {
             /// <summary>
             /// Field numbers here must stay in step with the serializer for this type; each known
             /// field rejects an unexpected wire type rather than guessing.
             /// </summary>
-            public void Deserialize(pb::ICodedInputBuffer reader)
+            public void Deserialize(pb::MessageReader reader)
             {
                 int fieldNumber;
                 pb::WireFormat.WireType wireType;
@@ -109,7 +109,7 @@ namespace PlayerIOClient.Internal
         /// Per-game usage counters reported with a status update; every field is a varint and every
         /// zero value is left off the wire.
         /// </summary>
-        public class ExternalSiteResourceUsage : pb::IBufferMessage
+        public class ExternalSiteResourceUsage : pb::IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -135,7 +135,7 @@ namespace PlayerIOClient.Internal
             /// Fields are written in this order rather than tag order; readers match by tag, so the
             /// order only matters if byte-for-byte output must stay stable.
             /// </summary>
-            public void Serialize(pb::ICodedOutputBuffer writer, object sizeCacheId)
+            public void Serialize(pb::MessageWriter writer, object sizeCacheId)
             {
                 if (GameId != 0) {
                     writer.WriteTag(1, pb::WireFormat.WireType.Varint);
@@ -224,7 +224,7 @@ namespace PlayerIOClient.Internal
             /// Field numbers must stay in step with Serialize and CalculateSize; changing a tag in
             /// one place only breaks round-tripping without any error.
             /// </summary>
-            public void Deserialize(pb::ICodedInputBuffer reader)
+            public void Deserialize(pb::MessageReader reader)
             {
                 int fieldNumber;
                 pb::WireFormat.WireType wireType;
@@ -500,7 +500,7 @@ namespace PlayerIOClient.Internal
         /// Request for the routing file locations of a cluster; all three strings are optional on
         /// the wire and omitted when null.
         /// </summary>
-        public class ExternalSiteGetClusterRoutingRequest : pb::IBufferMessage
+        public class ExternalSiteGetClusterRoutingRequest : pb::IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -509,7 +509,7 @@ namespace PlayerIOClient.Internal
             public string GameCodeId { get; set; }
             public string MachineId { get; set; }
             
-            public void Serialize(pb::ICodedOutputBuffer writer, object sizeCacheId)
+            public void Serialize(pb::MessageWriter writer, object sizeCacheId)
             {
                 if (ClusterAccessKey != null) {
                     writer.WriteTag(1, pb::WireFormat.WireType.LengthDelimited);
@@ -527,7 +527,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Deserialize(pb::ICodedInputBuffer reader)
+            public void Deserialize(pb::MessageReader reader)
             {
                 int fieldNumber;
                 pb::WireFormat.WireType wireType;
@@ -580,14 +580,14 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply holding only the list of file locations, all under tag 1.
         /// </summary>
-        public class ExternalSiteGetClusterRoutingResult : pb::IBufferMessage
+        public class ExternalSiteGetClusterRoutingResult : pb::IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
 
             public List<string> FileUrls { get; set; }
             
-            public void Serialize(pb::ICodedOutputBuffer writer, object sizeCacheId)
+            public void Serialize(pb::MessageWriter writer, object sizeCacheId)
             {
                 // Null and empty lists both serialize to nothing, and null entries are dropped, so
                 // a reader gets only the non-null locations in order.
@@ -600,7 +600,7 @@ namespace PlayerIOClient.Internal
                 } 
             }
     
-            public void Deserialize(pb::ICodedInputBuffer reader)
+            public void Deserialize(pb::MessageReader reader)
             {
                 int fieldNumber;
                 pb::WireFormat.WireType wireType;
@@ -693,7 +693,7 @@ namespace PlayerIOClient.Internal
         /// Login request with username and password as optional strings; a null value is omitted,
         /// while an empty string is still written as a tag with zero length.
         /// </summary>
-        public class ExternalSiteLoginReq : pb::IBufferMessage
+        public class ExternalSiteLoginReq : pb::IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -701,7 +701,7 @@ namespace PlayerIOClient.Internal
             public string Username { get; set; }
             public string Password { get; set; }
 
-            public void Serialize(pb::ICodedOutputBuffer writer, object sizeCacheId)
+            public void Serialize(pb::MessageWriter writer, object sizeCacheId)
             {
                 if (Username != null) {
                     writer.WriteTag(1, pb::WireFormat.WireType.LengthDelimited);
@@ -714,7 +714,7 @@ namespace PlayerIOClient.Internal
                 }
             }
         
-            public void Deserialize(pb::ICodedInputBuffer reader)
+            public void Deserialize(pb::MessageReader reader)
             {
                 int fieldNumber;
                 pb::WireFormat.WireType wireType;
@@ -762,7 +762,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public partial class ExternalSiteLoginResult : pb::IBufferMessage
+        public partial class ExternalSiteLoginResult : pb::IMessage
         {
             /// <summary>
             /// Size cache fields follow the same rule as the other messages: keyed by reference to

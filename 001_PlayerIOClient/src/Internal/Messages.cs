@@ -3,13 +3,13 @@ using pb = global::PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class Messages
+    public abstract partial class identifier142
     {
         /// <summary>
         /// Status reply carrying a state string and a repeated list of endpoint strings; tag 1 is
         /// State and tag 2 repeats once per endpoint.
         /// </summary>
-        public class StatusReportOutput : pb::IBufferMessage
+        public class StatusReportOutput : pb::IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -17,7 +17,7 @@ namespace PlayerIOClient.Internal
             public string State { get; set; }
             public List<string> APIEndpoints { get; set; }
 
-            public void Serialize(pb::ICodedOutputBuffer writer, object sizeCacheId)
+            public void Serialize(pb::MessageWriter writer, object sizeCacheId)
             {
                 if (State != null) {
                     writer.WriteTag(1, pb::WireFormat.WireType.LengthDelimited);
@@ -37,7 +37,7 @@ namespace PlayerIOClient.Internal
                 }
             }
         
-            public void Deserialize(pb::ICodedInputBuffer reader)
+            public void Deserialize(pb::MessageReader reader)
             {
                 int fieldNumber;
                 pb::WireFormat.WireType wireType;

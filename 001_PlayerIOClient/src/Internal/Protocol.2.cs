@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal {
-    public abstract partial class Protocol {
-        public partial class PayVaultHistoryEntry : Message {
+    public abstract partial class identifier142 {
+        public partial class PayVaultHistoryEntry : IMessage {
             /// <summary>
             /// Field 3, written as an Int64 varint. A value of 0 is not sent and reads back as 0.
             /// </summary>
@@ -205,7 +205,7 @@ namespace PlayerIOClient.Internal {
         /// Response to a vault-contents request: any number of provider purchase results (field 1)
         /// and at most one vault snapshot (field 2).
         /// </summary>
-        public class GetVaultContentsOutput : Message {
+        public class GetVaultContentsOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<ProviderPurchaseResult> providerResults;
@@ -317,7 +317,7 @@ namespace PlayerIOClient.Internal {
         /// One item held in a player's vault. Id and ItemKey are strings, PurchaseDate is an Int64
         /// varint, and Properties is a repeated nested message.
         /// </summary>
-        public class VaultItem : Message {
+        public class VaultItem : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string id;
@@ -521,7 +521,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Result of a create-objects call. Field 1 repeats once per PlayerObject.
         /// </summary>
-        public class CreateObjectsOutput : Message {
+        public class CreateObjectsOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<PlayerObject> objects;
@@ -588,7 +588,7 @@ namespace PlayerIOClient.Internal {
         /// A stored database object. Key and Version are strings, Properties is repeated field 3,
         /// and Creator is an unsigned varint in field 4.
         /// </summary>
-        public class PlayerObject : Message {
+        public class PlayerObject : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string key;
@@ -776,7 +776,7 @@ namespace PlayerIOClient.Internal {
         /// Response holding at most one PlayerObject in field 1. A repeated field 1 keeps only the
         /// last one.
         /// </summary>
-        public class LoadMyPlayerObjectOutput : Message {
+        public class LoadMyPlayerObjectOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private PlayerObject playerObject;
@@ -864,7 +864,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// One table name with any number of keys to load from it. Keys is repeated field 2.
         /// </summary>
-        public class LoadObjectsMethodInputObjectId : Message {
+        public class LoadObjectsMethodInputObjectId : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string table;
@@ -961,7 +961,7 @@ namespace PlayerIOClient.Internal {
         /// Result of a load-by-key call. Objects is null, not empty, when the response carries no
         /// field 1.
         /// </summary>
-        public class LoadObjectsOutput : Message {
+        public class LoadObjectsOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<PlayerObject> objects;
@@ -1082,7 +1082,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
         }
-        public partial class LoadRangeOutput : Message {
+        public partial class LoadRangeOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<PlayerObject> objects;

@@ -1,6 +1,6 @@
 using System;
 namespace PlayerIOClient.Internal {
-	public abstract partial class Protocol {
+	public abstract partial class identifier142 {
 		/// <summary>
 		/// Sends method 40 with the room's new player count and closed flag.
 		/// </summary>

@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-	public abstract partial class Protocol {
+	public abstract partial class identifier142 {
 		/// <summary>
 		/// Reports a room's player count and closed state; fields equal to their default are not
 		/// sent.

@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-	public abstract partial class Protocol {
+	public abstract partial class identifier142 {
 		/// <summary>
 		/// The response carries no fields; any fields received are skipped.
 		/// </summary>

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class Protocol {
+	public abstract partial class identifier142 {
 		/// <summary>
 		/// Objects go under tag 1 and LoadExisting under tag 2; the order of fields in the class
 		/// does not set the wire order.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class Protocol {
+	public abstract partial class identifier142 {
 		/// <summary>
 		/// Sends method 50. ExtraData is converted from a dictionary into a list of pairs.
 		/// </summary>

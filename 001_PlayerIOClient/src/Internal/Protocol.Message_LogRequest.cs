@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class Protocol {
+	public abstract partial class identifier142 {
 		/// <summary>
 		/// Error report sent to the service; each text field is sent only when not null.
 		/// </summary>

@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-	public abstract partial class Protocol {
+	public abstract partial class identifier142 {
 		/// <summary>
 		/// Empty acknowledgement; all received fields are skipped.
 		/// </summary>

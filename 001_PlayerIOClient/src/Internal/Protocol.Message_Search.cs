@@ -1,6 +1,6 @@
 using System;
 namespace PlayerIOClient.Internal {
-	public abstract partial class Protocol {
+	public abstract partial class identifier142 {
 		/// <summary>
 		/// Base for a search call: subclasses turn the raw response into T through Convert. An
 		/// instance serves one asynchronous call only.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class Protocol {
+	public abstract partial class identifier142 {
 		/// <summary>
 		/// Sends method 53; RoomData passes through KeyValueConverter before sending.
 		/// </summary>

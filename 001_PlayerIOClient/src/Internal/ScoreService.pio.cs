@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class PlayerIOChannel
+    public abstract partial class identifier142
     {
         #region Messages
         public partial class SubmitScoreInput : IProtoMessage

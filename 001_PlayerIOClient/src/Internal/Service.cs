@@ -3,35 +3,8 @@ namespace PlayerIOClient.Internal
 	using System;
 	using System.Collections.Generic;
 
-	public abstract partial class Service
+	public abstract partial class identifier142
 	{
-		#region def
-
-		/// <summary>
-		/// Invokes a method on the service, and returns the result to the method caller as a pure object.
-		/// </summary>
-		/// <typeparam name="A">The type which represents the arguments of the method.</typeparam>
-		/// <typeparam name="O">The type which represents the result value of the method.</typeparam>
-		/// <typeparam name="E">The type which represents the error value of the method.</typeparam>
-		/// <param name="methodId">The id of the method to invoke.</param>
-		/// <param name="args">The object which represents the arguments of the method.</param>
-		/// <returns>The object which represents the result value of the method.</returns>
-		public abstract O Call<A, O, E>(int methodId, A args) where A : IMessage, new() where O : IMessage, new() where E : Exception;
-
-		/// <summary>
-		/// Invokes a method on the service, and hands the result to the passed callback.
-		/// </summary>
-		/// <typeparam name="A">The type which represents the arguments of the method.</typeparam>
-		/// <typeparam name="O">The type which represents the result value of the method.</typeparam>
-		/// <typeparam name="E">The type which represents the error value of the method.</typeparam>
-		/// <param name="methodId">The id of the method to invoke.</param>
-		/// <param name="args">The object which represents the arguments of the method.</param>
-		/// <param name="success">The delegate to invoke when the method succeeded.</param>
-		/// <param name="error">The delegate to invoke when the method failed.</param>
-		public abstract void Call<A, O, E>(int methodId, A args, Callback<O> success, Callback<E> error) where A : IMessage, new() where O : IMessage, new() where E : Exception;
-
-		#endregion
-
 		#region methods
 
 		/// <summary>

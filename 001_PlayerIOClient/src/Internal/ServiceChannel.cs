@@ -3,9 +3,9 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class ServiceChannel
+	public abstract partial class identifier142
 	{
-		public partial class AchievementArgs : Serializable
+		public partial class AchievementArgs : IMessage
 		{
 			public string AchievementId
 			{
@@ -141,7 +141,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class InsightRefreshArgs : Serializable
+		public class InsightRefreshArgs : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -178,7 +178,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class InsightRefreshOutput : Serializable
+		public class InsightRefreshOutput : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -293,7 +293,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class SetSegmentsArgs : Serializable
+		public class SetSegmentsArgs : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -387,7 +387,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class SetSegmentsOutput : Serializable
+		public class SetSegmentsOutput : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -501,7 +501,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class SetInvitedByArgs : Serializable
+		public class SetInvitedByArgs : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -608,7 +608,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class SetInvitedByOutput : Serializable
+		public class SetInvitedByOutput : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -694,7 +694,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class TrackEventsArgs : Serializable
+		public class TrackEventsArgs : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -785,7 +785,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class TrackEventsOutput : Serializable
+		public class TrackEventsOutput : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -861,7 +861,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class TrackPaymentArgs : Serializable
+		public class TrackPaymentArgs : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -973,7 +973,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class TrackPaymentOutput : Serializable
+		public class TrackPaymentOutput : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1054,7 +1054,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class Operation317Args : Serializable
+		public class Operation317Args : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1086,7 +1086,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class Operation317Output : Serializable
+		public class Operation317Output : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1154,7 +1154,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class Operation320Args : Serializable
+		public class Operation320Args : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1186,7 +1186,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class Operation320Output : Serializable
+		public class Operation320Output : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1254,7 +1254,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class OneScoreLoadArgs : Serializable
+		public class OneScoreLoadArgs : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1342,7 +1342,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class OneScoreLoadOutput : Serializable
+		public class OneScoreLoadOutput : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1481,7 +1481,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class IntegerMessage : Serializable
+		public partial class IntegerMessage : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;

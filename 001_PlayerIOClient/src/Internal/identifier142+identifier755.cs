@@ -1,12 +1,5 @@
 using System;
 using System.Collections.Generic;
-using identifier1026 = PlayerIOClient.Blueprints.IMessage;
-using identifier1050 = PlayerIOClient.Blueprints.FieldReader;
-using identifier1051 = PlayerIOClient.Blueprints.Calculator;
-using identifier1052 = PlayerIOClient.Blueprints.FieldWriter;
-using identifier1030 = PlayerIOClient.Blueprints.WireType;
-using identifier1045 = PlayerIOClient.Blueprints.InvalidProtocolBufferException;
-using identifier997 = PlayerIOClient.Blueprints.SerializationContext;
 namespace PlayerIOClient.Internal
 {
 	public abstract partial class identifier142

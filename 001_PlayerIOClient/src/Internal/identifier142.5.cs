@@ -3,7 +3,6 @@ using System.Text;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 #if UNITY
-using UnityEngine;
 #endif
 
 namespace PlayerIOClient.Internal

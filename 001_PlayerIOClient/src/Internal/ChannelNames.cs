@@ -1,0 +1,24 @@
+// The web-API channel is one class, identifier142, written in many files under many names. The
+// names its callers still use stand for it here.
+global using API = PlayerIOClient.Internal.identifier142;
+global using ApiServer = PlayerIOClient.Internal.identifier142;
+global using Protocol = PlayerIOClient.Internal.identifier142;
+global using Messages = PlayerIOClient.Internal.identifier142;
+global using PlayerIOChannel = PlayerIOClient.Internal.identifier142;
+global using ServiceChannel = PlayerIOClient.Internal.identifier142;
+global using RealtimeChannel = PlayerIOClient.Internal.identifier142;
+global using API_MPApi = PlayerIOClient.Internal.identifier142;
+
+namespace PlayerIOClient.Internal
+{
+	/// <summary>
+	/// The channel that carries the calls over a transport; HttpChannel is the one transport.
+	/// </summary>
+	public abstract partial class Channel : identifier142
+	{
+		/// <summary>
+		/// The web API's base address; a call posts to EndpointUrl + "/" + its method id.
+		/// </summary>
+		public string EndpointUrl { get; protected set; }
+	}
+}

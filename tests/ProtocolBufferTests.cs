@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using PlayerIOClient.Internal;
+using Xunit;
+
+namespace Tests
+{
+	public class ProtocolBufferTests
+	{
+		[Fact]
+		public void MessageRoundTripsAndWritesItsCalculatedSize()
+		{
+			var spec = new identifier142.identifier722 {
+				identifier723 = "machine",
+				identifier724 = true,
+				identifier725 = new List<int> { 8184, -1, 0 },
+				identifier734 = 300,
+				identifier736 = 7
+			};
+			var stream = new MemoryStream();
+			Serializer.Serialize(stream, spec);
+			Assert.Equal(spec.CalculateSize(new object()), stream.Length);
+
+			var read = Serializer.Deserialize<identifier142.identifier722>(new MemoryStream(stream.ToArray()));
+			Assert.Equal("machine", read.identifier723);
+			Assert.True(read.identifier724);
+			Assert.Equal(new List<int> { 8184, -1, 0 }, read.identifier725);
+			Assert.Equal(300u, read.identifier734);
+			Assert.Equal(7u, read.identifier736);
+			Assert.Null(read.identifier726);
+		}
+
+		[Fact]
+		public void WrongWireTypeIsRefusedWithItsFieldAndUnknownFieldsAreSkipped()
+		{
+			// field 9 (unknown, varint 5), field 1 as a varint where a string is expected
+			var wrongType = new byte[] { 0x48, 0x05, 0x08, 0x01 };
+			var e = Assert.ThrowsAny<MessageParseException>(() => Serializer.Deserialize<identifier142.identifier722>(new MemoryStream(wrongType)));
+			Assert.Equal(1, e.FieldNumber);
+
+			// field 9 (unknown, string "xy"), then field 4 = "ok"
+			var unknown = new byte[] { 0x4A, 0x02, (byte)'x', (byte)'y', 0x22, 0x02, (byte)'o', (byte)'k' };
+			var read = Serializer.Deserialize<identifier142.identifier722>(new NonSeekableStream(unknown));
+			Assert.Equal("ok", read.identifier726);
+		}
+
+		private class NonSeekableStream : MemoryStream
+		{
+			public NonSeekableStream(byte[] data) : base(data) { }
+			public override bool CanSeek { get { return false; } }
+			public override long Length { get { throw new NotSupportedException(); } }
+			public override long Position { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+		}
+	}
+}
