@@ -44,18 +44,18 @@ namespace PlayerIOClient.Internal
         /// </summary>
         /// <param name="dict">Dictionary to convert</param>
         /// <returns>Coverted Key-Value pairs in a KeyValuePair list</returns>
-        public static List<identifier142.identifier154> Convert(Dictionary<string, string> dict)
+        public static List<identifier142.KeyValuePair> Convert(Dictionary<string, string> dict)
         {
-            var res = new List<identifier142.identifier154>();
+            var res = new List<identifier142.KeyValuePair>();
             // Null input gives an empty list, as in GetObjectProperties.
             if (dict != null)
             {
                 foreach (var pair in dict)
                 {
-                    res.Add(new identifier142.identifier154
+                    res.Add(new identifier142.KeyValuePair
                                 {
-                                    identifier155=pair.Key,
-                                    identifier156=pair.Value
+                                    Key=pair.Key,
+                                    Value=pair.Value
                                 }
                         );
                 }
@@ -68,7 +68,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         /// <param name="kvs">Key-Value pairs</param>
         /// <returns>A dictionary object of string, string</returns>
-        public static Dictionary<string, string> Convert(List<identifier142.identifier154> kvs)
+        public static Dictionary<string, string> Convert(List<identifier142.KeyValuePair> kvs)
         {
             var res = new Dictionary<string, string>();
             if (kvs != null)
@@ -77,7 +77,7 @@ namespace PlayerIOClient.Internal
                 {
                     // The indexer overwrites, so if the list repeats a key the last pair wins
                     // instead of throwing as Add would.
-                    res[kv.identifier155] = kv.identifier156;
+                    res[kv.Key] = kv.Value;
                 }
             }
             return res;

@@ -1213,8 +1213,8 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			List<identifier154> messageItems;
-			public List<identifier154> identifier777
+			List<KeyValuePair> messageItems;
+			public List<KeyValuePair> identifier777
 			{
 				get {
 					return messageItems;
@@ -1262,7 +1262,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (identifier777 != null && identifier777.Count > 0)
 				{
-					foreach (identifier154 item in identifier777)
+					foreach (KeyValuePair item in identifier777)
 					{
 						// Null entries are skipped, so the receiver sees a shorter list. Positions
 						// are not kept.

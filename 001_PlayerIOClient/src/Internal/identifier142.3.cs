@@ -174,10 +174,10 @@ namespace PlayerIOClient.Internal {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string provider;
-			private List<identifier142.identifier154> purchaseArguments;
+			private List<identifier142.KeyValuePair> purchaseArguments;
 			private List<identifier142.identifier407> items;
 			public string identifier420 { get { return this.provider; }set { this.provider = value; } }
-			public List<identifier142.identifier154> identifier421 { get { return this.purchaseArguments; }set { this.purchaseArguments = value; } }
+			public List<identifier142.KeyValuePair> identifier421 { get { return this.purchaseArguments; }set { this.purchaseArguments = value; } }
 			public List<identifier142.identifier407> identifier422 { get { return this.items; }set { this.items = value; } }
 			#region ProtoMessage members
 			/// <summary>
@@ -195,7 +195,7 @@ namespace PlayerIOClient.Internal {
 				// Null list entries are skipped both here and in CalculateSize. A list holding
 				// only nulls therefore serializes to no bytes for that field.
 				if (this.identifier421 != null && this.identifier421.Count > 0) {
-					foreach(identifier142.identifier154 argument in this.identifier421) {
+					foreach(identifier142.KeyValuePair argument in this.identifier421) {
 						if (argument != null) {
 							writer.WriteTag(2, identifier1030.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
@@ -239,8 +239,8 @@ namespace PlayerIOClient.Internal {
 								// appended to for each repeated occurrence. Because it is never
 								// cleared, deserializing into an object that already holds entries
 								// appends to them.
-								if (this.identifier421 == null) this.identifier421 = new List<identifier142.identifier154> ();
-								this.identifier421.Add(reader.ReadMessage<identifier142.identifier154>(new identifier142.identifier154()));
+								if (this.identifier421 == null) this.identifier421 = new List<identifier142.KeyValuePair> ();
+								this.identifier421.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
 							}
 							else {
 								throw new identifier1045.identifier1046(2, "PurchaseArguments");
@@ -281,7 +281,7 @@ namespace PlayerIOClient.Internal {
 					size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(this.identifier420);
 				}
 				if (this.identifier421 != null && this.identifier421.Count > 0) {
-					foreach(identifier142.identifier154 argument in this.identifier421) {
+					foreach(identifier142.KeyValuePair argument in this.identifier421) {
 						if (argument != null) {
 							size += identifier1051.GetTagSize(2) + identifier1051.GetMessageSize(argument, sizeCacheId);
 						}
@@ -308,8 +308,8 @@ namespace PlayerIOClient.Internal {
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<identifier142.identifier154> providerArguments;
-			public List<identifier142.identifier154> identifier424 { get { return this.providerArguments; }set { this.providerArguments = value; } }
+			private List<identifier142.KeyValuePair> providerArguments;
+			public List<identifier142.KeyValuePair> identifier424 { get { return this.providerArguments; }set { this.providerArguments = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer Writer instance.
@@ -320,7 +320,7 @@ namespace PlayerIOClient.Internal {
 			/// <seealso cref="Writer"/>
 			public void Serialize(identifier1052 writer, object sizeCacheId) {
 				if (this.identifier424 != null && this.identifier424.Count > 0) {
-					foreach(identifier142.identifier154 argument in this.identifier424) {
+					foreach(identifier142.KeyValuePair argument in this.identifier424) {
 						if (argument != null) {
 							writer.WriteTag(1, identifier1030.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
@@ -343,8 +343,8 @@ namespace PlayerIOClient.Internal {
 					switch (field) {
 						case 1: {
 							if (tag == identifier1030.LengthDelimited) {
-								if (this.identifier424 == null) this.identifier424 = new List<identifier142.identifier154> ();
-								this.identifier424.Add(reader.ReadMessage<identifier142.identifier154>(new identifier142.identifier154()));
+								if (this.identifier424 == null) this.identifier424 = new List<identifier142.KeyValuePair> ();
+								this.identifier424.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
 							}
 							else {
 								throw new identifier1045.identifier1046(1, "ProviderArguments");
@@ -369,7 +369,7 @@ namespace PlayerIOClient.Internal {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
 				if (this.identifier424 != null && this.identifier424.Count > 0) {
-					foreach(identifier142.identifier154 argument in this.identifier424) {
+					foreach(identifier142.KeyValuePair argument in this.identifier424) {
 						if (argument != null) {
 							size += identifier1051.GetTagSize(1) + identifier1051.GetMessageSize(argument, sizeCacheId);
 						}
@@ -453,9 +453,9 @@ namespace PlayerIOClient.Internal {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string provider;
-			private List<identifier142.identifier154> providerArguments;
+			private List<identifier142.KeyValuePair> providerArguments;
 			public string identifier427 { get { return this.provider; }set { this.provider = value; } }
-			public List<identifier142.identifier154> identifier428 { get { return this.providerArguments; }set { this.providerArguments = value; } }
+			public List<identifier142.KeyValuePair> identifier428 { get { return this.providerArguments; }set { this.providerArguments = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer Writer instance.
@@ -470,7 +470,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteString(this.identifier427);
 				}
 				if (this.identifier428 != null && this.identifier428.Count > 0) {
-					foreach(identifier142.identifier154 argument in this.identifier428) {
+					foreach(identifier142.KeyValuePair argument in this.identifier428) {
 						if (argument != null) {
 							writer.WriteTag(2, identifier1030.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
@@ -502,8 +502,8 @@ namespace PlayerIOClient.Internal {
 						}
 						case 2: {
 							if (tag == identifier1030.LengthDelimited) {
-								if (this.identifier428 == null) this.identifier428 = new List<identifier142.identifier154> ();
-								this.identifier428.Add(reader.ReadMessage<identifier142.identifier154>(new identifier142.identifier154()));
+								if (this.identifier428 == null) this.identifier428 = new List<identifier142.KeyValuePair> ();
+								this.identifier428.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
 							}
 							else {
 								throw new identifier1045.identifier1046(2, "ProviderArguments");
@@ -531,7 +531,7 @@ namespace PlayerIOClient.Internal {
 					size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(this.identifier427);
 				}
 				if (this.identifier428 != null && this.identifier428.Count > 0) {
-					foreach(identifier142.identifier154 argument in this.identifier428) {
+					foreach(identifier142.KeyValuePair argument in this.identifier428) {
 						if (argument != null) {
 							size += identifier1051.GetTagSize(2) + identifier1051.GetMessageSize(argument, sizeCacheId);
 						}
@@ -1153,11 +1153,11 @@ namespace PlayerIOClient.Internal {
 			private int cachedSize;
 			private string type;
 			private string identifier;
-			private List<identifier142.identifier154> configuration;
+			private List<identifier142.KeyValuePair> configuration;
 			private bool enabled;
 			public string identifier448 { get { return this.type; }set { this.type = value; } }
 			public string identifier449 { get { return this.identifier; }set { this.identifier = value; } }
-			public List<identifier142.identifier154> identifier450 { get { return this.configuration; }set { this.configuration = value; } }
+			public List<identifier142.KeyValuePair> identifier450 { get { return this.configuration; }set { this.configuration = value; } }
 			public bool identifier451 { get { return this.enabled; }set { this.enabled = value; } }
 			#region ProtoMessage members
 			/// <summary>
@@ -1177,7 +1177,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteString(this.identifier449);
 				}
 				if (this.identifier450 != null && this.identifier450.Count > 0) {
-					foreach(identifier142.identifier154 argument in this.identifier450) {
+					foreach(identifier142.KeyValuePair argument in this.identifier450) {
 						if (argument != null) {
 							writer.WriteTag(3, identifier1030.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
@@ -1225,8 +1225,8 @@ namespace PlayerIOClient.Internal {
 						}
 						case 3: {
 							if (tag == identifier1030.LengthDelimited) {
-								if (this.identifier450 == null) this.identifier450 = new List<identifier142.identifier154> ();
-								this.identifier450.Add(reader.ReadMessage<identifier142.identifier154>(new identifier142.identifier154()));
+								if (this.identifier450 == null) this.identifier450 = new List<identifier142.KeyValuePair> ();
+								this.identifier450.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
 							}
 							else {
 								throw new identifier1045.identifier1046(3, "Configuration");
@@ -1267,7 +1267,7 @@ namespace PlayerIOClient.Internal {
 					size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(this.identifier449);
 				}
 				if (this.identifier450 != null && this.identifier450.Count > 0) {
-					foreach(identifier142.identifier154 argument in this.identifier450) {
+					foreach(identifier142.KeyValuePair argument in this.identifier450) {
 						if (argument != null) {
 							size += identifier1051.GetTagSize(3) + identifier1051.GetMessageSize(argument, sizeCacheId);
 						}

@@ -282,7 +282,7 @@ namespace PlayerIOClient.Internal {
             private int cachedSize;
             private string recipient;
             private string endpointType;
-            private System.Collections.Generic.List<identifier142.identifier154> oldKeyValueData;
+            private System.Collections.Generic.List<identifier142.KeyValuePair> oldKeyValueData;
             private System.Collections.Generic.List<identifier142.identifier271> data;
             public string Recipient {
                 get { return recipient; }
@@ -292,7 +292,7 @@ namespace PlayerIOClient.Internal {
                 get { return endpointType; }
                 set { endpointType = value; }
             }
-            public System.Collections.Generic.List<identifier142.identifier154> OldKeyValueData {
+            public System.Collections.Generic.List<identifier142.KeyValuePair> OldKeyValueData {
                 get { return oldKeyValueData; }
                 set { oldKeyValueData = value; }
             }
@@ -348,8 +348,8 @@ namespace PlayerIOClient.Internal {
                         throw new identifier1045.identifier1046(2, "EndpointType");
                     case 3:
                         if(wire==identifier1030.LengthDelimited) {
-                            if(OldKeyValueData==null) OldKeyValueData=new System.Collections.Generic.List<identifier142.identifier154>();
-                            OldKeyValueData.Add(reader.ReadMessage(new identifier142.identifier154()));
+                            if(OldKeyValueData==null) OldKeyValueData=new System.Collections.Generic.List<identifier142.KeyValuePair>();
+                            OldKeyValueData.Add(reader.ReadMessage(new identifier142.KeyValuePair()));
                             continue;
                         }
                         throw new identifier1045.identifier1046(3, "OldKeyValueData");

@@ -56,8 +56,8 @@ namespace PlayerIOClient.Internal
                         case 5:
                             if (wireType == identifier1030.LengthDelimited)
                                 {
-                                    if (identifier639 == null) identifier639 = new global::System.Collections.Generic.List<identifier142.identifier154>();
-                                    identifier639.Add(reader.ReadMessage<identifier142.identifier154>(new identifier142.identifier154()));
+                                    if (identifier639 == null) identifier639 = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
+                                    identifier639.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
                                 }
                             else
                                 throw new identifier1045.identifier1046(5, "ExtraData");
@@ -86,8 +86,8 @@ namespace PlayerIOClient.Internal
                         case 11:
                             if (wireType == identifier1030.LengthDelimited)
                                 {
-                                    if (identifier643 == null) identifier643 = new global::System.Collections.Generic.List<identifier142.identifier154>();
-                                    identifier643.Add(reader.ReadMessage<identifier142.identifier154>(new identifier142.identifier154()));
+                                    if (identifier643 == null) identifier643 = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
+                                    identifier643.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
                                 }
                             else
                                 throw new identifier1045.identifier1046(11, "ClientInfo");
@@ -113,7 +113,7 @@ namespace PlayerIOClient.Internal
                 
                 if(identifier638 != null) size += identifier1051.GetTagSize(7) + identifier1051.GetStringSize(identifier638);
                 
-                if(identifier639 != null && identifier639.Count > 0)foreach (identifier142.identifier154 value in identifier639)
+                if(identifier639 != null && identifier639.Count > 0)foreach (identifier142.KeyValuePair value in identifier639)
                     if (value != null) size += identifier1051.GetTagSize(5) + identifier1051.GetMessageSize(value, sizeCacheId);
                 
                 if(identifier640 != null) size += identifier1051.GetTagSize(8) + identifier1051.GetStringSize(identifier640);
@@ -123,7 +123,7 @@ namespace PlayerIOClient.Internal
                 
                 if(identifier642 != null) size += identifier1051.GetTagSize(10) + identifier1051.GetStringSize(identifier642);
                 
-                if(identifier643 != null && identifier643.Count > 0)foreach (identifier142.identifier154 value in identifier643)
+                if(identifier643 != null && identifier643.Count > 0)foreach (identifier142.KeyValuePair value in identifier643)
                     if (value != null) size += identifier1051.GetTagSize(11) + identifier1051.GetMessageSize(value, sizeCacheId);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;
@@ -683,8 +683,8 @@ namespace PlayerIOClient.Internal
                 set { sf = value; }
             }
             
-            private global::System.Collections.Generic.List<identifier142.identifier154> sg;
-            public global::System.Collections.Generic.List<identifier142.identifier154> identifier670 {
+            private global::System.Collections.Generic.List<identifier142.KeyValuePair> sg;
+            public global::System.Collections.Generic.List<identifier142.KeyValuePair> identifier670 {
                 get { return sg; }
                 set { sg = value; }
             }
@@ -721,7 +721,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteString(identifier669);
                 }
                 if(identifier670 != null)
-                    foreach (identifier142.identifier154 value in identifier670)
+                    foreach (identifier142.KeyValuePair value in identifier670)
                     {
                         if (value != null)
                         {
@@ -774,8 +774,8 @@ namespace PlayerIOClient.Internal
                         case 6:
                             if (wireType == identifier1030.LengthDelimited)
                                 {
-                                    if (identifier670 == null) identifier670 = new global::System.Collections.Generic.List<identifier142.identifier154>();
-                                    identifier670.Add(reader.ReadMessage<identifier142.identifier154>(new identifier142.identifier154()));
+                                    if (identifier670 == null) identifier670 = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
+                                    identifier670.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
                                 }
                             else
                                 throw new identifier1045.identifier1046(6, "ClientInfo");
@@ -801,7 +801,7 @@ namespace PlayerIOClient.Internal
                 
                 if(identifier669 != null) size += identifier1051.GetTagSize(5) + identifier1051.GetStringSize(identifier669);
                 
-                if(identifier670 != null && identifier670.Count > 0)foreach (identifier142.identifier154 value in identifier670)
+                if(identifier670 != null && identifier670.Count > 0)foreach (identifier142.KeyValuePair value in identifier670)
                     if (value != null) size += identifier1051.GetTagSize(6) + identifier1051.GetMessageSize(value, sizeCacheId);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;

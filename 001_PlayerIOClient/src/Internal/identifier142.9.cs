@@ -33,7 +33,7 @@ namespace PlayerIOClient.Internal {
                     tot += 1 + identifier1051.GetStringSize(this.identifier707);
                 }
                 if(this.identifier708 != null && this.identifier708.Count > 0) {
-                    foreach(identifier142.identifier154 element in this.identifier708) {
+                    foreach(identifier142.KeyValuePair element in this.identifier708) {
                         if(element != null) {
                             // Nested messages get the same token, so each element reuses its own
                             // cached size within one pass.
