@@ -19,6 +19,8 @@ global using KeyValueConverter = PlayerIOClient.Internal.Converter;
 global using identifier29 = PlayerIOClient.Internal.Converter;
 global using identifier104 = PlayerIOClient.Internal.IArrayExtensions;
 global using ArrayHelper = PlayerIOClient.Internal.IArrayExtensions;
+global using identifier1024 = PlayerIOClient.Internal.PlayerIOThreadPool;
+global using Utility = PlayerIOClient.Internal.PlayerInsightInternal;
 
 namespace PlayerIOClient.Internal
 {
