@@ -1,23 +1,23 @@
 namespace PlayerIOClient
 {
 	/// <summary>
-	/// A refused registration: the error of PlayerIOError with what the backend says about the
-	/// account.
+	/// A refused registration: the error of PlayerIOError with what was wrong with each field
+	/// of the registration (null where the field was fine).
 	/// </summary>
 	public class PlayerIORegistrationError : PlayerIOError
 	{
-		public string Email { get; private set; }
-		public bool IsFromSocialNetwork { get; private set; }
-		public bool WasEmailSent { get; private set; }
-		public string RecoverPasswordUrl { get; private set; }
+		public string UsernameError { get; private set; }
+		public string PasswordError { get; private set; }
+		public string EmailError { get; private set; }
+		public string CaptchaError { get; private set; }
 
-		public PlayerIORegistrationError(ErrorCode errorCode, string message, string email, bool isFromSocialNetwork, bool wasEmailSent, string recoverPasswordUrl)
+		public PlayerIORegistrationError(ErrorCode errorCode, string message, string usernameError, string passwordError, string emailError, string captchaError)
 			: base(errorCode, message)
 		{
-			this.Email = email;
-			this.IsFromSocialNetwork = isFromSocialNetwork;
-			this.WasEmailSent = wasEmailSent;
-			this.RecoverPasswordUrl = recoverPasswordUrl;
+			this.UsernameError = usernameError;
+			this.PasswordError = passwordError;
+			this.EmailError = emailError;
+			this.CaptchaError = captchaError;
 		}
 	}
 }

@@ -843,12 +843,12 @@ namespace PlayerIOClient.Internal {
 			return Call<SimpleConnectArguments, SimpleConnectResult, PlayerIOError>(
 				400,
 				new SimpleConnectArguments() {
-					gameId = gameId,
-					usernameOrEmail = usernameOrEmail,
-					password = password,
-					playerInsightSegments = playerInsightSegments,
-					clientAPI = clientAPI,
-					clientInfo = Dictionary.Convert(clientInfo)
+					GameId = gameId,
+					UsernameOrEmail = usernameOrEmail,
+					Password = password,
+					PlayerInsightSegments = playerInsightSegments,
+					ClientAPI = clientAPI,
+					ClientInfo = Dictionary.Convert(clientInfo)
 				}
 			);
 		}
@@ -867,12 +867,12 @@ namespace PlayerIOClient.Internal {
 			Call<SimpleConnectArguments, SimpleConnectResult, PlayerIOError>(
 				400,
 				new SimpleConnectArguments() {
-					gameId = gameId,
-					usernameOrEmail = usernameOrEmail,
-					password = password,
-					playerInsightSegments = playerInsightSegments,
-					clientAPI = clientAPI,
-					clientInfo = Dictionary.Convert(clientInfo)
+					GameId = gameId,
+					UsernameOrEmail = usernameOrEmail,
+					Password = password,
+					PlayerInsightSegments = playerInsightSegments,
+					ClientAPI = clientAPI,
+					ClientInfo = Dictionary.Convert(clientInfo)
 				},
 				onSuccess == null ? null : new Callback<SimpleConnectResult>((output) => onSuccess(output)),
 				onError
@@ -898,17 +898,17 @@ namespace PlayerIOClient.Internal {
 			return Call<SimpleRegisterArguments, SimpleRegisterResult, PlayerIORegistrationError>(
 				403,
 				new SimpleRegisterArguments() {
-					gameId = gameId,
-					username = username,
-					password = password,
-					email = email,
-					captchaKey = captchaKey,
-					captchaValue = captchaValue,
-					extraData = Dictionary.Convert(extraData),
-					partnerId = partnerId,
-					playerInsightSegments = playerInsightSegments,
-					clientAPI = clientAPI,
-					clientInfo = Dictionary.Convert(clientInfo)
+					GameId = gameId,
+					Username = username,
+					Password = password,
+					Email = email,
+					CaptchaKey = captchaKey,
+					CaptchaValue = captchaValue,
+					ExtraData = Dictionary.Convert(extraData),
+					PartnerId = partnerId,
+					PlayerInsightSegments = playerInsightSegments,
+					ClientAPI = clientAPI,
+					ClientInfo = Dictionary.Convert(clientInfo)
 				}
 			);
 		}
@@ -933,17 +933,17 @@ namespace PlayerIOClient.Internal {
 			Call<SimpleRegisterArguments, SimpleRegisterResult, PlayerIORegistrationError>(
 				403,
 				new SimpleRegisterArguments() {
-					gameId = gameId,
-					username = username,
-					password = password,
-					email = email,
-					captchaKey = captchaKey,
-					captchaValue = captchaValue,
-					extraData = Dictionary.Convert(extraData),
-					partnerId = partnerId,
-					playerInsightSegments = playerInsightSegments,
-					clientAPI = clientAPI,
-					clientInfo = Dictionary.Convert(clientInfo)
+					GameId = gameId,
+					Username = username,
+					Password = password,
+					Email = email,
+					CaptchaKey = captchaKey,
+					CaptchaValue = captchaValue,
+					ExtraData = Dictionary.Convert(extraData),
+					PartnerId = partnerId,
+					PlayerInsightSegments = playerInsightSegments,
+					ClientAPI = clientAPI,
+					ClientInfo = Dictionary.Convert(clientInfo)
 				},
 				onSuccess == null ? null : new Callback<SimpleRegisterResult>((output) => onSuccess(output)),
 				onError
@@ -959,8 +959,8 @@ namespace PlayerIOClient.Internal {
 			Call<SimpleRecoverPasswordArguments, SimpleRecoverPasswordResult, PlayerIOError>(
 				406,
 				new SimpleRecoverPasswordArguments() {
-					gameId = gameId,
-					usernameOrEmail = usernameOrEmail
+					identifier660 = gameId,
+					identifier661 = usernameOrEmail
 				}
 			);
 		}
@@ -975,8 +975,8 @@ namespace PlayerIOClient.Internal {
 			Call<SimpleRecoverPasswordArguments, SimpleRecoverPasswordResult, PlayerIOError>(
 				406,
 				new SimpleRecoverPasswordArguments() {
-					gameId = gameId,
-					usernameOrEmail = usernameOrEmail
+					identifier660 = gameId,
+					identifier661 = usernameOrEmail
 				},
 				onSuccess == null ? null : new Callback<SimpleRecoverPasswordResult>((output) => onSuccess()),
 				onError
@@ -997,12 +997,12 @@ namespace PlayerIOClient.Internal {
 			return Call<KongregateConnectArguments, KongregateConnectResult, PlayerIOError>(
 				412,
 				new KongregateConnectArguments() {
-					gameId = gameId,
-					userId = userId,
-					gameAuthToken = gameAuthToken,
-					playerInsightSegments = playerInsightSegments,
-					clientAPI = clientAPI,
-					clientInfo = Dictionary.Convert(clientInfo)
+					identifier665 = gameId,
+					identifier666 = userId,
+					identifier667 = gameAuthToken,
+					identifier668 = playerInsightSegments,
+					identifier669 = clientAPI,
+					identifier670 = Dictionary.Convert(clientInfo)
 				}
 			);
 		}
@@ -1021,12 +1021,12 @@ namespace PlayerIOClient.Internal {
 			Call<KongregateConnectArguments, KongregateConnectResult, PlayerIOError>(
 				412,
 				new KongregateConnectArguments() {
-					gameId = gameId,
-					userId = userId,
-					gameAuthToken = gameAuthToken,
-					playerInsightSegments = playerInsightSegments,
-					clientAPI = clientAPI,
-					clientInfo = Dictionary.Convert(clientInfo)
+					identifier665 = gameId,
+					identifier666 = userId,
+					identifier667 = gameAuthToken,
+					identifier668 = playerInsightSegments,
+					identifier669 = clientAPI,
+					identifier670 = Dictionary.Convert(clientInfo)
 				},
 				onSuccess == null ? null : new Callback<KongregateConnectResult>((output) => onSuccess(output)),
 				onError
@@ -1045,9 +1045,9 @@ namespace PlayerIOClient.Internal {
 			return Call<CaptchaSimpleGetArguments, CaptchaSimpleGetResult, PlayerIOError>(
 				415,
 				new CaptchaSimpleGetArguments() {
-					gameId = gameId,
-					width = width,
-					height = height
+					GameId = gameId,
+					Width = width,
+					Height = height
 				}
 			);
 		}
@@ -1063,9 +1063,9 @@ namespace PlayerIOClient.Internal {
 			Call<CaptchaSimpleGetArguments, CaptchaSimpleGetResult, PlayerIOError>(
 				415,
 				new CaptchaSimpleGetArguments() {
-					gameId = gameId,
-					width = width,
-					height = height
+					GameId = gameId,
+					Width = width,
+					Height = height
 				},
 				onSuccess == null ? null : new Callback<CaptchaSimpleGetResult>((output) => onSuccess(output)),
 				onError
@@ -1087,12 +1087,12 @@ namespace PlayerIOClient.Internal {
 			return Call<FacebookOAuthConnectArguments, FacebookOAuthConnectResult, PlayerIOError>(
 				418,
 				new FacebookOAuthConnectArguments() {
-					gameId = gameId,
-					accessToken = accessToken,
-					partnerId = partnerId,
-					playerInsightSegments = playerInsightSegments,
-					clientAPI = clientAPI,
-					clientInfo = Dictionary.Convert(clientInfo)
+					GameId = gameId,
+					AccessToken = accessToken,
+					PartnerId = partnerId,
+					PlayerInsightSegments = playerInsightSegments,
+					ClientAPI = clientAPI,
+					ClientInfo = Dictionary.Convert(clientInfo)
 				}
 			);
 		}
@@ -1111,12 +1111,12 @@ namespace PlayerIOClient.Internal {
 			Call<FacebookOAuthConnectArguments, FacebookOAuthConnectResult, PlayerIOError>(
 				418,
 				new FacebookOAuthConnectArguments() {
-					gameId = gameId,
-					accessToken = accessToken,
-					partnerId = partnerId,
-					playerInsightSegments = playerInsightSegments,
-					clientAPI = clientAPI,
-					clientInfo = Dictionary.Convert(clientInfo)
+					GameId = gameId,
+					AccessToken = accessToken,
+					PartnerId = partnerId,
+					PlayerInsightSegments = playerInsightSegments,
+					ClientAPI = clientAPI,
+					ClientInfo = Dictionary.Convert(clientInfo)
 				},
 				onSuccess == null ? null : new Callback<FacebookOAuthConnectResult>((output) => onSuccess(output)),
 				onError

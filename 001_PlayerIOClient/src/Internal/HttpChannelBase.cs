@@ -62,15 +62,14 @@ namespace PlayerIOClient.Internal
                 ErrorOutput errorFields = Serializer.Deserialize<ErrorOutput>(errorStream);
                 // The numeric code from the reply is cast straight to ErrorCode, so a code with no
                 // matching enum member still produces an error carrying that raw value.
-                return (new PlayerIOError((ErrorCode)errorFields.errorCode, errorFields.message)) as Error;
+                return (new PlayerIOError((ErrorCode)errorFields.ErrorCode, errorFields.Message)) as Error;
             }
             else if (typeof(Error) == typeof(PlayerIORegistrationError))
             {
-                // Registration errors carry extra fields (email, social-network flag, whether an
-                // email was sent, a recovery link) beyond code and message, so they need their own
-                // message type.
+                // Registration errors carry one error per registration field (username, password,
+                // email, captcha) beyond code and message, so they need their own message type.
                 RegistrationErrorOutput errorFields = Serializer.Deserialize<RegistrationErrorOutput>(errorStream);
-                return (new PlayerIORegistrationError((ErrorCode)errorFields.errorCode, errorFields.message, errorFields.email, errorFields.isFromSocialNetwork, errorFields.wasEmailSent, errorFields.recoverPasswordUrl)) as Error;
+                return (new PlayerIORegistrationError((ErrorCode)errorFields.identifier652, errorFields.identifier653, errorFields.identifier654, errorFields.identifier655, errorFields.identifier656, errorFields.identifier657)) as Error;
             }
             else
             {

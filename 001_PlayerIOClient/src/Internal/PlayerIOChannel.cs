@@ -132,12 +132,12 @@ namespace PlayerIOClient.Internal {
 		        // 412 is the method number the channel sends for this call; it has to match what
 		        // the server expects for this argument and output pair.
 		        return Convert(Channel.Call<GameAuthConnectArgs, GameAuthConnectOutput, PlayerIOError>(412, new GameAuthConnectArgs() {
-		            GameId = GameId,
-		            UserId = UserId,
-		            GameAuthToken = GameAuthToken,
-		            PlayerInsightSegments = PlayerInsightSegments,
-		            ClientAPI = ClientAPI,
-		            ClientInfo = MessageConverter.Convert(ClientInfo)
+		            identifier665 = GameId,
+		            identifier666 = UserId,
+		            identifier667 = GameAuthToken,
+		            identifier668 = PlayerInsightSegments,
+		            identifier669 = ClientAPI,
+		            identifier670 = MessageConverter.Convert(ClientInfo)
 		        }));
 		    }
 		    
@@ -156,12 +156,12 @@ namespace PlayerIOClient.Internal {
 		            Channel.Call<GameAuthConnectArgs, GameAuthConnectOutput, PlayerIOError>(
 		                412,
 		                new GameAuthConnectArgs() {
-		                    GameId = GameId,
-		                    UserId = UserId,
-		                    GameAuthToken = GameAuthToken,
-		                    PlayerInsightSegments = PlayerInsightSegments,
-		                    ClientAPI = ClientAPI,
-		                    ClientInfo = MessageConverter.Convert(ClientInfo)
+		                    identifier665 = GameId,
+		                    identifier666 = UserId,
+		                    identifier667 = GameAuthToken,
+		                    identifier668 = PlayerInsightSegments,
+		                    identifier669 = ClientAPI,
+		                    identifier670 = MessageConverter.Convert(ClientInfo)
 		                },
 		                success,
 		                onError

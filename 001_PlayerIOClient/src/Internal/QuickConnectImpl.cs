@@ -23,7 +23,7 @@ namespace PlayerIOClient.Internal
 			var res = channel.SimpleConnect(gameId, usernameOrEmail, password, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
 			// gameId is taken from the caller's argument, not from the response, so the session is
 			// bound to the game that was requested.
-			return createClient(gameId, res.token, res.userId, res.showBranding, res.gameFSRedirectMap, res.partnerId, res.playerInsightState);
+			return createClient(gameId, res.Token, res.UserId, res.ShowBranding, res.GameFSRedirectMap, res.PartnerId, res.PlayerInsightState);
 		}
 		public override void SimpleConnect(string gameId, string usernameOrEmail, string password, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
 		{
@@ -31,7 +31,7 @@ namespace PlayerIOClient.Internal
 			{
 				// With a null successCallback the response is dropped and no Client is built.
 				// Errors still go to errorCallback.
-				if (successCallback != null) successCallback(createClient(gameId, result.token, result.userId, result.showBranding, result.gameFSRedirectMap, result.partnerId, result.playerInsightState));
+				if (successCallback != null) successCallback(createClient(gameId, result.Token, result.UserId, result.ShowBranding, result.GameFSRedirectMap, result.PartnerId, result.PlayerInsightState));
 			}, errorCallback);
 		}
 		public override SimpleGetCaptchaOutput SimpleGetCaptcha(string gameId, int width, int height)
@@ -39,25 +39,25 @@ namespace PlayerIOClient.Internal
 			var res = channel.SimpleGetCaptcha(gameId, width, height);
 			// Only the key and image URL are kept. The key must be held on to and passed back to
 			// SimpleRegister.
-			return new SimpleGetCaptchaOutput(res.captchaKey, res.captchaImageUrl);
+			return new SimpleGetCaptchaOutput(res.CaptchaKey, res.CaptchaImageUrl);
 		}
 		public override void SimpleGetCaptcha(string gameId, int width, int height, Callback<SimpleGetCaptchaOutput> successCallback, Callback<PlayerIOError> errorCallback)
 		{
 			channel.SimpleGetCaptcha(gameId, width, height, (result) =>
 			{
-				if (successCallback != null) successCallback(new SimpleGetCaptchaOutput(result.captchaKey, result.captchaImageUrl));
+				if (successCallback != null) successCallback(new SimpleGetCaptchaOutput(result.CaptchaKey, result.CaptchaImageUrl));
 			}, errorCallback);
 		}
 		public override Client SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string, string> extraData, string partnerId, string[] playerInsightSegments)
 		{
 			var res = channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
-			return createClient(gameId, res.token, res.userId, res.showBranding, res.gameFSRedirectMap, res.partnerId, res.playerInsightState);
+			return createClient(gameId, res.Token, res.UserId, res.ShowBranding, res.GameFSRedirectMap, res.PartnerId, res.PlayerInsightState);
 		}
 		public override void SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string, string> extraData, string partnerId, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIORegistrationError> errorCallback)
 		{
 			channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), (result) =>
 			{
-				if (successCallback != null) successCallback(createClient(gameId, result.token, result.userId, result.showBranding, result.gameFSRedirectMap, result.partnerId, result.playerInsightState));
+				if (successCallback != null) successCallback(createClient(gameId, result.Token, result.UserId, result.ShowBranding, result.GameFSRedirectMap, result.PartnerId, result.PlayerInsightState));
 			}, errorCallback);
 		}
 		public override void SimpleRecoverPassword(string gameId, string usernameOrEmail)
@@ -72,13 +72,13 @@ namespace PlayerIOClient.Internal
 		public override Client FacebookOAuthConnect(string gameId, string access_token, string partnerId, string[] playerInsightSegments)
 		{
 			var res = channel.FacebookOAuthConnect(gameId, access_token, partnerId, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
-			return createClient(gameId, res.token, res.userId, res.showBranding, res.gameFSRedirectMap, res.partnerId, res.playerInsightState);
+			return createClient(gameId, res.Token, res.UserId, res.ShowBranding, res.GameFSRedirectMap, res.PartnerId, res.PlayerInsightState);
 		}
 		public override void FacebookOAuthConnect(string gameId, string access_token, string partnerId, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
 		{
 			channel.FacebookOAuthConnect(gameId, access_token, partnerId, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), (result) =>
 			{
-				if (successCallback != null) successCallback(createClient(gameId, result.token, result.userId, result.showBranding, result.gameFSRedirectMap, result.partnerId, result.playerInsightState));
+				if (successCallback != null) successCallback(createClient(gameId, result.Token, result.UserId, result.ShowBranding, result.GameFSRedirectMap, result.PartnerId, result.PlayerInsightState));
 			}, errorCallback);
 		}
 		public override Client KongregateConnect(string gameId, string userId, string gameAuthToken, string[] playerInsightSegments)
@@ -86,7 +86,7 @@ namespace PlayerIOClient.Internal
 			var res = channel.KongregateConnect(gameId, userId, gameAuthToken, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
 			// partnerId is always null for Kongregate sessions. No partnerId is read from this
 			// response.
-			return createClient(gameId, res.token, res.userId, res.showBranding, res.gameFSRedirectMap, null, res.playerInsightState);
+			return createClient(gameId, res.Token, res.UserId, res.ShowBranding, res.GameFSRedirectMap, null, res.PlayerInsightState);
 		}
 		public override void KongregateConnect(string gameId, string userId, string gameAuthToken, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
 		{
@@ -94,7 +94,7 @@ namespace PlayerIOClient.Internal
 			{
 				// Same null partnerId as the blocking form, so both paths build identical
 				// sessions.
-				if (successCallback != null) successCallback(createClient(gameId, result.token, result.userId, result.showBranding, result.gameFSRedirectMap, null, result.playerInsightState));
+				if (successCallback != null) successCallback(createClient(gameId, result.Token, result.UserId, result.ShowBranding, result.GameFSRedirectMap, null, result.PlayerInsightState));
 			}, errorCallback);
 		}
 	}

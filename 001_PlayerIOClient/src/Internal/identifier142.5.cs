@@ -9,7 +9,7 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier142
     {
-        public partial class identifier632 : identifier1026
+        public partial class RegisterInput : identifier1026
         {
             public void Deserialize(identifier1050 reader)
             {
@@ -19,75 +19,75 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == identifier1030.LengthDelimited)
-                                identifier633 = reader.ReadString();
+                                GameId = reader.ReadString();
                             else
                                 throw new identifier1045.identifier1046(1, "GameId");
                             break;
                         case 2:
                             if (wireType == identifier1030.LengthDelimited)
-                                identifier634 = reader.ReadString();
+                                Username = reader.ReadString();
                             else
                                 throw new identifier1045.identifier1046(2, "Username");
                             break;
                         case 3:
                             if (wireType == identifier1030.LengthDelimited)
-                                identifier635 = reader.ReadString();
+                                Password = reader.ReadString();
                             else
                                 throw new identifier1045.identifier1046(3, "Password");
                             break;
                         case 4:
                             if (wireType == identifier1030.LengthDelimited)
-                                identifier636 = reader.ReadString();
+                                Email = reader.ReadString();
                             else
                                 throw new identifier1045.identifier1046(4, "Email");
                             break;
                         case 6:
                             if (wireType == identifier1030.LengthDelimited)
-                                identifier637 = reader.ReadString();
+                                CaptchaKey = reader.ReadString();
                             else
                                 throw new identifier1045.identifier1046(6, "CaptchaKey");
                             break;
                         case 7:
                             if (wireType == identifier1030.LengthDelimited)
-                                identifier638 = reader.ReadString();
+                                CaptchaValue = reader.ReadString();
                             else
                                 throw new identifier1045.identifier1046(7, "CaptchaValue");
                             break;
                         case 5:
                             if (wireType == identifier1030.LengthDelimited)
                                 {
-                                    if (identifier639 == null) identifier639 = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
-                                    identifier639.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+                                    if (ExtraData == null) ExtraData = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
+                                    ExtraData.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
                                 }
                             else
                                 throw new identifier1045.identifier1046(5, "ExtraData");
                             break;
                         case 8:
                             if (wireType == identifier1030.LengthDelimited)
-                                identifier640 = reader.ReadString();
+                                PartnerId = reader.ReadString();
                             else
                                 throw new identifier1045.identifier1046(8, "PartnerId");
                             break;
                         case 9:
                             if (wireType == identifier1030.LengthDelimited)
                                 {
-                                    if (identifier641 == null) identifier641 = new global::System.Collections.Generic.List<string>();
-                                    identifier641.Add(reader.ReadString());
+                                    if (PlayerInsightSegments == null) PlayerInsightSegments = new global::System.Collections.Generic.List<string>();
+                                    PlayerInsightSegments.Add(reader.ReadString());
                                 }
                             else
                                 throw new identifier1045.identifier1046(9, "PlayerInsightSegments");
                             break;
                         case 10:
                             if (wireType == identifier1030.LengthDelimited)
-                                identifier642 = reader.ReadString();
+                                ClientAPI = reader.ReadString();
                             else
                                 throw new identifier1045.identifier1046(10, "ClientAPI");
                             break;
                         case 11:
                             if (wireType == identifier1030.LengthDelimited)
                                 {
-                                    if (identifier643 == null) identifier643 = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
-                                    identifier643.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+                                    if (ClientInfo == null) ClientInfo = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
+                                    ClientInfo.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
                                 }
                             else
                                 throw new identifier1045.identifier1046(11, "ClientInfo");
@@ -101,29 +101,29 @@ namespace PlayerIOClient.Internal
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 
-                if(identifier633 != null) size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(identifier633);
+                if(GameId != null) size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(GameId);
                 
-                if(identifier634 != null) size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(identifier634);
+                if(Username != null) size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(Username);
                 
-                if(identifier635 != null) size += identifier1051.GetTagSize(3) + identifier1051.GetStringSize(identifier635);
+                if(Password != null) size += identifier1051.GetTagSize(3) + identifier1051.GetStringSize(Password);
                 
-                if(identifier636 != null) size += identifier1051.GetTagSize(4) + identifier1051.GetStringSize(identifier636);
+                if(Email != null) size += identifier1051.GetTagSize(4) + identifier1051.GetStringSize(Email);
                 
-                if(identifier637 != null) size += identifier1051.GetTagSize(6) + identifier1051.GetStringSize(identifier637);
+                if(CaptchaKey != null) size += identifier1051.GetTagSize(6) + identifier1051.GetStringSize(CaptchaKey);
                 
-                if(identifier638 != null) size += identifier1051.GetTagSize(7) + identifier1051.GetStringSize(identifier638);
+                if(CaptchaValue != null) size += identifier1051.GetTagSize(7) + identifier1051.GetStringSize(CaptchaValue);
                 
-                if(identifier639 != null && identifier639.Count > 0)foreach (identifier142.KeyValuePair value in identifier639)
+                if(ExtraData != null && ExtraData.Count > 0)foreach (identifier142.KeyValuePair value in ExtraData)
                     if (value != null) size += identifier1051.GetTagSize(5) + identifier1051.GetMessageSize(value, sizeCacheId);
                 
-                if(identifier640 != null) size += identifier1051.GetTagSize(8) + identifier1051.GetStringSize(identifier640);
+                if(PartnerId != null) size += identifier1051.GetTagSize(8) + identifier1051.GetStringSize(PartnerId);
                 
-                if(identifier641 != null && identifier641.Count > 0)foreach (string value in identifier641)
+                if(PlayerInsightSegments != null && PlayerInsightSegments.Count > 0)foreach (string value in PlayerInsightSegments)
                     if (value != null) size += identifier1051.GetTagSize(9) + identifier1051.GetStringSize(value);
                 
-                if(identifier642 != null) size += identifier1051.GetTagSize(10) + identifier1051.GetStringSize(identifier642);
+                if(ClientAPI != null) size += identifier1051.GetTagSize(10) + identifier1051.GetStringSize(ClientAPI);
                 
-                if(identifier643 != null && identifier643.Count > 0)foreach (identifier142.KeyValuePair value in identifier643)
+                if(ClientInfo != null && ClientInfo.Count > 0)foreach (identifier142.KeyValuePair value in ClientInfo)
                     if (value != null) size += identifier1051.GetTagSize(11) + identifier1051.GetMessageSize(value, sizeCacheId);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;
@@ -162,8 +162,8 @@ namespace PlayerIOClient.Internal
                 set { rq = value; }
             }
             
-            private identifier142.identifier164 rr;
-            public identifier142.identifier164 identifier650 {
+            private identifier142.PlayerInsightState rr;
+            public identifier142.PlayerInsightState identifier650 {
                 get { return rr; }
                 set { rr = value; }
             }
@@ -242,7 +242,7 @@ namespace PlayerIOClient.Internal
                             break;
                         case 6:
                             if (wireType == identifier1030.LengthDelimited)
-                                identifier650 = reader.ReadMessage<identifier142.identifier164>(new identifier142.identifier164());
+                                identifier650 = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
                             else
                                 throw new identifier1045.identifier1046(6, "PlayerInsightState");
                             break;
@@ -491,7 +491,7 @@ namespace PlayerIOClient.Internal
             public T Call()
             {
 
-                return Convert(Channel.Call<identifier142.identifier632, identifier142.identifier644, PlayerIORegistrationError>(403, new identifier142.identifier632(){identifier633 = GameId,identifier634 = Username,identifier635 = Password,identifier636 = Email,identifier637 = CaptchaKey,identifier638 = CaptchaValue,identifier639 = identifier29.Convert(ExtraData),identifier640 = PartnerId,identifier641 = PlayerInsightSegments,identifier642 = ClientAPI,identifier643 = identifier29.Convert(ClientInfo)}));
+                return Convert(Channel.Call<identifier142.RegisterInput, identifier142.identifier644, PlayerIORegistrationError>(403, new identifier142.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = identifier29.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = identifier29.Convert(ClientInfo)}));
             }
 
             /// <summary>
@@ -504,7 +504,7 @@ namespace PlayerIOClient.Internal
                     throw new Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier142.identifier632, identifier142.identifier644, PlayerIORegistrationError>(403, new identifier142.identifier632(){identifier633 = GameId,identifier634 = Username,identifier635 = Password,identifier636 = Email,identifier637 = CaptchaKey,identifier638 = CaptchaValue,identifier639 = identifier29.Convert(ExtraData),identifier640 = PartnerId,identifier641 = PlayerInsightSegments,identifier642 = ClientAPI,identifier643 = identifier29.Convert(ClientInfo)}, new Callback<identifier142.identifier644>(success), onError);
+                Channel.Call<identifier142.RegisterInput, identifier142.identifier644, PlayerIORegistrationError>(403, new identifier142.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = identifier29.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = identifier29.Convert(ClientInfo)}, new Callback<identifier142.identifier644>(success), onError);
             }
 
             private void success(identifier142.identifier644 output)
@@ -808,68 +808,68 @@ namespace PlayerIOClient.Internal
             }
             
         }
-        public partial class identifier671 : identifier1026
+        public partial class GameAuthConnectOutput : identifier1026
         {
             private object cachedSizeId = null;
             private int cachedSize = 0;
 
             private string sh;
-            public string identifier672 {
+            public string Token {
                 get { return sh; }
                 set { sh = value; }
             }
             
             private string si;
-            public string identifier673 {
+            public string UserId {
                 get { return si; }
                 set { si = value; }
             }
             
             private bool sj;
-            public bool identifier674 {
+            public bool ShowBranding {
                 get { return sj; }
                 set { sj = value; }
             }
             
             private string sk;
-            public string identifier675 {
+            public string GameFSRedirectMap {
                 get { return sk; }
                 set { sk = value; }
             }
             
-            private identifier142.identifier164 sl;
-            public identifier142.identifier164 identifier676 {
+            private identifier142.PlayerInsightState sl;
+            public identifier142.PlayerInsightState PlayerInsightState {
                 get { return sl; }
                 set { sl = value; }
             }
             
             public void Serialize(identifier1052 writer, object sizeCacheId)
             {
-                if(identifier672 != null)
+                if(Token != null)
                 {
                     writer.WriteTag(1, identifier1030.LengthDelimited);
-                    writer.WriteString(identifier672);
+                    writer.WriteString(Token);
                 }
-                if(identifier673 != null)
+                if(UserId != null)
                 {
                     writer.WriteTag(2, identifier1030.LengthDelimited);
-                    writer.WriteString(identifier673);
+                    writer.WriteString(UserId);
                 }
                 
-                if(identifier674 != false)
+                if(ShowBranding != false)
                 {
                     writer.WriteTag(3, identifier1030.Varint);
-                    writer.WriteBool(identifier674);
+                    writer.WriteBool(ShowBranding);
                 }
-                if(identifier675 != null)
+                if(GameFSRedirectMap != null)
                 {
                     writer.WriteTag(4, identifier1030.LengthDelimited);
-                    writer.WriteString(identifier675);
+                    writer.WriteString(GameFSRedirectMap);
                 }
-                if(identifier676 != null)
+                if(PlayerInsightState != null)
                 {
                     writer.WriteTag(5, identifier1030.LengthDelimited);
-                    writer.WriteMessage(identifier676, sizeCacheId);
+                    writer.WriteMessage(PlayerInsightState, sizeCacheId);
                 }
                 
             }
