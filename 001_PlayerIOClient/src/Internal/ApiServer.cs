@@ -6,7 +6,7 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier142
     {
-        public partial class AuthenticationArguments : IProtocolMessage
+        public partial class UserInformation : IProtocolMessage
         {
             public int CalculateSize(object sizeCacheId)
             {
@@ -17,16 +17,16 @@ namespace PlayerIOClient.Internal
 
                 int size = 0;
 
-                if (ClientAPI != null) size += ProtocolFormatter.GetTagSize(1) + ProtocolFormatter.GetStringSize(ClientAPI);
-                if (DeviceId != null) size += ProtocolFormatter.GetTagSize(2) + ProtocolFormatter.GetStringSize(DeviceId);
-                // UseSSL is counted only when true, matching proto3-style default omission: a
+                if (Token != null) size += ProtocolFormatter.GetTagSize(1) + ProtocolFormatter.GetStringSize(Token);
+                if (UserId != null) size += ProtocolFormatter.GetTagSize(2) + ProtocolFormatter.GetStringSize(UserId);
+                // ShowBranding is counted only when true, matching proto3-style default omission: a
                 // false flag adds zero bytes, a true one adds one tag byte plus one value byte.
-                if (UseSSL) size += ProtocolFormatter.GetTagSize(3) + ProtocolFormatter.GetBoolSize(UseSSL);
-                if (SourceWhitelistHost != null) size += ProtocolFormatter.GetTagSize(4) + ProtocolFormatter.GetStringSize(SourceWhitelistHost);
-                if (SourceWhitelistPath != null) size += ProtocolFormatter.GetTagSize(5) + ProtocolFormatter.GetStringSize(SourceWhitelistPath);
+                if (ShowBranding) size += ProtocolFormatter.GetTagSize(3) + ProtocolFormatter.GetBoolSize(ShowBranding);
+                if (GameFSRedirectMap != null) size += ProtocolFormatter.GetTagSize(4) + ProtocolFormatter.GetStringSize(GameFSRedirectMap);
+                if (PartnerId != null) size += ProtocolFormatter.GetTagSize(5) + ProtocolFormatter.GetStringSize(PartnerId);
                 // A nested message's size is taken with the same token, so its own cache is filled
                 // in the same pass and reused when it is later written.
-                if (KeyValuePairs != null) size += ProtocolFormatter.GetTagSize(6) + ProtocolFormatter.GetMessageSize(KeyValuePairs, sizeCacheId);
+                if (PlayerInsightState != null) size += ProtocolFormatter.GetTagSize(6) + ProtocolFormatter.GetMessageSize(PlayerInsightState, sizeCacheId);
 
                 // The size and its token are stored together so the next call with the same token,
                 // such as the one the writer makes while emitting a length prefix, skips the

@@ -91,13 +91,13 @@ namespace PlayerIOClient.Internal
         {
             // Dictionaries go through Converter.Convert before serializing, because the message
             // fields use the converted form rather than Dictionary.
-            ConnectOutput outputFields = Call<ConnectArgs, ConnectOutput, PlayerIOError>(10, new ConnectArgs() {gameId = gameId, connectionId = connectionId, userId = userId, auth = auth, partnerId = partnerId, playerInsightSegments = playerInsightSegments, clientAPI = clientAPI, clientInfo = Converter.Convert(clientInfo) });
+            ConnectOutput outputFields = Call<Identification, ConnectOutput, PlayerIOError>(10, new Identification() {GameId = gameId, ConnectionId = connectionId, UserId = userId, Auth = auth, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) });
             return outputFields;
         }
 
         public void Connect(string gameId, string connectionId, string userId, string auth, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, Callback<ConnectOutput> onSuccess, Callback<PlayerIOError> onError)
         {
-            Call<ConnectArgs, ConnectOutput, PlayerIOError>(10, new ConnectArgs() {gameId = gameId, connectionId = connectionId, userId = userId, auth = auth, partnerId = partnerId, playerInsightSegments = playerInsightSegments, clientAPI = clientAPI, clientInfo = Converter.Convert(clientInfo) }, onSuccess, onError);
+            Call<Identification, ConnectOutput, PlayerIOError>(10, new Identification() {GameId = gameId, ConnectionId = connectionId, UserId = userId, Auth = auth, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, onSuccess, onError);
         }
 
         /// <summary>
@@ -106,13 +106,13 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public AuthenticateOutput Authenticate(string gameId, string connectionId, Dictionary<string, string> authenticationArguments, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, List<string> playCodes)
         {
-            AuthenticateOutput outputFields = Call<AuthenticateArgs, AuthenticateOutput, PlayerIOError>(13, new AuthenticateArgs() {gameId = gameId, connectionId = connectionId, authenticationArguments = Converter.Convert(authenticationArguments), playerInsightSegments = playerInsightSegments, clientAPI = clientAPI, clientInfo = Converter.Convert(clientInfo), playCodes = playCodes });
+            AuthenticateOutput outputFields = Call<AuthenticateArgs, AuthenticateOutput, PlayerIOError>(13, new AuthenticateArgs() {GameId = gameId, ConnectionId = connectionId, AuthenticationArguments = Converter.Convert(authenticationArguments), PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo), PlayCodes = playCodes });
             return outputFields;
         }
 
         public void Authenticate(string gameId, string connectionId, Dictionary<string, string> authenticationArguments, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, List<string> playCodes, Callback<AuthenticateOutput> onSuccess, Callback<PlayerIOError> onError)
         {
-            Call<AuthenticateArgs, AuthenticateOutput, PlayerIOError>(13, new AuthenticateArgs() {gameId = gameId, connectionId = connectionId, authenticationArguments = Converter.Convert(authenticationArguments), playerInsightSegments = playerInsightSegments, clientAPI = clientAPI, clientInfo = Converter.Convert(clientInfo), playCodes = playCodes }, onSuccess, onError);
+            Call<AuthenticateArgs, AuthenticateOutput, PlayerIOError>(13, new AuthenticateArgs() {GameId = gameId, ConnectionId = connectionId, AuthenticationArguments = Converter.Convert(authenticationArguments), PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo), PlayCodes = playCodes }, onSuccess, onError);
         }
 
         public string CreateRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData, bool isDevRoom)
