@@ -607,8 +607,8 @@ namespace PlayerIOClient.Internal {
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private string key;
-			private uint count;
+			internal string key;
+			internal uint count;
 			public string identifier434 { get { return this.key; }set { this.key = value; } }
 			public uint identifier435 { get { return this.count; }set { this.count = value; } }
 			#region ProtoMessage members
@@ -813,7 +813,7 @@ namespace PlayerIOClient.Internal {
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private string partnerId;
+			internal string partnerId;
 			public string identifier439 { get { return this.partnerId; }set { this.partnerId = value; } }
 			#region ProtoMessage members
 			/// <summary>
@@ -982,7 +982,7 @@ namespace PlayerIOClient.Internal {
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private string lastVersion;
+			internal string lastVersion;
 			public string identifier443 { get { return this.lastVersion; }set { this.lastVersion = value; } }
 			#region ProtoMessage members
 			/// <summary>

@@ -3,8 +3,8 @@ namespace PlayerIOClient.Internal {
         public class RegisterEndpointsArgs : identifier1026 {
             private object cachedSizeId;
             private int cachedSize;
-            private string lastVersion;
-            private System.Collections.Generic.List<identifier142.identifier447> endpoints;
+            internal string lastVersion;
+            internal System.Collections.Generic.List<identifier142.identifier447> endpoints;
             public string LastVersion {
                 get { return lastVersion; }
                 set { lastVersion = value; }
@@ -222,7 +222,7 @@ namespace PlayerIOClient.Internal {
         public class SendNotificationsArgs : identifier1026 {
             private object cachedSizeId;
             private int cachedSize;
-            private System.Collections.Generic.List<identifier142.Notification> notifications;
+            internal System.Collections.Generic.List<identifier142.Notification> notifications;
             public System.Collections.Generic.List<identifier142.Notification> Notifications {
                 get { return notifications; }
                 set { notifications = value; }
@@ -462,9 +462,9 @@ namespace PlayerIOClient.Internal {
         public class ToggleEndpointsArgs : identifier1026 {
             private object cachedSizeId;
             private int cachedSize;
-            private string lastVersion;
-            private System.Collections.Generic.List<identifier142.EndpointId> endpoints;
-            private bool enabled;
+            internal string lastVersion;
+            internal System.Collections.Generic.List<identifier142.EndpointId> endpoints;
+            internal bool enabled;
             public string LastVersion {
                 get { return lastVersion; }
                 set { lastVersion = value; }
@@ -729,8 +729,8 @@ namespace PlayerIOClient.Internal {
         public class DeleteEndpointsArgs : identifier1026 {
             private object cachedSizeId;
             private int cachedSize;
-            private string lastVersion;
-            private System.Collections.Generic.List<identifier142.EndpointId> endpoints;
+            internal string lastVersion;
+            internal System.Collections.Generic.List<identifier142.EndpointId> endpoints;
             public string LastVersion {
                 get { return lastVersion; }
                 set { lastVersion = value; }
