@@ -1138,12 +1138,12 @@ namespace PlayerIOClient.Internal {
 			return Call<SteamConnectArguments, SteamConnectResult, PlayerIOError>(
 				421,
 				new SteamConnectArguments() {
-					gameId = gameId,
-					steamAppId = steamAppId,
-					steamSessionTicket = steamSessionTicket,
-					playerInsightSegments = playerInsightSegments,
-					clientAPI = clientAPI,
-					clientInfo = Dictionary.Convert(clientInfo)
+					GameId = gameId,
+					SteamAppId = steamAppId,
+					SteamSessionTicket = steamSessionTicket,
+					PlayerInsightSegments = playerInsightSegments,
+					ClientAPI = clientAPI,
+					ClientInfo = Dictionary.Convert(clientInfo)
 				}
 			);
 		}

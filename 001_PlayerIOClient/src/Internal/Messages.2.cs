@@ -761,8 +761,11 @@ namespace PlayerIOClient.Internal
                 return size;
             }
         }
+    }
 
-        public partial class ExternalSiteLoginResult : pb::IMessage
+    public abstract partial class Channel
+    {
+        public partial class LoginOutput : pb::IMessage
         {
             /// <summary>
             /// Size cache fields follow the same rule as the other messages: keyed by reference to
@@ -771,9 +774,9 @@ namespace PlayerIOClient.Internal
             private object cachedSizeId;
             private int cachedSize;
             private string token;
-            private string userId;
+            private string wv;
 
-            public string Token {
+            public string ClusterAccessKey {
                 get { return token; }
                 set { token = value; }
             }

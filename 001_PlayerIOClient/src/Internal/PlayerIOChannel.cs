@@ -791,7 +791,7 @@ namespace PlayerIOClient.Internal {
 		    }
 		}
 
-		public partial class SteamConnectArgs : IMessage {
+		public partial class identifier702 : IMessage {
 		    /// <summary>
 		    /// Steam sign-in request; it uses the same field numbers as the Facebook request for
 		    /// segments (4), client API (5) and client info (6).

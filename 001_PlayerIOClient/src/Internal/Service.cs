@@ -178,7 +178,7 @@ namespace PlayerIOClient.Internal
 				});
 			// Only the Urls field of the reply is returned. The rest of the
 			// GetGameAssemblyUrlCallback message is discarded.
-			return ret.Urls;
+			return ret.FileUrls;
 		}
 
 		/// <summary>
@@ -192,7 +192,7 @@ namespace PlayerIOClient.Internal
 					ClusterAccessKey = clusterAccessKey,
 					GameCodeId = gameCodeId,
 					MachineId = machineId,
-				}, onSuccess == null ? (Callback<GetGameAssemblyUrlCallback>)null : delegate(GetGameAssemblyUrlCallback v) { onSuccess(v.Urls); }, onError);
+				}, onSuccess == null ? (Callback<GetGameAssemblyUrlCallback>)null : delegate(GetGameAssemblyUrlCallback v) { onSuccess(v.FileUrls); }, onError);
 		}
 
 		/// <summary>
@@ -232,7 +232,7 @@ namespace PlayerIOClient.Internal
 				{
 				});
 			// Returns only ServerTime from the reply message.
-			return ret.ServerTime;
+			return ret.Message;
 		}
 
 		/// <summary>
@@ -243,7 +243,7 @@ namespace PlayerIOClient.Internal
 			Call<WebserviceOnlineTestArgs, WebserviceOnlineTestCallback, PlayerIOError>(533,
 				new WebserviceOnlineTestArgs
 				{
-				}, onSuccess == null ? (Callback<WebserviceOnlineTestCallback>)null : delegate(WebserviceOnlineTestCallback v) { onSuccess(v.ServerTime); }, onError);
+				}, onSuccess == null ? (Callback<WebserviceOnlineTestCallback>)null : delegate(WebserviceOnlineTestCallback v) { onSuccess(v.Message); }, onError);
 		}
 
 		/// <summary>
@@ -257,7 +257,7 @@ namespace PlayerIOClient.Internal
 					MachineId = machineId,
 				});
 			// Returns only the Ports list of the reply.
-			return ret.Ports;
+			return ret.ListenPorts;
 		}
 
 		/// <summary>
@@ -269,7 +269,7 @@ namespace PlayerIOClient.Internal
 				new GetServerInfoArgs
 				{
 					MachineId = machineId,
-				}, onSuccess == null ? (Callback<GetServerInfoResult>)null : delegate(GetServerInfoResult v) { onSuccess(v.Ports); }, onError);
+				}, onSuccess == null ? (Callback<GetServerInfoResult>)null : delegate(GetServerInfoResult v) { onSuccess(v.ListenPorts); }, onError);
 		}
 
 		/// <summary>

@@ -551,7 +551,7 @@ namespace PlayerIOClient.Internal
 		/// Status report. The counters and memory figures are sent as-is. Zero means the field is
 		/// omitted, which the receiver reads back as zero.
 		/// </summary>
-		public class identifier756 : identifier1026
+		public partial class ExternalSiteSelfNotify : identifier1026
 		{
 			string serverId;
 			public string identifier757
@@ -1182,7 +1182,7 @@ namespace PlayerIOClient.Internal
 			}
 
 }
-		public partial class identifier774 : identifier1026
+		public partial class ExternalSiteRunningRooms : identifier1026
 		{
 			/// <summary>
 			/// The cache state belongs to this instance. It is compared by reference against the

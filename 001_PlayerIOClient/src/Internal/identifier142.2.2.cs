@@ -40,9 +40,9 @@ namespace PlayerIOClient.Internal {
                 set {partnerId = value;}
             }
 
-            private identifier142.identifier164 playerInsightState;
+            private identifier142.PlayerInsightState playerInsightState;
 
-            public identifier142.identifier164 identifier715 {
+            public identifier142.PlayerInsightState identifier715 {
                 get {return playerInsightState;}
                 set {playerInsightState = value;}
             }
@@ -128,7 +128,7 @@ namespace PlayerIOClient.Internal {
                         }
                         // A fresh instance is filled on each occurrence, so a second field 6
                         // replaces rather than merges.
-                        this.identifier715 = reader.ReadMessage<identifier142.identifier164>(new identifier142.identifier164());
+                        this.identifier715 = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
                         break;
                     default:
                         reader.Skip(fieldNumber, wireType);

@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal {
         /// fall to Skip when read. Zero uints, false and null are never written, so they read back
         /// as defaults.
         /// </summary>
-        public class identifier722: identifier1026 {
+        public partial class identifier722: identifier1026 {
             private string clusterAccessKey;
 
             public string identifier723 {
