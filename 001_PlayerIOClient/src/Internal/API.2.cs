@@ -933,10 +933,10 @@ namespace PlayerIOClient.Internal {
       }
     }
 
-    public partial class AchievementRequestInput : IMessage {
+    public partial class AchievementArgs : IMessage {
       private object cachedSizeId;
       private int cachedSize;
-      private string field_value;
+      private string pz;
     }
   }
 }

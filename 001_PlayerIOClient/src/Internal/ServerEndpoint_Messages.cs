@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal
 {
   public abstract partial class identifier142
   {
-    public partial class InboxMessage : IMessage
+    public partial class Request : IMessage
     {
       /// <summary>
       /// Reads tagged fields until ReadHeader reports no more input. Fields may arrive in any
@@ -118,7 +118,7 @@ namespace PlayerIOClient.Internal
         return size;
       }
 
-      public InboxMessage()
+      public Request()
       {
       }
     }
@@ -245,7 +245,7 @@ namespace PlayerIOClient.Internal
     /// One leaderboard entry. Score and TopRank are varint-encoded, and Percentile is a fixed
     /// 4-byte float.
     /// </summary>
-    public class LeaderboardScore : IMessage
+    public class OneScore : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
@@ -385,7 +385,7 @@ namespace PlayerIOClient.Internal
         return size;
       }
 
-      public LeaderboardScore()
+      public OneScore()
       {
       }
     }
@@ -394,7 +394,7 @@ namespace PlayerIOClient.Internal
     /// Total online count plus a repeated list of key/value segments. A PlayersOnline of 0 is not
     /// sent and reads back as 0.
     /// </summary>
-    public class PlayersOnlineResponse : IMessage
+    public class PlayerInsightState : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
@@ -490,7 +490,7 @@ namespace PlayerIOClient.Internal
         return size;
       }
 
-      public PlayersOnlineResponse()
+      public PlayerInsightState()
       {
       }
     }

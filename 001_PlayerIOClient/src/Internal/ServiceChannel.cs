@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
+	using OneScoreValue = identifier142.OneScore;
 	public abstract partial class identifier142
 	{
 		public partial class AchievementArgs : IMessage
@@ -1481,13 +1482,13 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class IntegerMessage : IMessage
+		public partial class SubmitScoreInput : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private int value;
 
-			public int Value
+			public int Score
 			{
 				get
 				{

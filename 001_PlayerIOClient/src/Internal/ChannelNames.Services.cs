@@ -1,0 +1,63 @@
+// Joins the names of ids 225 and 241–360 (GameRequests, Achievements, PlayerInsight, OneScore) to the channel's message classes that hold them.
+global using GetBigDBObjectsInput = PlayerIOClient.Internal.identifier142.DeleteEndpointsArgs;
+global using GetBigDBObjectsOutput = PlayerIOClient.Internal.identifier142.DeleteEndpointsOutput;
+global using EndpointResult = PlayerIOClient.Internal.identifier142.EndpointId;
+global using GameRequestsSendArguments = PlayerIOClient.Internal.identifier142.PushMessageInput;
+global using GameRequestsSendResult = PlayerIOClient.Internal.identifier142.PushMessageOutput;
+global using GameRequestsRefreshArguments = PlayerIOClient.Internal.identifier142.GetAchievementProgressForUsersInput;
+global using GameRequestsRefreshResult = PlayerIOClient.Internal.identifier142.WaitingRequests;
+global using GetAchievementProgressForUsersOutput = PlayerIOClient.Internal.identifier142.WaitingRequests;
+global using InboxMessage = PlayerIOClient.Internal.identifier142.Request;
+global using GameRequestsDeleteArguments = PlayerIOClient.Internal.identifier142.GetAchievementProgressByRequestIdInput;
+global using GameRequestsDeleteResult = PlayerIOClient.Internal.identifier142.InboxResponse;
+global using GetAchievementProgressByRequestIdOutput = PlayerIOClient.Internal.identifier142.InboxResponse;
+global using AchievementsRefreshArguments = PlayerIOClient.Internal.identifier142.GetAchievementProgressInput;
+global using AchievementsRefreshResult = PlayerIOClient.Internal.identifier142.LoadGamePlayers;
+global using GetAchievementProgressOutput = PlayerIOClient.Internal.identifier142.LoadGamePlayers;
+global using AchievementsLoadArguments = PlayerIOClient.Internal.identifier142.GetAchievementProgressForUsersByCodeInput;
+global using AchievementsLoadResult = PlayerIOClient.Internal.identifier142.GetAchievementProgressForUsersByCodeOutput;
+global using AchievementsProgressDto = PlayerIOClient.Internal.identifier142.LoadPlayerAchievements;
+global using UserAchievementsResult = PlayerIOClient.Internal.identifier142.LoadPlayerAchievements;
+global using AchievementsProgressSetArguments = PlayerIOClient.Internal.identifier142.ReportAchievementProgressInput;
+global using AchievementsProgressSetResult = PlayerIOClient.Internal.identifier142.UpdateAchievementProgress;
+global using ReportAchievementProgressOutput = PlayerIOClient.Internal.identifier142.UpdateAchievementProgress;
+global using AchievementsProgressAddArguments = PlayerIOClient.Internal.identifier142.ReportAchievementProgressDeltaInput;
+global using AchievementsProgressAddResult = PlayerIOClient.Internal.identifier142.IncrementAchievementProgress;
+global using ReportAchievementProgressDeltaOutput = PlayerIOClient.Internal.identifier142.IncrementAchievementProgress;
+global using AchievementsProgressMaxArguments = PlayerIOClient.Internal.identifier142.UnlockAchievementInput;
+global using AchievementsProgressMaxResult = PlayerIOClient.Internal.identifier142.ResetAchievement;
+global using UnlockAchievementOutput = PlayerIOClient.Internal.identifier142.ResetAchievement;
+global using AchievementsProgressCompleteArguments = PlayerIOClient.Internal.identifier142.AchievementArgs;
+global using AchievementsProgressCompleteResult = PlayerIOClient.Internal.identifier142.CompleteAchievement;
+global using AchievementOutput = PlayerIOClient.Internal.identifier142.CompleteAchievement;
+global using PlayerInsightStateDTO = PlayerIOClient.Internal.identifier142.PlayerInsightState;
+global using InsightState = PlayerIOClient.Internal.identifier142.PlayerInsightState;
+global using PlayerInsightStateInfo = PlayerIOClient.Internal.identifier142.PlayerInsightState;
+global using InsightEvent = PlayerIOClient.Internal.identifier142.PlayerInsightEvent;
+global using PlayerInsightRefreshArguments = PlayerIOClient.Internal.identifier142.InsightRefreshArgs;
+global using PlayerInsightRefreshResult = PlayerIOClient.Internal.identifier142.InsightRefreshOutput;
+global using PlayerInsightSetSegmentsArguments = PlayerIOClient.Internal.identifier142.SetSegmentsArgs;
+global using PlayerInsightSetSegmentsResult = PlayerIOClient.Internal.identifier142.SetSegmentsOutput;
+global using PlayerInsightTrackInvitedByArguments = PlayerIOClient.Internal.identifier142.SetInvitedByArgs;
+global using PlayerInsightTrackInvitedByResult = PlayerIOClient.Internal.identifier142.SetInvitedByOutput;
+global using PlayerInsightTrackEventsArguments = PlayerIOClient.Internal.identifier142.TrackEventsArgs;
+global using PlayerInsightTrackEventsResult = PlayerIOClient.Internal.identifier142.TrackEventsOutput;
+global using PlayerInsightTrackExternalPaymentArguments = PlayerIOClient.Internal.identifier142.TrackPaymentArgs;
+global using PlayerInsightTrackExternalPaymentResult = PlayerIOClient.Internal.identifier142.TrackPaymentOutput;
+global using PlayerInsightSessionKeepAliveArguments = PlayerIOClient.Internal.identifier142.Operation317Args;
+global using PlayerInsightSessionKeepAliveResult = PlayerIOClient.Internal.identifier142.Operation317Output;
+global using PlayerInsightSessionStopArguments = PlayerIOClient.Internal.identifier142.Operation320Args;
+global using PlayerInsightSessionStopResult = PlayerIOClient.Internal.identifier142.Operation320Output;
+global using OneScoreDTO = PlayerIOClient.Internal.identifier142.OneScore;
+global using OneScoreLoadArguments = PlayerIOClient.Internal.identifier142.OneScoreLoadArgs;
+global using OneScoreLoadResult = PlayerIOClient.Internal.identifier142.OneScoreLoadOutput;
+global using OneScoreSetArguments = PlayerIOClient.Internal.identifier142.SubmitScoreInput;
+global using OneScoreSetResult = PlayerIOClient.Internal.identifier142.SubmitScoreOutput;
+global using OneScoreAddArguments = PlayerIOClient.Internal.identifier142.AddScoreInput;
+global using OneScoreAddResult = PlayerIOClient.Internal.identifier142.AddScoreOutput;
+global using OneScoreRefreshArguments = PlayerIOClient.Internal.identifier142.GetMyScoreInput;
+global using OneScoreRefreshResult = PlayerIOClient.Internal.identifier142.GetMyScoreOutput;
+
+namespace PlayerIOClient.Internal
+{
+}
