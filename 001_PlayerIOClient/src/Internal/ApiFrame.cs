@@ -215,9 +215,9 @@ namespace PlayerIOClient.Internal {
 			Call<GameRequestsSendArguments, GameRequestsSendResult, PlayerIOError>(
 				241,
 				new GameRequestsSendArguments() {
-					requestType = requestType,
-					requestData = Dictionary.Convert(requestData),
-					requestRecipients = requestRecipients
+					RequestType = requestType,
+					RequestData = Dictionary.Convert(requestData),
+					RequestRecipients = requestRecipients
 				}
 			);
 		}
@@ -234,9 +234,9 @@ namespace PlayerIOClient.Internal {
 			Call<GameRequestsSendArguments, GameRequestsSendResult, PlayerIOError>(
 				241,
 				new GameRequestsSendArguments() {
-					requestType = requestType,
-					requestData = Dictionary.Convert(requestData),
-					requestRecipients = requestRecipients
+					RequestType = requestType,
+					RequestData = Dictionary.Convert(requestData),
+					RequestRecipients = requestRecipients
 				},
 				onSuccess == null ? null : new Callback<GameRequestsSendResult>((output) => onSuccess()),
 				onError
@@ -251,7 +251,7 @@ namespace PlayerIOClient.Internal {
 			return Call<GameRequestsRefreshArguments, GameRequestsRefreshResult, PlayerIOError>(
 				244,
 				new GameRequestsRefreshArguments() {
-					playCodes = playCodes
+					PlayCodes = playCodes
 				}
 			);
 		}
@@ -265,7 +265,7 @@ namespace PlayerIOClient.Internal {
 			Call<GameRequestsRefreshArguments, GameRequestsRefreshResult, PlayerIOError>(
 				244,
 				new GameRequestsRefreshArguments() {
-					playCodes = playCodes
+					PlayCodes = playCodes
 				},
 				onSuccess == null ? null : new Callback<GameRequestsRefreshResult>((output) => onSuccess(output)),
 				onError
@@ -280,7 +280,7 @@ namespace PlayerIOClient.Internal {
 			return Call<GameRequestsDeleteArguments, GameRequestsDeleteResult, PlayerIOError>(
 				247,
 				new GameRequestsDeleteArguments() {
-					requestIds = requestIds
+					RequestIds = requestIds
 				}
 			);
 		}
@@ -294,7 +294,7 @@ namespace PlayerIOClient.Internal {
 			Call<GameRequestsDeleteArguments, GameRequestsDeleteResult, PlayerIOError>(
 				247,
 				new GameRequestsDeleteArguments() {
-					requestIds = requestIds
+					RequestIds = requestIds
 				},
 				onSuccess == null ? null : new Callback<GameRequestsDeleteResult>((output) => onSuccess(output)),
 				onError
@@ -311,7 +311,7 @@ namespace PlayerIOClient.Internal {
 			return Call<AchievementsRefreshArguments, AchievementsRefreshResult, PlayerIOError>(
 				271,
 				new AchievementsRefreshArguments() {
-					lastVersion = lastVersion
+					LastVersion = lastVersion
 				}
 			);
 		}
@@ -325,7 +325,7 @@ namespace PlayerIOClient.Internal {
 			Call<AchievementsRefreshArguments, AchievementsRefreshResult, PlayerIOError>(
 				271,
 				new AchievementsRefreshArguments() {
-					lastVersion = lastVersion
+					LastVersion = lastVersion
 				},
 				onSuccess == null ? null : new Callback<AchievementsRefreshResult>((output) => onSuccess(output)),
 				onError
@@ -340,12 +340,12 @@ namespace PlayerIOClient.Internal {
 			AchievementsLoadResult output = Call<AchievementsLoadArguments, AchievementsLoadResult, PlayerIOError>(
 				274,
 				new AchievementsLoadArguments() {
-					userIds = userIds
+					UserIds = userIds
 				}
 			);
 			// Reads the field straight off the result returned by Call, so callers see exactly the
 			// list the reply carried.
-			return output.achievementsProgress;
+			return output.UserAchievements;
 		}
 
 		/// <summary>Retrieves the satus of the achievements for a list of users</summary>
@@ -358,9 +358,9 @@ namespace PlayerIOClient.Internal {
 			Call<AchievementsLoadArguments, AchievementsLoadResult, PlayerIOError>(
 				274,
 				new AchievementsLoadArguments() {
-					userIds = userIds
+					UserIds = userIds
 				},
-				onSuccess == null ? null : new Callback<AchievementsLoadResult>((output) => onSuccess(output.achievementsProgress)),
+				onSuccess == null ? null : new Callback<AchievementsLoadResult>((output) => onSuccess(output.UserAchievements)),
 				onError
 			);
 		}
@@ -374,8 +374,8 @@ namespace PlayerIOClient.Internal {
 			return Call<AchievementsProgressSetArguments, AchievementsProgressSetResult, PlayerIOError>(
 				277,
 				new AchievementsProgressSetArguments() {
-					achievementId = achievementId,
-					progress = progress
+					AchievementId = achievementId,
+					Progress = progress
 				}
 			);
 		}
@@ -390,8 +390,8 @@ namespace PlayerIOClient.Internal {
 			Call<AchievementsProgressSetArguments, AchievementsProgressSetResult, PlayerIOError>(
 				277,
 				new AchievementsProgressSetArguments() {
-					achievementId = achievementId,
-					progress = progress
+					AchievementId = achievementId,
+					Progress = progress
 				},
 				onSuccess == null ? null : new Callback<AchievementsProgressSetResult>((output) => onSuccess(output)),
 				onError
@@ -406,8 +406,8 @@ namespace PlayerIOClient.Internal {
 			return Call<AchievementsProgressAddArguments, AchievementsProgressAddResult, PlayerIOError>(
 				280,
 				new AchievementsProgressAddArguments() {
-					achievementId = achievementId,
-					progressDelta = progressDelta
+					AchievementId = achievementId,
+					ProgressDelta = progressDelta
 				}
 			);
 		}
@@ -422,8 +422,8 @@ namespace PlayerIOClient.Internal {
 			Call<AchievementsProgressAddArguments, AchievementsProgressAddResult, PlayerIOError>(
 				280,
 				new AchievementsProgressAddArguments() {
-					achievementId = achievementId,
-					progressDelta = progressDelta
+					AchievementId = achievementId,
+					ProgressDelta = progressDelta
 				},
 				onSuccess == null ? null : new Callback<AchievementsProgressAddResult>((output) => onSuccess(output)),
 				onError
@@ -439,8 +439,8 @@ namespace PlayerIOClient.Internal {
 			return Call<AchievementsProgressMaxArguments, AchievementsProgressMaxResult, PlayerIOError>(
 				283,
 				new AchievementsProgressMaxArguments() {
-					achievementId = achievementId,
-					progress = progress
+					AchievementId = achievementId,
+					Progress = progress
 				}
 			);
 		}
@@ -456,8 +456,8 @@ namespace PlayerIOClient.Internal {
 			Call<AchievementsProgressMaxArguments, AchievementsProgressMaxResult, PlayerIOError>(
 				283,
 				new AchievementsProgressMaxArguments() {
-					achievementId = achievementId,
-					progress = progress
+					AchievementId = achievementId,
+					Progress = progress
 				},
 				onSuccess == null ? null : new Callback<AchievementsProgressMaxResult>((output) => onSuccess(output)),
 				onError
@@ -471,7 +471,7 @@ namespace PlayerIOClient.Internal {
 			return Call<AchievementsProgressCompleteArguments, AchievementsProgressCompleteResult, PlayerIOError>(
 				286,
 				new AchievementsProgressCompleteArguments() {
-					achievementId = achievementId
+					AchievementId = achievementId
 				}
 			);
 		}
@@ -485,7 +485,7 @@ namespace PlayerIOClient.Internal {
 			Call<AchievementsProgressCompleteArguments, AchievementsProgressCompleteResult, PlayerIOError>(
 				286,
 				new AchievementsProgressCompleteArguments() {
-					achievementId = achievementId
+					AchievementId = achievementId
 				},
 				onSuccess == null ? null : new Callback<AchievementsProgressCompleteResult>((output) => onSuccess(output)),
 				onError
@@ -505,51 +505,51 @@ namespace PlayerIOClient.Internal {
 				}
 			);
 			// Only state is returned from the refresh result.
-			return output.state;
+			return output.State;
 		}
 
 		/// <summary>Refreshes the session and retrieves the current player insight settings</summary>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
 		public void PlayerInsightRefresh(Callback<PlayerInsightStateDTO> onSuccess, Callback<PlayerIOError> onError) {
-			// Unwraps output.state so the callback type matches the blocking overload's return
+			// Unwraps output.State so the callback type matches the blocking overload's return
 			// type.
 			Call<PlayerInsightRefreshArguments, PlayerInsightRefreshResult, PlayerIOError>(
 				301,
 				new PlayerInsightRefreshArguments() {
 					
 				},
-				onSuccess == null ? null : new Callback<PlayerInsightRefreshResult>((output) => onSuccess(output.state)),
+				onSuccess == null ? null : new Callback<PlayerInsightRefreshResult>((output) => onSuccess(output.State)),
 				onError
 			);
 		}
 
 		/// <summary>Sets the new set of active player segments</summary>
 		public PlayerInsightStateDTO PlayerInsightSetSegments(List<string> segments) {
-			// The reply field is newState, not state as in PlayerInsightRefresh. Both return the
-			// same PlayerInsightStateDTO type, so mixing up the field names would still compile.
+			// The reply is SetSegmentsOutput, not PlayerInsightRefresh's output, though both carry the
+			// same PlayerInsightStateDTO in State.
 			PlayerInsightSetSegmentsResult output = Call<PlayerInsightSetSegmentsArguments, PlayerInsightSetSegmentsResult, PlayerIOError>(
 				304,
 				new PlayerInsightSetSegmentsArguments() {
-					segments = segments
+					Segments = segments
 				}
 			);
 			// Returns the state after the segments were applied, so the caller does not need a
 			// separate refresh.
-			return output.newState;
+			return output.State;
 		}
 
 		/// <summary>Sets the new set of active player segments</summary>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
 		public void PlayerInsightSetSegments(List<string> segments, Callback<PlayerInsightStateDTO> onSuccess, Callback<PlayerIOError> onError) {
-			// Unwraps newState and must stay consistent with the blocking overload.
+			// Unwraps State and must stay consistent with the blocking overload.
 			Call<PlayerInsightSetSegmentsArguments, PlayerInsightSetSegmentsResult, PlayerIOError>(
 				304,
 				new PlayerInsightSetSegmentsArguments() {
-					segments = segments
+					Segments = segments
 				},
-				onSuccess == null ? null : new Callback<PlayerInsightSetSegmentsResult>((output) => onSuccess(output.newState)),
+				onSuccess == null ? null : new Callback<PlayerInsightSetSegmentsResult>((output) => onSuccess(output.State)),
 				onError
 			);
 		}
@@ -563,8 +563,8 @@ namespace PlayerIOClient.Internal {
 			Call<PlayerInsightTrackInvitedByArguments, PlayerInsightTrackInvitedByResult, PlayerIOError>(
 				307,
 				new PlayerInsightTrackInvitedByArguments() {
-					invitingUserId = invitingUserId,
-					invitationChannel = invitationChannel
+					InvitingUserId = invitingUserId,
+					InvitationChannel = invitationChannel
 				}
 			);
 		}
@@ -579,8 +579,8 @@ namespace PlayerIOClient.Internal {
 			Call<PlayerInsightTrackInvitedByArguments, PlayerInsightTrackInvitedByResult, PlayerIOError>(
 				307,
 				new PlayerInsightTrackInvitedByArguments() {
-					invitingUserId = invitingUserId,
-					invitationChannel = invitationChannel
+					InvitingUserId = invitingUserId,
+					InvitationChannel = invitationChannel
 				},
 				onSuccess == null ? null : new Callback<PlayerInsightTrackInvitedByResult>((output) => onSuccess()),
 				onError
@@ -594,7 +594,7 @@ namespace PlayerIOClient.Internal {
 			Call<PlayerInsightTrackEventsArguments, PlayerInsightTrackEventsResult, PlayerIOError>(
 				311,
 				new PlayerInsightTrackEventsArguments() {
-					events = events
+					Events = events
 				}
 			);
 		}
@@ -607,7 +607,7 @@ namespace PlayerIOClient.Internal {
 			Call<PlayerInsightTrackEventsArguments, PlayerInsightTrackEventsResult, PlayerIOError>(
 				311,
 				new PlayerInsightTrackEventsArguments() {
-					events = events
+					Events = events
 				},
 				onSuccess == null ? null : new Callback<PlayerInsightTrackEventsResult>((output) => onSuccess()),
 				onError
@@ -623,8 +623,8 @@ namespace PlayerIOClient.Internal {
 			Call<PlayerInsightTrackExternalPaymentArguments, PlayerInsightTrackExternalPaymentResult, PlayerIOError>(
 				314,
 				new PlayerInsightTrackExternalPaymentArguments() {
-					currency = currency,
-					amount = amount
+					Currency = currency,
+					Amount = amount
 				}
 			);
 		}
@@ -639,8 +639,8 @@ namespace PlayerIOClient.Internal {
 			Call<PlayerInsightTrackExternalPaymentArguments, PlayerInsightTrackExternalPaymentResult, PlayerIOError>(
 				314,
 				new PlayerInsightTrackExternalPaymentArguments() {
-					currency = currency,
-					amount = amount
+					Currency = currency,
+					Amount = amount
 				},
 				onSuccess == null ? null : new Callback<PlayerInsightTrackExternalPaymentResult>((output) => onSuccess()),
 				onError
@@ -711,11 +711,11 @@ namespace PlayerIOClient.Internal {
 			OneScoreLoadResult output = Call<OneScoreLoadArguments, OneScoreLoadResult, PlayerIOError>(
 				351,
 				new OneScoreLoadArguments() {
-					userIds = userIds
+					UserIds = userIds
 				}
 			);
 			// Returns onescores from the load result.
-			return output.onescores;
+			return output.OneScores;
 		}
 
 		/// <summary>Loads specifed onescores and returns them</summary>
@@ -723,14 +723,14 @@ namespace PlayerIOClient.Internal {
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
 		public void OneScoreLoad(List<string> userIds, Callback<List<OneScoreDTO>> onSuccess, Callback<PlayerIOError> onError) {
-			// Unwraps output.onescores so onSuccess gets the same list type the blocking overload
+			// Unwraps output.OneScores so onSuccess gets the same list type the blocking overload
 			// returns.
 			Call<OneScoreLoadArguments, OneScoreLoadResult, PlayerIOError>(
 				351,
 				new OneScoreLoadArguments() {
-					userIds = userIds
+					UserIds = userIds
 				},
-				onSuccess == null ? null : new Callback<OneScoreLoadResult>((output) => onSuccess(output.onescores)),
+				onSuccess == null ? null : new Callback<OneScoreLoadResult>((output) => onSuccess(output.OneScores)),
 				onError
 			);
 		}
@@ -743,12 +743,11 @@ namespace PlayerIOClient.Internal {
 			OneScoreSetResult output = Call<OneScoreSetArguments, OneScoreSetResult, PlayerIOError>(
 				354,
 				new OneScoreSetArguments() {
-					score = score
+					Score = score
 				}
 			);
-			// The field is named result, not onescore as in OneScoreRefresh. Keep each method
-			// reading its own field.
-			return output.result;
+			// Reads the OneScore field, the same one OneScoreRefresh reads.
+			return output.OneScore;
 		}
 
 		/// <summary>Sets the onescore for current logged in user</summary>
@@ -760,9 +759,9 @@ namespace PlayerIOClient.Internal {
 			Call<OneScoreSetArguments, OneScoreSetResult, PlayerIOError>(
 				354,
 				new OneScoreSetArguments() {
-					score = score
+					Score = score
 				},
-				onSuccess == null ? null : new Callback<OneScoreSetResult>((output) => onSuccess(output.result)),
+				onSuccess == null ? null : new Callback<OneScoreSetResult>((output) => onSuccess(output.OneScore)),
 				onError
 			);
 		}
@@ -775,11 +774,11 @@ namespace PlayerIOClient.Internal {
 			OneScoreAddResult output = Call<OneScoreAddArguments, OneScoreAddResult, PlayerIOError>(
 				357,
 				new OneScoreAddArguments() {
-					score = score
+					Score = score
 				}
 			);
 			// Returns the DTO after the addition, read from result.
-			return output.result;
+			return output.OneScore;
 		}
 
 		/// <summary>Adds score to the current user's onescore</summary>
@@ -791,9 +790,9 @@ namespace PlayerIOClient.Internal {
 			Call<OneScoreAddArguments, OneScoreAddResult, PlayerIOError>(
 				357,
 				new OneScoreAddArguments() {
-					score = score
+					Score = score
 				},
-				onSuccess == null ? null : new Callback<OneScoreAddResult>((output) => onSuccess(output.result)),
+				onSuccess == null ? null : new Callback<OneScoreAddResult>((output) => onSuccess(output.OneScore)),
 				onError
 			);
 		}
@@ -807,9 +806,9 @@ namespace PlayerIOClient.Internal {
 					
 				}
 			);
-			// Reads the onescore field, which is singular, unlike the onescores list in
+			// Reads the OneScore field, which is singular, unlike the OneScores list in
 			// OneScoreLoad.
-			return output.onescore;
+			return output.OneScore;
 		}
 
 		/// <summary>Refresh one score for current logged in user</summary>
@@ -822,7 +821,7 @@ namespace PlayerIOClient.Internal {
 				new OneScoreRefreshArguments() {
 					
 				},
-				onSuccess == null ? null : new Callback<OneScoreRefreshResult>((output) => onSuccess(output.onescore)),
+				onSuccess == null ? null : new Callback<OneScoreRefreshResult>((output) => onSuccess(output.OneScore)),
 				onError
 			);
 		}
