@@ -4,6 +4,11 @@ using System.Collections.Generic;
 namespace PlayerIOClient {
 
 	/// <summary>
+	/// Handles Achievements.OnComplete: sender is the Achievements object, achievement the one just completed.
+	/// </summary>
+	public delegate void AchievementCompletedEventHandler(object sender, Achievement achievement);
+
+	/// <summary>
 	/// Provides access to your achievements.
 	/// </summary>
 	public abstract class Achievements {

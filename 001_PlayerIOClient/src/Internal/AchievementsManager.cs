@@ -64,7 +64,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			private static DateTime fromUnixTime(long unixtime) { return epoch.AddSeconds(unixtime); }
 			
-			public AchievementEntry(identifier142.identifier517 achievement) {
+			public AchievementEntry(identifier142.Achievement achievement) {
 				Read(achievement);
 			}
 
@@ -72,16 +72,16 @@ namespace PlayerIOClient.Internal {
 			/// Also used to overwrite a cached entry in place, so callers holding that object see
 			/// the update.
 			/// </summary>
-			public void Read(identifier142.identifier517 achievement) {
-				id = achievement.identifier518; //Id;	
-				title = achievement.identifier519; //Title;
-				description = achievement.identifier520; //Description;
-				imageUrl = achievement.identifier521; //ImageUrl;
-				// The server's 64-bit progress values are cut down to int here and on the next
+			public void Read(identifier142.Achievement achievement) {
+				id = achievement.Identifier; //Id;	
+				title = achievement.Title; //Title;
+				description = achievement.Description; //Description;
+				imageUrl = achievement.ImageUrl; //ImageUrl;
+				// The server's unsigned progress values are cast to int here and on the next
 				// line.
-				progress = (int)(achievement.identifier523); //Progress;
-				progressGoal = (int)(achievement.identifier522); //ProgressGoal;
-				lastUpdated = fromUnixTime(achievement.identifier524);
+				progress = (int)(achievement.Progress); //Progress;
+				progressGoal = (int)(achievement.ProgressGoal); //ProgressGoal;
+				lastUpdated = fromUnixTime(achievement.LastUpdated);
 			}
 		}
 		
@@ -101,21 +101,21 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.AchievementsRefresh(version, delegate(identifier142.identifier514 output) {
+			channel.AchievementsRefresh(version, delegate(identifier142.LoadGamePlayers output) {
 				refreshed(output);
 				if (successCallback != null)
 					successCallback();
 			}, errorCallback);
 		}
 		
-		private void refreshed(identifier142.identifier514 output) {
+		private void refreshed(identifier142.LoadGamePlayers output) {
 			// The array is rebuilt only when the version changed; an unchanged version keeps the
 			// cached entries and their identities.
-			if (version != output.identifier515) {
-				version = output.identifier515;
+			if (version != output.Version) {
+				version = output.Version;
 				// A missing list from the server becomes an empty array, which marks achievements
 				// as loaded.
-				myAchievements = (output.identifier516 ?? new System.Collections.Generic.List<identifier142.identifier517>()).ConvertAll(ach => new AchievementEntry(ach)).ToArray();
+				myAchievements = (output.Achievements ?? new System.Collections.Generic.List<identifier142.Achievement>()).ConvertAll(ach => new AchievementEntry(ach)).ToArray();
 			}
 		}
 		
@@ -124,12 +124,12 @@ namespace PlayerIOClient.Internal {
 		/// empty array.
 		/// </summary>
 		public override Dictionary<string, Achievement[]> Load(string[] userIds) {
-			List<identifier142.identifier530> list = channel.AchievementsLoad(new List<string>(userIds));
+			List<identifier142.LoadPlayerAchievements> list = channel.AchievementsLoad(new List<string>(userIds));
 			Dictionary<string, Achievement[]> result = new Dictionary<string, Achievement[]>();
 			if (list != null)
 				foreach (var item in list) {
-					result[item.identifier531] /*UserId*/ = (Achievement[]) (item.identifier532 == null ? new AchievementEntry[0] //list of achievements for the user
-									: item.identifier532.ConvertAll(ach => new AchievementEntry(ach)).ToArray());
+					result[item.UserId] /*UserId*/ = (Achievement[]) (item.Achievements == null ? new AchievementEntry[0] //list of achievements for the user
+									: item.Achievements.ConvertAll(ach => new AchievementEntry(ach)).ToArray());
 				}
 			return result;
 		}
@@ -138,12 +138,12 @@ namespace PlayerIOClient.Internal {
 			// With no success callback the request is never sent, so errorCallback is never called
 			// either.
 			if (successCallback != null)
-				channel.AchievementsLoad(new List<string>(userIds), delegate(List<identifier142.identifier530> userAchievements) {
+				channel.AchievementsLoad(new List<string>(userIds), delegate(List<identifier142.LoadPlayerAchievements> userAchievements) {
 					Dictionary<string, Achievement[]> result = new Dictionary<string, Achievement[]>();
 					if (userAchievements != null)
 						foreach (var item in userAchievements) {
-							result[item.identifier531] /*UserId*/ = (Achievement[]) (item.identifier532 == null ? new AchievementEntry[0] //list of achievements for the user
-											: item.identifier532.ConvertAll(ach => new AchievementEntry(ach)).ToArray());
+							result[item.UserId] /*UserId*/ = (Achievement[]) (item.Achievements == null ? new AchievementEntry[0] //list of achievements for the user
+											: item.Achievements.ConvertAll(ach => new AchievementEntry(ach)).ToArray());
 						}
 					successCallback(result);
 				}, errorCallback);
@@ -151,41 +151,41 @@ namespace PlayerIOClient.Internal {
 		
 		public override Achievement ProgressSet(string achievementId, int progress) {
 			var result = channel.AchievementsProgressSet(achievementId, progress);
-			return done(result.identifier538, result.identifier539);
+			return done(result.Achievement, result.CompletedNow);
 		}
 		
 		public override void ProgressSet(string achievementId, int progress, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.AchievementsProgressSet(achievementId, progress, delegate(identifier142.identifier537 r) { done(r.identifier538, r.identifier539, successCallback); }, errorCallback);
+			channel.AchievementsProgressSet(achievementId, progress, delegate(identifier142.UpdateAchievementProgress r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);
 		}
 		
 		public override Achievement ProgressAdd(string achievementId, int progressDelta) {
 			var result = channel.AchievementsProgressAdd(achievementId, progressDelta); 
-			return done(result.identifier545, result.identifier546);			
+			return done(result.Achievement, result.CompletedNow);			
 		}
 		
 		public override void ProgressAdd(string achievementId, int progressDelta, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.AchievementsProgressAdd(achievementId, progressDelta, delegate(identifier142.identifier544 r) { done(r.identifier545, r.identifier546, successCallback); }, errorCallback);
+			channel.AchievementsProgressAdd(achievementId, progressDelta, delegate(identifier142.IncrementAchievementProgress r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);
 		}
 		
 		public override Achievement ProgressMax(string achievementId, int progress) {
 			var result = channel.AchievementsProgressMax(achievementId, progress); 
-			return done(result.identifier552, result.identifier553);			
+			return done(result.Achievement, result.CompletedNow);			
 		}
 		
 		public override void ProgressMax(string achievementId, int progress, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.AchievementsProgressMax(achievementId, progress, delegate(identifier142.identifier551 r) { done(r.identifier552, r.identifier553, successCallback); }, errorCallback);  
+			channel.AchievementsProgressMax(achievementId, progress, delegate(identifier142.ResetAchievement r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);  
 		}
 		
 		public override Achievement ProgressComplete(string achievementId) {
 			var result = channel.AchievementsProgressComplete(achievementId);
-			return done(result.identifier558, result.identifier559);
+			return done(result.Achievement, result.CompletedNow);
 		}
 		
 		public override void ProgressComplete(string achievementId, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.AchievementsProgressComplete(achievementId, delegate(identifier142.identifier557 r) { done(r.identifier558, r.identifier559, successCallback); }, errorCallback);
+			channel.AchievementsProgressComplete(achievementId, delegate(identifier142.CompleteAchievement r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);
 		}
 		
-		private void done(identifier142.identifier517 achievement, bool completedNow, Callback<Achievement> successCallback) {
+		private void done(identifier142.Achievement achievement, bool completedNow, Callback<Achievement> successCallback) {
 			Achievement achievement2 = done(achievement, completedNow); 
 			if (successCallback != null)
 				successCallback(achievement2);
@@ -196,11 +196,11 @@ namespace PlayerIOClient.Internal {
 		/// returns that entry. Before the first refresh the cache stays null and a detached entry
 		/// is returned.
 		/// </summary>
-		private Achievement done(identifier142.identifier517 achievement, bool completedNow) {
+		private Achievement done(identifier142.Achievement achievement, bool completedNow) {
 			AchievementEntry found = null;
 			if (myAchievements != null) {
 				for (int i = 0; i != myAchievements.Length; i++)
-					if (myAchievements[i].Id == achievement.identifier518) {
+					if (myAchievements[i].Id == achievement.Identifier) {
 						found = (AchievementEntry) myAchievements[i];
 						found.Read(achievement);
 						break;

@@ -7,14 +7,14 @@ namespace PlayerIOClient.Internal {
 	partial class GameRequestEntry {
 		public readonly string Id;
 		
-		public GameRequestEntry(identifier142.identifier499 request) {
-			Id = request.identifier500;
-			type = request.identifier501;
-			senderUserId = request.identifier502;
+		public GameRequestEntry(identifier142.Request request) {
+			Id = request.Id;
+			type = request.Type;
+			senderUserId = request.SenderUserId;
 			// Request timestamps arrive in milliseconds, unlike achievements, which use seconds;
 			// 1500 becomes 00:00:01.5 UTC on 1 January 1970.
-			created = fromMilliUnixTime(request.identifier503);
-			data = identifier29.Convert(request.identifier504);
+			created = fromMilliUnixTime(request.Created);
+			data = identifier29.Convert(request.Data);
 		}
 	}
 	

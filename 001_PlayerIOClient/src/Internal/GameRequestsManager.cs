@@ -53,13 +53,13 @@ namespace PlayerIOClient.Internal {
 			var output = Channel.GameRequestsRefresh(PlayCodeStore.GetPlayCodes());
 			// The synchronous path stores the play codes before reading the requests; the async
 			// path below does it after. Neither order matters while SetPlayCodes stores nothing.
-			PlayCodeStore.SetPlayCodes(output.identifier498);
-			read(output.identifier496, output.identifier497);
+			PlayCodeStore.SetPlayCodes(output.NewPlayCodes);
+			read(output.Requests, output.MoreRequestsWaiting);
 		}
 		public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
-			Channel.GameRequestsRefresh(PlayCodeStore.GetPlayCodes(), delegate(identifier142.identifier495 output) {
-				read(output.identifier496, output.identifier497);
-				PlayCodeStore.SetPlayCodes(output.identifier498);
+			Channel.GameRequestsRefresh(PlayCodeStore.GetPlayCodes(), delegate(identifier142.WaitingRequests output) {
+				read(output.Requests, output.MoreRequestsWaiting);
+				PlayCodeStore.SetPlayCodes(output.NewPlayCodes);
 				if (successCallback != null)
 					successCallback();
 			}, errorCallback);
@@ -69,12 +69,12 @@ namespace PlayerIOClient.Internal {
 			// The server reply to a delete holds the remaining waiting requests, so the cache is
 			// replaced from it.
 			var output = Channel.GameRequestsDelete(convert(requests));
-			read(output.identifier509, output.identifier510);			
+			read(output.Requests, output.MoreRequestsWaiting);			
 		}
 
 		public override void Delete(GameRequest[] requests, Callback successCallback, Callback<PlayerIOError> errorCallback) {
-			Channel.GameRequestsDelete(convert(requests), delegate(identifier142.identifier508 output) {
-				read(output.identifier509, output.identifier510);
+			Channel.GameRequestsDelete(convert(requests), delegate(identifier142.InboxResponse output) {
+				read(output.Requests, output.MoreRequestsWaiting);
 				if (successCallback != null)
 					successCallback();
 			}, errorCallback);
@@ -94,16 +94,16 @@ namespace PlayerIOClient.Internal {
 		/// Replaces the cache with the new list and returns true if any request is new compared to
 		/// the previous cache. The first load returns false. The moreWaiting flag is not read.
 		/// </summary>
-		private bool read(List<identifier142.identifier499> list, bool moreWaiting) {
+		private bool read(List<identifier142.Request> list, bool moreWaiting) {
 			bool furtherWaiting = false;
 			
 			GameRequest[] newWaitingRequests = new GameRequest[list == null ? 0 : list.Count];
 			if (list != null)
 				for (int i = 0; i != list.Count; i++) {
-					identifier142.identifier499 item = list[i];
+					identifier142.Request item = list[i];
 					newWaitingRequests[i] = new GameRequestEntry(item);
 				
-					if (waitingRequests != null && !furtherWaiting && identifier104.Find(waitingRequests, wr => ((GameRequestEntry)wr).Id == item.identifier500) == null)
+					if (waitingRequests != null && !furtherWaiting && identifier104.Find(waitingRequests, wr => ((GameRequestEntry)wr).Id == item.Id) == null)
 						furtherWaiting = true;
 				}
 

@@ -11,12 +11,12 @@ namespace PlayerIOClient.Internal {
 		public override float Percentile { get { return percentile; } }
 		public override int TopRank { get { return topRank; } }
 		
-		public OneScoreValueEntry(identifier142.identifier597 item) {
+		public OneScoreValueEntry(identifier142.OneScore item) {
 			// A null item gives score 0, percentile 0 and top rank 0, not an exception.
 			if (item != null) {
-				score = item.identifier599; //item.Score;
-				percentile = item.identifier600; //item.Percentile;
-				topRank = item.identifier601;	//item.TopRank;
+				score = item.Score; //item.Score;
+				percentile = item.Percentile; //item.Percentile;
+				topRank = item.TopRank;	//item.TopRank;
 			}
 		}
 	}

@@ -51,9 +51,9 @@ namespace PlayerIOClient.Internal
 			// unmatched group. The first segment whose group matches wins.
 			if (state.Segments != null)
 			{
-				foreach (RealtimeChannel.BigPlayerSegment s in state.Segments)
+				foreach (RealtimeChannel.KeyValuePair s in state.Segments)
 				{
-					if (s.SegmentGroup == segmentGroup) return s.Segment;
+					if (s.Key == segmentGroup) return s.Value;
 				}
 			}
 			return null;
