@@ -223,7 +223,7 @@ namespace PlayerIOClient.Internal {
 		/// The public fields are read when Call or CallAsync builds the message, so they must be
 		/// set before the call is made.
 		/// </summary>
-		public abstract class CreateRoom<T> {
+		public abstract class CreateRoomCaller<T> {
 			public Channel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
@@ -446,7 +446,7 @@ namespace PlayerIOClient.Internal {
 		/// Same pattern as CreateRoom: one async call in flight per instance, and Convert applied
 		/// to the reply before the success callback runs.
 		/// </summary>
-		public abstract class JoinRoom<T> {
+		public abstract class JoinRoomCaller<T> {
 			public Channel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
@@ -738,7 +738,7 @@ namespace PlayerIOClient.Internal {
 				return size;
 			}
 		}
-		public abstract class CreateJoinRoom<T> {
+		public abstract class CreateJoinRoomCaller<T> {
 			public Channel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
@@ -768,7 +768,7 @@ namespace PlayerIOClient.Internal {
 					this.onSuccess(result);
 			}
 		}
-		public partial class ListRoomsMessage : IMessage {
+		public partial class Message_SearchRequest : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string roomType_ = null;

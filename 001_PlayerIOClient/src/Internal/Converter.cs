@@ -88,7 +88,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         internal static ServerEndpoint Convert(identifier142.identifier214 serverEndpoint)
         {
-            return new ServerEndpoint(serverEndpoint.identifier215, serverEndpoint.identifier216);
+            return new ServerEndpoint(serverEndpoint.Address, serverEndpoint.Port);
         }
 
         internal static RoomInfo[] Convert(List<identifier142.identifier238> roomInfo)
@@ -96,7 +96,7 @@ namespace PlayerIOClient.Internal
             // A null list yields an empty array, never null, and each room's pair list goes
             // through the list-to-dictionary overload, so rooms with no pairs get an empty
             // dictionary.
-            return roomInfo == null ? new RoomInfo[0] : identifier104.ConvertToArray<identifier142.identifier238, RoomInfo>(roomInfo, r => new RoomInfo(r.identifier239, r.identifier240, r.identifier241, Convert(r.identifier242)));
+            return roomInfo == null ? new RoomInfo[0] : identifier104.ConvertToArray<identifier142.identifier238, RoomInfo>(roomInfo, r => new RoomInfo(r.Id, r.RoomType, r.OnlineUsers, Convert(r.RoomData)));
         }
     }
 }

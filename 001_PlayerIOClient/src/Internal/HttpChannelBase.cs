@@ -117,8 +117,8 @@ namespace PlayerIOClient.Internal
 
         public string CreateRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData, bool isDevRoom)
         {
-            CreateRoomOutput outputFields = Call<CreateRoomArgs, CreateRoomOutput, PlayerIOError>(21, new CreateRoomArgs() {roomId = roomId, roomType = roomType, visible = visible, roomData = Converter.Convert(roomData), isDevRoom = isDevRoom });
-            return outputFields.extendedRoomId;
+            CreateRoomOutput outputFields = Call<CreateRoomMessage, CreateRoomOutput, PlayerIOError>(21, new CreateRoomMessage() {RoomId = roomId, RoomType = roomType, Visible = visible, RoomData = Converter.Convert(roomData), IsDevRoom = isDevRoom });
+            return outputFields.RoomId;
         }
 
         public void CreateRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData, bool isDevRoom, Callback<string> onSuccess, Callback<PlayerIOError> onError)
@@ -126,30 +126,30 @@ namespace PlayerIOClient.Internal
             // A null onSuccess stays null rather than being wrapped, so Call receives no success
             // callback and the caller is not told of success; the wrapper only unpacks
             // extendedRoomId from the reply.
-            Callback<CreateRoomOutput> c = onSuccess == null ? null : new Callback<CreateRoomOutput>((CreateRoomOutput f) => { onSuccess(f.extendedRoomId); });
-            Call<CreateRoomArgs, CreateRoomOutput, PlayerIOError>(21, new CreateRoomArgs() {roomId = roomId, roomType = roomType, visible = visible, roomData = Converter.Convert(roomData), isDevRoom = isDevRoom }, c, onError);
+            Callback<CreateRoomOutput> c = onSuccess == null ? null : new Callback<CreateRoomOutput>((CreateRoomOutput f) => { onSuccess(f.RoomId); });
+            Call<CreateRoomMessage, CreateRoomOutput, PlayerIOError>(21, new CreateRoomMessage() {RoomId = roomId, RoomType = roomType, Visible = visible, RoomData = Converter.Convert(roomData), IsDevRoom = isDevRoom }, c, onError);
         }
 
         public JoinRoomOutput JoinRoom(string roomId, Dictionary<string, string> joinData, bool isDevRoom)
         {
-            JoinRoomOutput outputFields = Call<JoinRoomArgs, JoinRoomOutput, PlayerIOError>(24, new JoinRoomArgs() {roomId = roomId, joinData = Converter.Convert(joinData), isDevRoom = isDevRoom });
+            JoinRoomOutput outputFields = Call<JoinRoomMessage, JoinRoomOutput, PlayerIOError>(24, new JoinRoomMessage() {RoomId = roomId, JoinData = Converter.Convert(joinData), IsDevRoom = isDevRoom });
             return outputFields;
         }
 
         public void JoinRoom(string roomId, Dictionary<string, string> joinData, bool isDevRoom, Callback<JoinRoomOutput> onSuccess, Callback<PlayerIOError> onError)
         {
-            Call<JoinRoomArgs, JoinRoomOutput, PlayerIOError>(24, new JoinRoomArgs() {roomId = roomId, joinData = Converter.Convert(joinData), isDevRoom = isDevRoom }, onSuccess, onError);
+            Call<JoinRoomMessage, JoinRoomOutput, PlayerIOError>(24, new JoinRoomMessage() {RoomId = roomId, JoinData = Converter.Convert(joinData), IsDevRoom = isDevRoom }, onSuccess, onError);
         }
 
         public CreateJoinRoomOutput CreateJoinRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData, Dictionary<string, string> joinData, bool isDevRoom)
         {
-            CreateJoinRoomOutput outputFields = Call<CreateJoinRoomArgs, CreateJoinRoomOutput, PlayerIOError>(27, new CreateJoinRoomArgs() {roomId = roomId, roomType = roomType, visible = visible, roomData = Converter.Convert(roomData), joinData = Converter.Convert(joinData), isDevRoom = isDevRoom });
+            CreateJoinRoomOutput outputFields = Call<CreateJoinRoomMessage, CreateJoinRoomOutput, PlayerIOError>(27, new CreateJoinRoomMessage() {RoomId = roomId, RoomType = roomType, Visible = visible, RoomData = Converter.Convert(roomData), JoinData = Converter.Convert(joinData), IsDevRoom = isDevRoom });
             return outputFields;
         }
 
         public void CreateJoinRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData, Dictionary<string, string> joinData, bool isDevRoom, Callback<CreateJoinRoomOutput> onSuccess, Callback<PlayerIOError> onError)
         {
-            Call<CreateJoinRoomArgs, CreateJoinRoomOutput, PlayerIOError>(27, new CreateJoinRoomArgs() {roomId = roomId, roomType = roomType, visible = visible, roomData = Converter.Convert(roomData), joinData = Converter.Convert(joinData), isDevRoom = isDevRoom }, onSuccess, onError);
+            Call<CreateJoinRoomMessage, CreateJoinRoomOutput, PlayerIOError>(27, new CreateJoinRoomMessage() {RoomId = roomId, RoomType = roomType, Visible = visible, RoomData = Converter.Convert(roomData), JoinData = Converter.Convert(joinData), IsDevRoom = isDevRoom }, onSuccess, onError);
         }
 
         /// <summary>
@@ -158,16 +158,16 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public RoomInfo[] ListRooms(string roomType, Dictionary<string, string> searchCriteria, int resultLimit, int resultOffset, bool onlyDevRooms)
         {
-            ListRoomsOutput outputFields = Call<ListRoomsArgs, ListRoomsOutput, PlayerIOError>(30, new ListRoomsArgs() {roomType = roomType, searchCriteria = Converter.Convert(searchCriteria), resultLimit = resultLimit, resultOffset = resultOffset, onlyDevRooms = onlyDevRooms });
-            return Converter.Convert(outputFields.rooms);
+            Message_SearchResponse outputFields = Call<Message_SearchRequest, Message_SearchResponse, PlayerIOError>(30, new Message_SearchRequest() {RoomType = roomType, SearchCriteria = Converter.Convert(searchCriteria), ResultLimit = resultLimit, ResultOffset = resultOffset, OnlyDevRooms = onlyDevRooms });
+            return Converter.Convert(outputFields.Rooms);
         }
 
         public void ListRooms(string roomType, Dictionary<string, string> searchCriteria, int resultLimit, int resultOffset, bool onlyDevRooms, Callback<RoomInfo[]> onSuccess, Callback<PlayerIOError> onError)
         {
             // Conversion runs inside the callback, so it happens only after a successful reply and
             // only when a success callback was given.
-            Callback<ListRoomsOutput> c = onSuccess == null ? null : new Callback<ListRoomsOutput>((ListRoomsOutput f) => { onSuccess(Converter.Convert(f.rooms)); });
-            Call<ListRoomsArgs, ListRoomsOutput, PlayerIOError>(30, new ListRoomsArgs() {roomType = roomType, searchCriteria = Converter.Convert(searchCriteria), resultLimit = resultLimit, resultOffset = resultOffset, onlyDevRooms = onlyDevRooms }, c, onError);
+            Callback<Message_SearchResponse> c = onSuccess == null ? null : new Callback<Message_SearchResponse>((Message_SearchResponse f) => { onSuccess(Converter.Convert(f.Rooms)); });
+            Call<Message_SearchRequest, Message_SearchResponse, PlayerIOError>(30, new Message_SearchRequest() {RoomType = roomType, SearchCriteria = Converter.Convert(searchCriteria), ResultLimit = resultLimit, ResultOffset = resultOffset, OnlyDevRooms = onlyDevRooms }, c, onError);
         }
 
         /// <summary>
@@ -176,7 +176,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public void UserLeftRoom(string extendedRoomId, int newPlayerCount, bool closed)
         {
-            Call<UserLeftRoomArgs, UserLeftRoomOutput, PlayerIOError>(40, new UserLeftRoomArgs() {extendedRoomId = extendedRoomId, newPlayerCount = newPlayerCount, closed = closed });
+            Call<Message_JoinedRequest, Message_JoinedResponse, PlayerIOError>(40, new Message_JoinedRequest() {ExtendedRoomId = extendedRoomId, NewPlayerCount = newPlayerCount, Closed = closed });
         }
 
         /// <summary>
@@ -184,8 +184,8 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public void UserLeftRoom(string extendedRoomId, int newPlayerCount, bool closed, Callback onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<UserLeftRoomOutput> c = onSuccess == null ? null : new Callback<UserLeftRoomOutput>((UserLeftRoomOutput f) => { onSuccess(); });
-            Call<UserLeftRoomArgs, UserLeftRoomOutput, PlayerIOError>(40, new UserLeftRoomArgs() {extendedRoomId = extendedRoomId, newPlayerCount = newPlayerCount, closed = closed }, c, onError);
+            Callback<Message_JoinedResponse> c = onSuccess == null ? null : new Callback<Message_JoinedResponse>((Message_JoinedResponse f) => { onSuccess(); });
+            Call<Message_JoinedRequest, Message_JoinedResponse, PlayerIOError>(40, new Message_JoinedRequest() {ExtendedRoomId = extendedRoomId, NewPlayerCount = newPlayerCount, Closed = closed }, c, onError);
         }
 
         /// <summary>
@@ -209,13 +209,13 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public void UpdateRoom(string extendedRoomId, int visible, Dictionary<string, string> roomData)
         {
-            Call<UpdateRoomArgs, UpdateRoomOutput, PlayerIOError>(53, new UpdateRoomArgs() {extendedRoomId = extendedRoomId, visible = visible, roomData = Converter.Convert(roomData) });
+            Call<Message_UpdateRoomDataRequest, Message_UpdateRoomDataResponse, PlayerIOError>(53, new Message_UpdateRoomDataRequest() {ExtendedRoomId = extendedRoomId, Visible = visible, RoomData = Converter.Convert(roomData) });
         }
 
         public void UpdateRoom(string extendedRoomId, int visible, Dictionary<string, string> roomData, Callback onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<UpdateRoomOutput> c = onSuccess == null ? null : new Callback<UpdateRoomOutput>((UpdateRoomOutput f) => { onSuccess(); });
-            Call<UpdateRoomArgs, UpdateRoomOutput, PlayerIOError>(53, new UpdateRoomArgs() {extendedRoomId = extendedRoomId, visible = visible, roomData = Converter.Convert(roomData) }, c, onError);
+            Callback<Message_UpdateRoomDataResponse> c = onSuccess == null ? null : new Callback<Message_UpdateRoomDataResponse>((Message_UpdateRoomDataResponse f) => { onSuccess(); });
+            Call<Message_UpdateRoomDataRequest, Message_UpdateRoomDataResponse, PlayerIOError>(53, new Message_UpdateRoomDataRequest() {ExtendedRoomId = extendedRoomId, Visible = visible, RoomData = Converter.Convert(roomData) }, c, onError);
         }
 
         /// <summary>

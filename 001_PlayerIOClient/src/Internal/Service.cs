@@ -329,7 +329,7 @@ namespace PlayerIOClient.Internal
 		/// A single room entry: id, type, user count, and any number of key/value pairs as repeated
 		/// field 4.
 		/// </summary>
-		public class RoomInfo : IMessage
+		public class identifier238 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
