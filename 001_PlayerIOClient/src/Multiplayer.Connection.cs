@@ -78,7 +78,7 @@ namespace PlayerIOClient
 
 			// Both branches attach the handlers only after the socket has connected, and before
 			// the join is sent, so the join result cannot arrive before a handler is in place.
-			if (Internal.NetworkConfiguration.UseAsynchronousSockets)
+			if (Internal.SocketConnection.UseAsynchronousSockets)
 			{
 				var args = new SocketAsyncEventArgs();
 				args.RemoteEndPoint = ipEndpoint;

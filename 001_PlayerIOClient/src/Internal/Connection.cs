@@ -6,15 +6,15 @@ using System.Net.Sockets;
 
 namespace PlayerIOClient.Internal
 {	
-	abstract class Connection : AbstractMessageHandler
+	abstract class BaseConnection : AbstractMessageHandler
 	{
-		static Connection()
+		static BaseConnection()
 		{
 			if (!BitConverter.IsLittleEndian)
 				throw new Exception("You can't run the socket library on big endian machines: we only currently support running on little endian machines.");
 		}
 
-		protected Connection() {}
+		protected BaseConnection() {}
 
 
 		private MessageDeserializer deserializer;
@@ -53,7 +53,7 @@ namespace PlayerIOClient.Internal
 
 		public void Send(Message message)
 		{
-			ByteReport.Sent(0,1);
+			Bandwidth.Sent(0,1);
 			Message.Bytes b = null;
 			switch(Protocol)
 			{
@@ -115,7 +115,7 @@ namespace PlayerIOClient.Internal
 				}
 				catch(Exception exception)
 				{	// Potentially, something fatally wrong could have happened, mark as bad
-					LogWarn("Unhandled exception while deserializing message from client@" + ConnectionId 
+					LogWarn("Unhandled exception while deserializing message from client@" + RemoteEndPoint 
 							+ ", disconnecting.", exception);
 					Disconnect();
 				} break;
@@ -189,7 +189,7 @@ namespace PlayerIOClient.Internal
 				}
 				else
 				{
-					HttpResponse response = GetHttpReply(httpRequest);
+					ServerHandshake response = GetHttpReply(httpRequest);
 					if(response != null)
 					{
 						using (MemoryStream stream = new MemoryStream(2048))
@@ -234,7 +234,7 @@ namespace PlayerIOClient.Internal
 		public virtual void OnAutoProtocolSelection(ConnectionProtocol selectedProtocol)
 		{}
 
-		public virtual HttpResponse GetHttpReply(HttpRequest request)
+		public virtual ServerHandshake GetHttpReply(HttpRequest request)
 		{
 			return null;
 		}

@@ -9,7 +9,7 @@ namespace PlayerIOClient.Internal {
     /// the caller.
     /// </summary>
     internal void SafeFireGotMessage(Message message) {
-      Benchmark.Received(0, 1);
+      Bandwidth.Received(0, 1);
       try {
         GotMessage(message);
       } catch (Exception e) {

@@ -35,16 +35,16 @@ namespace PlayerIOClient.Internal {
 			// Goes through the same endpoint filtering as the callback form, so DevelopmentServer
 			// and GameServerEndpointFilter apply in both.
 			var endpoints = filterEndpoints(result.Endpoints);
-			return syncConnect(endpoints, result.Key, joinData);
+			return syncConnect(endpoints, result.JoinKey, joinData);
 		}
 
 		public override void JoinRoom(string roomId, Dictionary<string, string> joinData, Callback<Connection> successCallback, Callback<PlayerIOError> errorCallback)
 		{
 			channel.JoinRoom(roomId, joinData, DevelopmentServer != null,
-							 delegate(API_MPApi.MPJoinRoomInfo result)
+							 delegate(API_MPApi.JoinRoomOutput result)
 								{ 
 									if (successCallback != null) {
-										connect(convertToIPEndpoints(filterEndpoints(result.Endpoints)), result.Key, new Dictionary<string,bool>(), joinData, successCallback, errorCallback);
+										connect(convertToIPEndpoints(filterEndpoints(result.Endpoints)), result.JoinKey, new Dictionary<string,bool>(), joinData, successCallback, errorCallback);
 									}
 								},
 							 errorCallback);
@@ -71,16 +71,16 @@ namespace PlayerIOClient.Internal {
 			var result = channel.CreateJoinRoom(roomId, roomType, visible, roomData, joinData, DevelopmentServer != null);
 			if (debugChannel != null) debugChannel("got join room response from api server");
 			var endpoints = filterEndpoints(result.Endpoints);
-			return syncConnect(endpoints, result.Key, joinData);
+			return syncConnect(endpoints, result.JoinKey, joinData);
 		}
 
 		public override void CreateJoinRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData, Dictionary<string, string> joinData, Callback<Connection> successCallback, Callback<PlayerIOError> errorCallback)
 		{
 			channel.CreateJoinRoom(roomId, roomType, visible, roomData, joinData, DevelopmentServer != null,
-								   delegate(API_MPApi.MPCreateJoinRoomInfo result) {
+								   delegate(API_MPApi.CreateJoinRoomOutput result) {
 									   if (debugChannel != null) debugChannel("got join room response from api server");
 									   if (successCallback != null) {
-										   connect(convertToIPEndpoints(filterEndpoints(result.Endpoints)), result.Key, new Dictionary<string,bool>(), joinData, successCallback, errorCallback);
+										   connect(convertToIPEndpoints(filterEndpoints(result.Endpoints)), result.JoinKey, new Dictionary<string,bool>(), joinData, successCallback, errorCallback);
 									   }
 								   },
 								   errorCallback);
@@ -90,7 +90,7 @@ namespace PlayerIOClient.Internal {
 		/// Blocks the calling thread until connect reports either success or an error. If neither
 		/// callback ever fires, WaitOne never returns.
 		/// </summary>
-		private Connection syncConnect(List<API_MPApi.HostEndpoint> endpoints, string joinKey, Dictionary<string, string> joinData)
+		private Connection syncConnect(List<HostEndpoint> endpoints, string joinKey, Dictionary<string, string> joinData)
 		{
 			var evt = new ManualResetEvent(false);
 			PlayerIOError resultError = null;
@@ -106,7 +106,7 @@ namespace PlayerIOClient.Internal {
 				throw resultError;
 		}
 
-		private List<IPEndPoint> convertToIPEndpoints(List<API_MPApi.HostEndpoint> endpoints)
+		private List<IPEndPoint> convertToIPEndpoints(List<HostEndpoint> endpoints)
 		{
 			var converted = new List<IPEndPoint>();
 			foreach (var ep in endpoints)
@@ -114,16 +114,16 @@ namespace PlayerIOClient.Internal {
 				IPAddress wiloAddress;
 				// Literal IPs are used as they are. Host names expand to one endpoint per resolved
 				// address, in resolver order, all with the same port.
-				bool isIpAdress = IPAddress.TryParse(ep.host, out wiloAddress);
+				bool isIpAdress = IPAddress.TryParse(ep.Address, out wiloAddress);
 				if (isIpAdress)
 				{
-					converted.Add(new IPEndPoint(wiloAddress, ep.port));
+					converted.Add(new IPEndPoint(wiloAddress, ep.Port));
 				}
 				else
 				{
-					foreach (var addr in dnsLookup(ep.host))
+					foreach (var addr in dnsLookup(ep.Address))
 					{
-						converted.Add(new IPEndPoint(addr, ep.port));
+						converted.Add(new IPEndPoint(addr, ep.Port));
 					}
 				}
 			}
@@ -301,10 +301,10 @@ namespace PlayerIOClient.Internal {
 			callback(value);
 		}
 
-		private List<API_MPApi.HostEndpoint> filterEndpoints(List<API_MPApi.HostEndpoint> endpoints)
+		private List<HostEndpoint> filterEndpoints(List<HostEndpoint> endpoints)
 		{
 			if (endpoints == null)
-				endpoints = new List<API_MPApi.HostEndpoint>();
+				endpoints = new List<HostEndpoint>();
 
 			// The development server replaces every backend endpoint, and the filter delegate is
 			// then skipped.
@@ -312,8 +312,8 @@ namespace PlayerIOClient.Internal {
 			{
 				// Create hostendpoint for development server
 				endpoints.Clear();
-				endpoints.Add(new API_MPApi.HostEndpoint {
-					host = DevelopmentServer.Address, port = DevelopmentServer.Port
+				endpoints.Add(new HostEndpoint {
+					Address = DevelopmentServer.Address, Port = DevelopmentServer.Port
 				});
 				return endpoints;
 			}
@@ -322,7 +322,7 @@ namespace PlayerIOClient.Internal {
 				var endpointWrappers = new List<ServerEndpoint>(endpoints.Count);
 				foreach(var p in endpoints) 
 				{
-					endpointWrappers.Add(new ServerEndpoint(p.host, p.port));
+					endpointWrappers.Add(new ServerEndpoint(p.Address, p.Port));
 				}
 
 				var newEndpointWrappers = GameServerEndpointFilter(endpointWrappers);
@@ -331,7 +331,7 @@ namespace PlayerIOClient.Internal {
 				endpoints.Clear();
 				foreach(var p in newEndpointWrappers)
 				{
-					endpoints.Add(new API_MPApi.HostEndpoint { host = p.Address, port = p.Port });
+					endpoints.Add(new HostEndpoint { Address = p.Address, Port = p.Port });
 				}
 
 				return endpoints;

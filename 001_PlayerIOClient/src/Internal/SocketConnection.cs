@@ -15,7 +15,7 @@ namespace PlayerIOClient.Internal
 		public static bool UseAsynchronousSockets = true;
 
 		byte[] receiveBuffer = new byte[65536];
-		Queue<identifier984.identifier990> sendQueue = new Queue<identifier984.identifier990>();
+		Queue<Message.Bytes> sendQueue = new Queue<Message.Bytes>();
 		bool wasDisconnectCalled = false;
 		const int maxBatchSize = 1048576;
 		int MaxOutstandingPackets = 200;
@@ -319,7 +319,7 @@ namespace PlayerIOClient.Internal
 				LogDebug("SendBytes count = " + count);
 			lock (sendQueue)
 			{
-				sendQueue.Enqueue(new identifier984.identifier990(bytes, start, count));
+				sendQueue.Enqueue(new Message.Bytes(bytes, start, count));
 			}
 			sendFromQueue();
 		}
@@ -332,7 +332,7 @@ namespace PlayerIOClient.Internal
 
 			try
 			{
-				var list = new List<identifier984.identifier990>();
+				var list = new List<Message.Bytes>();
 				int total = 0;
 
 				lock (sendQueue)
@@ -361,7 +361,7 @@ namespace PlayerIOClient.Internal
 					}
 				}
 
-				identifier984.identifier990 item2 = null;
+				Message.Bytes item2 = null;
 				if (list.Count == 1)
 				{
 					item2 = list[0];
@@ -375,7 +375,7 @@ namespace PlayerIOClient.Internal
 						Buffer.BlockCopy(i.Array, i.Start, combined, at, i.Count);
 						at += i.Count;
 					}
-					item2 = new identifier984.identifier990(combined);
+					item2 = new Message.Bytes(combined);
 				}
 
 				// Reached only with an empty list, meaning the disconnect marker was at the front
@@ -407,7 +407,7 @@ namespace PlayerIOClient.Internal
 		{
 			try
 			{
-				identifier984.identifier990 data = (identifier984.identifier990)ar.AsyncState;
+				Message.Bytes data = (Message.Bytes)ar.AsyncState;
 				try
 				{
 					stream.EndWrite(ar);
