@@ -25,6 +25,7 @@ namespace PlayerIOClient.Internal {
         socket.IOControl(IOControlCode.KeepAliveValues, keepAliveValues, null);
       } catch (NotImplementedException) { // Not supported in some runtime evironments
         // Wont be guaranteed to reconnect if network changes i.e. no more wifi on iPad
+      } catch (PlatformNotSupportedException) { // Not supported on some operating systems, e.g. Linux
       }
     }
   }
