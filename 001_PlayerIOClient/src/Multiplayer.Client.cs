@@ -15,7 +15,7 @@ namespace PlayerIOClient
 		/// </summary>
 		private class MsgConnection : Internal.BaseConnection
 		{
-			List<Message> queue;
+			internal List<Message> queue;
 
 			public Connection Owner;
 
@@ -41,6 +41,25 @@ namespace PlayerIOClient
 				else
 				{
 					Owner.fireMessage((Message)message);
+				}
+			}
+
+			/// <summary>
+			/// Hands the held messages to the OnMessage handlers in the order they arrived, then
+			/// stops holding. Messages arriving meanwhile wait on the lock, so they follow the held
+			/// ones.
+			/// </summary>
+			public void FlushQueue()
+			{
+				lock (this)
+				{
+					while (queue != null && queue.Count > 0)
+					{
+						var message = queue[0];
+						queue.RemoveAt(0);
+						Owner.fireMessage(message);
+					}
+					queue = null;
 				}
 			}
 			
@@ -77,7 +96,7 @@ namespace PlayerIOClient
 		/// Triggered by the server
 		/// </summary>
 		public event MessageReceivedEventHandler OnMessage {
-			add { lock (this) _onMessage += value; }
+			add { lock (this) _onMessage += value; if (con != null) con.FlushQueue(); }
 			remove { lock (this) _onMessage -= value; }
 		}
 
@@ -87,6 +106,7 @@ namespace PlayerIOClient
 		/// </summary>
 		public void AddOnMessage(MessageReceivedEventHandler onMessageHandler) {
 			_onMessage += onMessageHandler;
+			if (con != null) con.FlushQueue();
 		}
 
 		/// <summary>

@@ -56,6 +56,9 @@ namespace PlayerIOClient
 					// Connected becomes true only after the server accepts the join, not when the
 					// socket connects.
 					Connected = true;
+					// Messages that follow the join result are held until the first OnMessage
+					// handler is attached (this.con is the socket side; con here is this Connection).
+					this.con.queue = new List<Message>();
 					connectedCallback(con);
 				}
 			};
