@@ -194,13 +194,13 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public void WriteError(string source, string error, string details, string stacktrace, Dictionary<string, string> extraData)
         {
-            Call<WriteErrorArgs, WriteErrorOutput, PlayerIOError>(50, new WriteErrorArgs() {source = source, error = error, details = details, stacktrace = stacktrace, extraData = Converter.Convert(extraData) });
+            Call<WriteErrorArgs, WriteErrorOutput, PlayerIOError>(50, new WriteErrorArgs() {Source = source, Error = error, Details = details, Stacktrace = stacktrace, ExtraData = Converter.Convert(extraData) });
         }
 
         public void WriteError(string source, string error, string details, string stacktrace, Dictionary<string, string> extraData, Callback onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<WriteErrorOutput> c = onSuccess == null ? null : new Callback<WriteErrorOutput>((WriteErrorOutput f) => { onSuccess(); });
-            Call<WriteErrorArgs, WriteErrorOutput, PlayerIOError>(50, new WriteErrorArgs() {source = source, error = error, details = details, stacktrace = stacktrace, extraData = Converter.Convert(extraData) }, c, onError);
+            Call<WriteErrorArgs, WriteErrorOutput, PlayerIOError>(50, new WriteErrorArgs() {Source = source, Error = error, Details = details, Stacktrace = stacktrace, ExtraData = Converter.Convert(extraData) }, c, onError);
         }
 
         /// <summary>
@@ -340,14 +340,14 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public List<PayVaultCommand> PayVaultReadHistory(uint page, uint pageSize, string targetUserId)
         {
-            PayVaultCommands outputFields = Call<PayVaultReadHistoryArgs, PayVaultCommands, PlayerIOError>(160, new PayVaultReadHistoryArgs() {page = page, pageSize = pageSize, targetUserId = targetUserId });
-            return outputFields.commands;
+            PayVaultCommands outputFields = Call<PayVaultReadHistoryArgs, PayVaultCommands, PlayerIOError>(160, new PayVaultReadHistoryArgs() {identifier354 = page, identifier355 = pageSize, identifier356 = targetUserId });
+            return outputFields.identifier358;
         }
 
         public void PayVaultReadHistory(uint page, uint pageSize, string targetUserId, Callback<List<PayVaultCommand>> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultCommands> c = onSuccess == null ? null : new Callback<PayVaultCommands>((PayVaultCommands f) => { onSuccess(f.commands); });
-            Call<PayVaultReadHistoryArgs, PayVaultCommands, PlayerIOError>(160, new PayVaultReadHistoryArgs() {page = page, pageSize = pageSize, targetUserId = targetUserId }, c, onError);
+            Callback<PayVaultCommands> c = onSuccess == null ? null : new Callback<PayVaultCommands>((PayVaultCommands f) => { onSuccess(f.identifier358); });
+            Call<PayVaultReadHistoryArgs, PayVaultCommands, PlayerIOError>(160, new PayVaultReadHistoryArgs() {identifier354 = page, identifier355 = pageSize, identifier356 = targetUserId }, c, onError);
         }
 
         /// <summary>
@@ -355,26 +355,26 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public PayVaultModification PayVaultRefresh(string lastVersion, string targetUserId)
         {
-            PayVaultRefreshOutput outputFields = Call<PayVaultRefreshArgs, PayVaultRefreshOutput, PlayerIOError>(163, new PayVaultRefreshArgs() {lastVersion = lastVersion, targetUserId = targetUserId });
-            return outputFields.modification;
+            PayVaultRefreshOutput outputFields = Call<PayVaultRefreshArgs, PayVaultRefreshOutput, PlayerIOError>(163, new PayVaultRefreshArgs() {identifier369 = lastVersion, identifier370 = targetUserId });
+            return outputFields.identifier372;
         }
 
         public void PayVaultRefresh(string lastVersion, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultRefreshOutput> c = onSuccess == null ? null : new Callback<PayVaultRefreshOutput>((PayVaultRefreshOutput f) => { onSuccess(f.modification); });
-            Call<PayVaultRefreshArgs, PayVaultRefreshOutput, PlayerIOError>(163, new PayVaultRefreshArgs() {lastVersion = lastVersion, targetUserId = targetUserId }, c, onError);
+            Callback<PayVaultRefreshOutput> c = onSuccess == null ? null : new Callback<PayVaultRefreshOutput>((PayVaultRefreshOutput f) => { onSuccess(f.identifier372); });
+            Call<PayVaultRefreshArgs, PayVaultRefreshOutput, PlayerIOError>(163, new PayVaultRefreshArgs() {identifier369 = lastVersion, identifier370 = targetUserId }, c, onError);
         }
 
         public PayVaultModification PayVaultConsume(List<string> ids, string targetUserId)
         {
-            PayVaultConsumeOutput outputFields = Call<PayVaultConsumeArgs, PayVaultConsumeOutput, PlayerIOError>(166, new PayVaultConsumeArgs() {ids = ids, targetUserId = targetUserId });
-            return outputFields.modification;
+            PayVaultConsumeOutput outputFields = Call<PayVaultConsumeArgs, PayVaultConsumeOutput, PlayerIOError>(166, new PayVaultConsumeArgs() {identifier384 = ids, identifier385 = targetUserId });
+            return outputFields.identifier387;
         }
 
         public void PayVaultConsume(List<string> ids, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultConsumeOutput> c = onSuccess == null ? null : new Callback<PayVaultConsumeOutput>((PayVaultConsumeOutput f) => { onSuccess(f.modification); });
-            Call<PayVaultConsumeArgs, PayVaultConsumeOutput, PlayerIOError>(166, new PayVaultConsumeArgs() {ids = ids, targetUserId = targetUserId }, c, onError);
+            Callback<PayVaultConsumeOutput> c = onSuccess == null ? null : new Callback<PayVaultConsumeOutput>((PayVaultConsumeOutput f) => { onSuccess(f.identifier387); });
+            Call<PayVaultConsumeArgs, PayVaultConsumeOutput, PlayerIOError>(166, new PayVaultConsumeArgs() {identifier384 = ids, identifier385 = targetUserId }, c, onError);
         }
 
         /// <summary>
@@ -383,26 +383,26 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public PayVaultModification PayVaultCredit(uint amount, string reason, string targetUserId)
         {
-            PayVaultCreditOutput outputFields = Call<PayVaultCreditArgs, PayVaultCreditOutput, PlayerIOError>(169, new PayVaultCreditArgs() {amount = amount, reason = reason, targetUserId = targetUserId });
-            return outputFields.modification;
+            PayVaultCreditOutput outputFields = Call<PayVaultCreditArgs, PayVaultCreditOutput, PlayerIOError>(169, new PayVaultCreditArgs() {identifier390 = amount, identifier391 = reason, identifier392 = targetUserId });
+            return outputFields.identifier394;
         }
 
         public void PayVaultCredit(uint amount, string reason, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultCreditOutput> c = onSuccess == null ? null : new Callback<PayVaultCreditOutput>((PayVaultCreditOutput f) => { onSuccess(f.modification); });
-            Call<PayVaultCreditArgs, PayVaultCreditOutput, PlayerIOError>(169, new PayVaultCreditArgs() {amount = amount, reason = reason, targetUserId = targetUserId }, c, onError);
+            Callback<PayVaultCreditOutput> c = onSuccess == null ? null : new Callback<PayVaultCreditOutput>((PayVaultCreditOutput f) => { onSuccess(f.identifier394); });
+            Call<PayVaultCreditArgs, PayVaultCreditOutput, PlayerIOError>(169, new PayVaultCreditArgs() {identifier390 = amount, identifier391 = reason, identifier392 = targetUserId }, c, onError);
         }
 
         public PayVaultModification PayVaultDebit(uint amount, string reason, string targetUserId)
         {
-            PayVaultDebitOutput outputFields = Call<PayVaultDebitArgs, PayVaultDebitOutput, PlayerIOError>(172, new PayVaultDebitArgs() {amount = amount, reason = reason, targetUserId = targetUserId });
-            return outputFields.modification;
+            PayVaultDebitOutput outputFields = Call<PayVaultDebitArgs, PayVaultDebitOutput, PlayerIOError>(172, new PayVaultDebitArgs() {identifier397 = amount, identifier398 = reason, identifier399 = targetUserId });
+            return outputFields.identifier401;
         }
 
         public void PayVaultDebit(uint amount, string reason, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultDebitOutput> c = onSuccess == null ? null : new Callback<PayVaultDebitOutput>((PayVaultDebitOutput f) => { onSuccess(f.modification); });
-            Call<PayVaultDebitArgs, PayVaultDebitOutput, PlayerIOError>(172, new PayVaultDebitArgs() {amount = amount, reason = reason, targetUserId = targetUserId }, c, onError);
+            Callback<PayVaultDebitOutput> c = onSuccess == null ? null : new Callback<PayVaultDebitOutput>((PayVaultDebitOutput f) => { onSuccess(f.identifier401); });
+            Call<PayVaultDebitArgs, PayVaultDebitOutput, PlayerIOError>(172, new PayVaultDebitArgs() {identifier397 = amount, identifier398 = reason, identifier399 = targetUserId }, c, onError);
         }
 
         /// <summary>
@@ -410,26 +410,26 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public PayVaultModification PayVaultBuy(List<PayVaultItemPurchase> items, bool storeItems, string targetUserId)
         {
-            PayVaultBuyOutput outputFields = Call<PayVaultBuyArgs, PayVaultBuyOutput, PlayerIOError>(175, new PayVaultBuyArgs() {items = items, storeItems = storeItems, targetUserId = targetUserId });
-            return outputFields.modification;
+            PayVaultBuyOutput outputFields = Call<PayVaultBuyArgs, PayVaultBuyOutput, PlayerIOError>(175, new PayVaultBuyArgs() {identifier404 = items, identifier405 = storeItems, identifier406 = targetUserId });
+            return outputFields.identifier411;
         }
 
         public void PayVaultBuy(List<PayVaultItemPurchase> items, bool storeItems, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultBuyOutput> c = onSuccess == null ? null : new Callback<PayVaultBuyOutput>((PayVaultBuyOutput f) => { onSuccess(f.modification); });
-            Call<PayVaultBuyArgs, PayVaultBuyOutput, PlayerIOError>(175, new PayVaultBuyArgs() {items = items, storeItems = storeItems, targetUserId = targetUserId }, c, onError);
+            Callback<PayVaultBuyOutput> c = onSuccess == null ? null : new Callback<PayVaultBuyOutput>((PayVaultBuyOutput f) => { onSuccess(f.identifier411); });
+            Call<PayVaultBuyArgs, PayVaultBuyOutput, PlayerIOError>(175, new PayVaultBuyArgs() {identifier404 = items, identifier405 = storeItems, identifier406 = targetUserId }, c, onError);
         }
 
         public PayVaultModification PayVaultGive(List<PayVaultItemPurchase> items, string targetUserId)
         {
-            PayVaultGiveOutput outputFields = Call<PayVaultGiveArgs, PayVaultGiveOutput, PlayerIOError>(178, new PayVaultGiveArgs() {items = items, targetUserId = targetUserId });
-            return outputFields.modification;
+            PayVaultGiveOutput outputFields = Call<PayVaultGiveArgs, PayVaultGiveOutput, PlayerIOError>(178, new PayVaultGiveArgs() {identifier414 = items, identifier415 = targetUserId });
+            return outputFields.identifier417;
         }
 
         public void PayVaultGive(List<PayVaultItemPurchase> items, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultGiveOutput> c = onSuccess == null ? null : new Callback<PayVaultGiveOutput>((PayVaultGiveOutput f) => { onSuccess(f.modification); });
-            Call<PayVaultGiveArgs, PayVaultGiveOutput, PlayerIOError>(178, new PayVaultGiveArgs() {items = items, targetUserId = targetUserId }, c, onError);
+            Callback<PayVaultGiveOutput> c = onSuccess == null ? null : new Callback<PayVaultGiveOutput>((PayVaultGiveOutput f) => { onSuccess(f.identifier417); });
+            Call<PayVaultGiveArgs, PayVaultGiveOutput, PlayerIOError>(178, new PayVaultGiveArgs() {identifier414 = items, identifier415 = targetUserId }, c, onError);
         }
 
         /// <summary>
@@ -438,14 +438,14 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public Dictionary<string, string> PayVaultPaymentInfo(string provider, Dictionary<string, string> purchaseArguments, List<PayVaultItemPurchase> items)
         {
-            KeyValuePairsGroup outputFields = Call<PayVaultPaymentInfoArgs, KeyValuePairsGroup, PlayerIOError>(181, new PayVaultPaymentInfoArgs() {provider = provider, purchaseArguments = Converter.Convert(purchaseArguments), items = items });
-            return Converter.Convert(outputFields.pairs);
+            KeyValuePairsGroup outputFields = Call<PayVaultPaymentInfoArgs, KeyValuePairsGroup, PlayerIOError>(181, new PayVaultPaymentInfoArgs() {identifier420 = provider, identifier421 = Converter.Convert(purchaseArguments), identifier422 = items });
+            return Converter.Convert(outputFields.identifier424);
         }
 
         public void PayVaultPaymentInfo(string provider, Dictionary<string, string> purchaseArguments, List<PayVaultItemPurchase> items, Callback<Dictionary<string, string>> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<KeyValuePairsGroup> c = onSuccess == null ? null : new Callback<KeyValuePairsGroup>((KeyValuePairsGroup f) => { onSuccess(Converter.Convert(f.pairs)); });
-            Call<PayVaultPaymentInfoArgs, KeyValuePairsGroup, PlayerIOError>(181, new PayVaultPaymentInfoArgs() {provider = provider, purchaseArguments = Converter.Convert(purchaseArguments), items = items }, c, onError);
+            Callback<KeyValuePairsGroup> c = onSuccess == null ? null : new Callback<KeyValuePairsGroup>((KeyValuePairsGroup f) => { onSuccess(Converter.Convert(f.identifier424)); });
+            Call<PayVaultPaymentInfoArgs, KeyValuePairsGroup, PlayerIOError>(181, new PayVaultPaymentInfoArgs() {identifier420 = provider, identifier421 = Converter.Convert(purchaseArguments), identifier422 = items }, c, onError);
         }
 
         /// <summary>
@@ -453,13 +453,13 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public PayVaultUsePaymentInfoOutput PayVaultUsePaymentInfo(string provider, Dictionary<string, string> providerArguments)
         {
-            PayVaultUsePaymentInfoOutput outputFields = Call<PayVaultUsePaymentInfoArgs, PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new PayVaultUsePaymentInfoArgs() {provider = provider, providerArguments = Converter.Convert(providerArguments) });
+            PayVaultUsePaymentInfoOutput outputFields = Call<PayVaultUsePaymentInfoArgs, PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new PayVaultUsePaymentInfoArgs() {identifier427 = provider, identifier428 = Converter.Convert(providerArguments) });
             return outputFields;
         }
 
         public void PayVaultUsePaymentInfo(string provider, Dictionary<string, string> providerArguments, Callback<PayVaultUsePaymentInfoOutput> onSuccess, Callback<PlayerIOError> onError)
         {
-            Call<PayVaultUsePaymentInfoArgs, PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new PayVaultUsePaymentInfoArgs() {provider = provider, providerArguments = Converter.Convert(providerArguments) }, onSuccess, onError);
+            Call<PayVaultUsePaymentInfoArgs, PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new PayVaultUsePaymentInfoArgs() {identifier427 = provider, identifier428 = Converter.Convert(providerArguments) }, onSuccess, onError);
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal {
     public abstract partial class identifier142 {
-        public partial class PayVaultHistoryEntry : IMessage {
+        public partial class identifier359 : IMessage {
             /// <summary>
             /// Field 3, written as an Int64 varint. A value of 0 is not sent and reads back as 0.
             /// </summary>
@@ -205,11 +205,11 @@ namespace PlayerIOClient.Internal {
         /// Response to a vault-contents request: any number of provider purchase results (field 1)
         /// and at most one vault snapshot (field 2).
         /// </summary>
-        public class GetVaultContentsOutput : IMessage {
+        public class identifier429 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<ProviderPurchaseResult> providerResults;
-            private VaultContents vaultContents;
+            private identifier373 vaultContents;
             public System.Collections.Generic.List<ProviderPurchaseResult> ProviderResults {
                 get {
                     return providerResults;
@@ -218,7 +218,7 @@ namespace PlayerIOClient.Internal {
                     providerResults = value;
                 }
             }
-            public VaultContents VaultContents {
+            public identifier373 VaultContents {
                 get {
                     return vaultContents;
                 }
@@ -274,7 +274,7 @@ namespace PlayerIOClient.Internal {
                         if (type == PlianType.LengthDelimited) {
                             // If field 2 appears more than once, the last occurrence replaces the
                             // earlier ones.
-                            VaultContents = reader.ReadMessage(new VaultContents());
+                            VaultContents = reader.ReadMessage(new identifier373());
                         }
                         else {
                             throw new PlianErrors.ParseException(2, "VaultContents");

@@ -928,7 +928,7 @@ namespace PlayerIOClient.Internal
     /// An item key with a repeated list of payload entries. Entry order on the wire follows list
     /// order.
     /// </summary>
-    public class ItemInfo : IMessage
+    public class identifier407 : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
@@ -1022,7 +1022,7 @@ namespace PlayerIOClient.Internal
         return size;
       }
 
-      public ItemInfo()
+      public identifier407()
       {
       }
     }
@@ -1031,7 +1031,7 @@ namespace PlayerIOClient.Internal
     /// Vault snapshot: a version string, a coin count and the repeated items. Coins of 0 is not
     /// sent.
     /// </summary>
-    public class VaultContents : IMessage
+    public class identifier373 : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
@@ -1153,24 +1153,24 @@ namespace PlayerIOClient.Internal
         return size;
       }
 
-      public VaultContents()
+      public identifier373()
       {
       }
     }
 
-    public partial class ListEntry : IMessage
+    public partial class identifier359 : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
       private int number;
       private string text;
-      private long longNumber;
-      private List<string> textList;
-      private string secondText;
-      private string thirdText;
-      private string fourthText;
+      private long gn;
+      private List<string> go;
+      private string gp;
+      private string gq;
+      private string gr;
 
-      public int Number
+      public int Amount
       {
         get {
           return this.number;
@@ -1180,7 +1180,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public string Text
+      public string Type
       {
         get {
           return this.text;

@@ -6,7 +6,7 @@ namespace PlayerIOClient.Internal {
     public abstract partial class identifier142 {
 		public partial class identifier416 : identifier1026
 		{
-			public identifier142.identifier373 identifier417 { get { return this.nx; }set { this.nx = value; } }
+			public identifier142.identifier373 identifier417 { get { return this.vaultContents; }set { this.vaultContents = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer Writer instance.

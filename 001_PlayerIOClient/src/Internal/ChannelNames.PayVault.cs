@@ -1,0 +1,27 @@
+// Joins the names the error-log (50) and PayVault (160–184) wrappers and messages use to the messages that carry them.
+global using WriteErrorArgs = PlayerIOClient.Internal.identifier142.Message_LogRequest;
+global using WriteErrorOutput = PlayerIOClient.Internal.identifier142.Message_LogResponse;
+global using PayVaultReadHistoryArgs = PlayerIOClient.Internal.identifier142.identifier353;
+global using PayVaultCommands = PlayerIOClient.Internal.identifier142.identifier357;
+global using PayVaultCommand = PlayerIOClient.Internal.identifier142.identifier359;
+global using PayVaultRefreshArgs = PlayerIOClient.Internal.identifier142.identifier368;
+global using PayVaultRefreshOutput = PlayerIOClient.Internal.identifier142.identifier371;
+global using PayVaultModification = PlayerIOClient.Internal.identifier142.identifier373;
+global using PayVaultConsumeArgs = PlayerIOClient.Internal.identifier142.identifier383;
+global using PayVaultConsumeOutput = PlayerIOClient.Internal.identifier142.identifier386;
+global using PayVaultCreditArgs = PlayerIOClient.Internal.identifier142.identifier389;
+global using PayVaultCreditOutput = PlayerIOClient.Internal.identifier142.identifier393;
+global using PayVaultDebitArgs = PlayerIOClient.Internal.identifier142.identifier396;
+global using PayVaultDebitOutput = PlayerIOClient.Internal.identifier142.identifier400;
+global using PayVaultBuyArgs = PlayerIOClient.Internal.identifier142.identifier403;
+global using PayVaultBuyOutput = PlayerIOClient.Internal.identifier142.identifier410;
+global using PayVaultItemPurchase = PlayerIOClient.Internal.identifier142.identifier407;
+global using PayVaultGiveArgs = PlayerIOClient.Internal.identifier142.identifier413;
+global using PayVaultGiveOutput = PlayerIOClient.Internal.identifier142.identifier416;
+global using PayVaultPaymentInfoArgs = PlayerIOClient.Internal.identifier142.identifier419;
+global using KeyValuePairsGroup = PlayerIOClient.Internal.identifier142.identifier423;
+global using PayVaultUsePaymentInfoArgs = PlayerIOClient.Internal.identifier142.identifier426;
+global using PayVaultUsePaymentInfoOutput = PlayerIOClient.Internal.identifier142.identifier429;
+global using ProviderPurchaseResult = PlayerIOClient.Internal.identifier142.KeyValuePair;
+global using PayloadEntry = PlayerIOClient.Internal.identifier142.identifier271;
+global using Util = PlayerIOClient.Internal.GameRequestEntry;
