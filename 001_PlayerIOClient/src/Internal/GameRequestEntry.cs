@@ -23,7 +23,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// AddMilliseconds rounds to whole milliseconds on the .NET Framework.
 		/// </summary>
-		private static DateTime fromMilliUnixTime(long unixtime) { return epoch.AddMilliseconds(unixtime); }
+		internal static DateTime fromMilliUnixTime(long unixtime) { return epoch.AddMilliseconds(unixtime); }
 
 		private string type;
 		public override string Type {

@@ -10,20 +10,20 @@ namespace PlayerIOClient.Internal {
 	/// state is held.
 	/// </summary>
 	class PayVaultHistoryEntryImpl : PayVaultHistoryEntry {
-		private Msgs.PayVaultHistoryEntry entry;
+		private Msgs.identifier359 entry;
 
-		public override string Type { get { return entry.type; } }
-		public override int Amount { get { return entry.amount; } }
-		public override DateTime Timestamp { get { return Util.FromMilliUnixTime(entry.timestamp); } }
+		public override string Type { get { return entry.Type; } }
+		public override int Amount { get { return entry.Amount; } }
+		public override DateTime Timestamp { get { return Util.fromMilliUnixTime(entry.Timestamp); } }
 		/// <summary>
 		/// A new array is built on every read.
 		/// </summary>
-		public override string[] ItemKeys { get { return entry.itemKeys.ToArray(); } }
-		public override string Reason { get { return entry.reason; } }
-		public override string ProviderTransactionId { get { return entry.providerTransactionId; } }
-		public override string ProviderPrice { get { return entry.providerPrice; } }
+		public override string[] ItemKeys { get { return entry.ItemKeys.ToArray(); } }
+		public override string Reason { get { return entry.Reason; } }
+		public override string ProviderTransactionId { get { return entry.ProviderTransactionId; } }
+		public override string ProviderPrice { get { return entry.ProviderPrice; } }
 
-		public PayVaultHistoryEntryImpl(Msgs.PayVaultHistoryEntry entry) {
+		public PayVaultHistoryEntryImpl(Msgs.identifier359 entry) {
 			this.entry = entry;
 		}
 	}
