@@ -70,7 +70,7 @@ namespace PlayerIOClient.Internal
 			// throws here.
 			if (userIds.Length > 0)
 			{
-				List<RealtimeChannel.SocialProfile> profiles = Channel.SocialLoadProfiles(new List<string>(userIds));
+				List<RealtimeChannel.UserProfile> profiles = Channel.SocialLoadProfiles(new List<string>(userIds));
 				return convertSocialProfilesToYahooProfiles(userIds, profiles);
 			}
 			else
@@ -98,7 +98,7 @@ namespace PlayerIOClient.Internal
 			{
 				if (userIds.Length > 0)
 				{
-					Channel.SocialLoadProfiles(new List<string>(userIds), delegate (List<RealtimeChannel.SocialProfile> profiles)
+					Channel.SocialLoadProfiles(new List<string>(userIds), delegate (List<RealtimeChannel.UserProfile> profiles)
 					{
 						YahooProfile[] yprofiles = convertSocialProfilesToYahooProfiles(userIds, profiles);
 						successCallback(yprofiles);
@@ -117,14 +117,14 @@ namespace PlayerIOClient.Internal
 		/// returned no matching profile or no list at all. For ids {"a","b"} with only "b" found,
 		/// the result is {null, profileB}.
 		/// </summary>
-		private YahooProfile[] convertSocialProfilesToYahooProfiles(string[] userIds, List<RealtimeChannel.SocialProfile> profiles)
+		private YahooProfile[] convertSocialProfilesToYahooProfiles(string[] userIds, List<RealtimeChannel.UserProfile> profiles)
 		{
 			YahooProfile[] results = new YahooProfile[userIds.Length];
 			for (int i = 0; i != userIds.Length; i++)
 			{
 				// Each id is a linear search of the returned list, so the work grows with ids
 				// times profiles. A duplicated id gets the same profile in both slots.
-				RealtimeChannel.SocialProfile profile = profiles == null ? null : profiles.Find(p => p.UserId == userIds[i]);
+				RealtimeChannel.UserProfile profile = profiles == null ? null : profiles.Find(p => p.UserId == userIds[i]);
 				if (profile != null)
 				{
 					results[i] = new YahooProfileInternal(profile);
@@ -148,11 +148,11 @@ namespace PlayerIOClient.Internal
 			this.yahoo = yahoo;
 		}
 
-		internal void Refreshed(RealtimeChannel.CommunityDataContent content)
+		internal void Refreshed(RealtimeChannel.SocialResponse content)
 		{
 			// Both lookup tables are built fully in locals and assigned at the end, so readers
 			// never see a half-filled table.
-			friends = ArrayHelper.ConvertToArray(content.Friends, (Converter<RealtimeChannel.SocialProfile,YahooProfileInternal>)delegate (RealtimeChannel.SocialProfile f) { return new YahooProfileInternal(f); });
+			friends = ArrayHelper.ConvertToArray(content.Friends, (Converter<RealtimeChannel.UserProfile,YahooProfileInternal>)delegate (RealtimeChannel.UserProfile f) { return new YahooProfileInternal(f); });
 			Dictionary<string, bool> lookup = new Dictionary<string, bool>();
 
 			foreach (YahooProfile f in friends)
@@ -166,9 +166,9 @@ namespace PlayerIOClient.Internal
 			Dictionary<string, bool> blockedlookup = new Dictionary<string, bool>();
 			// A missing blocked list is treated as empty, so after a refresh IsBlocked returns
 			// false rather than throwing.
-			if(content.BlockedUsers != null)
+			if(content.Blocked != null)
 			{
-				foreach(string s in content.BlockedUsers)
+				foreach(string s in content.Blocked)
 				{
 					// Add throws on a duplicate blocked id, which would abort the refresh partway.
 					blockedlookup.Add(s, true);
@@ -366,16 +366,16 @@ namespace PlayerIOClient.Internal
 			}, errorCallback);
 		}
 
-		private List<RealtimeChannel.PayVaultItemWithProperties> convert(BuyItemInfo[] items)
+		private List<RealtimeChannel.ItemInfo> convert(BuyItemInfo[] items)
 		{
 			// Each item's properties are gathered through PropertyHelper and sent next to its key,
 			// for the payment info request.
-			return ArrayHelper.ConvertAll(items, (Converter<BuyItemInfo, RealtimeChannel.PayVaultItemWithProperties>)(delegate(BuyItemInfo i)
+			return ArrayHelper.ConvertAll(items, (Converter<BuyItemInfo, RealtimeChannel.ItemInfo>)(delegate(BuyItemInfo i)
 			{
-				return new RealtimeChannel.PayVaultItemWithProperties
+				return new RealtimeChannel.ItemInfo
 				{
 					ItemKey = i.ItemKey,
-					Properties = PropertyHelper.GetProperties(i)
+					Payload = PropertyHelper.GetProperties(i)
 				};
 			}));
 		}
@@ -421,7 +421,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public override string CountryCode { get { return countryCode; } }
 
-		internal YahooProfileInternal(RealtimeChannel.SocialProfile profile)
+		internal YahooProfileInternal(RealtimeChannel.UserProfile profile)
 		{
 			userId = profile.UserId;
 			displayName = profile.DisplayName;

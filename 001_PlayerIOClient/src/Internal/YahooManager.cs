@@ -25,7 +25,7 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
-			Channel.SocialRefresh(delegate (identifier142.identifier825 content) {
+			Channel.SocialRefresh(delegate (identifier142.SocialResponse content) {
 				refreshed(content);
 				if (successCallback != null)
 					successCallback();
@@ -36,10 +36,10 @@ namespace PlayerIOClient.Internal {
 		/// The profile is refreshed before the relations, and the user token comes from the same
 		/// user info block in the reply.
 		/// </summary>
-		private void refreshed(identifier142.identifier825 content) {
-			profiles.Refreshed(new identifier92(content.identifier826)); //UserInfo
+		private void refreshed(identifier142.SocialResponse content) {
+			profiles.Refreshed(new identifier92(content.MyProfile)); //UserInfo
 			relations.Refreshed(content);
-			userToken = content.identifier826.identifier835; //UserInfo.UserToken
+			userToken = content.MyProfile.UserToken; //UserInfo.UserToken
 		}
 
 		#region backwards compability with iframe support
