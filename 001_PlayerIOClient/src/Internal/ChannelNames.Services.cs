@@ -1,7 +1,4 @@
-// Joins the names of ids 225 and 241–360 (GameRequests, Achievements, PlayerInsight, OneScore) to the channel's message classes that hold them.
-global using GetBigDBObjectsInput = PlayerIOClient.Internal.identifier142.DeleteEndpointsArgs;
-global using GetBigDBObjectsOutput = PlayerIOClient.Internal.identifier142.DeleteEndpointsOutput;
-global using EndpointResult = PlayerIOClient.Internal.identifier142.EndpointId;
+// Joins the names of ids 241–360 (GameRequests, Achievements, PlayerInsight, OneScore) to the channel's message classes that hold them.
 global using GameRequestsSendArguments = PlayerIOClient.Internal.identifier142.PushMessageInput;
 global using GameRequestsSendResult = PlayerIOClient.Internal.identifier142.PushMessageOutput;
 global using GameRequestsRefreshArguments = PlayerIOClient.Internal.identifier142.GetAchievementProgressForUsersInput;

@@ -366,13 +366,13 @@ namespace PlayerIOClient.Internal
 			}, errorCallback);
 		}
 
-		private List<RealtimeChannel.ItemInfo> convert(BuyItemInfo[] items)
+		private List<RealtimeChannel.identifier407> convert(BuyItemInfo[] items)
 		{
 			// Each item's properties are gathered through PropertyHelper and sent next to its key,
 			// for the payment info request.
-			return ArrayHelper.ConvertAll(items, (Converter<BuyItemInfo, RealtimeChannel.ItemInfo>)(delegate(BuyItemInfo i)
+			return ArrayHelper.ConvertAll(items, (Converter<BuyItemInfo, RealtimeChannel.identifier407>)(delegate(BuyItemInfo i)
 			{
-				return new RealtimeChannel.ItemInfo
+				return new RealtimeChannel.identifier407
 				{
 					ItemKey = i.ItemKey,
 					Payload = PropertyHelper.GetProperties(i)
