@@ -2,7 +2,7 @@ using System;
 
 namespace PlayerIOClient.Internal {
 	#pragma warning disable 1591
-	public abstract partial class ApiChannel {
+	public abstract partial class identifier142 {
 
 		/// <summary>
 		/// The explicit values 0 to 2 make the enum's numeric form stable. Changing them would
@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal {
 		/// Each explicit number identifies one value kind, so these assignments must stay unique
 		/// and unchanged.
 		/// </summary>
-		public enum ValueType {
+		public enum identifier297 {
 			String = 0,
 			Int = 1,
 			UInt = 2,
@@ -36,7 +36,7 @@ namespace PlayerIOClient.Internal {
 		/// The explicit values fix each option's numeric form. Reordering the members must not
 		/// renumber them.
 		/// </summary>
-		public enum LockType {
+		public enum identifier319 {
 			NoLocks = 0,
 			LockIndividual = 1,
 			LockAll = 2

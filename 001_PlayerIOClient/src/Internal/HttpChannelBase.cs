@@ -7,6 +7,9 @@ using PlayerIOClient;
 
 namespace PlayerIOClient.Internal
 {
+    // DatabaseObject in this file is the stored-object message, not the public class.
+    using DatabaseObject = identifier142.identifier292;
+
     public abstract partial class identifier142
     {
         string partnerId;
@@ -224,53 +227,53 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public List<DatabaseObject> CreateObjects(List<NewDatabaseObject> objects, bool loadExisting)
         {
-            CreateObjectsOutput outputFields = Call<CreateObjectsArgs, CreateObjectsOutput, PlayerIOError>(82, new CreateObjectsArgs() {objects = objects, loadExisting = loadExisting });
-            return outputFields.objectsList;
+            CreateObjectsOutput outputFields = Call<CreateObjectsArgs, CreateObjectsOutput, PlayerIOError>(82, new CreateObjectsArgs() {Objects = objects, LoadExisting = loadExisting });
+            return outputFields.Objects;
         }
 
         public void CreateObjects(List<NewDatabaseObject> objects, bool loadExisting, Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<CreateObjectsOutput> c = onSuccess == null ? null : new Callback<CreateObjectsOutput>((CreateObjectsOutput f) => { onSuccess(f.objectsList); });
-            Call<CreateObjectsArgs, CreateObjectsOutput, PlayerIOError>(82, new CreateObjectsArgs() {objects = objects, loadExisting = loadExisting }, c, onError);
+            Callback<CreateObjectsOutput> c = onSuccess == null ? null : new Callback<CreateObjectsOutput>((CreateObjectsOutput f) => { onSuccess(f.Objects); });
+            Call<CreateObjectsArgs, CreateObjectsOutput, PlayerIOError>(82, new CreateObjectsArgs() {Objects = objects, LoadExisting = loadExisting }, c, onError);
         }
 
         public List<DatabaseObject> LoadObjects(List<DatabaseObjectId> objectIds)
         {
-            LoadObjectsOutput outputFields = Call<LoadObjectsArgs, LoadObjectsOutput, PlayerIOError>(85, new LoadObjectsArgs() {objectIds = objectIds });
-            return outputFields.objectsList;
+            LoadObjectsOutput outputFields = Call<LoadObjectsArgs, LoadObjectsOutput, PlayerIOError>(85, new LoadObjectsArgs() {ObjectIds = objectIds });
+            return outputFields.Objects;
         }
 
         public void LoadObjects(List<DatabaseObjectId> objectIds, Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<LoadObjectsOutput> c = onSuccess == null ? null : new Callback<LoadObjectsOutput>((LoadObjectsOutput f) => { onSuccess(f.objectsList); });
-            Call<LoadObjectsArgs, LoadObjectsOutput, PlayerIOError>(85, new LoadObjectsArgs() {objectIds = objectIds }, c, onError);
+            Callback<LoadObjectsOutput> c = onSuccess == null ? null : new Callback<LoadObjectsOutput>((LoadObjectsOutput f) => { onSuccess(f.Objects); });
+            Call<LoadObjectsArgs, LoadObjectsOutput, PlayerIOError>(85, new LoadObjectsArgs() {ObjectIds = objectIds }, c, onError);
         }
 
         /// <summary>
-        /// Call 88 returns the server's warnings list rather than the saved objects, so callers who
-        /// care about partial problems have to inspect it.
+        /// Call 88 returns the new version of each saved object, in the order the changesets were
+        /// sent.
         /// </summary>
         public List<string> SaveObjectChanges(LockType lockType, List<Changeset> changesets, bool createIfMissing)
         {
-            SaveObjectChangesOutput outputFields = Call<SaveObjectChangesArgs, SaveObjectChangesOutput, PlayerIOError>(88, new SaveObjectChangesArgs() {lockType = lockType, changesets = changesets, createIfMissing = createIfMissing });
-            return outputFields.warnings;
+            SaveObjectChangesOutput outputFields = Call<SaveObjectChangesArgs, SaveObjectChangesOutput, PlayerIOError>(88, new SaveObjectChangesArgs() {LockType = lockType, Changesets = changesets, CreateIfMissing = createIfMissing });
+            return outputFields.identifier318;
         }
 
         public void SaveObjectChanges(LockType lockType, List<Changeset> changesets, bool createIfMissing, Callback<List<string>> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<SaveObjectChangesOutput> c = onSuccess == null ? null : new Callback<SaveObjectChangesOutput>((SaveObjectChangesOutput f) => { onSuccess(f.warnings); });
-            Call<SaveObjectChangesArgs, SaveObjectChangesOutput, PlayerIOError>(88, new SaveObjectChangesArgs() {lockType = lockType, changesets = changesets, createIfMissing = createIfMissing }, c, onError);
+            Callback<SaveObjectChangesOutput> c = onSuccess == null ? null : new Callback<SaveObjectChangesOutput>((SaveObjectChangesOutput f) => { onSuccess(f.identifier318); });
+            Call<SaveObjectChangesArgs, SaveObjectChangesOutput, PlayerIOError>(88, new SaveObjectChangesArgs() {LockType = lockType, Changesets = changesets, CreateIfMissing = createIfMissing }, c, onError);
         }
 
         public void DeleteObjects(List<DatabaseObjectId> objectIds)
         {
-            Call<DeleteObjectsArgs, DeleteObjectsOutput, PlayerIOError>(91, new DeleteObjectsArgs() {objectIds = objectIds });
+            Call<DeleteObjectsArgs, DeleteObjectsOutput, PlayerIOError>(91, new DeleteObjectsArgs() {identifier322 = objectIds });
         }
 
         public void DeleteObjects(List<DatabaseObjectId> objectIds, Callback onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<DeleteObjectsOutput> c = onSuccess == null ? null : new Callback<DeleteObjectsOutput>((DeleteObjectsOutput f) => { onSuccess(); });
-            Call<DeleteObjectsArgs, DeleteObjectsOutput, PlayerIOError>(91, new DeleteObjectsArgs() {objectIds = objectIds }, c, onError);
+            Call<DeleteObjectsArgs, DeleteObjectsOutput, PlayerIOError>(91, new DeleteObjectsArgs() {identifier322 = objectIds }, c, onError);
         }
 
         /// <summary>
@@ -279,14 +282,14 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public List<DatabaseObject> LoadMatchingObjects(string table, string index, List<DatabaseValue> indexValue, int limit)
         {
-            LoadMatchingObjectsOutput outputFields = Call<LoadMatchingObjectsArgs, LoadMatchingObjectsOutput, PlayerIOError>(94, new LoadMatchingObjectsArgs() {table = table, index = index, indexValue = indexValue, limit = limit });
-            return outputFields.objectsList;
+            LoadMatchingObjectsOutput outputFields = Call<LoadMatchingObjectsArgs, LoadMatchingObjectsOutput, PlayerIOError>(94, new LoadMatchingObjectsArgs() {Table = table, Index = index, IndexValue = indexValue, Limit = limit });
+            return outputFields.Objects;
         }
 
         public void LoadMatchingObjects(string table, string index, List<DatabaseValue> indexValue, int limit, Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<LoadMatchingObjectsOutput> c = onSuccess == null ? null : new Callback<LoadMatchingObjectsOutput>((LoadMatchingObjectsOutput f) => { onSuccess(f.objectsList); });
-            Call<LoadMatchingObjectsArgs, LoadMatchingObjectsOutput, PlayerIOError>(94, new LoadMatchingObjectsArgs() {table = table, index = index, indexValue = indexValue, limit = limit }, c, onError);
+            Callback<LoadMatchingObjectsOutput> c = onSuccess == null ? null : new Callback<LoadMatchingObjectsOutput>((LoadMatchingObjectsOutput f) => { onSuccess(f.Objects); });
+            Call<LoadMatchingObjectsArgs, LoadMatchingObjectsOutput, PlayerIOError>(94, new LoadMatchingObjectsArgs() {Table = table, Index = index, IndexValue = indexValue, Limit = limit }, c, onError);
         }
 
         /// <summary>
@@ -294,14 +297,14 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public List<DatabaseObject> LoadIndexRange(string table, string index, List<DatabaseValue> startIndexValue, List<DatabaseValue> stopIndexValue, int limit)
         {
-            LoadIndexRangeOutput outputFields = Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs() {table = table, index = index, startIndexValue = startIndexValue, stopIndexValue = stopIndexValue, limit = limit });
-            return outputFields.objectsList;
+            LoadIndexRangeOutput outputFields = Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs() {identifier334 = table, identifier335 = index, identifier336 = startIndexValue, identifier337 = stopIndexValue, identifier338 = limit });
+            return outputFields.Objects;
         }
 
         public void LoadIndexRange(string table, string index, List<DatabaseValue> startIndexValue, List<DatabaseValue> stopIndexValue, int limit, Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<LoadIndexRangeOutput> c = onSuccess == null ? null : new Callback<LoadIndexRangeOutput>((LoadIndexRangeOutput f) => { onSuccess(f.objectsList); });
-            Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs() {table = table, index = index, startIndexValue = startIndexValue, stopIndexValue = stopIndexValue, limit = limit }, c, onError);
+            Callback<LoadIndexRangeOutput> c = onSuccess == null ? null : new Callback<LoadIndexRangeOutput>((LoadIndexRangeOutput f) => { onSuccess(f.Objects); });
+            Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs() {identifier334 = table, identifier335 = index, identifier336 = startIndexValue, identifier337 = stopIndexValue, identifier338 = limit }, c, onError);
         }
 
         /// <summary>
@@ -310,13 +313,13 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public void DeleteIndexRange(string table, string index, List<DatabaseValue> startIndexValue, List<DatabaseValue> stopIndexValue)
         {
-            Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs() {table = table, index = index, startIndexValue = startIndexValue, stopIndexValue = stopIndexValue });
+            Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs() {identifier343 = table, identifier344 = index, identifier345 = startIndexValue, identifier346 = stopIndexValue });
         }
 
         public void DeleteIndexRange(string table, string index, List<DatabaseValue> startIndexValue, List<DatabaseValue> stopIndexValue, Callback onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<DeleteIndexRangeOutput> c = onSuccess == null ? null : new Callback<DeleteIndexRangeOutput>((DeleteIndexRangeOutput f) => { onSuccess(); });
-            Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs() {table = table, index = index, startIndexValue = startIndexValue, stopIndexValue = stopIndexValue }, c, onError);
+            Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs() {identifier343 = table, identifier344 = index, identifier345 = startIndexValue, identifier346 = stopIndexValue }, c, onError);
         }
 
         /// <summary>
@@ -325,12 +328,12 @@ namespace PlayerIOClient.Internal
         public DatabaseObject LoadMyPlayerObject()
         {
             LoadMyPlayerObjectOutput outputFields = Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(103, new LoadMyPlayerObjectArgs() {});
-            return outputFields.playerObject;
+            return outputFields.PlayerObject;
         }
 
         public void LoadMyPlayerObject(Callback<DatabaseObject> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<LoadMyPlayerObjectOutput> c = onSuccess == null ? null : new Callback<LoadMyPlayerObjectOutput>((LoadMyPlayerObjectOutput f) => { onSuccess(f.playerObject); });
+            Callback<LoadMyPlayerObjectOutput> c = onSuccess == null ? null : new Callback<LoadMyPlayerObjectOutput>((LoadMyPlayerObjectOutput f) => { onSuccess(f.PlayerObject); });
             Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(103, new LoadMyPlayerObjectArgs() {}, c, onError);
         }
 

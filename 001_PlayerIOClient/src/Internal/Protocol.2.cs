@@ -466,7 +466,7 @@ namespace PlayerIOClient.Internal {
         /// Base for the create-objects call (method 82). Subclasses supply Convert to turn the raw
         /// output into the caller's type.
         /// </summary>
-        public abstract class CreateObjectsMethod<T> {
+        public abstract class identifier298<T> {
             public Protocol Channel;
             private bool inUse;
             private Callback<T> onSuccess;
@@ -521,7 +521,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Result of a create-objects call. Field 1 repeats once per PlayerObject.
         /// </summary>
-        public class CreateObjectsOutput : IMessage {
+        public partial class identifier290 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<PlayerObject> objects;
@@ -588,7 +588,7 @@ namespace PlayerIOClient.Internal {
         /// A stored database object. Key and Version are strings, Properties is repeated field 3,
         /// and Creator is an unsigned varint in field 4.
         /// </summary>
-        public class PlayerObject : IMessage {
+        public partial class identifier292 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string key;
@@ -741,7 +741,7 @@ namespace PlayerIOClient.Internal {
         /// Base for loading the current player's object (method 103). The request carries no
         /// fields, and the player comes from the channel's session.
         /// </summary>
-        public abstract class LoadMyPlayerObjectMethod<T> {
+        public abstract class identifier352<T> {
             public Protocol Channel;
             private bool inUse;
             private Callback<T> onSuccess;
@@ -776,7 +776,7 @@ namespace PlayerIOClient.Internal {
         /// Response holding at most one PlayerObject in field 1. A repeated field 1 keeps only the
         /// last one.
         /// </summary>
-        public class LoadMyPlayerObjectOutput : IMessage {
+        public partial class identifier350 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private PlayerObject playerObject;
@@ -830,7 +830,7 @@ namespace PlayerIOClient.Internal {
         /// Base for loading objects by table and key (method 85). ObjectIds is passed by reference
         /// into the request.
         /// </summary>
-        public abstract class LoadObjectsMethod<T> {
+        public abstract class identifier306<T> {
             public Protocol Channel;
             private bool inUse;
             private Callback<T> onSuccess;
@@ -864,7 +864,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// One table name with any number of keys to load from it. Keys is repeated field 2.
         /// </summary>
-        public class LoadObjectsMethodInputObjectId : IMessage {
+        public partial class identifier301 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string table;
@@ -961,7 +961,7 @@ namespace PlayerIOClient.Internal {
         /// Result of a load-by-key call. Objects is null, not empty, when the response carries no
         /// field 1.
         /// </summary>
-        public class LoadObjectsOutput : IMessage {
+        public partial class identifier304 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<PlayerObject> objects;
@@ -1033,7 +1033,7 @@ namespace PlayerIOClient.Internal {
         /// Base for loading objects from a table by index (method 94). Table, Index, IndexValue and
         /// Limit are copied into the request when the call is made.
         /// </summary>
-        public abstract class LoadRangeMethod<T> {
+        public abstract class identifier332<T> {
             public Protocol Channel;
             private bool inUse;
             private Callback<T> onSuccess;
@@ -1082,7 +1082,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
         }
-        public partial class LoadRangeOutput : IMessage {
+        public partial class identifier330 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<PlayerObject> objects;

@@ -548,7 +548,7 @@ namespace PlayerIOClient.Internal
 		/// A name paired with a nested DataObject. DataObject uses it in turn for its field 12
 		/// entries, so the two types can nest to any depth.
 		/// </summary>
-		public class DataObjectDictionary : IMessage
+		public partial class identifier271 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -664,7 +664,7 @@ namespace PlayerIOClient.Internal
 		/// A typed value. ValueType and whichever payload fields are non-default go on the wire.
 		/// Nothing here checks that the payload set matches ValueType.
 		/// </summary>
-		public class DataObject : IMessage
+		public partial class identifier274 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;

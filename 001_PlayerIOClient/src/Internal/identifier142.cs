@@ -343,7 +343,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Query by index value: table, index, a list of values, and a limit.
         /// </summary>
-        public class identifier325 : identifier1026 {
+        public partial class identifier325 : identifier1026 {
             private object cachedSizeId;
             private int cachedSize;
             private string table;
