@@ -11,6 +11,7 @@ namespace PlayerIOClient.Internal
     public abstract class DbValue
     {
         public abstract DbValueType Kind { get; }
+        internal DbValueType identifier923 { get { return Kind; } }
 
         protected PlayerIOError WrongType(string type)
         {

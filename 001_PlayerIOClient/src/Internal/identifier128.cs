@@ -445,27 +445,27 @@ namespace PlayerIOClient.Internal
 
         private static string getVersion(DatabaseObject obj)
         {
-            return identifier918<string>.GetVersion(obj);
+            return DatabaseCore<string>.GetVersion(obj);
         }
 
         private static void setVersion(DatabaseObject obj, string newVersion)
         {
-            identifier918<string>.SetVersion(obj, newVersion);
+            DatabaseCore<string>.SetVersion(obj, newVersion);
         }
 
-        private static identifier918<string> getCore(DatabaseObject obj)
+        private static DatabaseCore<string> getCore(DatabaseObject obj)
         {
-            return identifier918<string>.GetCore(obj);
+            return DatabaseCore<string>.GetCore(obj);
         }
 
-        private static identifier918<int> getCore(DatabaseArray arr)
+        private static DatabaseCore<int> getCore(DatabaseArray arr)
         {
-            return identifier918<int>.GetCore(arr);
+            return DatabaseCore<int>.GetCore(arr);
         }
 
         internal static List<identifier142.identifier271> GetProperties(BuyItemInfo item)
         {
-            return getAllProperties(identifier918<string>.GetCore(item));
+            return getAllProperties(DatabaseCore<string>.GetCore(item));
         }
 
         /// <summary>
@@ -692,14 +692,14 @@ namespace PlayerIOClient.Internal
 
         private static List<identifier142.identifier271> getAllProperties(DatabaseObject obj)
         {
-            return getAllProperties(identifier918<string>.GetCore(obj));
+            return getAllProperties(DatabaseCore<string>.GetCore(obj));
         }
 
         /// <summary>
         /// Converts an object's whole content into property entries, recursing into nested objects
         /// and arrays. The result is a full snapshot, not a diff.
         /// </summary>
-        private static List<identifier142.identifier271> getAllProperties(identifier918<string> core)
+        private static List<identifier142.identifier271> getAllProperties(DatabaseCore<string> core)
         {
             var retval = new List<identifier142.identifier271>();
 
@@ -742,7 +742,7 @@ namespace PlayerIOClient.Internal
             return retval;
         }
 
-        private static List<identifier142.identifier287> getAllProperties(identifier918<int> core)
+        private static List<identifier142.identifier287> getAllProperties(DatabaseCore<int> core)
         {
             var retval = new List<identifier142.identifier287>();
 
@@ -1105,7 +1105,7 @@ namespace PlayerIOClient.Internal
                     // counter walks those versions over only the objects that were sent, so e.g.
                     // with objects A, B and C where only A and C changed, A gets newVersions[0]
                     // and C gets newVersions[1].
-                    Owner.channel.SaveObjectChanges(identifier142.identifier319.identifier364, updatedTargets, CreateIfMissing, delegate(List<string> newVersions)
+                    Owner.channel.SaveObjectChanges(identifier142.identifier319.LockAll, updatedTargets, CreateIfMissing, delegate(List<string> newVersions)
                     {
                         int j = 0;
                         for (int i = 0; i != Objects.Count; i++)
