@@ -18,7 +18,7 @@ namespace PlayerIOClient
         /// read its top-level entries only, so nested values reached by a path are not counted
         /// separately.
         /// </summary>
-        internal Internal.PropertyBag<string> Core = new Internal.PropertyBagString();
+        internal Internal.DatabaseCore<string> Core = new Internal.DatabaseObjectCore();
         
         /// <summary>
         /// Gets the item key of this BuyItemInfo
@@ -82,7 +82,7 @@ namespace PlayerIOClient
         {
             // Values are unwrapped lazily as the caller iterates; changing the bag during
             // iteration is not supported by the underlying dictionary enumerator.
-            foreach (KeyValuePair<string, Internal.VariantObject> kv in Core.bag)
+            foreach (KeyValuePair<string, Internal.DbValue> kv in Core.bag)
                 yield return new KeyValuePair<string, object>(kv.Key, kv.Value.GetAsObject());
         }
 
@@ -117,7 +117,7 @@ namespace PlayerIOClient
         /// </summary>
         public BuyItemInfo Remove(string propertyExpression) { 
             // The third argument is null because a remove needs no value.
-            Core.PerformDeepAction(propertyExpression, Internal.PropertyAction.Remove, null);
+            Core.PerformDeepAction(propertyExpression, Internal.DeepAction.Remove, null);
             return this;
         }
         
@@ -130,7 +130,7 @@ namespace PlayerIOClient
             // Existence is judged by whether the lookup returns a VariantObject, so a property
             // stored with a null value still counts as present when the bag keeps a wrapper for
             // it.
-            return Core.PerformDeepAction(propertyExpression, Internal.PropertyAction.Get, null) != null;
+            return Core.PerformDeepAction(propertyExpression, Internal.DeepAction.Get, null) != null;
         }
         
 
@@ -143,7 +143,7 @@ namespace PlayerIOClient
         public bool TryGetValue(string propertyExpression, out object value) {
             // This uses the Get action rather than DeepGet, matching Contains, so TryGetValue and
             // Contains agree on whether a property exists.
-            Internal.VariantObject v = Core.PerformDeepAction(propertyExpression, Internal.PropertyAction.Get, null);
+            Internal.DbValue v = Core.PerformDeepAction(propertyExpression, Internal.DeepAction.Get, null);
             if (v != null) {
                 value = v.GetAsObject();
                 return true;
@@ -306,7 +306,7 @@ namespace PlayerIOClient
             // Each Set wraps the value in the VariantObject subtype matching the overload, so the
             // stored type is decided by the compile-time type of the argument; passing 5 stores an
             // int, 5L a long.
-            Core.DeepSet(propertyExpression, new Internal.VariantObject.VariantObjectString(value));
+            Core.DeepSet(propertyExpression, new Internal.DbValue.StringValue(value));
             // Returning this lets several properties be set in one chained expression.
             return this;
         }
@@ -320,7 +320,7 @@ namespace PlayerIOClient
         public BuyItemInfo Set(string propertyExpression, int value) {
             // An int stored here is kept as an int variant; reading it back with GetLong or
             // GetDouble depends on that variant's conversion.
-            Core.DeepSet(propertyExpression, new Internal.VariantObject.VariantObjectInt(value));
+            Core.DeepSet(propertyExpression, new Internal.DbValue.IntValue(value));
             return this;
         }
 
@@ -332,7 +332,7 @@ namespace PlayerIOClient
         /// <param name="propertyExpression">The name of the new property or the name that identifies the existing property.</param>
         /// <param name="value">The value is stored to the specified property</param>
         public BuyItemInfo Set(string propertyExpression, uint value) {
-            Core.DeepSet(propertyExpression, new Internal.VariantObject.VariantObjectUInt(value));
+            Core.DeepSet(propertyExpression, new Internal.DbValue.UIntValue(value));
             return this;
         }
         /// <summary>
@@ -343,7 +343,7 @@ namespace PlayerIOClient
         /// <param name="propertyExpression">The name of the new property or the name that identifies the existing property.</param>
         /// <param name="value">The value is stored to the specified property</param>
         public BuyItemInfo Set(string propertyExpression, long value) {
-            Core.DeepSet(propertyExpression, new Internal.VariantObject.VariantObjectLong(value));
+            Core.DeepSet(propertyExpression, new Internal.DbValue.LongValue(value));
             return this;
         }
         /// <summary>
@@ -354,7 +354,7 @@ namespace PlayerIOClient
         /// <param name="propertyExpression">The name of the new property or the name that identifies the existing property.</param>
         /// <param name="value">The value is stored to the specified property</param>
         public BuyItemInfo Set(string propertyExpression, bool value) {
-            Core.DeepSet(propertyExpression, new Internal.VariantObject.VariantObjectBool(value));
+            Core.DeepSet(propertyExpression, new Internal.DbValue.BoolValue(value));
             return this;
         }
         /// <summary>
@@ -365,7 +365,7 @@ namespace PlayerIOClient
         /// <param name="propertyExpression">The name of the new property or the name that identifies the existing property.</param>
         /// <param name="value">The value is stored to the specified property</param>
         public BuyItemInfo Set(string propertyExpression, float value) {
-            Core.DeepSet(propertyExpression, new Internal.VariantObject.VariantObjectFloat(value));
+            Core.DeepSet(propertyExpression, new Internal.DbValue.FloatValue(value));
             return this;
         }
         /// <summary>
@@ -376,7 +376,7 @@ namespace PlayerIOClient
         /// <param name="propertyExpression">The name of the new property or the name that identifies the existing property.</param>
         /// <param name="value">The value is stored to the specified property</param>
         public BuyItemInfo Set(string propertyExpression, double value) {
-            Core.DeepSet(propertyExpression, new Internal.VariantObject.VariantObjectDouble(value));
+            Core.DeepSet(propertyExpression, new Internal.DbValue.DoubleValue(value));
             return this;
         }
         
@@ -390,7 +390,7 @@ namespace PlayerIOClient
         public BuyItemInfo Set(string propertyExpression, byte[] value) {
             // A null array is wrapped and stored, so the property exists afterwards and Contains
             // reports it.
-            Core.DeepSet(propertyExpression, new Internal.VariantObject.VariantObjectByteArray(value));
+            Core.DeepSet(propertyExpression, new Internal.DbValue.BytesValue(value));
             return this;
         }
         
@@ -402,7 +402,7 @@ namespace PlayerIOClient
         /// <param name="propertyExpression">The name of the new property or the name that identifies the existing property.</param>
         /// <param name="value">The value is stored to the specified property</param>
         public BuyItemInfo Set(string propertyExpression, DateTime value) {
-            Core.DeepSet(propertyExpression, new Internal.VariantObject.VariantObjectDateTime(value));
+            Core.DeepSet(propertyExpression, new Internal.DbValue.DateTimeValue(value));
             return this;
         }
         
@@ -415,7 +415,7 @@ namespace PlayerIOClient
         /// <param name="value">The value is stored to the specified property. Null is a valid value</param>
         public BuyItemInfo Set(string propertyExpression, DatabaseObject value) {
             // A null object is wrapped rather than skipped, so the property is still added.
-            Core.DeepSet(propertyExpression, new Internal.VariantObject.VariantObjectDatabaseObject(value));
+            Core.DeepSet(propertyExpression, new Internal.DbValue.ObjectValue(value));
             return this;
         }
         
@@ -427,7 +427,7 @@ namespace PlayerIOClient
         /// <param name="propertyExpression">The name of the new property or the name that identifies the existing property.</param>
         /// <param name="value">The value is stored to the specified property. Null is a valid value</param>
         public BuyItemInfo Set(string propertyExpression, DatabaseArray value) {
-            Core.DeepSet(propertyExpression, new Internal.VariantObject.VariantObjectDatabaseArray(value));
+            Core.DeepSet(propertyExpression, new Internal.DbValue.ArrayValue(value));
             return this;
         }
 

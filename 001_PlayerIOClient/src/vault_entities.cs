@@ -7,7 +7,7 @@ namespace PlayerIOClient {
 	/// underlying bag, not only top-level names.
 	/// </summary>
 	public abstract class VaultItem : IEnumerable<KeyValuePair<string, object>> {
-		internal Internal.GenericPropertyBag<string> Core;
+		internal Internal.DatabaseCore<string> Core;
 
 		public string Id { get; private set; }
 
@@ -18,7 +18,7 @@ namespace PlayerIOClient {
 		/// <summary>
 		/// The bag is kept by reference and read on every access, never copied here.
 		/// </summary>
-		protected VaultItem(string id, string itemKey, DateTime purchaseDate, Internal.GenericPropertyBag<string> core) {
+		protected VaultItem(string id, string itemKey, DateTime purchaseDate, Internal.DatabaseCore<string> core) {
 			Id = id;
 			ItemKey = itemKey;
 			PurchaseDate = purchaseDate;
@@ -63,7 +63,7 @@ namespace PlayerIOClient {
 		}
 
 		public bool TryGetValue(string propertyExpression, out object value) {
-			Internal.PropertyBagValue val = Core.PerformDeepAction(propertyExpression, Internal.DeepAction.Get, null);
+			Internal.DbValue val = Core.PerformDeepAction(propertyExpression, Internal.DeepAction.Get, null);
 			if (val != null) {
 				value = val.GetAsObject();
 				return true;
