@@ -8,7 +8,7 @@ namespace PlayerIOClient.Internal {
 	/// Concrete type letting internal code build the abstract VaultItem; adds no behavior.
 	/// </summary>
 	class VaultItemImpl : VaultItem {
-		public VaultItemImpl(String id, String itemKey, DateTime purchaseDate, GenericPropertyBag<string> core)
+		public VaultItemImpl(String id, String itemKey, DateTime purchaseDate, DatabaseCore<string> core)
 			: base(id, itemKey, purchaseDate, core) {
 		}
 	}

@@ -4,11 +4,11 @@ using System.Collections.Generic;
 using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal {
-	class VaultItemPropertyBagImpl : GenericPropertyBag<string> {
+	class VaultItemPropertyBagImpl : DatabaseCore<string> {
 
-		private List<Messages.Property> properties;
+		private List<Messages.identifier271> properties;
 
-		public VaultItemPropertyBagImpl(List<Messages.Property> properties) {
+		public VaultItemPropertyBagImpl(List<Messages.identifier271> properties) {
 			InObjectGraph = true;
 
 			this.properties = properties;
@@ -19,9 +19,9 @@ namespace PlayerIOClient.Internal {
 				foreach (var p in properties) {
 					// A missing key gets a unique generated name, so the value is kept and never
 					// overwrites another entry.
-					var key = p.key != null ? p.key : "property_key_not_found_" + Guid.NewGuid();
+					var key = p.Name != null ? p.Name : "property_key_not_found_" + Guid.NewGuid();
 					// Repeated keys keep the last value.
-					dict[key] = new PropertyBagValueDirect(p.value);
+					dict[key] = new PropertyBagValueDirect(p.Value);
 				}
 			}
 		}
