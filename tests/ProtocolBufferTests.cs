@@ -29,6 +29,23 @@ namespace Tests
 			Assert.Equal(300u, read.identifier734);
 			Assert.Equal(7u, read.identifier736);
 			Assert.Null(read.identifier726);
+
+			var scores = new identifier142.OneScoreLoadOutput {
+				OneScores = new List<identifier142.OneScore> {
+					new identifier142.OneScore { UserId = "a", Score = -5, Percentile = 12.5f, TopRank = 3 },
+					new identifier142.OneScore { UserId = "b" }
+				}
+			};
+			stream = new MemoryStream();
+			Serializer.Serialize(stream, scores);
+			Assert.Equal(scores.CalculateSize(new object()), stream.Length);
+			var readScores = Serializer.Deserialize<identifier142.OneScoreLoadOutput>(new MemoryStream(stream.ToArray())).OneScores;
+			Assert.Equal(2, readScores.Count);
+			Assert.Equal(-5, readScores[0].Score);
+			Assert.Equal(12.5f, readScores[0].Percentile);
+			Assert.Equal(3, readScores[0].TopRank);
+			Assert.Equal("b", readScores[1].UserId);
+			Assert.Equal(0, readScores[1].Score);
 		}
 
 		[Fact]
