@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// A new array is built on every read.
 		/// </summary>
-		public override string[] ItemKeys { get { return entry.ItemKeys.ToArray(); } }
+		public override string[] ItemKeys { get { return entry.ItemKeys != null ? entry.ItemKeys.ToArray() : new string[0]; } }
 		public override string Reason { get { return entry.Reason; } }
 		public override string ProviderTransactionId { get { return entry.ProviderTransactionId; } }
 		public override string ProviderPrice { get { return entry.ProviderPrice; } }
