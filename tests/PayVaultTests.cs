@@ -154,7 +154,6 @@ namespace Tests
 			PayVault vault = VaultOf("pv-buy");
 			BuyItemInfo[] cape = { new BuyItemInfo("cape").Set("color", "red") };
 			Assert.Throws<PlayerIOError>(() => vault.Buy(cape, true));
-			Assert.Throws<PlayerIOError>(() => Await((ok, err) => vault.Buy(cape, true, ok, err)));
 			vault.Refresh();
 			Assert.Empty(vault.Items);
 

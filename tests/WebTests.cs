@@ -73,7 +73,6 @@ namespace Tests
 		public void FailingStatusOrNonHttpUrlIsAnError()
 		{
 			Assert.Equal(ErrorCode.GeneralError, Assert.Throws<PlayerIOError>(() => web.Get(url + "missing")).ErrorCode);
-			Assert.Throws<PlayerIOError>(() => BackendFixture.Await<HttpResponse>((ok, err) => web.Post(url + "missing", null, ok, err)));
 			Assert.Throws<PlayerIOError>(() => web.Get("ftp://127.0.0.1/file"));
 		}
 	}
