@@ -45,9 +45,9 @@ namespace Backend
 			return null;
 		}
 
-		private identifier142.LoginOutput Connected(string userId)
+		private identifier142.LoginOutput Connected(string userId, List<string> playerInsightSegments)
 		{
-			return new identifier142.LoginOutput { Token = SignIn(userId), UserId = userId, ShowBranding = true };
+			return new identifier142.LoginOutput { Token = SignIn(userId), UserId = userId, ShowBranding = true, PlayerInsightState = SignedInInsight(userId, playerInsightSegments) };
 		}
 
 		[Call(400)]
@@ -55,7 +55,7 @@ namespace Backend
 		{
 			User user = Find(args.UsernameOrEmail);
 			if (user != null && user.Password != args.Password) throw new ApiError(ErrorCode.AccessDenied, "Invalid password for " + args.UsernameOrEmail);
-			return Connected(user != null ? user.Username : args.UsernameOrEmail);
+			return Connected(user != null ? user.Username : args.UsernameOrEmail, args.PlayerInsightSegments);
 		}
 
 		[Call(403)]
@@ -65,7 +65,7 @@ namespace Backend
 			if (users.ContainsKey(args.Username)) throw new RegistrationError("Invalid registration") { UsernameError = "The username is taken" };
 			if (args.CaptchaKey != null && !captchaKeys.Remove(args.CaptchaKey)) throw new RegistrationError("Invalid registration") { CaptchaError = "Unknown captcha" };
 			users[args.Username] = new User { Username = args.Username, Password = args.Password, Email = args.Email };
-			return Connected(args.Username);
+			return Connected(args.Username, args.PlayerInsightSegments);
 		}
 
 		[Call(406)]
@@ -78,7 +78,7 @@ namespace Backend
 		[Call(412)]
 		private identifier142.GameAuthConnectOutput KongregateConnect(identifier142.identifier664 args)
 		{
-			return new identifier142.GameAuthConnectOutput { Token = SignIn(args.identifier666), UserId = args.identifier666, ShowBranding = true };
+			return new identifier142.GameAuthConnectOutput { Token = SignIn(args.identifier666), UserId = args.identifier666, ShowBranding = true, PlayerInsightState = SignedInInsight(args.identifier666, args.identifier668) };
 		}
 
 		[Call(415)]
@@ -93,7 +93,7 @@ namespace Backend
 		private identifier142.FacebookOAuthConnectOutput FacebookOAuthConnect(identifier142.FacebookOAuthConnectArgs args)
 		{
 			string userId = "fb" + args.AccessToken;
-			return new identifier142.FacebookOAuthConnectOutput { Token = SignIn(userId), UserId = userId, FacebookUserId = args.AccessToken, ShowBranding = true, PartnerId = args.PartnerId };
+			return new identifier142.FacebookOAuthConnectOutput { Token = SignIn(userId), UserId = userId, FacebookUserId = args.AccessToken, ShowBranding = true, PartnerId = args.PartnerId, PlayerInsightState = SignedInInsight(userId, args.PlayerInsightSegments) };
 		}
 	}
 }
