@@ -15,13 +15,14 @@ namespace Tests
 
 		public BackendFixture()
 		{
-			Api = new Backend.WebApi(Backend.WebApi.FreePort());
+			Api = new Backend.WebApi(Backend.WebApi.FreePort()) { GameServer = new Backend.GameServer(0) };
 			Environment.SetEnvironmentVariable(PlayerIO.EndpointVariable, Api.Url);
 		}
 
 		public void Dispose()
 		{
 			Api.Dispose();
+			Api.GameServer.Dispose();
 		}
 
 		/// <summary>
