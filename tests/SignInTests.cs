@@ -21,6 +21,16 @@ namespace Tests
 		}
 
 		[Fact]
+		public void LogoutEndsTheSession()
+		{
+			Client client = PlayerIO.QuickConnect.SimpleConnect(Game, "gina", "pw", null);
+			client.OneScore.Refresh();
+			client.Logout();
+			PlayerIOError error = Assert.Throws<PlayerIOError>(() => client.OneScore.Refresh());
+			Assert.Equal(ErrorCode.AccessDenied, error.ErrorCode);
+		}
+
+		[Fact]
 		public void CaptchaThenRegisterThenSignInWithThePassword()
 		{
 			SimpleGetCaptchaOutput captcha = PlayerIO.QuickConnect.SimpleGetCaptcha(Game, 100, 40);
