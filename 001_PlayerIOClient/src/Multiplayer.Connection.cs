@@ -85,7 +85,7 @@ namespace PlayerIOClient
 			{
 				var args = new SocketAsyncEventArgs();
 				args.RemoteEndPoint = ipEndpoint;
-				args.Completed += delegate(object sender, SocketAsyncEventArgs ax)
+				EventHandler<SocketAsyncEventArgs> connected = delegate(object sender, SocketAsyncEventArgs ax)
 				{
 					if (args.SocketError == SocketError.Success)
 					{
@@ -100,7 +100,9 @@ namespace PlayerIOClient
 						socketConnectError(args.SocketError);
 					}
 				};
-				s.ConnectAsync(args);
+				args.Completed += connected;
+				// A connect that completes at once raises no Completed event.
+				if (!s.ConnectAsync(args)) connected(s, args);
 			}
 			else
 			{
