@@ -43,9 +43,7 @@ namespace Backend
 		private Vault VaultOf(string targetUserId)
 		{
 			if (targetUserId != null && targetUserId != Caller) throw new ApiError(ErrorCode.AccessDenied, "Only the signed-in user's vault can be used");
-			Vault vault;
-			if (!vaults.TryGetValue(Caller, out vault)) vaults[Caller] = vault = new Vault();
-			return vault;
+			return ForUser(vaults, Caller);
 		}
 
 		private static identifier142.identifier373 Contents(Vault vault)
