@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using PlayerIOClient;
 using Xunit;
 
@@ -218,6 +219,33 @@ namespace Tests
 			DatabaseObject back = db.Load("Types", "t");
 			foreach (string prefix in new[] { "", "obj.", "list.", "list.9.", "obj.inner." })
 				AssertEach(back, prefix);
+		}
+
+		[Fact]
+		public void SyncSavesQueuedBehindARunningSaveOfTheObjectAllReturn()
+		{
+			BigDB db = Db("bigdb-queued");
+			db.CreateObject("Queued", "q", new DatabaseObject());
+			DatabaseObject o = db.Load("Queued", "q");
+			ManualResetEvent go = new ManualResetEvent(false);
+			Thread[] savers = { new Thread(() => { go.WaitOne(); o.Save(); }), new Thread(() => { go.WaitOne(); o.Save(); }) };
+			foreach (Thread saver in savers) saver.Start();
+
+			o.Set("blob", new byte[1 << 18]).Save(null, null);
+			o.Set("n", 1);
+			go.Set();
+			foreach (Thread saver in savers) Assert.True(saver.Join(10000), "a save never returned");
+			Assert.Equal(1, db.Load("Queued", "q").GetInt("n"));
+		}
+
+		[Fact]
+		public void AReplacedChildCanBePlacedElsewhereAndAChildCanBeSetAgainWhereItIs()
+		{
+			DatabaseObject child = new DatabaseObject().Set("n", 1);
+			DatabaseObject o = new DatabaseObject().Set("a", child).Set("a", child);
+			o.Set("a", 2).Set("b", child);
+			Assert.Equal(1, o.GetInt("b.n"));
+			Assert.Throws<PlayerIOError>(() => o.Set("c", child));
 		}
 
 		[Fact]

@@ -81,6 +81,14 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AChannelMadeWithoutHeadersKeepsTheTokenOfItsSignIn()
+		{
+			PlayerIOClient.Internal.Channel channel = new PlayerIOClient.Internal.Channel.HttpChannel(Environment.GetEnvironmentVariable(PlayerIO.EndpointVariable));
+			channel.SimpleConnect(Game, "henry", "pw", null, "csharp", null);
+			Assert.Equal("henry-room", channel.CreateRoom("henry-room", "HenryType", true, null, false));
+		}
+
+		[Fact]
 		public void NothingListeningIsANetworkIssue()
 		{
 			string url = Environment.GetEnvironmentVariable(PlayerIO.EndpointVariable);

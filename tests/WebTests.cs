@@ -11,7 +11,8 @@ namespace Tests
 {
 	/// <summary>
 	/// client.Web against a listener on 127.0.0.1 that the test starts: it answers a GET of /hello with
-	/// "hi", echoes the method and body of any other request, and answers /missing with 404.
+	/// "hi", echoes the method and body of any other request, answers /missing with 404 and breaks
+	/// off its reply to /broken.
 	/// </summary>
 	[Collection("Backend")]
 	public class WebTests : IDisposable
@@ -44,8 +45,10 @@ namespace Tests
 					string body = new StreamReader(context.Request.InputStream).ReadToEnd();
 					byte[] reply = Encoding.UTF8.GetBytes(path == "/hello" ? "hi" : context.Request.HttpMethod + " " + body);
 					context.Response.StatusCode = path == "/missing" ? 404 : 200;
+					if (path == "/broken") context.Response.ContentLength64 = reply.Length + 10;
 					context.Response.OutputStream.Write(reply, 0, reply.Length);
-					context.Response.Close();
+					if (path == "/broken") context.Response.Abort();
+					else context.Response.Close();
 				}
 			}
 			catch (HttpListenerException) { }
@@ -74,6 +77,8 @@ namespace Tests
 		{
 			Assert.Equal(ErrorCode.GeneralError, Assert.Throws<PlayerIOError>(() => web.Get(url + "missing")).ErrorCode);
 			Assert.Throws<PlayerIOError>(() => web.Get("ftp://127.0.0.1/file"));
+			PlayerIOError error = Assert.Throws<PlayerIOError>(() => BackendFixture.Await<HttpResponse>((ok, err) => web.Get(url + "broken", ok, err)));
+			Assert.Equal(ErrorCode.InternalError, error.ErrorCode);
 		}
 	}
 }

@@ -42,12 +42,11 @@ namespace PlayerIOClient
         }
         
         /// <summary>
-        /// The non-generic enumerator differs from the generic one: it walks the raw Core.Values
-        /// pairs, so items are KeyValuePair of key and DbValue, not the unwrapped values.
+        /// The non-generic enumerator is the generic one, so items are the unwrapped values too.
         /// </summary>
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return Core.Values.GetEnumerator();
+            return GetEnumerator();
         }
         
         /// <summary>

@@ -97,6 +97,7 @@ namespace PlayerIOClient
 					{
 						// A failed socket connect goes to socketConnectError, not errorCallback,
 						// so the caller can retry with another endpoint.
+						s.Close();
 						socketConnectError(args.SocketError);
 					}
 				};
@@ -114,6 +115,7 @@ namespace PlayerIOClient
 			        }
 			        catch (SocketException socketException)
 			        {
+			            s.Close();
 			            socketConnectError(socketException.SocketErrorCode);
 			            return;
 			        }

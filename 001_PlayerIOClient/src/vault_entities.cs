@@ -52,7 +52,7 @@ namespace PlayerIOClient {
 		}
 
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
-			return Core.NativeDictionary.GetEnumerator();
+			return GetEnumerator();
 		}
 
 		/// <summary>

@@ -545,12 +545,12 @@ namespace PlayerIOClient.Internal {
             }
             public HttpChannel(string endpointUrl, System.Collections.Generic.Dictionary<string, string> headers) {
                 this.EndpointUrl = endpointUrl;
-                this.headers = headers;
+                this.headers = headers ?? new System.Collections.Generic.Dictionary<string, string>();
             }
             /// <summary>
             /// Setting the token swaps in a new dictionary that holds only the token, so any other
             /// headers passed to the constructor are dropped. Reading the token throws if headers
-            /// is null or has no "playertoken" entry.
+            /// has no "playertoken" entry.
             /// </summary>
             public override string Token {
                 get { return headers["playertoken"]; }
@@ -570,9 +570,8 @@ namespace PlayerIOClient.Internal {
                 request.Proxy = null;
                 request.Timeout = (!System.Diagnostics.Debugger.IsAttached) ? 40000 : 600000;
                 request.Method = "POST";
-                // With no headers dictionary, no token lock is taken. readHeader, though, locks
-                // this.headers, so a reply carrying a token when headers is null would throw
-                // there.
+                // The constructor makes an empty dictionary where none is given, so readHeader
+                // always has one to lock and store a token in.
                 if (this.headers != null) {
                     System.Collections.Generic.Dictionary<string, string> obj;
                     Monitor.Enter(obj = this.headers);
@@ -885,9 +884,7 @@ namespace PlayerIOClient.Internal {
                     // of zero yields an empty token, which still replaces the stored one.
                     ushort headerLength = (ushort)(responseStream.ReadByte() << 8 | responseStream.ReadByte());
                     byte[] headerData = new byte[(int)headerLength];
-                    // A single Read may return fewer bytes than asked for, and the count is not
-                    // checked here.
-                    responseStream.Read(headerData, 0, headerData.Length);
+                    responseStream.ReadExactly(headerData, 0, headerData.Length);
                     System.Collections.Generic.Dictionary<string, string> obj;
                     // The token is written under a lock on the same dictionary that getRequest
                     // locks while copying headers, so one request never sees a half-updated header

@@ -58,8 +58,8 @@ namespace PlayerIOClient.Internal {
             } else {
               var colon = line.IndexOf(":");
               // Names are lowercased. The value skips the colon and exactly one following
-              // character, so "Host: a" gives "a".
-              Headers[line.Substring(0, colon).ToLower()] = line.Substring(colon + 2);
+              // character, so "Host: a" gives "a"; "Empty:" gives "".
+              Headers[line.Substring(0, colon).ToLower()] = line.Substring(Math.Min(colon + 2, line.Length));
             }
             break;
           case 2: // Reading body

@@ -120,7 +120,8 @@ namespace PlayerIOClient.Internal
 					Disconnect();
 				} break;
 			case ConnectionProtocol.Auto:
-				ConnectionProtocol protocol = (ConnectionProtocol)buffer[start];
+				// A request begun in an earlier read goes on as HTTP.
+				ConnectionProtocol protocol = httpRequest != null ? ConnectionProtocol.Http : (ConnectionProtocol)buffer[start];
 				switch(protocol)
 				{
 					case ConnectionProtocol.Binary:
@@ -150,7 +151,7 @@ namespace PlayerIOClient.Internal
 				{
 
 					using (MemoryStream stream = new MemoryStream(2048))
-					using(StreamWriter writer = new StreamWriter(stream, Encoding.UTF8))
+					using(StreamWriter writer = new StreamWriter(stream, new UTF8Encoding(false)))
 					{
 						Dictionary<string,string> h = httpRequest.Headers;
 						writer.WriteLine("HTTP/1.1 101 WebSocket Protocol Handshake");

@@ -188,6 +188,9 @@ namespace PlayerIOClient.Internal
         
         internal DbValue Set(K key, DbValue value)
         {
+            // The value now at this key; the same object or array set again here is kept as it is.
+            Values.TryGetValue(key, out var old);
+            var same = old != null && ReferenceEquals(old.GetAsObject(), value.GetAsObject());
             switch (value.Kind)
             {
                 case DbValueType.String:
@@ -204,7 +207,7 @@ namespace PlayerIOClient.Internal
                     {
                         // Three cases are rejected: the value is this node itself, it is already
                         // attached somewhere, or this node lies inside it.
-                        if (ReferenceEquals(databaseObject.Core, this) || databaseObject.Core.InObjectGraph || databaseObject.Core.deepExists(this))
+                        if (ReferenceEquals(databaseObject.Core, this) || (databaseObject.Core.InObjectGraph && !same) || databaseObject.Core.deepExists(this))
                             throw new PlayerIOError(ErrorCode.CircularReference, "Cannot create circular references inside database objects");
                         // The flag is set before the value is stored. If the store below throws,
                         // the value stays marked as attached.
@@ -216,7 +219,7 @@ namespace PlayerIOClient.Internal
                 case DbValueType.Array:
                     var databaseArray = value.GetArray();
                     if (databaseArray != null) {
-                    		if (ReferenceEquals(databaseArray.Core, this) || databaseArray.Core.InObjectGraph || databaseArray.Core.deepExists(this))
+                    		if (ReferenceEquals(databaseArray.Core, this) || (databaseArray.Core.InObjectGraph && !same) || databaseArray.Core.deepExists(this))
                           throw new PlayerIOError(ErrorCode.CircularReference, "Cannot create circular references inside database objects");
                         databaseArray.Core.InObjectGraph = true;
                     } else
@@ -231,8 +234,9 @@ namespace PlayerIOClient.Internal
                 default:
                     break;
             }
-            // Any previous child at this key is replaced without its InObjectGraph flag being
-            // reset.
+            // A previous child at this key is released, as Remove releases it.
+            if (old != null && !same)
+                Remove(key);
             return (Values[key] = value);
         }
         
@@ -274,12 +278,11 @@ namespace PlayerIOClient.Internal
                 }
                 
                 // Only Set creates missing intermediate nodes, and they are always objects, never
-                // arrays. These nodes are stored directly without Set, so they are not flagged as
-                // InObjectGraph.
+                // arrays. They are stored through Set, so they are flagged as InObjectGraph.
                 if (action == DeepAction.Set)
                 {
                     var newObj = new DatabaseObject();
-                    Values[key] = new DbValue.ObjectValue(newObj);
+                    Set(key, new DbValue.ObjectValue(newObj));
                     return newObj.Core.deepAction(propertyChain, chainIndex + 1, action, setValue);
                 }
                 

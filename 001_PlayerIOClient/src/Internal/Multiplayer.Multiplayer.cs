@@ -92,7 +92,7 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		private Connection syncConnect(List<HostEndpoint> endpoints, string joinKey, Dictionary<string, string> joinData)
 		{
-			var evt = new ManualResetEvent(false);
+			using var evt = new ManualResetEvent(false);
 			PlayerIOError resultError = null;
 			Connection resultConnection = null;
 			connect(convertToIPEndpoints(endpoints), joinKey, new Dictionary<string, bool>(), joinData,
@@ -140,12 +140,17 @@ namespace PlayerIOClient.Internal {
 		}
 
 		/// <summary>
-		/// endpoints[0] is always the one attempted, so an empty list fails on indexing.
+		/// endpoints[0] is always the one attempted; an empty list goes to errorCallback.
 		/// dnsExpanded records the addresses already expanded so that each one is expanded at most
 		/// once.
 		/// </summary>
 		private void connect(List<IPEndPoint> endpoints, string joinKey, Dictionary<string, bool> dnsExpanded, Dictionary<string, string> joinData, Callback<Connection> successCallback, Callback<PlayerIOError> errorCallback)
 		{
+			if (endpoints.Count == 0)
+			{
+				if (errorCallback != null) fireCallback(errorCallback, new PlayerIOError(ErrorCode.GeneralError, "Unable to connect, no endpoints"));
+				return;
+			}
 			if (debugChannel != null)
 			{
 				debugChannel("Connecting to: " + endpoints[0].Address + ":" + endpoints[0].Port);
@@ -266,8 +271,9 @@ namespace PlayerIOClient.Internal {
 
 			if (!hasCachedValue || addrs == null)
 			{
-				// This call blocks, and an exception from the resolver passes out of dnsLookup.
-				var he = Dns.GetHostEntry(address);
+				// This call blocks; a name the resolver cannot find yields no addresses.
+				IPHostEntry he = null;
+				try { he = Dns.GetHostEntry(address); } catch (SocketException) { }
 				if (he != null && he.AddressList != null)
 				{
 					lock (dnsCache)

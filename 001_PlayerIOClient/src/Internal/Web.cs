@@ -105,10 +105,15 @@ namespace PlayerIOClient.Internal
           } catch (WebException we) {
             if (we.Response != null) {
               countBandwidth(we.Response, isHttps);
+              we.Response.Close();
             }
             // Only the exception message is passed on, not the HTTP status. Without an
             // errorCallback the failure is dropped.
             if (errorCallback != null) errorCallback(new PlayerIOError(ErrorCode.GeneralError, we.Message));
+          } catch (Exception e) {
+            // Other failures, such as a reply that breaks off or a throwing success callback, go
+            // to errorCallback as InternalError, as failures while writing the body do.
+            if (errorCallback != null) errorCallback(new PlayerIOError(ErrorCode.InternalError, e.Message));
           }
         };
         if (method == "GET") {

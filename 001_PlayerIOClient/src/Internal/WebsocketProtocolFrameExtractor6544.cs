@@ -91,13 +91,19 @@ namespace PlayerIOClient.Internal
 									count = end - start;
 									expectedBytes = payloadLength;
 									maskIndex = 0;
+									// A ping without payload is answered at once.
+									if (expectedBytes == 0 && pingReply != null)
+									{
+										messageHandler.SendBytes(pingReply.ToArray());
+										pingReply = null;
+									}
 								} break;
 							case 8:	//Close Frame
 								messageHandler.Disconnect();
 								return;
 							case 9: //Ping
 								pingReply = new MemoryStream();
-								pingReply.WriteByte((byte)0xA);
+								pingReply.WriteByte((byte)0x8A); // final, Pong
 								goto case 0;
 							default:
 								throw new ApplicationException("Unkown websocket opcode: " + opcode);
@@ -121,14 +127,11 @@ namespace PlayerIOClient.Internal
 
 					if (pingReply != null)
 					{
+						pingReply.Write(buffer, start, bytesRead);
 						if (expectedBytes == 0)
 						{
 							messageHandler.SendBytes(pingReply.ToArray());
 							pingReply = null;
-						}
-						else
-						{
-							pingReply.Write(buffer, start, bytesRead);
 						}
 					}
 					else

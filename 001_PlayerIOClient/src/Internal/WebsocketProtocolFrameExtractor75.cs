@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Text;
 
 namespace PlayerIOClient.Internal
@@ -12,9 +13,19 @@ namespace PlayerIOClient.Internal
 		}
 
 		private bool inMessage = false;
+		private MemoryStream leftover;
 
 		public override void Deserialize(byte[] bytes, int start, int count, AbstractMessageHandler messageHandler)
 		{
+			// A group that the previous read ended inside is joined with this read.
+			if (leftover != null)
+			{
+				leftover.Write(bytes, start, count);
+				bytes = leftover.ToArray();
+				leftover = null;
+				start = 0;
+				count = bytes.Length;
+			}
 			int end = start + count;
 			int messageStart = 0;
 			int writeIndex = 0;
@@ -31,6 +42,12 @@ namespace PlayerIOClient.Internal
 				}
 				else
 				{
+					if (end - i < 4 && Array.IndexOf(bytes, (byte)255, i, end - i) < 0)
+					{
+						leftover = new MemoryStream(end - i);
+						leftover.Write(bytes, i, end - i);
+						break;
+					}
 					byte a = bytes[i];
 					byte c = (++i < end) ? bytes[i] : (byte)64;
 					byte e = (++i < end) ? bytes[i] : (byte)64;
@@ -38,6 +55,7 @@ namespace PlayerIOClient.Internal
 					if (a == 255)
 					{
 						inMessage = false;
+						i -= 3;
 					}
 					else
 					{

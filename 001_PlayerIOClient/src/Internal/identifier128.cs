@@ -209,7 +209,8 @@ namespace PlayerIOClient.Internal
                 UseOptimisticLocks = useOptimisticLocks,
                 CreateIfMissing = createIfMissing,
                 SuccessCallback = successCallback,
-                ErrorCallback = errorCallback
+                ErrorCallback = errorCallback,
+                CallAsync = callAsync
             };
 
             // Any null object, or one not yet in the database, throws before anything is queued,
@@ -298,12 +299,11 @@ namespace PlayerIOClient.Internal
                                     }
                                 }
                                 // A later operation is dropped only if every one of its objects
-                                // was merged and it has no callbacks. Nobody waits on a callback
-                                // from such an operation, and its state is already carried by this
-                                // one. A sync caller's operation also has no callbacks, but its
-                                // objects are all merged, so it could be removed here while that
-                                // caller still waits on its IsDone.
-                                if (match > 0 && match == saveOp2.Objects.Count && saveOp2.SuccessCallback == null && saveOp2.ErrorCallback == null)
+                                // was merged, it has no callbacks and it is async. Nobody waits on
+                                // such an operation, and its state is already carried by this one.
+                                // A sync caller's operation stays queued, since its caller waits on
+                                // its IsDone.
+                                if (match > 0 && match == saveOp2.Objects.Count && saveOp2.SuccessCallback == null && saveOp2.ErrorCallback == null && saveOp2.CallAsync)
                                 {
                                     var old = node2.Next;
                                     queuedSaves.Remove(node2);
@@ -1008,6 +1008,7 @@ namespace PlayerIOClient.Internal
             public bool CreateIfMissing;
             public Callback SuccessCallback;
             public Callback<PlayerIOError> ErrorCallback;
+            public bool CallAsync;
             public PlayerIOError FinalError;
             public ManualResetEvent IsDone = new ManualResetEvent(false);
 

@@ -74,9 +74,10 @@ namespace PlayerIOClient.Internal
 		/// <param name="endpoint"></param>
 		public void AddListener(IPEndPoint endpoint)
 		{
+			Socket listener = null;
 			try
 			{
-				Socket listener = new Socket(endpoint.Address.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
+				listener = new Socket(endpoint.Address.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
 				listener.Blocking = false;
 				listener.Bind(endpoint);
 				listener.Listen(2000);
@@ -85,6 +86,7 @@ namespace PlayerIOClient.Internal
 			}
 			catch(Exception e)
 			{
+				if (listener != null) listener.Close();
 				if (e.Message == "An attempt was made to access a socket in a way forbidden by its access permissions")
 					throw;
 				throw new ListenerException(endpoint, e.Message);
