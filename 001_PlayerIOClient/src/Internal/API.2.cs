@@ -71,9 +71,9 @@ namespace PlayerIOClient.Internal {
       /// Field order here must match CalculateSize exactly, because the writer relies on the size
       /// computed for the same sizeCacheId when it prefixes this message with its length.
       /// </summary>
-      public void Serialize(Writer writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (RequestType != null) {
-          writer.WriteTag(1, Wiretype.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(RequestType);
         }
         // Each non-null entry is written as its own tag-2 record, so a list of N pairs becomes N
@@ -84,7 +84,7 @@ namespace PlayerIOClient.Internal {
             if (msg != null) {
               // Nested messages are written with the same sizeCacheId, so their cached sizes from
               // CalculateSize are reused rather than recomputed.
-              writer.WriteTag(2, Wiretype.LengthDelimited);
+              writer.WriteTag(2, WireType.LengthDelimited);
               writer.WriteMessage(msg, sizeCacheId);
             }
           }
@@ -94,16 +94,16 @@ namespace PlayerIOClient.Internal {
         if (RequestRecipients != null && RequestRecipients.Count > 0) {
           foreach (string val in RequestRecipients) {
             if (val != null) {
-              writer.WriteTag(3, Wiretype.LengthDelimited);
+              writer.WriteTag(3, WireType.LengthDelimited);
               writer.WriteString(val);
             }
           }
         }
       }
 
-      public void Deserialize(Reader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
-        Wiretype type;
+        WireType type;
         // This reads headers until the input runs out. A repeated tag appends to a list field or
         // overwrites a scalar, so the last value for a scalar wins.
         while (reader.ReadHeader(out tag, out type)) {
@@ -111,24 +111,24 @@ namespace PlayerIOClient.Internal {
             case 1:
               // A known tag with the wrong wire type is rejected rather than skipped, so a sender
               // that changes a field's encoding causes a hard failure instead of silent data loss.
-              if (type == Wiretype.LengthDelimited) RequestType = reader.ReadString();
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(1, "RequestType");
+              if (type == WireType.LengthDelimited) RequestType = reader.ReadString();
+              else throw new MessageParseException(1, "RequestType");
               break;
             case 2:
-              if (type == Wiretype.LengthDelimited) {
+              if (type == WireType.LengthDelimited) {
                 // The list is created lazily on first element. A message with no tag-2 records
                 // leaves RequestData null, not empty.
                 if (RequestData == null) RequestData = new System.Collections.Generic.List<KeyValuePair>();
                 RequestData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
               }
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(2, "RequestData");
+              else throw new MessageParseException(2, "RequestData");
               break;
             case 3:
-              if (type == Wiretype.LengthDelimited) {
+              if (type == WireType.LengthDelimited) {
                 if (RequestRecipients == null) RequestRecipients = new System.Collections.Generic.List<string>();
                 RequestRecipients.Add(reader.ReadString());
               }
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(3, "RequestRecipients");
+              else throw new MessageParseException(3, "RequestRecipients");
               break;
             // Unknown tags are skipped by wire type, so newer senders can add fields without
             // breaking this reader.
@@ -147,18 +147,18 @@ namespace PlayerIOClient.Internal {
         int size = 0;
         // The byte count is tag plus length-prefixed string. For example, "abc" under tag 1 costs
         // 1 byte of tag, 1 byte of length and 3 bytes of data, 5 bytes in total.
-        if (RequestType != null) size += WireSize.GetTagSize(1) + WireSize.GetStringSize(RequestType);
+        if (RequestType != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(RequestType);
         if (RequestData != null && RequestData.Count > 0) {
           foreach (KeyValuePair msg in RequestData) {
             if (msg != null) {
-              size += WireSize.GetTagSize(2) + WireSize.GetMessageSize(msg, sizeCacheId);
+              size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(msg, sizeCacheId);
             }
           }
         }
         if (RequestRecipients != null && RequestRecipients.Count > 0) {
           foreach (string val in RequestRecipients) {
             if (val != null) {
-              size += WireSize.GetTagSize(3) + WireSize.GetStringSize(val);
+              size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(val);
             }
           }
         }
@@ -176,12 +176,12 @@ namespace PlayerIOClient.Internal {
       /// <summary>
       /// This message has no fields, so it serializes to zero bytes.
       /// </summary>
-      public void Serialize(Writer writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
       }
 
-      public void Deserialize(Reader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
-        Wiretype type;
+        WireType type;
         // Every field is skipped, so any content the server adds is tolerated and discarded.
         while (reader.ReadHeader(out tag, out type)) {
           reader.Skip(tag, type);
@@ -253,29 +253,29 @@ namespace PlayerIOClient.Internal {
       private System.Collections.Generic.List<string> field_playCodes;
       public System.Collections.Generic.List<string> PlayCodes { get { return field_playCodes; } set { field_playCodes = value; } }
 
-      public void Serialize(Writer writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (PlayCodes != null && PlayCodes.Count > 0) {
           foreach (string val in PlayCodes) {
             if (val != null) {
-              writer.WriteTag(1, Wiretype.LengthDelimited);
+              writer.WriteTag(1, WireType.LengthDelimited);
               writer.WriteString(val);
             }
           }
         }
       }
 
-      public void Deserialize(Reader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
-        Wiretype type;
+        WireType type;
         while (reader.ReadHeader(out tag, out type)) {
           switch (tag) {
             case 1:
-              if (type == Wiretype.LengthDelimited) {
+              if (type == WireType.LengthDelimited) {
                 // The list stays null when the input has no tag-1 records.
                 if (PlayCodes == null) PlayCodes = new System.Collections.Generic.List<string>();
                 PlayCodes.Add(reader.ReadString());
               }
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(1, "PlayCodes");
+              else throw new MessageParseException(1, "PlayCodes");
               break;
             default:
               reader.Skip(tag, type);
@@ -290,7 +290,7 @@ namespace PlayerIOClient.Internal {
         if (PlayCodes != null && PlayCodes.Count > 0) {
           foreach (string val in PlayCodes) {
             if (val != null) {
-              size += WireSize.GetTagSize(1) + WireSize.GetStringSize(val);
+              size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(val);
             }
           }
         }
@@ -346,28 +346,28 @@ namespace PlayerIOClient.Internal {
       private System.Collections.Generic.List<string> field_requestIds;
       public System.Collections.Generic.List<string> RequestIds { get { return field_requestIds; } set { field_requestIds = value; } }
 
-      public void Serialize(Writer writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (RequestIds != null && RequestIds.Count > 0) {
           foreach (string val in RequestIds) {
             if (val != null) {
-              writer.WriteTag(1, Wiretype.LengthDelimited);
+              writer.WriteTag(1, WireType.LengthDelimited);
               writer.WriteString(val);
             }
           }
         }
       }
 
-      public void Deserialize(Reader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
-        Wiretype type;
+        WireType type;
         while (reader.ReadHeader(out tag, out type)) {
           switch (tag) {
             case 1:
-              if (type == Wiretype.LengthDelimited) {
+              if (type == WireType.LengthDelimited) {
                 if (RequestIds == null) RequestIds = new System.Collections.Generic.List<string>();
                 RequestIds.Add(reader.ReadString());
               }
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(1, "RequestIds");
+              else throw new MessageParseException(1, "RequestIds");
               break;
             default:
               reader.Skip(tag, type);
@@ -382,7 +382,7 @@ namespace PlayerIOClient.Internal {
         if (RequestIds != null && RequestIds.Count > 0) {
           foreach (string val in RequestIds) {
             if (val != null) {
-              size += WireSize.GetTagSize(1) + WireSize.GetStringSize(val);
+              size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(val);
             }
           }
         }
@@ -436,21 +436,21 @@ namespace PlayerIOClient.Internal {
       private string field_lastVersion;
       public string LastVersion { get { return field_lastVersion; } set { field_lastVersion = value; } }
 
-      public void Serialize(Writer writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (LastVersion != null) {
-          writer.WriteTag(1, Wiretype.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(LastVersion);
         }
       }
 
-      public void Deserialize(Reader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
-        Wiretype type;
+        WireType type;
         while (reader.ReadHeader(out tag, out type)) {
           switch (tag) {
             case 1:
-              if (type == Wiretype.LengthDelimited) LastVersion = reader.ReadString();
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(1, "LastVersion");
+              if (type == WireType.LengthDelimited) LastVersion = reader.ReadString();
+              else throw new MessageParseException(1, "LastVersion");
               break;
             default:
               reader.Skip(tag, type);
@@ -462,7 +462,7 @@ namespace PlayerIOClient.Internal {
       public int CalculateSize(object sizeCacheId) {
         if (cachedSizeId == sizeCacheId) return cachedSize;
         int size = 0;
-        if (LastVersion != null) size += WireSize.GetTagSize(1) + WireSize.GetStringSize(LastVersion);
+        if (LastVersion != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(LastVersion);
         cachedSizeId = sizeCacheId;
         cachedSize = size;
         return size;
@@ -512,28 +512,28 @@ namespace PlayerIOClient.Internal {
       private System.Collections.Generic.List<string> field_userIds;
       public System.Collections.Generic.List<string> UserIds { get { return field_userIds; } set { field_userIds = value; } }
 
-      public void Serialize(Writer writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (UserIds != null && UserIds.Count > 0) {
           foreach (string val in UserIds) {
             if (val != null) {
-              writer.WriteTag(1, Wiretype.LengthDelimited);
+              writer.WriteTag(1, WireType.LengthDelimited);
               writer.WriteString(val);
             }
           }
         }
       }
 
-      public void Deserialize(Reader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
-        Wiretype type;
+        WireType type;
         while (reader.ReadHeader(out tag, out type)) {
           switch (tag) {
             case 1:
-              if (type == Wiretype.LengthDelimited) {
+              if (type == WireType.LengthDelimited) {
                 if (UserIds == null) UserIds = new System.Collections.Generic.List<string>();
                 UserIds.Add(reader.ReadString());
               }
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(1, "UserIds");
+              else throw new MessageParseException(1, "UserIds");
               break;
             default:
               reader.Skip(tag, type);
@@ -548,7 +548,7 @@ namespace PlayerIOClient.Internal {
         if (UserIds != null && UserIds.Count > 0) {
           foreach (string val in UserIds) {
             if (val != null) {
-              size += WireSize.GetTagSize(1) + WireSize.GetStringSize(val);
+              size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(val);
             }
           }
         }
@@ -568,30 +568,30 @@ namespace PlayerIOClient.Internal {
       private System.Collections.Generic.List<UserAchievementsResult> field_userAchievements;
       public System.Collections.Generic.List<UserAchievementsResult> UserAchievements { get { return field_userAchievements; } set { field_userAchievements = value; } }
 
-      public void Serialize(Writer writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (UserAchievements != null && UserAchievements.Count > 0) {
           foreach (UserAchievementsResult msg in UserAchievements) {
             if (msg != null) {
-              writer.WriteTag(1, Wiretype.LengthDelimited);
+              writer.WriteTag(1, WireType.LengthDelimited);
               writer.WriteMessage(msg, sizeCacheId);
             }
           }
         }
       }
 
-      public void Deserialize(Reader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
-        Wiretype type;
+        WireType type;
         while (reader.ReadHeader(out tag, out type)) {
           switch (tag) {
             case 1:
-              if (type == Wiretype.LengthDelimited) {
+              if (type == WireType.LengthDelimited) {
                 if (UserAchievements == null) UserAchievements = new System.Collections.Generic.List<UserAchievementsResult>();
                 // Each record is decoded into a fresh UserAchievementsResult and appended in wire
                 // order.
                 UserAchievements.Add(reader.ReadMessage<UserAchievementsResult>(new UserAchievementsResult()));
               }
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(1, "UserAchievements");
+              else throw new MessageParseException(1, "UserAchievements");
               break;
             default:
               reader.Skip(tag, type);
@@ -606,7 +606,7 @@ namespace PlayerIOClient.Internal {
         if (UserAchievements != null && UserAchievements.Count > 0) {
           foreach (UserAchievementsResult msg in UserAchievements) {
             if (msg != null) {
-              size += WireSize.GetTagSize(1) + WireSize.GetMessageSize(msg, sizeCacheId);
+              size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(msg, sizeCacheId);
             }
           }
         }
@@ -663,33 +663,33 @@ namespace PlayerIOClient.Internal {
       private int field_progress;
       public int Progress { get { return field_progress; } set { field_progress = value; } }
 
-      public void Serialize(Writer writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (AchievementId != null) {
-          writer.WriteTag(1, Wiretype.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(AchievementId);
         }
         // The zero check must match CalculateSize, or the length prefix and the bytes written
         // would disagree.
         if (Progress != 0) {
-          writer.WriteTag(2, Wiretype.Varint);
+          writer.WriteTag(2, WireType.Varint);
           // Negative int32 values encode as 10-byte varints in the standard wire format, so a
           // Progress of -1 costs 11 bytes with its tag.
           writer.WriteInt32(Progress);
         }
       }
 
-      public void Deserialize(Reader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
-        Wiretype type;
+        WireType type;
         while (reader.ReadHeader(out tag, out type)) {
           switch (tag) {
             case 1:
-              if (type == Wiretype.LengthDelimited) AchievementId = reader.ReadString();
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(1, "AchievementId");
+              if (type == WireType.LengthDelimited) AchievementId = reader.ReadString();
+              else throw new MessageParseException(1, "AchievementId");
               break;
             case 2:
-              if (type == Wiretype.Varint) Progress = reader.ReadInt32();
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(2, "Progress");
+              if (type == WireType.Varint) Progress = reader.ReadInt32();
+              else throw new MessageParseException(2, "Progress");
               break;
             default:
               reader.Skip(tag, type);
@@ -701,10 +701,10 @@ namespace PlayerIOClient.Internal {
       public int CalculateSize(object sizeCacheId) {
         if (cachedSizeId == sizeCacheId) return cachedSize;
         int size = 0;
-        if (AchievementId != null) size += WireSize.GetTagSize(1) + WireSize.GetStringSize(AchievementId);
+        if (AchievementId != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(AchievementId);
         // For example, a Progress of 5 costs 1 tag byte and 1 value byte, and a Progress of 300
         // costs 1 tag byte and 2 value bytes.
-        if (Progress != 0) size += WireSize.GetTagSize(2) + WireSize.GetInt32Size(Progress);
+        if (Progress != 0) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(Progress);
         cachedSizeId = sizeCacheId;
         cachedSize = size;
         return size;
@@ -761,30 +761,30 @@ namespace PlayerIOClient.Internal {
       private int field_progressDelta;
       public int ProgressDelta { get { return field_progressDelta; } set { field_progressDelta = value; } }
 
-      public void Serialize(Writer writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (AchievementId != null) {
-          writer.WriteTag(1, Wiretype.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(AchievementId);
         }
         // Negative deltas are valid int32 values and take the 10-byte varint form.
         if (ProgressDelta != 0) {
-          writer.WriteTag(2, Wiretype.Varint);
+          writer.WriteTag(2, WireType.Varint);
           writer.WriteInt32(ProgressDelta);
         }
       }
 
-      public void Deserialize(Reader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
-        Wiretype type;
+        WireType type;
         while (reader.ReadHeader(out tag, out type)) {
           switch (tag) {
             case 1:
-              if (type == Wiretype.LengthDelimited) AchievementId = reader.ReadString();
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(1, "AchievementId");
+              if (type == WireType.LengthDelimited) AchievementId = reader.ReadString();
+              else throw new MessageParseException(1, "AchievementId");
               break;
             case 2:
-              if (type == Wiretype.Varint) ProgressDelta = reader.ReadInt32();
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(2, "ProgressDelta");
+              if (type == WireType.Varint) ProgressDelta = reader.ReadInt32();
+              else throw new MessageParseException(2, "ProgressDelta");
               break;
             default:
               reader.Skip(tag, type);
@@ -796,8 +796,8 @@ namespace PlayerIOClient.Internal {
       public int CalculateSize(object sizeCacheId) {
         if (cachedSizeId == sizeCacheId) return cachedSize;
         int size = 0;
-        if (AchievementId != null) size += WireSize.GetTagSize(1) + WireSize.GetStringSize(AchievementId);
-        if (ProgressDelta != 0) size += WireSize.GetTagSize(2) + WireSize.GetInt32Size(ProgressDelta);
+        if (AchievementId != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(AchievementId);
+        if (ProgressDelta != 0) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(ProgressDelta);
         cachedSizeId = sizeCacheId;
         cachedSize = size;
         return size;
@@ -854,29 +854,29 @@ namespace PlayerIOClient.Internal {
       private int field_progress;
       public int Progress { get { return field_progress; } set { field_progress = value; } }
 
-      public void Serialize(Writer writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (AchievementId != null) {
-          writer.WriteTag(1, Wiretype.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(AchievementId);
         }
         if (Progress != 0) {
-          writer.WriteTag(2, Wiretype.Varint);
+          writer.WriteTag(2, WireType.Varint);
           writer.WriteInt32(Progress);
         }
       }
 
-      public void Deserialize(Reader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
-        Wiretype type;
+        WireType type;
         while (reader.ReadHeader(out tag, out type)) {
           switch (tag) {
             case 1:
-              if (type == Wiretype.LengthDelimited) AchievementId = reader.ReadString();
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(1, "AchievementId");
+              if (type == WireType.LengthDelimited) AchievementId = reader.ReadString();
+              else throw new MessageParseException(1, "AchievementId");
               break;
             case 2:
-              if (type == Wiretype.Varint) Progress = reader.ReadInt32();
-              else throw new InvalidProtocolBufferException.WireTypeMismatch(2, "Progress");
+              if (type == WireType.Varint) Progress = reader.ReadInt32();
+              else throw new MessageParseException(2, "Progress");
               break;
             default:
               reader.Skip(tag, type);
@@ -888,8 +888,8 @@ namespace PlayerIOClient.Internal {
       public int CalculateSize(object sizeCacheId) {
         if (cachedSizeId == sizeCacheId) return cachedSize;
         int size = 0;
-        if (AchievementId != null) size += WireSize.GetTagSize(1) + WireSize.GetStringSize(AchievementId);
-        if (Progress != 0) size += WireSize.GetTagSize(2) + WireSize.GetInt32Size(Progress);
+        if (AchievementId != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(AchievementId);
+        if (Progress != 0) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(Progress);
         cachedSizeId = sizeCacheId;
         cachedSize = size;
         return size;

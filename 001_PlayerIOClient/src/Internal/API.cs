@@ -13,7 +13,7 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
-				Protocol.Serialization.WireType wire_type;
+				WireType wire_type;
 
 				// Unknown field numbers are skipped rather than rejected, so newer senders can add
 				// fields without breaking this reader; a known field with the wrong wire type
@@ -24,7 +24,7 @@ namespace PlayerIOClient.Internal
 					switch (field_index)
 					{
 						case 1:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 							{
 								// The list is created lazily on the first element, so a message
 								// with no field 1 leaves Objects null rather than empty; callers
@@ -34,7 +34,7 @@ namespace PlayerIOClient.Internal
 								Objects.Add(reader.ReadMessage<DatabaseObject>(new DatabaseObject()));
 							}
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(1, "Objects");
+								throw new MessageParseException(1, "Objects");
 							break;
 						default:
 							reader.Skip(field_number, wire_type);
@@ -58,7 +58,7 @@ namespace PlayerIOClient.Internal
 						foreach (DatabaseObject message in Objects)
 						{
 							if (message != null)
-								total_size += Protocol.Serialization.BinaryWriter.GetTagSize(1) + Protocol.Serialization.BinaryWriter.GetMessageSize(message, sizeCacheId);
+								total_size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(message, sizeCacheId);
 						}
 					}
 				}
@@ -142,7 +142,7 @@ namespace PlayerIOClient.Internal
 						{
 							if (message != null)
 							{
-								writer.WriteTag(1, Protocol.Serialization.WireType.LengthDelimited);
+								writer.WriteTag(1, WireType.LengthDelimited);
 								writer.WriteMessage(message, sizeCacheId);
 							}
 						}
@@ -153,7 +153,7 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
-				Protocol.Serialization.WireType wire_type;
+				WireType wire_type;
 
 				// Reads until the reader reports no more headers; known fields with an unexpected
 				// wire type abort with WireTypeException, unknown ones are skipped.
@@ -163,7 +163,7 @@ namespace PlayerIOClient.Internal
 					switch (field_index)
 					{
 						case 1:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 							{
 								// Objects stays null when no field 1 arrives; an empty list is
 								// never produced by deserialization.
@@ -172,7 +172,7 @@ namespace PlayerIOClient.Internal
 								Objects.Add(reader.ReadMessage<DatabaseObject>(new DatabaseObject()));
 							}
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(1, "Objects");
+								throw new MessageParseException(1, "Objects");
 							break;
 						default:
 							reader.Skip(field_number, wire_type);
@@ -196,7 +196,7 @@ namespace PlayerIOClient.Internal
 						foreach (DatabaseObject message in Objects)
 						{
 							if (message != null)
-								total_size += Protocol.Serialization.BinaryWriter.GetTagSize(1) + Protocol.Serialization.BinaryWriter.GetMessageSize(message, sizeCacheId);
+								total_size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(message, sizeCacheId);
 						}
 					}
 				}
@@ -225,17 +225,17 @@ namespace PlayerIOClient.Internal
 			{
 				if (Table != null)
 				{
-					writer.WriteTag(1, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(Table);
 				}
 				if (Key != null)
 				{
-					writer.WriteTag(2, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(Key);
 				}
 				if (OnlyIfVersion != null)
 				{
-					writer.WriteTag(3, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(3, WireType.LengthDelimited);
 					writer.WriteString(OnlyIfVersion);
 				}
 				if (Changes != null)
@@ -248,7 +248,7 @@ namespace PlayerIOClient.Internal
 						{
 							if (message != null)
 							{
-								writer.WriteTag(4, Protocol.Serialization.WireType.LengthDelimited);
+								writer.WriteTag(4, WireType.LengthDelimited);
 								writer.WriteMessage(message, sizeCacheId);
 							}
 						}
@@ -259,7 +259,7 @@ namespace PlayerIOClient.Internal
 				// prefix will be wrong.
 				if (FullOverwrite != false)
 				{
-					writer.WriteTag(5, Protocol.Serialization.WireType.Varint);
+					writer.WriteTag(5, WireType.Varint);
 					writer.WriteBool(FullOverwrite);
 				}
 			}
@@ -267,7 +267,7 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
-				Protocol.Serialization.WireType wire_type;
+				WireType wire_type;
 
 				// Scalar fields seen more than once keep the last value read, while field 4
 				// appends every occurrence.
@@ -277,25 +277,25 @@ namespace PlayerIOClient.Internal
 					switch (field_index)
 					{
 						case 1:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								Table = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(1, "Table");
+								throw new MessageParseException(1, "Table");
 							break;
 						case 2:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								Key = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(2, "Key");
+								throw new MessageParseException(2, "Key");
 							break;
 						case 3:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								OnlyIfVersion = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(3, "OnlyIfVersion");
+								throw new MessageParseException(3, "OnlyIfVersion");
 							break;
 						case 4:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 							{
 								// Each field 4 occurrence appends one change in wire order; with
 								// none present Changes remains null.
@@ -304,13 +304,13 @@ namespace PlayerIOClient.Internal
 								Changes.Add(reader.ReadMessage<DatabaseProperty>(new DatabaseProperty()));
 							}
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(4, "Changes");
+								throw new MessageParseException(4, "Changes");
 							break;
 						case 5:
-							if (wire_type == Protocol.Serialization.WireType.Varint)
+							if (wire_type == WireType.Varint)
 								FullOverwrite = reader.ReadBool();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(5, "FullOverwrite");
+								throw new MessageParseException(5, "FullOverwrite");
 							break;
 						default:
 							reader.Skip(field_number, wire_type);
@@ -328,11 +328,11 @@ namespace PlayerIOClient.Internal
 					return this.cachedSize;
 				int total_size = 0;
 				if (Table != null)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(1) + Protocol.Serialization.BinaryWriter.GetStringSize(Table);
+					total_size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Table);
 				if (Key != null)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(2) + Protocol.Serialization.BinaryWriter.GetStringSize(Key);
+					total_size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Key);
 				if (OnlyIfVersion != null)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(3) + Protocol.Serialization.BinaryWriter.GetStringSize(OnlyIfVersion);
+					total_size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(OnlyIfVersion);
 				if (Changes != null)
 				{
 					if (Changes.Count > 0)
@@ -340,14 +340,14 @@ namespace PlayerIOClient.Internal
 						foreach (DatabaseProperty message in Changes)
 						{
 							if (message != null)
-								total_size += Protocol.Serialization.BinaryWriter.GetTagSize(4) + Protocol.Serialization.BinaryWriter.GetMessageSize(message, sizeCacheId);
+								total_size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(message, sizeCacheId);
 						}
 					}
 				}
 				// Must test FullOverwrite exactly as Serialize does, otherwise the reported size
 				// differs from the bytes written.
 				if (FullOverwrite != false)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(5) + Protocol.Serialization.BinaryWriter.GetBoolSize(FullOverwrite);
+					total_size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetBoolSize(FullOverwrite);
 				cachedSizeId = sizeCacheId;
 				cachedSize = total_size;
 				return total_size;
@@ -369,12 +369,12 @@ namespace PlayerIOClient.Internal
 			{
 				if (Table != null)
 				{
-					writer.WriteTag(1, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(Table);
 				}
 				if (Key != null)
 				{
-					writer.WriteTag(2, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(Key);
 				}
 				if (Properties != null)
@@ -387,7 +387,7 @@ namespace PlayerIOClient.Internal
 						{
 							if (message != null)
 							{
-								writer.WriteTag(3, Protocol.Serialization.WireType.LengthDelimited);
+								writer.WriteTag(3, WireType.LengthDelimited);
 								writer.WriteMessage(message, sizeCacheId);
 							}
 						}
@@ -398,7 +398,7 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
-				Protocol.Serialization.WireType wire_type;
+				WireType wire_type;
 
 				while (reader.ReadHeader(out field_number, out wire_type))
 				{
@@ -406,19 +406,19 @@ namespace PlayerIOClient.Internal
 					switch (field_index)
 					{
 						case 1:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								Table = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(1, "Table");
+								throw new MessageParseException(1, "Table");
 							break;
 						case 2:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								Key = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(2, "Key");
+								throw new MessageParseException(2, "Key");
 							break;
 						case 3:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 							{
 								// Repeated field 3 entries accumulate in arrival order; absent
 								// entries leave Properties null.
@@ -427,7 +427,7 @@ namespace PlayerIOClient.Internal
 								Properties.Add(reader.ReadMessage<DatabaseProperty>(new DatabaseProperty()));
 							}
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(3, "Properties");
+								throw new MessageParseException(3, "Properties");
 							break;
 						default:
 							reader.Skip(field_number, wire_type);
@@ -444,9 +444,9 @@ namespace PlayerIOClient.Internal
 					return this.cachedSize;
 				int total_size = 0;
 				if (Table != null)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(1) + Protocol.Serialization.BinaryWriter.GetStringSize(Table);
+					total_size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Table);
 				if (Key != null)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(2) + Protocol.Serialization.BinaryWriter.GetStringSize(Key);
+					total_size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Key);
 				if (Properties != null)
 				{
 					if (Properties.Count > 0)
@@ -454,7 +454,7 @@ namespace PlayerIOClient.Internal
 						foreach (DatabaseProperty message in Properties)
 						{
 							if (message != null)
-								total_size += Protocol.Serialization.BinaryWriter.GetTagSize(3) + Protocol.Serialization.BinaryWriter.GetMessageSize(message, sizeCacheId);
+								total_size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(message, sizeCacheId);
 						}
 					}
 				}
@@ -559,12 +559,12 @@ namespace PlayerIOClient.Internal
 				// bytes.
 				if (Index != 0)
 				{
-					writer.WriteTag(1, Protocol.Serialization.WireType.Varint);
+					writer.WriteTag(1, WireType.Varint);
 					writer.WriteInt32(Index);
 				}
 				if (Value != null)
 				{
-					writer.WriteTag(2, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteMessage(Value, sizeCacheId);
 				}
 			}
@@ -572,7 +572,7 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
-				Protocol.Serialization.WireType wire_type;
+				WireType wire_type;
 
 				// A later field 1 or field 2 replaces an earlier one rather than merging.
 				while (reader.ReadHeader(out field_number, out wire_type))
@@ -581,16 +581,16 @@ namespace PlayerIOClient.Internal
 					switch (field_index)
 					{
 						case 1:
-							if (wire_type == Protocol.Serialization.WireType.Varint)
+							if (wire_type == WireType.Varint)
 								Index = reader.ReadInt32();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(1, "Index");
+								throw new MessageParseException(1, "Index");
 							break;
 						case 2:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								Value = reader.ReadMessage<Value>(new Value());
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(2, "Value");
+								throw new MessageParseException(2, "Value");
 							break;
 						default:
 							reader.Skip(field_number, wire_type);
@@ -608,9 +608,9 @@ namespace PlayerIOClient.Internal
 				int total_size = 0;
 				// Mirrors the zero check in Serialize so the computed size equals what is written.
 				if (Index != 0)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(1) + Protocol.Serialization.BinaryWriter.GetInt32Size(Index);
+					total_size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(Index);
 				if (Value != null)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(2) + Protocol.Serialization.BinaryWriter.GetMessageSize(Value, sizeCacheId);
+					total_size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(Value, sizeCacheId);
 				cachedSizeId = sizeCacheId;
 				cachedSize = total_size;
 				return total_size;
@@ -638,27 +638,27 @@ namespace PlayerIOClient.Internal
 			{
 				if (GameId != null)
 				{
-					writer.WriteTag(1, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(GameId);
 				}
 				if (ConnectionId != null)
 				{
-					writer.WriteTag(2, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(ConnectionId);
 				}
 				if (UserId != null)
 				{
-					writer.WriteTag(3, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(3, WireType.LengthDelimited);
 					writer.WriteString(UserId);
 				}
 				if (Auth != null)
 				{
-					writer.WriteTag(4, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(4, WireType.LengthDelimited);
 					writer.WriteString(Auth);
 				}
 				if (PartnerId != null)
 				{
-					writer.WriteTag(5, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(5, WireType.LengthDelimited);
 					writer.WriteString(PartnerId);
 				}
 				if (PlayerInsightSegments != null)
@@ -671,7 +671,7 @@ namespace PlayerIOClient.Internal
 						{
 							if (message != null)
 							{
-								writer.WriteTag(6, Protocol.Serialization.WireType.LengthDelimited);
+								writer.WriteTag(6, WireType.LengthDelimited);
 								writer.WriteString(message);
 							}
 						}
@@ -679,7 +679,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (ClientAPI != null)
 				{
-					writer.WriteTag(7, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(7, WireType.LengthDelimited);
 					writer.WriteString(ClientAPI);
 				}
 				if (ClientInfo != null)
@@ -692,7 +692,7 @@ namespace PlayerIOClient.Internal
 						{
 							if (message != null)
 							{
-								writer.WriteTag(8, Protocol.Serialization.WireType.LengthDelimited);
+								writer.WriteTag(8, WireType.LengthDelimited);
 								writer.WriteMessage(message, sizeCacheId);
 							}
 						}
@@ -703,7 +703,7 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
-				Protocol.Serialization.WireType wire_type;
+				WireType wire_type;
 
 				// Repeated scalar fields overwrite, so the last GameId, UserId and so on on the
 				// wire wins; fields 6 and 8 append.
@@ -713,37 +713,37 @@ namespace PlayerIOClient.Internal
 					switch (field_index)
 					{
 						case 1:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								GameId = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(1, "GameId");
+								throw new MessageParseException(1, "GameId");
 							break;
 						case 2:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								ConnectionId = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(2, "ConnectionId");
+								throw new MessageParseException(2, "ConnectionId");
 							break;
 						case 3:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								UserId = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(3, "UserId");
+								throw new MessageParseException(3, "UserId");
 							break;
 						case 4:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								Auth = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(4, "Auth");
+								throw new MessageParseException(4, "Auth");
 							break;
 						case 5:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								PartnerId = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(5, "PartnerId");
+								throw new MessageParseException(5, "PartnerId");
 							break;
 						case 6:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 							{
 								// Every field 6 occurrence appends one segment string; the list is
 								// only created when the first arrives.
@@ -752,16 +752,16 @@ namespace PlayerIOClient.Internal
 								PlayerInsightSegments.Add(reader.ReadString());
 							}
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(6, "PlayerInsightSegments");
+								throw new MessageParseException(6, "PlayerInsightSegments");
 							break;
 						case 7:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								ClientAPI = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(7, "ClientAPI");
+								throw new MessageParseException(7, "ClientAPI");
 							break;
 						case 8:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 							{
 								// ClientInfo entries accumulate in arrival order and the list
 								// stays null if none are sent.
@@ -770,7 +770,7 @@ namespace PlayerIOClient.Internal
 								ClientInfo.Add(reader.ReadMessage<ClientInfoKV>(new ClientInfoKV()));
 							}
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(8, "ClientInfo");
+								throw new MessageParseException(8, "ClientInfo");
 							break;
 						default:
 							reader.Skip(field_number, wire_type);
@@ -787,15 +787,15 @@ namespace PlayerIOClient.Internal
 					return this.cachedSize;
 				int total_size = 0;
 				if (GameId != null)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(1) + Protocol.Serialization.BinaryWriter.GetStringSize(GameId);
+					total_size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
 				if (ConnectionId != null)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(2) + Protocol.Serialization.BinaryWriter.GetStringSize(ConnectionId);
+					total_size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(ConnectionId);
 				if (UserId != null)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(3) + Protocol.Serialization.BinaryWriter.GetStringSize(UserId);
+					total_size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(UserId);
 				if (Auth != null)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(4) + Protocol.Serialization.BinaryWriter.GetStringSize(Auth);
+					total_size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(Auth);
 				if (PartnerId != null)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(5) + Protocol.Serialization.BinaryWriter.GetStringSize(PartnerId);
+					total_size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(PartnerId);
 				if (PlayerInsightSegments != null)
 				{
 					if (PlayerInsightSegments.Count > 0)
@@ -803,12 +803,12 @@ namespace PlayerIOClient.Internal
 						foreach (string message in PlayerInsightSegments)
 						{
 							if (message != null)
-								total_size += Protocol.Serialization.BinaryWriter.GetTagSize(6) + Protocol.Serialization.BinaryWriter.GetStringSize(message);
+								total_size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(message);
 						}
 					}
 				}
 				if (ClientAPI != null)
-					total_size += Protocol.Serialization.BinaryWriter.GetTagSize(7) + Protocol.Serialization.BinaryWriter.GetStringSize(ClientAPI);
+					total_size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetStringSize(ClientAPI);
 				if (ClientInfo != null)
 				{
 					if (ClientInfo.Count > 0)
@@ -816,7 +816,7 @@ namespace PlayerIOClient.Internal
 						foreach (ClientInfoKV message in ClientInfo)
 						{
 							if (message != null)
-								total_size += Protocol.Serialization.BinaryWriter.GetTagSize(8) + Protocol.Serialization.BinaryWriter.GetMessageSize(message, sizeCacheId);
+								total_size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetMessageSize(message, sizeCacheId);
 						}
 					}
 				}
@@ -845,34 +845,34 @@ namespace PlayerIOClient.Internal
 			{
 				if (Token != null)
 				{
-					writer.WriteTag(1, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(Token);
 				}
 				if (UserId != null)
 				{
-					writer.WriteTag(2, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(UserId);
 				}
 				// false is never written, matching the default a reader assigns when field 3 is
 				// absent.
 				if (ShowBranding != false)
 				{
-					writer.WriteTag(3, Protocol.Serialization.WireType.Varint);
+					writer.WriteTag(3, WireType.Varint);
 					writer.WriteBool(ShowBranding);
 				}
 				if (GameFSRedirectMap != null)
 				{
-					writer.WriteTag(4, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(4, WireType.LengthDelimited);
 					writer.WriteString(GameFSRedirectMap);
 				}
 				if (PartnerId != null)
 				{
-					writer.WriteTag(5, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(5, WireType.LengthDelimited);
 					writer.WriteString(PartnerId);
 				}
 				if (PlayerInsightState != null)
 				{
-					writer.WriteTag(6, Protocol.Serialization.WireType.LengthDelimited);
+					writer.WriteTag(6, WireType.LengthDelimited);
 					writer.WriteMessage(PlayerInsightState, sizeCacheId);
 				}
 			}
@@ -880,7 +880,7 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(MessageReader reader)
 			{
 				int field_number, field_index;
-				Protocol.Serialization.WireType wire_type;
+				WireType wire_type;
 
 				// The last value of each scalar field wins; unknown fields are skipped.
 				while (reader.ReadHeader(out field_number, out wire_type))
@@ -889,40 +889,40 @@ namespace PlayerIOClient.Internal
 					switch (field_index)
 					{
 						case 1:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								Token = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(1, "Token");
+								throw new MessageParseException(1, "Token");
 							break;
 						case 2:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								UserId = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(2, "UserId");
+								throw new MessageParseException(2, "UserId");
 							break;
 						case 3:
-							if (wire_type == Protocol.Serialization.WireType.Varint)
+							if (wire_type == WireType.Varint)
 								ShowBranding = reader.ReadBool();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(3, "ShowBranding");
+								throw new MessageParseException(3, "ShowBranding");
 							break;
 						case 4:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								GameFSRedirectMap = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(4, "GameFSRedirectMap");
+								throw new MessageParseException(4, "GameFSRedirectMap");
 							break;
 						case 5:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								PartnerId = reader.ReadString();
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(5, "PartnerId");
+								throw new MessageParseException(5, "PartnerId");
 							break;
 						case 6:
-							if (wire_type == Protocol.Serialization.WireType.LengthDelimited)
+							if (wire_type == WireType.LengthDelimited)
 								PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
 							else
-								throw new Protocol.Serialization.ProtocolBufferException.WireTypeException(6, "PlayerInsightState");
+								throw new MessageParseException(6, "PlayerInsightState");
 							break;
 						default:
 							reader.Skip(field_number, wire_type);

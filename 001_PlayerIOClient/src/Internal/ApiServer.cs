@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
-using PlayerIOClient.Internal.ProtobufFormat;
 
 namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier142
     {
-        public partial class UserInformation : IProtocolMessage
+        public partial class UserInformation : IMessage
         {
             public int CalculateSize(object sizeCacheId)
             {
@@ -17,16 +16,16 @@ namespace PlayerIOClient.Internal
 
                 int size = 0;
 
-                if (Token != null) size += ProtocolFormatter.GetTagSize(1) + ProtocolFormatter.GetStringSize(Token);
-                if (UserId != null) size += ProtocolFormatter.GetTagSize(2) + ProtocolFormatter.GetStringSize(UserId);
+                if (Token != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Token);
+                if (UserId != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
                 // ShowBranding is counted only when true, matching proto3-style default omission: a
                 // false flag adds zero bytes, a true one adds one tag byte plus one value byte.
-                if (ShowBranding) size += ProtocolFormatter.GetTagSize(3) + ProtocolFormatter.GetBoolSize(ShowBranding);
-                if (GameFSRedirectMap != null) size += ProtocolFormatter.GetTagSize(4) + ProtocolFormatter.GetStringSize(GameFSRedirectMap);
-                if (PartnerId != null) size += ProtocolFormatter.GetTagSize(5) + ProtocolFormatter.GetStringSize(PartnerId);
+                if (ShowBranding) size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(ShowBranding);
+                if (GameFSRedirectMap != null) size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(GameFSRedirectMap);
+                if (PartnerId != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(PartnerId);
                 // A nested message's size is taken with the same token, so its own cache is filled
                 // in the same pass and reused when it is later written.
-                if (PlayerInsightState != null) size += ProtocolFormatter.GetTagSize(6) + ProtocolFormatter.GetMessageSize(PlayerInsightState, sizeCacheId);
+                if (PlayerInsightState != null) size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
 
                 // The size and its token are stored together so the next call with the same token,
                 // such as the one the writer makes while emitting a length prefix, skips the
@@ -38,7 +37,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public class GeneralError : IProtocolMessage
+        public class GeneralError : IMessage
         {
             object cachedSizeId;
             int cachedSize;
@@ -57,26 +56,26 @@ namespace PlayerIOClient.Internal
                 set { fieldMessage = value; }
             }
 
-            public void Serialize(ProtocolWriter writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 // Zero is the wire default, so it is left out; a reader that sees no field 1 keeps
                 // ErrorCode at zero, which gives the same value after a round trip.
                 if (ErrorCode != default(int))
                 {
-                    writer.WriteTag(1, Protobuf.WireType.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteInt32(ErrorCode);
                 }
                 if (Message != null)
                 {
-                    writer.WriteTag(2, Protobuf.WireType.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Message);
                 }
             }
 
-            public void Deserialize(ProtocolReader reader)
+            public void Deserialize(MessageReader reader)
             {
                 int fieldNumber;
-                Protobuf.WireType wireType;
+                WireType wireType;
 
                 // Fields are read until the reader reports no more headers; they may arrive in any
                 // order and a repeated scalar field simply overwrites the earlier value.
@@ -88,12 +87,12 @@ namespace PlayerIOClient.Internal
                             // A field number with the wrong wire type is treated as corrupt input
                             // and throws, rather than being skipped, so a type mismatch with the
                             // sender surfaces at once.
-                            if (wireType == Protobuf.WireType.Varint) ErrorCode = reader.ReadInt32();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(1, "ErrorCode");
+                            if (wireType == WireType.Varint) ErrorCode = reader.ReadInt32();
+                            else throw new MessageParseException(1, "ErrorCode");
                             break;
                         case 2:
-                            if (wireType == Protobuf.WireType.LengthDelimited) Message = reader.ReadString();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(2, "Message");
+                            if (wireType == WireType.LengthDelimited) Message = reader.ReadString();
+                            else throw new MessageParseException(2, "Message");
                             break;
                         // Unknown field numbers are skipped by wire type, so a sender that adds
                         // new fields does not break this reader; the skipped data is lost and not
@@ -117,8 +116,8 @@ namespace PlayerIOClient.Internal
 
                 // A zero error code is not counted because Serialize leaves it out, and the two
                 // methods must agree byte for byte or the length prefix will not match the body.
-                if (ErrorCode != default(int)) size += ProtocolFormatter.GetTagSize(1) + ProtocolFormatter.GetInt32Size(ErrorCode);
-                if (Message != null) size += ProtocolFormatter.GetTagSize(2) + ProtocolFormatter.GetStringSize(Message);
+                if (ErrorCode != default(int)) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(ErrorCode);
+                if (Message != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Message);
 
                 cachedSize = size;
                 cachedSizeId = sizeCacheId;
@@ -296,7 +295,7 @@ namespace PlayerIOClient.Internal
         /// Request body for account creation; every reference field is optional on the wire and is
         /// sent only when not null.
         /// </summary>
-        public class CreateUserArgs : IProtocolMessage
+        public class CreateUserArgs : IMessage
         {
             object cachedSizeId;
             int cachedSize;
@@ -345,16 +344,16 @@ namespace PlayerIOClient.Internal
                 set { fieldPlayCodes = value; }
             }
 
-            public void Serialize(ProtocolWriter writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 if (GameId != null)
                 {
-                    writer.WriteTag(1, Protobuf.WireType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(GameId);
                 }
                 if (ConnectionId != null)
                 {
-                    writer.WriteTag(2, Protobuf.WireType.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(ConnectionId);
                 }
                 // Empty and null lists both write nothing, so the receiver cannot tell them apart;
@@ -366,7 +365,7 @@ namespace PlayerIOClient.Internal
                         // Null entries are dropped from repeated fields; the size pass skips them
                         // the same way so the length prefix stays correct.
                         if (field == null) continue;
-                        writer.WriteTag(3, Protobuf.WireType.LengthDelimited);
+                        writer.WriteTag(3, WireType.LengthDelimited);
                         // The nested message is written with the same size token so the length it
                         // writes comes from the cache filled during CalculateSize.
                         writer.WriteMessage(field, sizeCacheId);
@@ -379,13 +378,13 @@ namespace PlayerIOClient.Internal
                     foreach (var field in PlayerInsightSegments)
                     {
                         if (field == null) continue;
-                        writer.WriteTag(4, Protobuf.WireType.LengthDelimited);
+                        writer.WriteTag(4, WireType.LengthDelimited);
                         writer.WriteString(field);
                     }
                 }
                 if (ClientAPI != null)
                 {
-                    writer.WriteTag(5, Protobuf.WireType.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(ClientAPI);
                 }
                 if (ClientInfo != null && ClientInfo.Count > 0)
@@ -393,7 +392,7 @@ namespace PlayerIOClient.Internal
                     foreach (var field in ClientInfo)
                     {
                         if (field == null) continue;
-                        writer.WriteTag(6, Protobuf.WireType.LengthDelimited);
+                        writer.WriteTag(6, WireType.LengthDelimited);
                         writer.WriteMessage(field, sizeCacheId);
                     }
                 }
@@ -402,16 +401,16 @@ namespace PlayerIOClient.Internal
                     foreach (var field in PlayCodes)
                     {
                         if (field == null) continue;
-                        writer.WriteTag(7, Protobuf.WireType.LengthDelimited);
+                        writer.WriteTag(7, WireType.LengthDelimited);
                         writer.WriteString(field);
                     }
                 }
             }
 
-            public void Deserialize(ProtocolReader reader)
+            public void Deserialize(MessageReader reader)
             {
                 int fieldNumber;
-                Protobuf.WireType wireType;
+                WireType wireType;
 
                 // Repeated fields append one element per occurrence, so entries from several runs
                 // of the same field number are merged in arrival order.
@@ -420,15 +419,15 @@ namespace PlayerIOClient.Internal
                     switch (fieldNumber)
                     {
                         case 1:
-                            if (wireType == Protobuf.WireType.LengthDelimited) GameId = reader.ReadString();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(1, "GameId");
+                            if (wireType == WireType.LengthDelimited) GameId = reader.ReadString();
+                            else throw new MessageParseException(1, "GameId");
                             break;
                         case 2:
-                            if (wireType == Protobuf.WireType.LengthDelimited) ConnectionId = reader.ReadString();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(2, "ConnectionId");
+                            if (wireType == WireType.LengthDelimited) ConnectionId = reader.ReadString();
+                            else throw new MessageParseException(2, "ConnectionId");
                             break;
                         case 3:
-                            if (wireType == Protobuf.WireType.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // The list is created lazily on the first element, which keeps the
                                 // field null when the sender wrote none.
@@ -437,35 +436,35 @@ namespace PlayerIOClient.Internal
                                 // never share state.
                                 fieldAuthenticationArguments.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                             }
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(3, "AuthenticationArguments");
+                            else throw new MessageParseException(3, "AuthenticationArguments");
                             break;
                         case 4:
-                            if (wireType == Protobuf.WireType.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (fieldPlayerInsightSegments == null) fieldPlayerInsightSegments = new List<string>();
                                 fieldPlayerInsightSegments.Add(reader.ReadString());
                             }
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(4, "PlayerInsightSegments");
+                            else throw new MessageParseException(4, "PlayerInsightSegments");
                             break;
                         case 5:
-                            if (wireType == Protobuf.WireType.LengthDelimited) ClientAPI = reader.ReadString();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(5, "ClientAPI");
+                            if (wireType == WireType.LengthDelimited) ClientAPI = reader.ReadString();
+                            else throw new MessageParseException(5, "ClientAPI");
                             break;
                         case 6:
-                            if (wireType == Protobuf.WireType.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (fieldClientInfo == null) fieldClientInfo = new List<KeyValuePair>();
                                 fieldClientInfo.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                             }
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(6, "ClientInfo");
+                            else throw new MessageParseException(6, "ClientInfo");
                             break;
                         case 7:
-                            if (wireType == Protobuf.WireType.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (fieldPlayCodes == null) fieldPlayCodes = new List<string>();
                                 fieldPlayCodes.Add(reader.ReadString());
                             }
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(7, "PlayCodes");
+                            else throw new MessageParseException(7, "PlayCodes");
                             break;
                         default:
                             // Unknown fields are skipped, letting this message read data from a
@@ -487,8 +486,8 @@ namespace PlayerIOClient.Internal
 
                 // Each branch here must mirror the matching branch in Serialize, including the
                 // null and empty checks, or the written length will disagree with the bytes.
-                if (GameId != null) size += ProtocolFormatter.GetTagSize(1) + ProtocolFormatter.GetStringSize(GameId);
-                if (ConnectionId != null) size += ProtocolFormatter.GetTagSize(2) + ProtocolFormatter.GetStringSize(ConnectionId);
+                if (GameId != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
+                if (ConnectionId != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(ConnectionId);
                 if (AuthenticationArguments != null && AuthenticationArguments.Count > 0)
                 {
                     foreach (var field in AuthenticationArguments)
@@ -497,7 +496,7 @@ namespace PlayerIOClient.Internal
                         // A nested entry costs its tag plus its own size; GetMessageSize is
                         // expected to include the length prefix, as the writer emits one for each
                         // entry.
-                        size += ProtocolFormatter.GetTagSize(3) + ProtocolFormatter.GetMessageSize(field, sizeCacheId);
+                        size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(field, sizeCacheId);
                     }
                 }
                 if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0)
@@ -505,16 +504,16 @@ namespace PlayerIOClient.Internal
                     foreach (var field in PlayerInsightSegments)
                     {
                         if (field == null) continue;
-                        size += ProtocolFormatter.GetTagSize(4) + ProtocolFormatter.GetStringSize(field);
+                        size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(field);
                     }
                 }
-                if (ClientAPI != null) size += ProtocolFormatter.GetTagSize(5) + ProtocolFormatter.GetStringSize(ClientAPI);
+                if (ClientAPI != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(ClientAPI);
                 if (ClientInfo != null && ClientInfo.Count > 0)
                 {
                     foreach (var field in ClientInfo)
                     {
                         if (field == null) continue;
-                        size += ProtocolFormatter.GetTagSize(6) + ProtocolFormatter.GetMessageSize(field, sizeCacheId);
+                        size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(field, sizeCacheId);
                     }
                 }
                 if (PlayCodes != null && PlayCodes.Count > 0)
@@ -522,7 +521,7 @@ namespace PlayerIOClient.Internal
                     foreach (var field in PlayCodes)
                     {
                         if (field == null) continue;
-                        size += ProtocolFormatter.GetTagSize(7) + ProtocolFormatter.GetStringSize(field);
+                        size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetStringSize(field);
                     }
                 }
 
@@ -539,7 +538,7 @@ namespace PlayerIOClient.Internal
         /// Login reply holding the session token, user id, flags, start dialogs, new play codes,
         /// security mode and server hosts.
         /// </summary>
-        public class LoginResponse : IProtocolMessage
+        public class LoginResponse : IMessage
         {
             object cachedSizeId;
             int cachedSize;
@@ -624,33 +623,33 @@ namespace PlayerIOClient.Internal
                 set { fieldApiServerHosts = value; }
             }
 
-            public void Serialize(ProtocolWriter writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 if (Token != null)
                 {
-                    writer.WriteTag(1, Protobuf.WireType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Token);
                 }
                 if (UserId != null)
                 {
-                    writer.WriteTag(2, Protobuf.WireType.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(UserId);
                 }
                 // Boolean flags are written only when true; a false flag costs nothing and reads
                 // back as false because that is the field's default.
                 if (ShowBranding)
                 {
-                    writer.WriteTag(3, Protobuf.WireType.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(ShowBranding);
                 }
                 if (GameFSRedirectMap != null)
                 {
-                    writer.WriteTag(4, Protobuf.WireType.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(GameFSRedirectMap);
                 }
                 if (PlayerInsightState != null)
                 {
-                    writer.WriteTag(5, Protobuf.WireType.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     // The nested state message is written with the same token as the outer message
                     // so its cached size is reused.
                     writer.WriteMessage(PlayerInsightState, sizeCacheId);
@@ -660,13 +659,13 @@ namespace PlayerIOClient.Internal
                     foreach (var field in StartDialogs)
                     {
                         if (field == null) continue;
-                        writer.WriteTag(6, Protobuf.WireType.LengthDelimited);
+                        writer.WriteTag(6, WireType.LengthDelimited);
                         writer.WriteMessage(field, sizeCacheId);
                     }
                 }
                 if (IsSocialNetworkUser)
                 {
-                    writer.WriteTag(7, Protobuf.WireType.Varint);
+                    writer.WriteTag(7, WireType.Varint);
                     writer.WriteBool(IsSocialNetworkUser);
                 }
                 if (NewPlayCodes != null && NewPlayCodes.Count > 0)
@@ -674,18 +673,18 @@ namespace PlayerIOClient.Internal
                     foreach (var field in NewPlayCodes)
                     {
                         if (field == null) continue;
-                        writer.WriteTag(8, Protobuf.WireType.LengthDelimited);
+                        writer.WriteTag(8, WireType.LengthDelimited);
                         writer.WriteString(field);
                     }
                 }
                 if (NotificationClickPayload != null)
                 {
-                    writer.WriteTag(9, Protobuf.WireType.LengthDelimited);
+                    writer.WriteTag(9, WireType.LengthDelimited);
                     writer.WriteString(NotificationClickPayload);
                 }
                 if (IsInstalledByYahoo)
                 {
-                    writer.WriteTag(10, Protobuf.WireType.Varint);
+                    writer.WriteTag(10, WireType.Varint);
                     writer.WriteBool(IsInstalledByYahoo);
                 }
                 if (Deprecated1 != null && Deprecated1.Count > 0)
@@ -693,7 +692,7 @@ namespace PlayerIOClient.Internal
                     foreach (var field in Deprecated1)
                     {
                         if (field == null) continue;
-                        writer.WriteTag(11, Protobuf.WireType.LengthDelimited);
+                        writer.WriteTag(11, WireType.LengthDelimited);
                         writer.WriteString(field);
                     }
                 }
@@ -701,7 +700,7 @@ namespace PlayerIOClient.Internal
                 // that is the member whose value is zero.
                 if (ApiSecurity != default(ApiSecurity))
                 {
-                    writer.WriteTag(12, Protobuf.WireType.Varint);
+                    writer.WriteTag(12, WireType.Varint);
                     // The cast must match the read side, which casts the raw integer back to
                     // ApiSecurity; an integer with no named member still reads back as that raw
                     // value.
@@ -712,16 +711,16 @@ namespace PlayerIOClient.Internal
                     foreach (var field in ApiServerHosts)
                     {
                         if (field == null) continue;
-                        writer.WriteTag(13, Protobuf.WireType.LengthDelimited);
+                        writer.WriteTag(13, WireType.LengthDelimited);
                         writer.WriteString(field);
                     }
                 }
             }
 
-            public void Deserialize(ProtocolReader reader)
+            public void Deserialize(MessageReader reader)
             {
                 int fieldNumber;
-                Protobuf.WireType wireType;
+                WireType wireType;
 
                 // Fields may arrive in any order; scalar fields keep the last value seen and list
                 // fields collect every occurrence.
@@ -730,79 +729,79 @@ namespace PlayerIOClient.Internal
                     switch (fieldNumber)
                     {
                         case 1:
-                            if (wireType == Protobuf.WireType.LengthDelimited) Token = reader.ReadString();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(1, "Token");
+                            if (wireType == WireType.LengthDelimited) Token = reader.ReadString();
+                            else throw new MessageParseException(1, "Token");
                             break;
                         case 2:
-                            if (wireType == Protobuf.WireType.LengthDelimited) UserId = reader.ReadString();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(2, "UserId");
+                            if (wireType == WireType.LengthDelimited) UserId = reader.ReadString();
+                            else throw new MessageParseException(2, "UserId");
                             break;
                         case 3:
-                            if (wireType == Protobuf.WireType.Varint) ShowBranding = reader.ReadBool();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(3, "ShowBranding");
+                            if (wireType == WireType.Varint) ShowBranding = reader.ReadBool();
+                            else throw new MessageParseException(3, "ShowBranding");
                             break;
                         case 4:
-                            if (wireType == Protobuf.WireType.LengthDelimited) GameFSRedirectMap = reader.ReadString();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(4, "GameFSRedirectMap");
+                            if (wireType == WireType.LengthDelimited) GameFSRedirectMap = reader.ReadString();
+                            else throw new MessageParseException(4, "GameFSRedirectMap");
                             break;
                         case 5:
                             // A repeated nested message field replaces the earlier one instead of
                             // merging into it, since each occurrence builds a new
                             // PlayerInsightState.
-                            if (wireType == Protobuf.WireType.LengthDelimited) PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(5, "PlayerInsightState");
+                            if (wireType == WireType.LengthDelimited) PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
+                            else throw new MessageParseException(5, "PlayerInsightState");
                             break;
                         case 6:
-                            if (wireType == Protobuf.WireType.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // Start dialogs are kept in the order received; the list stays
                                 // null when the reply has none.
                                 if (fieldStartDialogs == null) fieldStartDialogs = new List<StartDialog>();
                                 fieldStartDialogs.Add(reader.ReadMessage<StartDialog>(new StartDialog()));
                             }
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(6, "StartDialogs");
+                            else throw new MessageParseException(6, "StartDialogs");
                             break;
                         case 7:
-                            if (wireType == Protobuf.WireType.Varint) IsSocialNetworkUser = reader.ReadBool();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(7, "IsSocialNetworkUser");
+                            if (wireType == WireType.Varint) IsSocialNetworkUser = reader.ReadBool();
+                            else throw new MessageParseException(7, "IsSocialNetworkUser");
                             break;
                         case 8:
-                            if (wireType == Protobuf.WireType.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (fieldNewPlayCodes == null) fieldNewPlayCodes = new List<string>();
                                 fieldNewPlayCodes.Add(reader.ReadString());
                             }
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(8, "NewPlayCodes");
+                            else throw new MessageParseException(8, "NewPlayCodes");
                             break;
                         case 9:
-                            if (wireType == Protobuf.WireType.LengthDelimited) NotificationClickPayload = reader.ReadString();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(9, "NotificationClickPayload");
+                            if (wireType == WireType.LengthDelimited) NotificationClickPayload = reader.ReadString();
+                            else throw new MessageParseException(9, "NotificationClickPayload");
                             break;
                         case 10:
-                            if (wireType == Protobuf.WireType.Varint) IsInstalledByYahoo = reader.ReadBool();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(10, "IsInstalledByYahoo");
+                            if (wireType == WireType.Varint) IsInstalledByYahoo = reader.ReadBool();
+                            else throw new MessageParseException(10, "IsInstalledByYahoo");
                             break;
                         case 11:
-                            if (wireType == Protobuf.WireType.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (fieldDeprecated1 == null) fieldDeprecated1 = new List<string>();
                                 fieldDeprecated1.Add(reader.ReadString());
                             }
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(11, "Deprecated1");
+                            else throw new MessageParseException(11, "Deprecated1");
                             break;
                         case 12:
                             // Whatever integer arrives is cast directly, with no check that it
                             // names a defined member.
-                            if (wireType == Protobuf.WireType.Varint) ApiSecurity = (ApiSecurity)reader.ReadInt32();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(12, "ApiSecurity");
+                            if (wireType == WireType.Varint) ApiSecurity = (ApiSecurity)reader.ReadInt32();
+                            else throw new MessageParseException(12, "ApiSecurity");
                             break;
                         case 13:
-                            if (wireType == Protobuf.WireType.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (fieldApiServerHosts == null) fieldApiServerHosts = new List<string>();
                                 fieldApiServerHosts.Add(reader.ReadString());
                             }
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(13, "ApiServerHosts");
+                            else throw new MessageParseException(13, "ApiServerHosts");
                             break;
                         // Unknown field numbers are skipped so older clients can read replies with
                         // added fields.
@@ -824,47 +823,47 @@ namespace PlayerIOClient.Internal
 
                 int size = 0;
 
-                if (Token != null) size += ProtocolFormatter.GetTagSize(1) + ProtocolFormatter.GetStringSize(Token);
-                if (UserId != null) size += ProtocolFormatter.GetTagSize(2) + ProtocolFormatter.GetStringSize(UserId);
-                if (ShowBranding) size += ProtocolFormatter.GetTagSize(3) + ProtocolFormatter.GetBoolSize(ShowBranding);
-                if (GameFSRedirectMap != null) size += ProtocolFormatter.GetTagSize(4) + ProtocolFormatter.GetStringSize(GameFSRedirectMap);
-                if (PlayerInsightState != null) size += ProtocolFormatter.GetTagSize(5) + ProtocolFormatter.GetMessageSize(PlayerInsightState, sizeCacheId);
+                if (Token != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Token);
+                if (UserId != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
+                if (ShowBranding) size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(ShowBranding);
+                if (GameFSRedirectMap != null) size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(GameFSRedirectMap);
+                if (PlayerInsightState != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
                 if (StartDialogs != null && StartDialogs.Count > 0)
                 {
                     foreach (var field in StartDialogs)
                     {
                         if (field == null) continue;
-                        size += ProtocolFormatter.GetTagSize(6) + ProtocolFormatter.GetMessageSize(field, sizeCacheId);
+                        size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(field, sizeCacheId);
                     }
                 }
-                if (IsSocialNetworkUser) size += ProtocolFormatter.GetTagSize(7) + ProtocolFormatter.GetBoolSize(IsSocialNetworkUser);
+                if (IsSocialNetworkUser) size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetBoolSize(IsSocialNetworkUser);
                 if (NewPlayCodes != null && NewPlayCodes.Count > 0)
                 {
                     foreach (var field in NewPlayCodes)
                     {
                         if (field == null) continue;
-                        size += ProtocolFormatter.GetTagSize(8) + ProtocolFormatter.GetStringSize(field);
+                        size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetStringSize(field);
                     }
                 }
-                if (NotificationClickPayload != null) size += ProtocolFormatter.GetTagSize(9) + ProtocolFormatter.GetStringSize(NotificationClickPayload);
-                if (IsInstalledByYahoo) size += ProtocolFormatter.GetTagSize(10) + ProtocolFormatter.GetBoolSize(IsInstalledByYahoo);
+                if (NotificationClickPayload != null) size += SizeCalculator.GetTagSize(9) + SizeCalculator.GetStringSize(NotificationClickPayload);
+                if (IsInstalledByYahoo) size += SizeCalculator.GetTagSize(10) + SizeCalculator.GetBoolSize(IsInstalledByYahoo);
                 if (Deprecated1 != null && Deprecated1.Count > 0)
                 {
                     foreach (var field in Deprecated1)
                     {
                         if (field == null) continue;
-                        size += ProtocolFormatter.GetTagSize(11) + ProtocolFormatter.GetStringSize(field);
+                        size += SizeCalculator.GetTagSize(11) + SizeCalculator.GetStringSize(field);
                     }
                 }
                 // Zero means the default security value and is not counted, matching Serialize so
                 // the two stay in step.
-                if (ApiSecurity != default(ApiSecurity)) size += ProtocolFormatter.GetTagSize(12) + ProtocolFormatter.GetInt32Size((int)ApiSecurity);
+                if (ApiSecurity != default(ApiSecurity)) size += SizeCalculator.GetTagSize(12) + SizeCalculator.GetInt32Size((int)ApiSecurity);
                 if (ApiServerHosts != null && ApiServerHosts.Count > 0)
                 {
                     foreach (var field in ApiServerHosts)
                     {
                         if (field == null) continue;
-                        size += ProtocolFormatter.GetTagSize(13) + ProtocolFormatter.GetStringSize(field);
+                        size += SizeCalculator.GetTagSize(13) + SizeCalculator.GetStringSize(field);
                     }
                 }
 
@@ -878,7 +877,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// A dialog to show at start, given by name with a list of key/value arguments.
         /// </summary>
-        public class StartDialog : IProtocolMessage
+        public class StartDialog : IMessage
         {
             object cachedSizeId;
             int cachedSize;
@@ -897,11 +896,11 @@ namespace PlayerIOClient.Internal
                 set { fieldArguments = value; }
             }
 
-            public void Serialize(ProtocolWriter writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 if (Name != null)
                 {
-                    writer.WriteTag(1, Protobuf.WireType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Name);
                 }
                 // No arguments and an empty list are written the same way: nothing at all.
@@ -910,34 +909,34 @@ namespace PlayerIOClient.Internal
                     foreach (var field in Arguments)
                     {
                         if (field == null) continue;
-                        writer.WriteTag(2, Protobuf.WireType.LengthDelimited);
+                        writer.WriteTag(2, WireType.LengthDelimited);
                         writer.WriteMessage(field, sizeCacheId);
                     }
                 }
             }
 
-            public void Deserialize(ProtocolReader reader)
+            public void Deserialize(MessageReader reader)
             {
                 int fieldNumber;
-                Protobuf.WireType wireType;
+                WireType wireType;
 
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
-                            if (wireType == Protobuf.WireType.LengthDelimited) Name = reader.ReadString();
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(1, "Name");
+                            if (wireType == WireType.LengthDelimited) Name = reader.ReadString();
+                            else throw new MessageParseException(1, "Name");
                             break;
                         case 2:
-                            if (wireType == Protobuf.WireType.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // The arguments list is created on the first entry, so a dialog
                                 // sent with no arguments keeps Arguments null.
                                 if (fieldArguments == null) fieldArguments = new List<KeyValuePair>();
                                 fieldArguments.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                             }
-                            else throw new ProtocolBufferException.UnexpectedWireTypeException(2, "Arguments");
+                            else throw new MessageParseException(2, "Arguments");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -955,7 +954,7 @@ namespace PlayerIOClient.Internal
 
                 int size = 0;
 
-                if (Name != null) size += ProtocolFormatter.GetTagSize(1) + ProtocolFormatter.GetStringSize(Name);
+                if (Name != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Name);
                 if (Arguments != null && Arguments.Count > 0)
                 {
                     foreach (var field in Arguments)
@@ -963,7 +962,7 @@ namespace PlayerIOClient.Internal
                         if (field == null) continue;
                         // Each argument adds its tag byte and its own message size; null arguments
                         // are skipped here just as Serialize skips them.
-                        size += ProtocolFormatter.GetTagSize(2) + ProtocolFormatter.GetMessageSize(field, sizeCacheId);
+                        size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(field, sizeCacheId);
                     }
                 }
 

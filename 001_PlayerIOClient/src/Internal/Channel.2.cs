@@ -2,7 +2,7 @@ using System.Threading;
 
 namespace PlayerIOClient.Internal {
     public abstract partial class Channel {
-        public partial class LoginOutput : identifier1026 {
+        public partial class LoginOutput : IMessage {
             public string Username {
                 get { return wv; }
                 set { wv = value; }
@@ -12,37 +12,37 @@ namespace PlayerIOClient.Internal {
             /// field 2, both length-delimited. Field numbers must match CalculateSize and
             /// Deserialize.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (ClusterAccessKey != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(ClusterAccessKey);
                 }
                 if (Username != null) {
-                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Username);
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 type;
+                WireType type;
                 // Unknown fields are skipped so newer servers can add fields. A known field number
                 // with the wrong wire type throws instead.
                 while (reader.ReadHeader(out tag, out type)) {
                     int field = tag;
                     switch (field) {
                         case 1: {
-                            if (type == identifier1030.LengthDelimited) {
+                            if (type == WireType.LengthDelimited) {
                                 ClusterAccessKey = reader.ReadString();
                             } else {
-                                throw new identifier1045.identifier1046(1, "ClusterAccessKey");
+                                throw new MessageParseException(1, "ClusterAccessKey");
                             }
                             break;
                         }
                         case 2: {
-                            if (type == identifier1030.LengthDelimited) {
+                            if (type == WireType.LengthDelimited) {
                                 Username = reader.ReadString();
                             } else {
-                                throw new identifier1045.identifier1046(2, "Username");
+                                throw new MessageParseException(2, "Username");
                             }
                             break;
                         }
@@ -64,10 +64,10 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (ClusterAccessKey != null) {
-                    size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(ClusterAccessKey);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(ClusterAccessKey);
                 }
                 if (Username != null) {
-                    size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(Username);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Username);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -116,17 +116,17 @@ namespace PlayerIOClient.Internal {
                 }
             }
         }
-        public class Void : identifier1026 {
+        public class Void : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             /// <summary>
             /// Empty message: nothing is written, and decoding skips every field it finds.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 type;
+                WireType type;
                 while (reader.ReadHeader(out tag, out type)) {
                     reader.Skip(tag, type);
                 }
@@ -141,7 +141,7 @@ namespace PlayerIOClient.Internal {
                 return size;
             }
         }
-        public class HelloOutput : identifier1026 {
+        public class HelloOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string message;
@@ -149,22 +149,22 @@ namespace PlayerIOClient.Internal {
                 get { return message; }
                 set { message = value; }
             }
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Message != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Message);
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 type;
+                WireType type;
                 while (reader.ReadHeader(out tag, out type)) {
                     int field = tag;
                     if (field == 1) {
-                        if (type == identifier1030.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             Message = reader.ReadString();
                         } else {
-                            throw new identifier1045.identifier1046(1, "Message");
+                            throw new MessageParseException(1, "Message");
                         }
                     } else {
                         reader.Skip(tag, type);
@@ -177,7 +177,7 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (Message != null) {
-                    size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(Message);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Message);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -208,7 +208,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
         }
-        public class GetMachineSpecArgs : identifier1026 {
+        public class GetMachineSpecArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string machineId;
@@ -216,22 +216,22 @@ namespace PlayerIOClient.Internal {
                 get { return machineId; }
                 set { machineId = value; }
             }
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (MachineId != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(MachineId);
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 type;
+                WireType type;
                 while (reader.ReadHeader(out tag, out type)) {
                     int field = tag;
                     if (field == 1) {
-                        if (type == identifier1030.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             MachineId = reader.ReadString();
                         } else {
-                            throw new identifier1045.identifier1046(1, "MachineId");
+                            throw new MessageParseException(1, "MachineId");
                         }
                     } else {
                         reader.Skip(tag, type);
@@ -244,14 +244,14 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (MachineId != null) {
-                    size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(MachineId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(MachineId);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
             }
         }
-        public class GetMachineSpecOutput : identifier1026 {
+        public class GetMachineSpecOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<int> listenPorts;
@@ -263,21 +263,21 @@ namespace PlayerIOClient.Internal {
             /// Each port is written as its own tag-1 varint entry, not as a packed field. A null or
             /// empty list writes nothing.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (ListenPorts != null && ListenPorts.Count > 0) {
                     foreach (int port in ListenPorts) {
-                        writer.WriteTag(1, identifier1030.Varint);
+                        writer.WriteTag(1, WireType.Varint);
                         writer.WriteInt32(port);
                     }
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 type;
+                WireType type;
                 while (reader.ReadHeader(out tag, out type)) {
                     int field = tag;
                     if (field == 1) {
-                        if (type == identifier1030.Varint) {
+                        if (type == WireType.Varint) {
                             // The list is created lazily, so an output with no ports deserializes
                             // with ListenPorts still null, not an empty list.
                             if (ListenPorts == null) {
@@ -285,7 +285,7 @@ namespace PlayerIOClient.Internal {
                             }
                             ListenPorts.Add(reader.ReadInt32());
                         } else {
-                            throw new identifier1045.identifier1046(1, "ListenPorts");
+                            throw new MessageParseException(1, "ListenPorts");
                         }
                     } else {
                         reader.Skip(tag, type);
@@ -299,7 +299,7 @@ namespace PlayerIOClient.Internal {
                 int size = 0;
                 if (ListenPorts != null && ListenPorts.Count > 0) {
                     foreach (int port in ListenPorts) {
-                        size += identifier1051.GetTagSize(1) + identifier1051.GetInt32Size(port);
+                        size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(port);
                     }
                 }
                 this.cachedSizeId = sizeCacheId;
@@ -336,14 +336,14 @@ namespace PlayerIOClient.Internal {
                 }
             }
         }
-        public class Method601Args : identifier1026 {
+        public class Method601Args : IMessage {
             private object cachedSizeId;
             private int cachedSize;
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 type;
+                WireType type;
                 while (reader.ReadHeader(out tag, out type)) {
                     reader.Skip(tag, type);
                 }
@@ -382,7 +382,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
         }
-        public class GetUsersLevelArgs : identifier1026 {
+        public class GetUsersLevelArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<string> userIds;
@@ -394,23 +394,23 @@ namespace PlayerIOClient.Internal {
             /// Null entries are skipped both here and in CalculateSize, so the two stay consistent
             /// and the written size matches.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (UserIds != null && UserIds.Count > 0) {
                     foreach (string elem in UserIds) {
                         if (elem != null) {
-                            writer.WriteTag(1, identifier1030.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteString(elem);
                         }
                     }
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 type;
+                WireType type;
                 while (reader.ReadHeader(out tag, out type)) {
                     int field = tag;
                     if (field == 1) {
-                        if (type == identifier1030.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             // A reply with no ids leaves UserIds null. Each repeated tag-1 entry
                             // appends in order.
                             if (UserIds == null) {
@@ -418,7 +418,7 @@ namespace PlayerIOClient.Internal {
                             }
                             UserIds.Add(reader.ReadString());
                         } else {
-                            throw new identifier1045.identifier1046(1, "UserIds");
+                            throw new MessageParseException(1, "UserIds");
                         }
                     } else {
                         reader.Skip(tag, type);
@@ -433,7 +433,7 @@ namespace PlayerIOClient.Internal {
                 if (UserIds != null && UserIds.Count > 0) {
                     foreach (string elem in UserIds) {
                         if (elem != null) {
-                            size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(elem);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(elem);
                         }
                     }
                 }
@@ -442,7 +442,7 @@ namespace PlayerIOClient.Internal {
                 return size;
             }
         }
-        public class GetUsersLevelOutput : identifier1026 {
+        public class GetUsersLevelOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<UserInfo> profiles;
@@ -450,11 +450,11 @@ namespace PlayerIOClient.Internal {
                 get { return profiles; }
                 set { profiles = value; }
             }
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Profiles != null && Profiles.Count > 0) {
                     foreach (UserInfo elem in Profiles) {
                         if (elem != null) {
-                            writer.WriteTag(1, identifier1030.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             // The nested messages reuse the same sizeCacheId, so each UserInfo's
                             // cached size belongs to this pass.
                             writer.WriteMessage(elem, sizeCacheId);
@@ -462,13 +462,13 @@ namespace PlayerIOClient.Internal {
                     }
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 type;
+                WireType type;
                 while (reader.ReadHeader(out tag, out type)) {
                     int field = tag;
                     if (field == 1) {
-                        if (type == identifier1030.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             if (Profiles == null) {
                                 Profiles = new System.Collections.Generic.List<UserInfo>();
                             }
@@ -476,7 +476,7 @@ namespace PlayerIOClient.Internal {
                             // share state.
                             Profiles.Add(reader.ReadMessage<UserInfo>(new UserInfo()));
                         } else {
-                            throw new identifier1045.identifier1046(1, "Profiles");
+                            throw new MessageParseException(1, "Profiles");
                         }
                     } else {
                         reader.Skip(tag, type);
@@ -491,7 +491,7 @@ namespace PlayerIOClient.Internal {
                 if (Profiles != null && Profiles.Count > 0) {
                     foreach (UserInfo elem in Profiles) {
                         if (elem != null) {
-                            size += identifier1051.GetTagSize(1) + identifier1051.GetMessageSize(elem, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
                         }
                     }
                 }
@@ -597,7 +597,7 @@ namespace PlayerIOClient.Internal {
             /// whose status byte is not 1 is thrown as the error type E. Other exceptions pass
             /// through unchanged.
             /// </summary>
-            private O Call_<A, O, E>(int method, A args) where A : identifier1026, new() where O : identifier1026, new() where E : System.Exception {
+            private O Call_<A, O, E>(int method, A args) where A : IMessage, new() where O : IMessage, new() where E : System.Exception {
                 int requestId = 0;
                 int startTime = System.Environment.TickCount;
                 System.Net.WebRequest request = this.getRequest(method);
@@ -619,7 +619,7 @@ namespace PlayerIOClient.Internal {
                     // The request body has to be fully written and the stream disposed before
                     // GetResponse, or the request is not sent complete.
                     using (System.IO.Stream stream = request.GetRequestStream()) {
-                        identifier1053.Serialize<A>(stream, args);
+                        Serializer.Serialize<A>(stream, args);
                     }
                     this.countBandwidth(request);
                     if (this.isDebugEnabled) {
@@ -656,7 +656,7 @@ namespace PlayerIOClient.Internal {
                         // readHeader must run before the body is deserialized, since it consumes
                         // the token and status bytes in front of it.
                         if (this.readHeader(responseStream)) {
-                            result = identifier1053.Deserialize<O>(responseStream);
+                            result = Serializer.Deserialize<O>(responseStream);
                         } else {
                             throw Channel.GetError<E>(responseStream);
                         }
@@ -680,7 +680,7 @@ namespace PlayerIOClient.Internal {
             /// threads. Errors raised while starting the call go to the error callback through a
             /// queued work item instead.
             /// </summary>
-            private void Call_<A, O, E>(int method, A args, Callback<O> success, Callback<E> error) where A : identifier1026, new() where O : identifier1026, new() where E : System.Exception {
+            private void Call_<A, O, E>(int method, A args, Callback<O> success, Callback<E> error) where A : IMessage, new() where O : IMessage, new() where E : System.Exception {
                 int startTime = System.Environment.TickCount;
                 int requestId = 0;
                 System.Net.WebRequest request = this.getRequest(method);
@@ -695,7 +695,7 @@ namespace PlayerIOClient.Internal {
                     // The args are serialized a second time into memory only for the log. The
                     // network copy is written later in the request stream callback.
                     using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream()) {
-                        identifier1053.Serialize<A>(memoryStream, args);
+                        Serializer.Serialize<A>(memoryStream, args);
                         debug.AppendLine(System.Convert.ToBase64String(memoryStream.ToArray()));
                     }
                 }
@@ -730,7 +730,7 @@ namespace PlayerIOClient.Internal {
                                 }));
                             }
                             using (System.IO.Stream stream = request.EndGetRequestStream(res)) {
-                                identifier1053.Serialize<A>(stream, args);
+                                Serializer.Serialize<A>(stream, args);
                             }
                             this.countBandwidth(request);
                             // The response is requested only after the request body is written and
@@ -758,7 +758,7 @@ namespace PlayerIOClient.Internal {
                                             // A null success or error callback means the result is
                                             // silently dropped, with no exception.
                                             if (success != null) {
-                                                success(identifier1053.Deserialize<O>(responseStream));
+                                                success(Serializer.Deserialize<O>(responseStream));
                                             }
                                         }
                                         else if (error != null) {

@@ -89,19 +89,19 @@ namespace PlayerIOClient.Internal {
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.RoomId = reader.ReadString();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(1, "RoomId");
+								throw new MessageParseException(1, "RoomId");
 							break;
 						case 2:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.RoomType = reader.ReadString();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(2, "RoomType");
+								throw new MessageParseException(2, "RoomType");
 							break;
 						case 3:
 							if(type == PlayerIOClient.Internal.WireType.Varint) {
 								this.Visible = reader.ReadBool();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(3, "Visible");
+								throw new MessageParseException(3, "Visible");
 							break;
 						case 4:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
@@ -115,13 +115,13 @@ namespace PlayerIOClient.Internal {
 								// them rather than replacing them.
 								this.RoomData.Add(reader.ReadMessage<DictionaryEntryMessage>(new DictionaryEntryMessage()));
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(4, "RoomData");
+								throw new MessageParseException(4, "RoomData");
 							break;
 						case 5:
 							if(type == PlayerIOClient.Internal.WireType.Varint) {
 								this.IsDevRoom = reader.ReadBool();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(5, "IsDevRoom");
+								throw new MessageParseException(5, "IsDevRoom");
 							break;
 						// Unknown tags are skipped, so a newer peer can add fields without
 						// breaking this reader. A known tag with the wrong wire type throws
@@ -198,7 +198,7 @@ namespace PlayerIOClient.Internal {
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.RoomId = reader.ReadString();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(1, "RoomId");
+								throw new MessageParseException(1, "RoomId");
 							break;
 						default:
 							reader.Skip(tag, type);
@@ -314,7 +314,7 @@ namespace PlayerIOClient.Internal {
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.RoomId = reader.ReadString();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(1, "RoomId");
+								throw new MessageParseException(1, "RoomId");
 							break;
 						case 2:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
@@ -322,13 +322,13 @@ namespace PlayerIOClient.Internal {
 									this.JoinData = new List<DictionaryEntryMessage>();
 								this.JoinData.Add(reader.ReadMessage<DictionaryEntryMessage>(new DictionaryEntryMessage()));
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(2, "JoinData");
+								throw new MessageParseException(2, "JoinData");
 							break;
 						case 3:
 							if(type == PlayerIOClient.Internal.WireType.Varint) {
 								this.IsDevRoom = reader.ReadBool();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(3, "IsDevRoom");
+								throw new MessageParseException(3, "IsDevRoom");
 							break;
 						default:
 							reader.Skip(tag, type);
@@ -405,7 +405,7 @@ namespace PlayerIOClient.Internal {
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.JoinKey = reader.ReadString();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(1, "JoinKey");
+								throw new MessageParseException(1, "JoinKey");
 							break;
 						case 2:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
@@ -415,7 +415,7 @@ namespace PlayerIOClient.Internal {
 								// Any order the peer puts them in is kept.
 								this.Endpoints.Add(reader.ReadMessage<DiscoveryEndpointMessage>(new DiscoveryEndpointMessage()));
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(2, "Endpoints");
+								throw new MessageParseException(2, "Endpoints");
 							break;
 						default:
 							reader.Skip(tag, type);
@@ -561,19 +561,19 @@ namespace PlayerIOClient.Internal {
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.RoomId = reader.ReadString();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(1, "RoomId");
+								throw new MessageParseException(1, "RoomId");
 							break;
 						case 2:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.RoomType = reader.ReadString();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(2, "RoomType");
+								throw new MessageParseException(2, "RoomType");
 							break;
 						case 3:
 							if(type == PlayerIOClient.Internal.WireType.Varint) {
 								this.Visible = reader.ReadBool();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(3, "Visible");
+								throw new MessageParseException(3, "Visible");
 							break;
 						case 4:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
@@ -581,7 +581,7 @@ namespace PlayerIOClient.Internal {
 									this.RoomData = new List<DictionaryEntryMessage>();
 								this.RoomData.Add(reader.ReadMessage<DictionaryEntryMessage>(new DictionaryEntryMessage()));
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(4, "RoomData");
+								throw new MessageParseException(4, "RoomData");
 							break;
 						case 5:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
@@ -589,13 +589,13 @@ namespace PlayerIOClient.Internal {
 									this.JoinData = new List<DictionaryEntryMessage>();
 								this.JoinData.Add(reader.ReadMessage<DictionaryEntryMessage>(new DictionaryEntryMessage()));
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(5, "JoinData");
+								throw new MessageParseException(5, "JoinData");
 							break;
 						case 6:
 							if(type == PlayerIOClient.Internal.WireType.Varint) {
 								this.IsDevRoom = reader.ReadBool();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(6, "IsDevRoom");
+								throw new MessageParseException(6, "IsDevRoom");
 							break;
 						default:
 							reader.Skip(tag, type);
@@ -692,13 +692,13 @@ namespace PlayerIOClient.Internal {
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.RoomId = reader.ReadString();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(1, "RoomId");
+								throw new MessageParseException(1, "RoomId");
 							break;
 						case 2:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								this.JoinKey = reader.ReadString();
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(2, "JoinKey");
+								throw new MessageParseException(2, "JoinKey");
 							break;
 						case 3:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
@@ -706,7 +706,7 @@ namespace PlayerIOClient.Internal {
 									this.Endpoints = new List<DiscoveryEndpointMessage>();
 								this.Endpoints.Add(reader.ReadMessage<DiscoveryEndpointMessage>(new DiscoveryEndpointMessage()));
 							} else
-								throw new PlayerIOClient.Internal.MessageParseException.FieldTypeMismatch(3, "Endpoints");
+								throw new MessageParseException(3, "Endpoints");
 							break;
 						default:
 							reader.Skip(tag, type);

@@ -20,8 +20,8 @@ namespace PlayerIOClient.Internal
         /// same number.
         /// </summary>
         public abstract Output Call<Input, Output, Error>(int methodId, Input args)
-            where Input : GenericMessage, new()
-            where Output : GenericMessage, new()
+            where Input : IMessage, new()
+            where Output : IMessage, new()
             where Error : Exception;
 
         /// <summary>
@@ -29,8 +29,8 @@ namespace PlayerIOClient.Internal
         /// unchanged when the caller gave none, so implementations have to accept null for success.
         /// </summary>
         public abstract void Call<Input, Output, Error>(int methodId, Input args, Callback<Output> success, Callback<Error> error)
-            where Input : GenericMessage, new()
-            where Output : GenericMessage, new()
+            where Input : IMessage, new()
+            where Output : IMessage, new()
             where Error : Exception;
 
         /// <summary>

@@ -1,63 +1,62 @@
 using System;
 using System.Collections.Generic;
-using pb = global::PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier142
     {
-        public partial class ExternalSiteRunningRooms : pb::IMessage
+        public partial class ExternalSiteRunningRooms : IMessage
         {
             /// <summary>
             /// Field numbers here must stay in step with the serializer for this type; each known
             /// field rejects an unexpected wire type rather than guessing.
             /// </summary>
-            public void Deserialize(pb::MessageReader reader)
+            public void Deserialize(MessageReader reader)
             {
                 int fieldNumber;
-                pb::WireFormat.WireType wireType;
+                WireType wireType;
                 while (reader.ReadHeader (out fieldNumber, out wireType))
                 {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                             ExtendedRoomId = reader.ReadString();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(1, "ExtendedRoomId");
+                            throw new MessageParseException(1, "ExtendedRoomId");
                         break;
                     case 2:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             OnlineCount = (int) reader.ReadInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(2, "OnlineCount");
+                            throw new MessageParseException(2, "OnlineCount");
                         break;
                     case 3:
-                        if (wireType == pb::WireFormat.WireType.LengthDelimited) {
+                        if (wireType == WireType.LengthDelimited) {
                             if (RoomData == null)
                                 RoomData = new List<RunningRoom>();
                             // Each tag-3 field is one whole nested room message; repeated tags
                             // append rather than merge, so order on the wire is the list order.
                             RoomData.Add(reader.ReadMessage(new RunningRoom()));
                         } else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(3, "RoomData");
+                            throw new MessageParseException(3, "RoomData");
                         break;
                     case 4:
                         // Only the unpacked varint form is accepted for the user ids; a packed
                         // length-delimited run under tag 4 throws.
-                        if (wireType == pb::WireFormat.WireType.Varint) {
+                        if (wireType == WireType.Varint) {
                             if (OnlineUserIds == null)
                                 OnlineUserIds = new List<uint>();
                             OnlineUserIds.Add(reader.ReadUInt32());
                         } else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(4, "OnlineUserIds");
+                            throw new MessageParseException(4, "OnlineUserIds");
                         break;
                     case 5:
-                        if (wireType == pb::WireFormat.WireType.LengthDelimited) {
+                        if (wireType == WireType.LengthDelimited) {
                             if (OnlinePlayerTokens == null)
                                 OnlinePlayerTokens = new List<string>();
                             OnlinePlayerTokens.Add(reader.ReadString());
                         } else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(5, "OnlinePlayerTokens");
+                            throw new MessageParseException(5, "OnlinePlayerTokens");
                         break;
                     default:
                         reader.Skip(fieldNumber, wireType);
@@ -77,26 +76,26 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 
                 if (ExtendedRoomId != null)
-                    size += pb::CodedOutputBuffer.GetTagSize(1) + pb::CodedOutputBuffer.GetStringSize(ExtendedRoomId); 
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(ExtendedRoomId); 
                 // OnlineCount of zero is omitted, so a reader sees zero whether the field was sent
                 // as zero or not sent at all.
                 if (OnlineCount != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(2) + pb::CodedOutputBuffer.GetInt32Size((int) OnlineCount); 
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size((int) OnlineCount); 
                 if (RoomData != null && RoomData.Count != 0) {
                     foreach (RunningRoom message in RoomData)
                         if (message != null)
-                            size += pb::CodedOutputBuffer.GetTagSize(3) + pb::CodedOutputBuffer.GetMessageSize(message, sizeCacheId); 
+                            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(message, sizeCacheId); 
                 } 
                 // Unlike the other lists, ids have no null check because uint entries cannot be
                 // null; a zero id is still counted and sent.
                 if (OnlineUserIds != null && OnlineUserIds.Count != 0) {
                     foreach (uint userIdses in OnlineUserIds)
-                        size += pb::CodedOutputBuffer.GetTagSize(4) + pb::CodedOutputBuffer.GetUInt32Size(userIdses);
+                        size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetUInt32Size(userIdses);
                 } 
                 if (OnlinePlayerTokens != null && OnlinePlayerTokens.Count != 0) {
                     foreach (string tokens in OnlinePlayerTokens)
                         if (tokens != null)
-                            size += pb::CodedOutputBuffer.GetTagSize(5) + pb::CodedOutputBuffer.GetStringSize(tokens);
+                            size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(tokens);
                 } 
                 
                 cachedSizeId = sizeCacheId;
@@ -109,7 +108,7 @@ namespace PlayerIOClient.Internal
         /// Per-game usage counters reported with a status update; every field is a varint and every
         /// zero value is left off the wire.
         /// </summary>
-        public class ExternalSiteResourceUsage : pb::IMessage
+        public class ExternalSiteResourceUsage : IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -135,87 +134,87 @@ namespace PlayerIOClient.Internal
             /// Fields are written in this order rather than tag order; readers match by tag, so the
             /// order only matters if byte-for-byte output must stay stable.
             /// </summary>
-            public void Serialize(pb::MessageWriter writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 if (GameId != 0) {
-                    writer.WriteTag(1, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteUInt32((uint) GameId);
                 }
 
                 // CodeTicks is signed 64-bit, so a negative value still serializes but takes the
                 // longest varint form.
                 if (CodeTicks != 0) {
-                    writer.WriteTag(2, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteInt64((long) CodeTicks);
                 }
 
                 if (ServerToClientBytesSent != 0) {
-                    writer.WriteTag(3, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToClientBytesSent);
                 }
 
                 if (ServerToClientBytesReceived != 0) {
-                    writer.WriteTag(4, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(4, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToClientBytesReceived);
                 }
 
                 if (ServerToClientMessagesSent != 0) {
-                    writer.WriteTag(10, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(10, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToClientMessagesSent);
                 }
 
                 if (ServerToClientMessagesReceived != 0) {
-                    writer.WriteTag(11, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(11, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToClientMessagesReceived);
                 }
 
                 if (ServerToWebserviceBytesSent != 0) {
-                    writer.WriteTag(5, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(5, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToWebserviceBytesSent);
                 }
 
                 if (ServerToWebserviceBytesReceived != 0) {
-                    writer.WriteTag(6, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(6, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToWebserviceBytesReceived);
                 }
 
                 if (ServerToWebserviceRequests != 0) {
-                    writer.WriteTag(14, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(14, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToWebserviceRequests);
                 }
 
                 if (ServerToWebserviceRequestsError != 0) {
-                    writer.WriteTag(15, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(15, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToWebserviceRequestsError);
                 }
 
                 if (ServerToWebserviceRequestsFailed != 0) {
-                    writer.WriteTag(16, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(16, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToWebserviceRequestsFailed);
                 }
 
                 if (ServerToWebserviceRequestsTime != 0) {
-                    writer.WriteTag(17, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(17, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToWebserviceRequestsTime);
                 }
 
                 if (ServerToExternalSiteBytesSent != 0) {
-                    writer.WriteTag(7, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(7, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToExternalSiteBytesSent);
                 }
 
                 if (ServerToExternalSiteBytesReceived != 0) {
-                    writer.WriteTag(8, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(8, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToExternalSiteBytesReceived);
                 }
 
                 if (ServerToExternalSiteRequests != 0) {
-                    writer.WriteTag(12, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(12, WireType.Varint);
                     writer.WriteUInt32((uint) ServerToExternalSiteRequests);
                 }
 
                 if (ServerCPUAborts != 0) {
-                    writer.WriteTag(9, pb::WireFormat.WireType.Varint);
+                    writer.WriteTag(9, WireType.Varint);
                     writer.WriteUInt32((uint) ServerCPUAborts);
                 }
             }
@@ -224,110 +223,110 @@ namespace PlayerIOClient.Internal
             /// Field numbers must stay in step with Serialize and CalculateSize; changing a tag in
             /// one place only breaks round-tripping without any error.
             /// </summary>
-            public void Deserialize(pb::MessageReader reader)
+            public void Deserialize(MessageReader reader)
             {
                 int fieldNumber;
-                pb::WireFormat.WireType wireType;
+                WireType wireType;
                 while (reader.ReadHeader (out fieldNumber, out wireType))
                 {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             GameId = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(1, "GameId");
+                            throw new MessageParseException(1, "GameId");
                         break;
                     case 2:
                         // A counter sent as a wider varint than 32 bits is read through ReadUInt32
                         // for the uint fields, so only CodeTicks may carry 64-bit values.
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             CodeTicks = (long) reader.ReadInt64();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(2, "CodeTicks");
+                            throw new MessageParseException(2, "CodeTicks");
                         break;
                     case 3:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToClientBytesSent = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(3, "ServerToClientBytesSent");
+                            throw new MessageParseException(3, "ServerToClientBytesSent");
                         break;
                     case 4:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToClientBytesReceived = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(4, "ServerToClientBytesReceived");
+                            throw new MessageParseException(4, "ServerToClientBytesReceived");
                         break;
                     case 10:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToClientMessagesSent = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(10, "ServerToClientMessagesSent");
+                            throw new MessageParseException(10, "ServerToClientMessagesSent");
                         break;
                     case 11:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToClientMessagesReceived = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(11, "ServerToClientMessagesReceived");
+                            throw new MessageParseException(11, "ServerToClientMessagesReceived");
                         break;
                     case 5:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToWebserviceBytesSent = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(5, "ServerToWebserviceBytesSent");
+                            throw new MessageParseException(5, "ServerToWebserviceBytesSent");
                         break;
                     case 6:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToWebserviceBytesReceived = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(6, "ServerToWebserviceBytesReceived");
+                            throw new MessageParseException(6, "ServerToWebserviceBytesReceived");
                         break;
                     case 14:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToWebserviceRequests = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(14, "ServerToWebserviceRequests");
+                            throw new MessageParseException(14, "ServerToWebserviceRequests");
                         break;
                     case 15:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToWebserviceRequestsError = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(15, "ServerToWebserviceRequestsError");
+                            throw new MessageParseException(15, "ServerToWebserviceRequestsError");
                         break;
                     case 16:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToWebserviceRequestsFailed = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(16, "ServerToWebserviceRequestsFailed");
+                            throw new MessageParseException(16, "ServerToWebserviceRequestsFailed");
                         break;
                     case 17:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToWebserviceRequestsTime = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(17, "ServerToWebserviceRequestsTime");
+                            throw new MessageParseException(17, "ServerToWebserviceRequestsTime");
                         break;
                     case 7:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToExternalSiteBytesSent = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(7, "ServerToExternalSiteBytesSent");
+                            throw new MessageParseException(7, "ServerToExternalSiteBytesSent");
                         break;
                     case 8:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToExternalSiteBytesReceived = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(8, "ServerToExternalSiteBytesReceived");
+                            throw new MessageParseException(8, "ServerToExternalSiteBytesReceived");
                         break;
                     case 12:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerToExternalSiteRequests = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(12, "ServerToExternalSiteRequests");
+                            throw new MessageParseException(12, "ServerToExternalSiteRequests");
                         break;
                     case 9:
-                        if (wireType == pb::WireFormat.WireType.Varint)
+                        if (wireType == WireType.Varint)
                             ServerCPUAborts = (uint) reader.ReadUInt32();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(9, "ServerCPUAborts");
+                            throw new MessageParseException(9, "ServerCPUAborts");
                         break;
                     default:
                         reader.Skip(fieldNumber, wireType);
@@ -349,38 +348,38 @@ namespace PlayerIOClient.Internal
                 // For example a GameId of 300 adds one tag byte plus two varint bytes, so this
                 // entry contributes 3.
                 if (GameId != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(1) + pb::CodedOutputBuffer.GetUInt32Size((uint) GameId); 
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetUInt32Size((uint) GameId); 
 
                 if (CodeTicks != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(2) + pb::CodedOutputBuffer.GetInt64Size((long) CodeTicks); 
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt64Size((long) CodeTicks); 
                 if (ServerToClientBytesSent != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(3) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToClientBytesSent); 
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetUInt32Size((uint) ServerToClientBytesSent); 
                 if (ServerToClientBytesReceived != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(4) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToClientBytesReceived); 
+                    size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetUInt32Size((uint) ServerToClientBytesReceived); 
                 if (ServerToClientMessagesSent != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(10) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToClientMessagesSent); 
+                    size += SizeCalculator.GetTagSize(10) + SizeCalculator.GetUInt32Size((uint) ServerToClientMessagesSent); 
                 if (ServerToClientMessagesReceived != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(11) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToClientMessagesReceived); 
+                    size += SizeCalculator.GetTagSize(11) + SizeCalculator.GetUInt32Size((uint) ServerToClientMessagesReceived); 
                 if (ServerToWebserviceBytesSent != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(5) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToWebserviceBytesSent); 
+                    size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetUInt32Size((uint) ServerToWebserviceBytesSent); 
                 if (ServerToWebserviceBytesReceived != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(6) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToWebserviceBytesReceived); 
+                    size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetUInt32Size((uint) ServerToWebserviceBytesReceived); 
                 if (ServerToWebserviceRequests != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(14) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToWebserviceRequests); 
+                    size += SizeCalculator.GetTagSize(14) + SizeCalculator.GetUInt32Size((uint) ServerToWebserviceRequests); 
                 if (ServerToWebserviceRequestsError != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(15) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToWebserviceRequestsError); 
+                    size += SizeCalculator.GetTagSize(15) + SizeCalculator.GetUInt32Size((uint) ServerToWebserviceRequestsError); 
                 if (ServerToWebserviceRequestsFailed != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(16) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToWebserviceRequestsFailed); 
+                    size += SizeCalculator.GetTagSize(16) + SizeCalculator.GetUInt32Size((uint) ServerToWebserviceRequestsFailed); 
                 if (ServerToWebserviceRequestsTime != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(17) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToWebserviceRequestsTime); 
+                    size += SizeCalculator.GetTagSize(17) + SizeCalculator.GetUInt32Size((uint) ServerToWebserviceRequestsTime); 
                 if (ServerToExternalSiteBytesSent != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(7) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToExternalSiteBytesSent); 
+                    size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetUInt32Size((uint) ServerToExternalSiteBytesSent); 
                 if (ServerToExternalSiteBytesReceived != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(8) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToExternalSiteBytesReceived); 
+                    size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetUInt32Size((uint) ServerToExternalSiteBytesReceived); 
                 if (ServerToExternalSiteRequests != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(12) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerToExternalSiteRequests); 
+                    size += SizeCalculator.GetTagSize(12) + SizeCalculator.GetUInt32Size((uint) ServerToExternalSiteRequests); 
                 if (ServerCPUAborts != 0)
-                    size += pb::CodedOutputBuffer.GetTagSize(9) + pb::CodedOutputBuffer.GetUInt32Size((uint) ServerCPUAborts); 
+                    size += SizeCalculator.GetTagSize(9) + SizeCalculator.GetUInt32Size((uint) ServerCPUAborts); 
                 
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -500,7 +499,7 @@ namespace PlayerIOClient.Internal
         /// Request for the routing file locations of a cluster; all three strings are optional on
         /// the wire and omitted when null.
         /// </summary>
-        public class ExternalSiteGetClusterRoutingRequest : pb::IMessage
+        public class ExternalSiteGetClusterRoutingRequest : IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -509,48 +508,48 @@ namespace PlayerIOClient.Internal
             public string GameCodeId { get; set; }
             public string MachineId { get; set; }
             
-            public void Serialize(pb::MessageWriter writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 if (ClusterAccessKey != null) {
-                    writer.WriteTag(1, pb::WireFormat.WireType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(ClusterAccessKey);
                 }
 
                 if (GameCodeId != null) {
-                    writer.WriteTag(2, pb::WireFormat.WireType.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(GameCodeId);
                 }
 
                 if (MachineId != null) {
-                    writer.WriteTag(3, pb::WireFormat.WireType.LengthDelimited);
+                    writer.WriteTag(3, WireType.LengthDelimited);
                     writer.WriteString(MachineId);
                 }
             }
 
-            public void Deserialize(pb::MessageReader reader)
+            public void Deserialize(MessageReader reader)
             {
                 int fieldNumber;
-                pb::WireFormat.WireType wireType;
+                WireType wireType;
                 while (reader.ReadHeader (out fieldNumber, out wireType))
                 {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                             ClusterAccessKey = reader.ReadString();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(1, "ClusterAccessKey");
+                            throw new MessageParseException(1, "ClusterAccessKey");
                         break;
                     case 2:
-                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                             GameCodeId = reader.ReadString();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(2, "GameCodeId");
+                            throw new MessageParseException(2, "GameCodeId");
                         break;
                     case 3:
-                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                             MachineId = reader.ReadString();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(3, "MachineId");
+                            throw new MessageParseException(3, "MachineId");
                         break;
                     default:
                         reader.Skip(fieldNumber, wireType);
@@ -566,11 +565,11 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 
                 if (ClusterAccessKey != null)
-                    size += pb::CodedOutputBuffer.GetTagSize(1) + pb::CodedOutputBuffer.GetStringSize(ClusterAccessKey); 
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(ClusterAccessKey); 
                 if (GameCodeId != null)
-                    size += pb::CodedOutputBuffer.GetTagSize(2) + pb::CodedOutputBuffer.GetStringSize(GameCodeId); 
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(GameCodeId); 
                 if (MachineId != null)
-                    size += pb::CodedOutputBuffer.GetTagSize(3) + pb::CodedOutputBuffer.GetStringSize(MachineId); 
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(MachineId); 
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
                 return size;
@@ -580,40 +579,40 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply holding only the list of file locations, all under tag 1.
         /// </summary>
-        public class ExternalSiteGetClusterRoutingResult : pb::IMessage
+        public class ExternalSiteGetClusterRoutingResult : IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
 
             public List<string> FileUrls { get; set; }
             
-            public void Serialize(pb::MessageWriter writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 // Null and empty lists both serialize to nothing, and null entries are dropped, so
                 // a reader gets only the non-null locations in order.
                 if (FileUrls != null && FileUrls.Count != 0) {
                     foreach (string urls in FileUrls)
                         if (urls != null) {
-                            writer.WriteTag(1, pb::WireFormat.WireType.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteString(urls);
                         }
                 } 
             }
     
-            public void Deserialize(pb::MessageReader reader)
+            public void Deserialize(MessageReader reader)
             {
                 int fieldNumber;
-                pb::WireFormat.WireType wireType;
+                WireType wireType;
                 while (reader.ReadHeader (out fieldNumber, out wireType))
                 {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == pb::WireFormat.WireType.LengthDelimited) {
+                        if (wireType == WireType.LengthDelimited) {
                             if (FileUrls == null)
                                 FileUrls = new List<string>();
                             FileUrls.Add(reader.ReadString());
                         } else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(1, "FileUrls");
+                            throw new MessageParseException(1, "FileUrls");
                         break;
                     default:
                         reader.Skip(fieldNumber, wireType);
@@ -631,7 +630,7 @@ namespace PlayerIOClient.Internal
                 if (FileUrls != null && FileUrls.Count != 0) {
                     foreach (string urls in FileUrls)
                         if (urls != null)
-                            size += pb::CodedOutputBuffer.GetTagSize(1) + pb::CodedOutputBuffer.GetStringSize(urls);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(urls);
                 } 
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -693,7 +692,7 @@ namespace PlayerIOClient.Internal
         /// Login request with username and password as optional strings; a null value is omitted,
         /// while an empty string is still written as a tag with zero length.
         /// </summary>
-        public class ExternalSiteLoginReq : pb::IMessage
+        public class ExternalSiteLoginReq : IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -701,37 +700,37 @@ namespace PlayerIOClient.Internal
             public string Username { get; set; }
             public string Password { get; set; }
 
-            public void Serialize(pb::MessageWriter writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 if (Username != null) {
-                    writer.WriteTag(1, pb::WireFormat.WireType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Username);
                 }
 
                 if (Password != null) {
-                    writer.WriteTag(2, pb::WireFormat.WireType.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Password);
                 }
             }
         
-            public void Deserialize(pb::MessageReader reader)
+            public void Deserialize(MessageReader reader)
             {
                 int fieldNumber;
-                pb::WireFormat.WireType wireType;
+                WireType wireType;
                 while (reader.ReadHeader (out fieldNumber, out wireType))
                 {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                             Username = reader.ReadString();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(1, "Username");
+                            throw new MessageParseException(1, "Username");
                         break;
                     case 2:
-                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                             Password = reader.ReadString();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(2, "Password");
+                            throw new MessageParseException(2, "Password");
                         break;
                     default:
                         reader.Skip(fieldNumber, wireType);
@@ -751,10 +750,10 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 
                 if (Username != null)
-                    size += pb::CodedOutputBuffer.GetTagSize(1) + pb::CodedOutputBuffer.GetStringSize(Username); 
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Username); 
 
                 if (Password != null)
-                    size += pb::CodedOutputBuffer.GetTagSize(2) + pb::CodedOutputBuffer.GetStringSize(Password); 
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Password); 
                 
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -765,7 +764,7 @@ namespace PlayerIOClient.Internal
 
     public abstract partial class Channel
     {
-        public partial class LoginOutput : pb::IMessage
+        public partial class LoginOutput : IMessage
         {
             /// <summary>
             /// Size cache fields follow the same rule as the other messages: keyed by reference to

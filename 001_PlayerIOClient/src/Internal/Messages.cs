@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using pb = global::PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal
 {
@@ -9,7 +8,7 @@ namespace PlayerIOClient.Internal
         /// Status reply carrying a state string and a repeated list of endpoint strings; tag 1 is
         /// State and tag 2 repeats once per endpoint.
         /// </summary>
-        public class StatusReportOutput : pb::IMessage
+        public class StatusReportOutput : IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -17,10 +16,10 @@ namespace PlayerIOClient.Internal
             public string State { get; set; }
             public List<string> APIEndpoints { get; set; }
 
-            public void Serialize(pb::MessageWriter writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 if (State != null) {
-                    writer.WriteTag(1, pb::WireFormat.WireType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(State);
                 }
 
@@ -31,34 +30,34 @@ namespace PlayerIOClient.Internal
                     // as two tag-2 fields and comes back with two entries.
                     foreach (string endpoints in APIEndpoints)
                         if (endpoints != null) {
-                            writer.WriteTag(2, pb::WireFormat.WireType.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteString(endpoints);
                         }
                 }
             }
         
-            public void Deserialize(pb::MessageReader reader)
+            public void Deserialize(MessageReader reader)
             {
                 int fieldNumber;
-                pb::WireFormat.WireType wireType;
+                WireType wireType;
                 while (reader.ReadHeader (out fieldNumber, out wireType))
                 {
                     switch (fieldNumber) {
                     case 1:
-                        if (wireType == pb::WireFormat.WireType.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                             State = reader.ReadString();
                         else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(1, "State");
+                            throw new MessageParseException(1, "State");
                         break;
                     case 2:
-                        if (wireType == pb::WireFormat.WireType.LengthDelimited) {
+                        if (wireType == WireType.LengthDelimited) {
                             // The list is created lazily on the first tag-2 field, so a message
                             // with no endpoints leaves APIEndpoints null rather than empty.
                             if (APIEndpoints == null)
                                 APIEndpoints = new List<string>();
                             APIEndpoints.Add(reader.ReadString());
                         } else
-                            throw new pb::ProtocolParseExceptions.UnexpectedWireTypeException(2, "APIEndpoints");
+                            throw new MessageParseException(2, "APIEndpoints");
                         break;
                     // Unknown field numbers are skipped instead of rejected, so newer senders can
                     // add fields without breaking this reader.
@@ -79,12 +78,12 @@ namespace PlayerIOClient.Internal
                 int size = 0;
 
                 if (State != null)
-                    size += pb::CodedOutputBuffer.GetTagSize(1) + pb::CodedOutputBuffer.GetStringSize(State);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(State);
                 // This must skip exactly the entries Serialize skips, or the length prefix will
                 // not match the bytes actually written.
                 if (APIEndpoints != null && APIEndpoints.Count != 0) {
                     foreach (string endpoints in APIEndpoints)
-                        if (endpoints != null) size += pb::CodedOutputBuffer.GetTagSize(2) + pb::CodedOutputBuffer.GetStringSize(endpoints);
+                        if (endpoints != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(endpoints);
                 } 
 
                 cachedSizeId = sizeCacheId;

@@ -9,7 +9,7 @@ namespace PlayerIOClient.Internal {
 		    /// Fields may arrive in any order and repeat; a repeated scalar field overwrites the
 		    /// earlier value, so the last one on the wire wins.
 		    /// </summary>
-		    public void Deserialize(ProtoReader reader) {
+		    public void Deserialize(MessageReader reader) {
 		        int field;
 		        WireType wireType;
 		        while (reader.ReadHeader(out field, out wireType)) {
@@ -22,7 +22,7 @@ namespace PlayerIOClient.Internal {
 		                        Token = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(1, "Token");
+		                        throw new MessageParseException(1, "Token");
 		                    }
 		                    break;
 		                case 2:
@@ -30,7 +30,7 @@ namespace PlayerIOClient.Internal {
 		                        UserId = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(2, "UserId");
+		                        throw new MessageParseException(2, "UserId");
 		                    }
 		                    break;
 		                case 3:
@@ -38,7 +38,7 @@ namespace PlayerIOClient.Internal {
 		                        ShowBranding = reader.ReadBool();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(3, "ShowBranding");
+		                        throw new MessageParseException(3, "ShowBranding");
 		                    }
 		                    break;
 		                case 4:
@@ -46,7 +46,7 @@ namespace PlayerIOClient.Internal {
 		                        GameFSRedirectMap = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(4, "GameFSRedirectMap");
+		                        throw new MessageParseException(4, "GameFSRedirectMap");
 		                    }
 		                    break;
 		                case 5:
@@ -57,7 +57,7 @@ namespace PlayerIOClient.Internal {
 		                        PlayerInsightState = reader.ReadMessage<PlayerInsightStateInfo>(new PlayerInsightStateInfo());
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(5, "PlayerInsightState");
+		                        throw new MessageParseException(5, "PlayerInsightState");
 		                    }
 		                    break;
 		                // Unknown field numbers are skipped, so a newer server can add fields
@@ -79,23 +79,23 @@ namespace PlayerIOClient.Internal {
 		        }
 		        int size = 0;
 		        if (Token != null) {
-		            size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Token);
+		            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Token);
 		        }
 		        if (UserId != null) {
-		            size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(UserId);
+		            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
 		        }
 		        // A false ShowBranding adds nothing, matching the encoding rule that default
 		        // values are left off the wire; a decoder sees no field 3 and keeps false.
 		        if (ShowBranding) {
-		            size += ProtoSize.GetTagSize(3) + ProtoSize.GetBoolSize(ShowBranding);
+		            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(ShowBranding);
 		        }
 		        if (GameFSRedirectMap != null) {
-		            size += ProtoSize.GetTagSize(4) + ProtoSize.GetStringSize(GameFSRedirectMap);
+		            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(GameFSRedirectMap);
 		        }
 		        if (PlayerInsightState != null) {
 		            // The nested size is computed under the same cache id, so one id covers the
 		            // whole message tree for a single encode.
-		            size += ProtoSize.GetTagSize(5) + ProtoSize.GetMessageSize(PlayerInsightState, sizeCacheId);
+		            size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
 		        }
 		        cachedSizeId = sizeCacheId;
 		        cachedSize = size;
@@ -194,7 +194,7 @@ namespace PlayerIOClient.Internal {
 		    public int Width {get;set;}
 		    public int Height {get;set;}
 
-		    public void Serialize(ProtoWriter writer, object sizeCacheId) {
+		    public void Serialize(MessageWriter writer, object sizeCacheId) {
 		        if (GameId != null) {
 		            writer.WriteTag(1, WireType.LengthDelimited);
 		            writer.WriteString(GameId);
@@ -214,7 +214,7 @@ namespace PlayerIOClient.Internal {
 		        }
 		    }
 
-		    public void Deserialize(ProtoReader reader) {
+		    public void Deserialize(MessageReader reader) {
 		        int field;
 		        WireType wireType;
 		        while (reader.ReadHeader(out field, out wireType)) {
@@ -224,7 +224,7 @@ namespace PlayerIOClient.Internal {
 		                        GameId = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(1, "GameId");
+		                        throw new MessageParseException(1, "GameId");
 		                    }
 		                    break;
 		                case 2:
@@ -232,7 +232,7 @@ namespace PlayerIOClient.Internal {
 		                        Width = reader.ReadInt32();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(2, "Width");
+		                        throw new MessageParseException(2, "Width");
 		                    }
 		                    break;
 		                case 3:
@@ -240,7 +240,7 @@ namespace PlayerIOClient.Internal {
 		                        Height = reader.ReadInt32();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(3, "Height");
+		                        throw new MessageParseException(3, "Height");
 		                    }
 		                    break;
 		                default:
@@ -260,13 +260,13 @@ namespace PlayerIOClient.Internal {
 		        }
 		        int size = 0;
 		        if (GameId != null) {
-		            size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(GameId);
+		            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
 		        }
 		        if (Width != 0) {
-		            size += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(Width);
+		            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(Width);
 		        }
 		        if (Height != 0) {
-		            size += ProtoSize.GetTagSize(3) + ProtoSize.GetInt32Size(Height);
+		            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt32Size(Height);
 		        }
 		        cachedSizeId = sizeCacheId;
 		        cachedSize = size;
@@ -288,7 +288,7 @@ namespace PlayerIOClient.Internal {
 		    /// Null strings are left out, so a decoded message has null, not an empty string, for
 		    /// any field that was absent.
 		    /// </summary>
-		    public void Serialize(ProtoWriter writer, object sizeCacheId) {
+		    public void Serialize(MessageWriter writer, object sizeCacheId) {
 		        if (CaptchaKey != null) {
 		            writer.WriteTag(1, WireType.LengthDelimited);
 		            writer.WriteString(CaptchaKey);
@@ -299,7 +299,7 @@ namespace PlayerIOClient.Internal {
 		        }
 		    }
 
-		    public void Deserialize(ProtoReader reader) {
+		    public void Deserialize(MessageReader reader) {
 		        int field;
 		        WireType wireType;
 		        while (reader.ReadHeader(out field, out wireType)) {
@@ -309,7 +309,7 @@ namespace PlayerIOClient.Internal {
 		                        CaptchaKey = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(1, "CaptchaKey");
+		                        throw new MessageParseException(1, "CaptchaKey");
 		                    }
 		                    break;
 		                case 2:
@@ -317,7 +317,7 @@ namespace PlayerIOClient.Internal {
 		                        CaptchaImageUrl = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(2, "CaptchaImageUrl");
+		                        throw new MessageParseException(2, "CaptchaImageUrl");
 		                    }
 		                    break;
 		                default:
@@ -333,10 +333,10 @@ namespace PlayerIOClient.Internal {
 		        }
 		        int size = 0;
 		        if (CaptchaKey != null) {
-		            size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(CaptchaKey);
+		            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(CaptchaKey);
 		        }
 		        if (CaptchaImageUrl != null) {
-		            size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(CaptchaImageUrl);
+		            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(CaptchaImageUrl);
 		        }
 		        cachedSizeId = sizeCacheId;
 		        cachedSize = size;
@@ -412,7 +412,7 @@ namespace PlayerIOClient.Internal {
 		    public string ClientAPI {get;set;}
 		    public List<KeyValueEntry> ClientInfo {get;set;}
 
-		    public void Serialize(ProtoWriter writer, object sizeCacheId) {
+		    public void Serialize(MessageWriter writer, object sizeCacheId) {
 		        if (GameId != null) {
 		            writer.WriteTag(1, WireType.LengthDelimited);
 		            writer.WriteString(GameId);
@@ -453,7 +453,7 @@ namespace PlayerIOClient.Internal {
 		        }
 		    }
 
-		    public void Deserialize(ProtoReader reader) {
+		    public void Deserialize(MessageReader reader) {
 		        int field;
 		        WireType wireType;
 		        while (reader.ReadHeader(out field, out wireType)) {
@@ -463,7 +463,7 @@ namespace PlayerIOClient.Internal {
 		                        GameId = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(1, "GameId");
+		                        throw new MessageParseException(1, "GameId");
 		                    }
 		                    break;
 		                case 2:
@@ -471,7 +471,7 @@ namespace PlayerIOClient.Internal {
 		                        AccessToken = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(2, "AccessToken");
+		                        throw new MessageParseException(2, "AccessToken");
 		                    }
 		                    break;
 		                case 3:
@@ -479,7 +479,7 @@ namespace PlayerIOClient.Internal {
 		                        PartnerId = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(3, "PartnerId");
+		                        throw new MessageParseException(3, "PartnerId");
 		                    }
 		                    break;
 		                case 4:
@@ -493,7 +493,7 @@ namespace PlayerIOClient.Internal {
 		                        PlayerInsightSegments.Add(reader.ReadString());
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(4, "PlayerInsightSegments");
+		                        throw new MessageParseException(4, "PlayerInsightSegments");
 		                    }
 		                    break;
 		                case 5:
@@ -501,7 +501,7 @@ namespace PlayerIOClient.Internal {
 		                        ClientAPI = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(5, "ClientAPI");
+		                        throw new MessageParseException(5, "ClientAPI");
 		                    }
 		                    break;
 		                case 6:
@@ -514,7 +514,7 @@ namespace PlayerIOClient.Internal {
 		                        ClientInfo.Add(reader.ReadMessage<KeyValueEntry>(new KeyValueEntry()));
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(6, "ClientInfo");
+		                        throw new MessageParseException(6, "ClientInfo");
 		                    }
 		                    break;
 		                default:
@@ -534,30 +534,30 @@ namespace PlayerIOClient.Internal {
 		        }
 		        int size = 0;
 		        if (GameId != null) {
-		            size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(GameId);
+		            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
 		        }
 		        if (AccessToken != null) {
-		            size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(AccessToken);
+		            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(AccessToken);
 		        }
 		        if (PartnerId != null) {
-		            size += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(PartnerId);
+		            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(PartnerId);
 		        }
 		        // The Count check only avoids an empty loop; an empty list and null both add zero
 		        // bytes.
 		        if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
 		            foreach (string segment in PlayerInsightSegments) {
 		                if (segment != null) {
-		                    size += ProtoSize.GetTagSize(4) + ProtoSize.GetStringSize(segment);
+		                    size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(segment);
 		                }
 		            }
 		        }
 		        if (ClientAPI != null) {
-		            size += ProtoSize.GetTagSize(5) + ProtoSize.GetStringSize(ClientAPI);
+		            size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(ClientAPI);
 		        }
 		        if (ClientInfo != null && ClientInfo.Count > 0) {
 		            foreach (KeyValueEntry entry in ClientInfo) {
 		                if (entry != null) {
-		                    size += ProtoSize.GetTagSize(6) + ProtoSize.GetMessageSize(entry, sizeCacheId);
+		                    size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(entry, sizeCacheId);
 		                }
 		            }
 		        }
@@ -582,7 +582,7 @@ namespace PlayerIOClient.Internal {
 		    public string PartnerId {get;set;}
 		    public PlayerInsightStateInfo PlayerInsightState {get;set;}
 
-		    public void Serialize(ProtoWriter writer, object sizeCacheId) {
+		    public void Serialize(MessageWriter writer, object sizeCacheId) {
 		        if (Token != null) {
 		            writer.WriteTag(1, WireType.LengthDelimited);
 		            writer.WriteString(Token);
@@ -617,7 +617,7 @@ namespace PlayerIOClient.Internal {
 		        }
 		    }
 
-		    public void Deserialize(ProtoReader reader) {
+		    public void Deserialize(MessageReader reader) {
 		        int field;
 		        WireType wireType;
 		        while (reader.ReadHeader(out field, out wireType)) {
@@ -627,7 +627,7 @@ namespace PlayerIOClient.Internal {
 		                        Token = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(1, "Token");
+		                        throw new MessageParseException(1, "Token");
 		                    }
 		                    break;
 		                case 2:
@@ -635,7 +635,7 @@ namespace PlayerIOClient.Internal {
 		                        UserId = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(2, "UserId");
+		                        throw new MessageParseException(2, "UserId");
 		                    }
 		                    break;
 		                case 3:
@@ -643,7 +643,7 @@ namespace PlayerIOClient.Internal {
 		                        ShowBranding = reader.ReadBool();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(3, "ShowBranding");
+		                        throw new MessageParseException(3, "ShowBranding");
 		                    }
 		                    break;
 		                case 4:
@@ -651,7 +651,7 @@ namespace PlayerIOClient.Internal {
 		                        GameFSRedirectMap = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(4, "GameFSRedirectMap");
+		                        throw new MessageParseException(4, "GameFSRedirectMap");
 		                    }
 		                    break;
 		                case 5:
@@ -659,7 +659,7 @@ namespace PlayerIOClient.Internal {
 		                        FacebookUserId = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(5, "FacebookUserId");
+		                        throw new MessageParseException(5, "FacebookUserId");
 		                    }
 		                    break;
 		                case 6:
@@ -667,7 +667,7 @@ namespace PlayerIOClient.Internal {
 		                        PartnerId = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(6, "PartnerId");
+		                        throw new MessageParseException(6, "PartnerId");
 		                    }
 		                    break;
 		                case 7:
@@ -678,7 +678,7 @@ namespace PlayerIOClient.Internal {
 		                        PlayerInsightState = reader.ReadMessage<PlayerInsightStateInfo>(new PlayerInsightStateInfo());
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(7, "PlayerInsightState");
+		                        throw new MessageParseException(7, "PlayerInsightState");
 		                    }
 		                    break;
 		                default:
@@ -698,25 +698,25 @@ namespace PlayerIOClient.Internal {
 		        }
 		        int size = 0;
 		        if (Token != null) {
-		            size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Token);
+		            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Token);
 		        }
 		        if (UserId != null) {
-		            size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(UserId);
+		            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
 		        }
 		        if (ShowBranding) {
-		            size += ProtoSize.GetTagSize(3) + ProtoSize.GetBoolSize(ShowBranding);
+		            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(ShowBranding);
 		        }
 		        if (GameFSRedirectMap != null) {
-		            size += ProtoSize.GetTagSize(4) + ProtoSize.GetStringSize(GameFSRedirectMap);
+		            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(GameFSRedirectMap);
 		        }
 		        if (FacebookUserId != null) {
-		            size += ProtoSize.GetTagSize(5) + ProtoSize.GetStringSize(FacebookUserId);
+		            size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(FacebookUserId);
 		        }
 		        if (PartnerId != null) {
-		            size += ProtoSize.GetTagSize(6) + ProtoSize.GetStringSize(PartnerId);
+		            size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(PartnerId);
 		        }
 		        if (PlayerInsightState != null) {
-		            size += ProtoSize.GetTagSize(7) + ProtoSize.GetMessageSize(PlayerInsightState, sizeCacheId);
+		            size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
 		        }
 		        cachedSizeId = sizeCacheId;
 		        cachedSize = size;
@@ -805,7 +805,7 @@ namespace PlayerIOClient.Internal {
 		    public string ClientAPI {get;set;}
 		    public List<KeyValueEntry> ClientInfo {get;set;}
 
-		    public void Serialize(ProtoWriter writer, object sizeCacheId) {
+		    public void Serialize(MessageWriter writer, object sizeCacheId) {
 		        if (GameId != null) {
 		            writer.WriteTag(1, WireType.LengthDelimited);
 		            writer.WriteString(GameId);
@@ -844,7 +844,7 @@ namespace PlayerIOClient.Internal {
 		        }
 		    }
 
-		    public void Deserialize(ProtoReader reader) {
+		    public void Deserialize(MessageReader reader) {
 		        int field;
 		        WireType wireType;
 		        while (reader.ReadHeader(out field, out wireType)) {
@@ -854,7 +854,7 @@ namespace PlayerIOClient.Internal {
 		                        GameId = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(1, "GameId");
+		                        throw new MessageParseException(1, "GameId");
 		                    }
 		                    break;
 		                case 2:
@@ -862,7 +862,7 @@ namespace PlayerIOClient.Internal {
 		                        SteamAppId = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(2, "SteamAppId");
+		                        throw new MessageParseException(2, "SteamAppId");
 		                    }
 		                    break;
 		                case 3:
@@ -870,7 +870,7 @@ namespace PlayerIOClient.Internal {
 		                        SteamSessionTicket = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(3, "SteamSessionTicket");
+		                        throw new MessageParseException(3, "SteamSessionTicket");
 		                    }
 		                    break;
 		                case 4:
@@ -883,7 +883,7 @@ namespace PlayerIOClient.Internal {
 		                        PlayerInsightSegments.Add(reader.ReadString());
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(4, "PlayerInsightSegments");
+		                        throw new MessageParseException(4, "PlayerInsightSegments");
 		                    }
 		                    break;
 		                case 5:
@@ -891,7 +891,7 @@ namespace PlayerIOClient.Internal {
 		                        ClientAPI = reader.ReadString();
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(5, "ClientAPI");
+		                        throw new MessageParseException(5, "ClientAPI");
 		                    }
 		                    break;
 		                case 6:
@@ -904,7 +904,7 @@ namespace PlayerIOClient.Internal {
 		                        ClientInfo.Add(reader.ReadMessage<KeyValueEntry>(new KeyValueEntry()));
 		                    }
 		                    else {
-		                        throw new ProtoReaderException.UnexpectedWireTypeException(6, "ClientInfo");
+		                        throw new MessageParseException(6, "ClientInfo");
 		                    }
 		                    break;
 		                // Unknown fields are stepped over and dropped, so a round trip through

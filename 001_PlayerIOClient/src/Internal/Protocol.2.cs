@@ -52,37 +52,37 @@ namespace PlayerIOClient.Internal {
             /// Writes only non-default fields. Null strings, a zero Amount and a zero Timestamp
             /// produce no bytes.
             /// </summary>
-            public void Serialize(PlianOutput writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Amount != 0) {
-                    writer.WriteTag(1, PlianType.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteInt32(Amount);
                 }
                 if (Type != (string)null) {
-                    writer.WriteTag(2, PlianType.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Type);
                 }
                 if (Timestamp != 0L) {
-                    writer.WriteTag(3, PlianType.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteInt64(Timestamp);
                 }
                 if (ItemKeys != null && ItemKeys.Count > 0) {
                     foreach (string key in ItemKeys) {
                         if (key != null) {
-                            writer.WriteTag(4, PlianType.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteString(key);
                         }
                     }
                 }
                 if (Reason != (string)null) {
-                    writer.WriteTag(5, PlianType.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(Reason);
                 }
                 if (ProviderTransactionId != (string)null) {
-                    writer.WriteTag(6, PlianType.LengthDelimited);
+                    writer.WriteTag(6, WireType.LengthDelimited);
                     writer.WriteString(ProviderTransactionId);
                 }
                 if (ProviderPrice != (string)null) {
-                    writer.WriteTag(7, PlianType.LengthDelimited);
+                    writer.WriteTag(7, WireType.LengthDelimited);
                     writer.WriteString(ProviderPrice);
                 }
             }
@@ -90,37 +90,37 @@ namespace PlayerIOClient.Internal {
             /// Unknown field numbers are skipped, and a known number with an unexpected wire type
             /// throws ParseException.
             /// </summary>
-            public void Deserialize(PlianInput reader) {
+            public void Deserialize(MessageReader reader) {
                 int num;
-                PlianType type;
+                WireType type;
                 while (reader.ReadHeader(out num, out type)) {
                     switch (num) {
                     case 1:
-                        if (type == PlianType.Varint) {
+                        if (type == WireType.Varint) {
                             Amount = reader.ReadInt32();
                         }
                         else {
-                            throw new PlianErrors.ParseException(1, "Amount");
+                            throw new MessageParseException(1, "Amount");
                         }
                         break;
                     case 2:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             Type = reader.ReadString();
                         }
                         else {
-                            throw new PlianErrors.ParseException(2, "Type");
+                            throw new MessageParseException(2, "Type");
                         }
                         break;
                     case 3:
-                        if (type == PlianType.Varint) {
+                        if (type == WireType.Varint) {
                             Timestamp = reader.ReadInt64();
                         }
                         else {
-                            throw new PlianErrors.ParseException(3, "Timestamp");
+                            throw new MessageParseException(3, "Timestamp");
                         }
                         break;
                     case 4:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             // ItemKeys is created lazily. With no field 4 it stays null, and keys
                             // are appended to any existing list.
                             if (ItemKeys == null) {
@@ -129,31 +129,31 @@ namespace PlayerIOClient.Internal {
                             ItemKeys.Add(reader.ReadString());
                         }
                         else {
-                            throw new PlianErrors.ParseException(4, "ItemKeys");
+                            throw new MessageParseException(4, "ItemKeys");
                         }
                         break;
                     case 5:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             Reason = reader.ReadString();
                         }
                         else {
-                            throw new PlianErrors.ParseException(5, "Reason");
+                            throw new MessageParseException(5, "Reason");
                         }
                         break;
                     case 6:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             ProviderTransactionId = reader.ReadString();
                         }
                         else {
-                            throw new PlianErrors.ParseException(6, "ProviderTransactionId");
+                            throw new MessageParseException(6, "ProviderTransactionId");
                         }
                         break;
                     case 7:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             ProviderPrice = reader.ReadString();
                         }
                         else {
-                            throw new PlianErrors.ParseException(7, "ProviderPrice");
+                            throw new MessageParseException(7, "ProviderPrice");
                         }
                         break;
                     default:
@@ -172,29 +172,29 @@ namespace PlayerIOClient.Internal {
                 }
                 int num = 0;
                 if (Amount != 0) {
-                    num += PlianSizes.GetTagSize(1) + PlianSizes.GetInt32Size(Amount);
+                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(Amount);
                 }
                 if (Type != (string)null) {
-                    num += PlianSizes.GetTagSize(2) + PlianSizes.GetStringSize(Type);
+                    num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Type);
                 }
                 if (Timestamp != 0L) {
-                    num += PlianSizes.GetTagSize(3) + PlianSizes.GetInt64Size(Timestamp);
+                    num += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt64Size(Timestamp);
                 }
                 if (ItemKeys != null && ItemKeys.Count > 0) {
                     foreach (string key in ItemKeys) {
                         if (key != null) {
-                            num += PlianSizes.GetTagSize(4) + PlianSizes.GetStringSize(key);
+                            num += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(key);
                         }
                     }
                 }
                 if (Reason != (string)null) {
-                    num += PlianSizes.GetTagSize(5) + PlianSizes.GetStringSize(Reason);
+                    num += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(Reason);
                 }
                 if (ProviderTransactionId != (string)null) {
-                    num += PlianSizes.GetTagSize(6) + PlianSizes.GetStringSize(ProviderTransactionId);
+                    num += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(ProviderTransactionId);
                 }
                 if (ProviderPrice != (string)null) {
-                    num += PlianSizes.GetTagSize(7) + PlianSizes.GetStringSize(ProviderPrice);
+                    num += SizeCalculator.GetTagSize(7) + SizeCalculator.GetStringSize(ProviderPrice);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
@@ -230,19 +230,19 @@ namespace PlayerIOClient.Internal {
             /// Field numbers and wire types here must match Deserialize and CalculateSize exactly,
             /// or the length prefix written by the parent will not match the bytes written.
             /// </summary>
-            public void Serialize(PlianOutput writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (ProviderResults != null && ProviderResults.Count > 0) {
                     foreach (ProviderPurchaseResult item in ProviderResults) {
                         // Null entries are dropped, and CalculateSize drops the same entries, so
                         // the counted size and the written bytes stay equal.
                         if (item != null) {
-                            writer.WriteTag(1, PlianType.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
                 }
                 if (VaultContents != null) {
-                    writer.WriteTag(2, PlianType.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteMessage(VaultContents, sizeCacheId);
                 }
             }
@@ -250,13 +250,13 @@ namespace PlayerIOClient.Internal {
             /// Unknown field numbers are skipped. A known field number with the wrong wire type
             /// throws a ParseException naming that field.
             /// </summary>
-            public void Deserialize(PlianInput reader) {
+            public void Deserialize(MessageReader reader) {
                 int num;
-                PlianType type;
+                WireType type;
                 while (reader.ReadHeader(out num, out type)) {
                     switch (num) {
                     case 1:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             // The list is created only when a first entry arrives. A message with
                             // no field 1 leaves ProviderResults null, not empty. Entries are
                             // appended, so reading into an object that already has results adds to
@@ -267,17 +267,17 @@ namespace PlayerIOClient.Internal {
                             ProviderResults.Add(reader.ReadMessage(new ProviderPurchaseResult()));
                         }
                         else {
-                            throw new PlianErrors.ParseException(1, "ProviderResults");
+                            throw new MessageParseException(1, "ProviderResults");
                         }
                         break;
                     case 2:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             // If field 2 appears more than once, the last occurrence replaces the
                             // earlier ones.
                             VaultContents = reader.ReadMessage(new identifier373());
                         }
                         else {
-                            throw new PlianErrors.ParseException(2, "VaultContents");
+                            throw new MessageParseException(2, "VaultContents");
                         }
                         break;
                     default:
@@ -301,12 +301,12 @@ namespace PlayerIOClient.Internal {
                         if (item != null) {
                             // Nested messages are sized with the same sizeCacheId, so each child
                             // caches for this pass as well.
-                            num += PlianSizes.GetTagSize(1) + PlianSizes.GetMessageSize(item, sizeCacheId);
+                            num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }
                 if (VaultContents != null) {
-                    num += PlianSizes.GetTagSize(2) + PlianSizes.GetMessageSize(VaultContents, sizeCacheId);
+                    num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
@@ -360,61 +360,61 @@ namespace PlayerIOClient.Internal {
             /// Default values are not written. A null string or a PurchaseDate of 0 produces no
             /// bytes, so a reader cannot tell 0 from "not set".
             /// </summary>
-            public void Serialize(PlianOutput writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Id != (string)null) {
-                    writer.WriteTag(1, PlianType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Id);
                 }
                 if (ItemKey != (string)null) {
-                    writer.WriteTag(2, PlianType.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(ItemKey);
                 }
                 // A negative PurchaseDate is still written, because only exactly 0 is treated as
                 // absent.
                 if (PurchaseDate != 0L) {
-                    writer.WriteTag(3, PlianType.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteInt64(PurchaseDate);
                 }
                 if (Properties != null && Properties.Count > 0) {
                     foreach (Property item in Properties) {
                         if (item != null) {
-                            writer.WriteTag(4, PlianType.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
                 }
             }
-            public void Deserialize(PlianInput reader) {
+            public void Deserialize(MessageReader reader) {
                 int num;
-                PlianType type;
+                WireType type;
                 while (reader.ReadHeader(out num, out type)) {
                     switch (num) {
                     case 1:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             Id = reader.ReadString();
                         }
                         else {
-                            throw new PlianErrors.ParseException(1, "Id");
+                            throw new MessageParseException(1, "Id");
                         }
                         break;
                     case 2:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             ItemKey = reader.ReadString();
                         }
                         else {
-                            throw new PlianErrors.ParseException(2, "ItemKey");
+                            throw new MessageParseException(2, "ItemKey");
                         }
                         break;
                     case 3:
-                        if (type == PlianType.Varint) {
+                        if (type == WireType.Varint) {
                             PurchaseDate = reader.ReadInt64();
                         }
                         else {
-                            throw new PlianErrors.ParseException(3, "PurchaseDate");
+                            throw new MessageParseException(3, "PurchaseDate");
                         }
                         break;
                     case 4:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             // Properties stays null when the wire carries no field 4. Callers must
                             // handle null as well as an empty list.
                             if (Properties == null) {
@@ -423,7 +423,7 @@ namespace PlayerIOClient.Internal {
                             Properties.Add(reader.ReadMessage(new Property()));
                         }
                         else {
-                            throw new PlianErrors.ParseException(4, "Properties");
+                            throw new MessageParseException(4, "Properties");
                         }
                         break;
                     default:
@@ -442,18 +442,18 @@ namespace PlayerIOClient.Internal {
                 }
                 int num = 0;
                 if (Id != (string)null) {
-                    num += PlianSizes.GetTagSize(1) + PlianSizes.GetStringSize(Id);
+                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Id);
                 }
                 if (ItemKey != (string)null) {
-                    num += PlianSizes.GetTagSize(2) + PlianSizes.GetStringSize(ItemKey);
+                    num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(ItemKey);
                 }
                 if (PurchaseDate != 0L) {
-                    num += PlianSizes.GetTagSize(3) + PlianSizes.GetInt64Size(PurchaseDate);
+                    num += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt64Size(PurchaseDate);
                 }
                 if (Properties != null && Properties.Count > 0) {
                     foreach (Property item in Properties) {
                         if (item != null) {
-                            num += PlianSizes.GetTagSize(4) + PlianSizes.GetMessageSize(item, sizeCacheId);
+                            num += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }
@@ -533,11 +533,11 @@ namespace PlayerIOClient.Internal {
                     objects = value;
                 }
             }
-            public void Serialize(PlianOutput writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Objects != null && Objects.Count > 0) {
                     foreach (PlayerObject item in Objects) {
                         if (item != null) {
-                            writer.WriteTag(1, PlianType.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
@@ -547,19 +547,19 @@ namespace PlayerIOClient.Internal {
             /// Only field 1 is recognised. Any other field is skipped. A mismatched wire type on
             /// field 1 throws.
             /// </summary>
-            public void Deserialize(PlianInput reader) {
+            public void Deserialize(MessageReader reader) {
                 int num;
-                PlianType type;
+                WireType type;
                 while (reader.ReadHeader(out num, out type)) {
                     if (num == 1) {
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             if (Objects == null) {
                                 Objects = new System.Collections.Generic.List<PlayerObject>();
                             }
                             Objects.Add(reader.ReadMessage(new PlayerObject()));
                         }
                         else {
-                            throw new PlianErrors.ParseException(1, "Objects");
+                            throw new MessageParseException(1, "Objects");
                         }
                     }
                     else {
@@ -575,7 +575,7 @@ namespace PlayerIOClient.Internal {
                 if (Objects != null && Objects.Count > 0) {
                     foreach (PlayerObject item in Objects) {
                         if (item != null) {
-                            num += PlianSizes.GetTagSize(1) + PlianSizes.GetMessageSize(item, sizeCacheId);
+                            num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }
@@ -631,19 +631,19 @@ namespace PlayerIOClient.Internal {
             /// Field order on the wire is 1, 2, 3, 4. This is also the order CalculateSize sums in.
             /// Readers accept any order, because they switch on the field number.
             /// </summary>
-            public void Serialize(PlianOutput writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Key != (string)null) {
-                    writer.WriteTag(1, PlianType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Key);
                 }
                 if (Version != (string)null) {
-                    writer.WriteTag(2, PlianType.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Version);
                 }
                 if (Properties != null && Properties.Count > 0) {
                     foreach (Property item in Properties) {
                         if (item != null) {
-                            writer.WriteTag(3, PlianType.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
@@ -651,7 +651,7 @@ namespace PlayerIOClient.Internal {
                 // A Creator of 0 is left out, so it reads back as 0 and cannot be told apart from
                 // "not set".
                 if (Creator != 0) {
-                    writer.WriteTag(4, PlianType.Varint);
+                    writer.WriteTag(4, WireType.Varint);
                     writer.WriteUInt32(Creator);
                 }
             }
@@ -659,46 +659,46 @@ namespace PlayerIOClient.Internal {
             /// Key and Version are replaced by the last occurrence, and Properties accumulates
             /// across occurrences.
             /// </summary>
-            public void Deserialize(PlianInput reader) {
+            public void Deserialize(MessageReader reader) {
                 int num;
-                PlianType type;
+                WireType type;
                 while (reader.ReadHeader(out num, out type)) {
                     switch (num) {
                     case 1:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             Key = reader.ReadString();
                         }
                         else {
-                            throw new PlianErrors.ParseException(1, "Key");
+                            throw new MessageParseException(1, "Key");
                         }
                         break;
                     case 2:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             Version = reader.ReadString();
                         }
                         else {
-                            throw new PlianErrors.ParseException(2, "Version");
+                            throw new MessageParseException(2, "Version");
                         }
                         break;
                     case 3:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             if (Properties == null) {
                                 Properties = new System.Collections.Generic.List<Property>();
                             }
                             Properties.Add(reader.ReadMessage(new Property()));
                         }
                         else {
-                            throw new PlianErrors.ParseException(3, "Properties");
+                            throw new MessageParseException(3, "Properties");
                         }
                         break;
                     case 4:
-                        if (type == PlianType.Varint) {
+                        if (type == WireType.Varint) {
                             // Creator is read as UInt32, matching WriteUInt32. Switching one side
                             // to a signed read would change how large values decode.
                             Creator = reader.ReadUInt32();
                         }
                         else {
-                            throw new PlianErrors.ParseException(4, "Creator");
+                            throw new MessageParseException(4, "Creator");
                         }
                         break;
                     default:
@@ -717,20 +717,20 @@ namespace PlayerIOClient.Internal {
                 }
                 int num = 0;
                 if (Key != (string)null) {
-                    num += PlianSizes.GetTagSize(1) + PlianSizes.GetStringSize(Key);
+                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Key);
                 }
                 if (Version != (string)null) {
-                    num += PlianSizes.GetTagSize(2) + PlianSizes.GetStringSize(Version);
+                    num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Version);
                 }
                 if (Properties != null && Properties.Count > 0) {
                     foreach (Property item in Properties) {
                         if (item != null) {
-                            num += PlianSizes.GetTagSize(3) + PlianSizes.GetMessageSize(item, sizeCacheId);
+                            num += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }
                 if (Creator != 0) {
-                    num += PlianSizes.GetTagSize(4) + PlianSizes.GetUInt32Size(Creator);
+                    num += SizeCalculator.GetTagSize(4) + SizeCalculator.GetUInt32Size(Creator);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
@@ -788,23 +788,23 @@ namespace PlayerIOClient.Internal {
                     playerObject = value;
                 }
             }
-            public void Serialize(PlianOutput writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (PlayerObject != null) {
-                    writer.WriteTag(1, PlianType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(PlayerObject, sizeCacheId);
                 }
             }
-            public void Deserialize(PlianInput reader) {
+            public void Deserialize(MessageReader reader) {
                 int num;
-                PlianType type;
+                WireType type;
                 while (reader.ReadHeader(out num, out type)) {
                     switch (num) {
                     case 1:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             PlayerObject = reader.ReadMessage(new PlayerObject());
                         }
                         else {
-                            throw new PlianErrors.ParseException(1, "PlayerObject");
+                            throw new MessageParseException(1, "PlayerObject");
                         }
                         break;
                     default:
@@ -819,7 +819,7 @@ namespace PlayerIOClient.Internal {
                 }
                 int num = 0;
                 if (PlayerObject != null) {
-                    num += PlianSizes.GetTagSize(1) + PlianSizes.GetMessageSize(PlayerObject, sizeCacheId);
+                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(PlayerObject, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = num;
@@ -885,9 +885,9 @@ namespace PlayerIOClient.Internal {
                     keys = value;
                 }
             }
-            public void Serialize(PlianOutput writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Table != (string)null) {
-                    writer.WriteTag(1, PlianType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Table);
                 }
                 if (Keys != null && Keys.Count > 0) {
@@ -895,27 +895,27 @@ namespace PlayerIOClient.Internal {
                         // Null keys are skipped both here and in CalculateSize. A list of [\"a\",
                         // null, \"b\"] sends two keys.
                         if (key != null) {
-                            writer.WriteTag(2, PlianType.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteString(key);
                         }
                     }
                 }
             }
-            public void Deserialize(PlianInput reader) {
+            public void Deserialize(MessageReader reader) {
                 int num;
-                PlianType type;
+                WireType type;
                 while (reader.ReadHeader(out num, out type)) {
                     switch (num) {
                     case 1:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             Table = reader.ReadString();
                         }
                         else {
-                            throw new PlianErrors.ParseException(1, "Table");
+                            throw new MessageParseException(1, "Table");
                         }
                         break;
                     case 2:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             // Keys remains null if no key arrives, and new keys are appended to
                             // any list already present.
                             if (Keys == null) {
@@ -924,7 +924,7 @@ namespace PlayerIOClient.Internal {
                             Keys.Add(reader.ReadString());
                         }
                         else {
-                            throw new PlianErrors.ParseException(2, "Keys");
+                            throw new MessageParseException(2, "Keys");
                         }
                         break;
                     default:
@@ -943,12 +943,12 @@ namespace PlayerIOClient.Internal {
                 }
                 int num = 0;
                 if (Table != (string)null) {
-                    num += PlianSizes.GetTagSize(1) + PlianSizes.GetStringSize(Table);
+                    num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Table);
                 }
                 if (Keys != null && Keys.Count > 0) {
                     foreach (string key in Keys) {
                         if (key != null) {
-                            num += PlianSizes.GetTagSize(2) + PlianSizes.GetStringSize(key);
+                            num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(key);
                         }
                     }
                 }
@@ -973,11 +973,11 @@ namespace PlayerIOClient.Internal {
                     objects = value;
                 }
             }
-            public void Serialize(PlianOutput writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Objects != null && Objects.Count > 0) {
                     foreach (PlayerObject item in Objects) {
                         if (item != null) {
-                            writer.WriteTag(1, PlianType.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }
@@ -986,20 +986,20 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Unknown fields are skipped, so fields added on the other side do not break parsing.
             /// </summary>
-            public void Deserialize(PlianInput reader) {
+            public void Deserialize(MessageReader reader) {
                 int num;
-                PlianType type;
+                WireType type;
                 while (reader.ReadHeader(out num, out type)) {
                     switch (num) {
                     case 1:
-                        if (type == PlianType.LengthDelimited) {
+                        if (type == WireType.LengthDelimited) {
                             if (Objects == null) {
                                 Objects = new System.Collections.Generic.List<PlayerObject>();
                             }
                             Objects.Add(reader.ReadMessage(new PlayerObject()));
                         }
                         else {
-                            throw new PlianErrors.ParseException(1, "Objects");
+                            throw new MessageParseException(1, "Objects");
                         }
                         break;
                     default:
@@ -1020,7 +1020,7 @@ namespace PlayerIOClient.Internal {
                 if (Objects != null && Objects.Count > 0) {
                     foreach (PlayerObject item in Objects) {
                         if (item != null) {
-                            num += PlianSizes.GetTagSize(1) + PlianSizes.GetMessageSize(item, sizeCacheId);
+                            num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(item, sizeCacheId);
                         }
                     }
                 }
@@ -1097,11 +1097,11 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Entries are written in list order, and null entries are left out.
             /// </summary>
-            public void Serialize(PlianOutput writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Objects != null && Objects.Count > 0) {
                     foreach (PlayerObject item in Objects) {
                         if (item != null) {
-                            writer.WriteTag(1, PlianType.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
                         }
                     }

@@ -34,7 +34,7 @@ namespace PlayerIOClient.Internal {
 						if (type==WireType.LengthDelimited) {
 							ExtendedRoomId=reader.ReadString();
 						} else {
-							throw new ProtocolError.InvalidWireType(1, "ExtendedRoomId");
+							throw new MessageParseException(1, "ExtendedRoomId");
 						}
 						break;
 					case 2:
@@ -42,14 +42,14 @@ namespace PlayerIOClient.Internal {
 						if (type==WireType.Varint) {
 							NewPlayerCount=reader.ReadInt32();
 						} else {
-							throw new ProtocolError.InvalidWireType(2, "NewPlayerCount");
+							throw new MessageParseException(2, "NewPlayerCount");
 						}
 						break;
 					case 3:
 						if (type==WireType.Varint) {
 							Closed=reader.ReadBool();
 						} else {
-							throw new ProtocolError.InvalidWireType(3, "Closed");
+							throw new MessageParseException(3, "Closed");
 						}
 						break;
 					default:

@@ -30,7 +30,7 @@ namespace PlayerIOClient.Internal {
 							}
 							this.ObjectIds.Add(reader.ReadMessage<Message_ObjectId>(new Message_ObjectId()));
 						} else {
-							throw new ProtocolError.InvalidWireType(1, "ObjectIds");
+							throw new MessageParseException(1, "ObjectIds");
 						}
 						break;
 					default:

@@ -37,14 +37,14 @@ namespace PlayerIOClient.Internal {
 							}
 							this.Objects.Add(reader.ReadMessage<Message_LoadJSONResponse_ObjectInfo>(new Message_LoadJSONResponse_ObjectInfo()));
 						} else {
-							throw new ProtocolError.InvalidWireType(1, "Objects");
+							throw new MessageParseException(1, "Objects");
 						}
 						break;
 					case 2:
 						if (type==WireType.Varint) {
 							LoadExisting=reader.ReadBool();
 						} else {
-							throw new ProtocolError.InvalidWireType(2, "LoadExisting");
+							throw new MessageParseException(2, "LoadExisting");
 						}
 						break;
 					default:

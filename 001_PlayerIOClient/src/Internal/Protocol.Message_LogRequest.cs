@@ -48,28 +48,28 @@ namespace PlayerIOClient.Internal {
 						if (type==WireType.LengthDelimited) {
 							Source=reader.ReadString();
 						} else {
-							throw new ProtocolError.InvalidWireType(1, "Source");
+							throw new MessageParseException(1, "Source");
 						}
 						break;
 					case 2:
 						if (type==WireType.LengthDelimited) {
 							Error=reader.ReadString();
 						} else {
-							throw new ProtocolError.InvalidWireType(2, "Error");
+							throw new MessageParseException(2, "Error");
 						}
 						break;
 					case 3:
 						if (type==WireType.LengthDelimited) {
 							Details=reader.ReadString();
 						} else {
-							throw new ProtocolError.InvalidWireType(3, "Details");
+							throw new MessageParseException(3, "Details");
 						}
 						break;
 					case 4:
 						if (type==WireType.LengthDelimited) {
 							Stacktrace=reader.ReadString();
 						} else {
-							throw new ProtocolError.InvalidWireType(4, "Stacktrace");
+							throw new MessageParseException(4, "Stacktrace");
 						}
 						break;
 					case 5:
@@ -80,7 +80,7 @@ namespace PlayerIOClient.Internal {
 							}
 							this.ExtraData.Add(reader.ReadMessage<Message_KeyValuePair>(new Message_KeyValuePair()));
 						} else {
-							throw new ProtocolError.InvalidWireType(5, "ExtraData");
+							throw new MessageParseException(5, "ExtraData");
 						}
 						break;
 					default:

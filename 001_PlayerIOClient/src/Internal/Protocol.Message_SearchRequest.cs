@@ -14,7 +14,7 @@ namespace PlayerIOClient.Internal {
 						if (type==WireType.LengthDelimited) {
 							RoomType=reader.ReadString();
 						} else {
-							throw new ProtocolError.InvalidWireType(1, "RoomType");
+							throw new MessageParseException(1, "RoomType");
 						}
 						break;
 					case 2:
@@ -26,28 +26,28 @@ namespace PlayerIOClient.Internal {
 							}
 							this.SearchCriteria.Add(reader.ReadMessage<Message_KeyValuePair>(new Message_KeyValuePair()));
 						} else {
-							throw new ProtocolError.InvalidWireType(2, "SearchCriteria");
+							throw new MessageParseException(2, "SearchCriteria");
 						}
 						break;
 					case 3:
 						if (type==WireType.Varint) {
 							ResultLimit=reader.ReadInt32();
 						} else {
-							throw new ProtocolError.InvalidWireType(3, "ResultLimit");
+							throw new MessageParseException(3, "ResultLimit");
 						}
 						break;
 					case 4:
 						if (type==WireType.Varint) {
 							ResultOffset=reader.ReadInt32();
 						} else {
-							throw new ProtocolError.InvalidWireType(4, "ResultOffset");
+							throw new MessageParseException(4, "ResultOffset");
 						}
 						break;
 					case 5:
 						if (type==WireType.Varint) {
 							OnlyDevRooms=reader.ReadBool();
 						} else {
-							throw new ProtocolError.InvalidWireType(5, "OnlyDevRooms");
+							throw new MessageParseException(5, "OnlyDevRooms");
 						}
 						break;
 					default:

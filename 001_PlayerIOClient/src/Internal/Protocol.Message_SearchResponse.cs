@@ -29,7 +29,7 @@ namespace PlayerIOClient.Internal {
 							}
 							this.Rooms.Add(reader.ReadMessage<Message_RoomInfo>(new Message_RoomInfo()));
 						} else {
-							throw new ProtocolError.InvalidWireType(1, "Rooms");
+							throw new MessageParseException(1, "Rooms");
 						}
 						break;
 					default:

@@ -38,14 +38,14 @@ namespace PlayerIOClient.Internal {
 						if (type==WireType.LengthDelimited) {
 							ExtendedRoomId=reader.ReadString();
 						} else {
-							throw new ProtocolError.InvalidWireType(1, "ExtendedRoomId");
+							throw new MessageParseException(1, "ExtendedRoomId");
 						}
 						break;
 					case 2:
 						if (type==WireType.Varint) {
 							Visible=reader.ReadInt32();
 						} else {
-							throw new ProtocolError.InvalidWireType(2, "Visible");
+							throw new MessageParseException(2, "Visible");
 						}
 						break;
 					case 3:
@@ -56,7 +56,7 @@ namespace PlayerIOClient.Internal {
 							}
 							this.RoomData.Add(reader.ReadMessage<Message_KeyValuePair>(new Message_KeyValuePair()));
 						} else {
-							throw new ProtocolError.InvalidWireType(3, "RoomData");
+							throw new MessageParseException(3, "RoomData");
 						}
 						break;
 					default:

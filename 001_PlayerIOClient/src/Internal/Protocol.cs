@@ -6,7 +6,7 @@ namespace PlayerIOClient.Internal {
   #region Messages
   public abstract partial class identifier142 { 
     #region Nested classes
-    public partial class KeyValuePair : GeneratedMessage {
+    public partial class KeyValuePair : IMessage {
       
       /// <summary>
       /// This uses the same reference-keyed cache as the other messages. A caller that changes Key
@@ -22,12 +22,12 @@ namespace PlayerIOClient.Internal {
         int tempResult__ = 0;
         { // key
           if (Key != null) {
-            tempResult__ += Encoder.GetTagSize(1) + Encoder.GetStringSize(Key);
+            tempResult__ += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Key);
           }
         } // key
         { // value
           if (Value != null) {
-            tempResult__ += Encoder.GetTagSize(2) + Encoder.GetStringSize(Value);
+            tempResult__ += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Value);
           }
         } // value
 
@@ -43,7 +43,7 @@ namespace PlayerIOClient.Internal {
     /// This is a server endpoint: an address string in field 1 and a port number in field 2. A null
     /// or zero field is left off the wire.
     /// </summary>
-    public class identifier214 : GeneratedMessage {
+    public class identifier214 : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;
@@ -76,7 +76,7 @@ namespace PlayerIOClient.Internal {
       /// sizeCacheId is not used here because this message has no nested messages whose length
       /// prefix would need a size.
       /// </summary>
-      public void Serialize(CodedWriter writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (Address != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(Address);
@@ -93,7 +93,7 @@ namespace PlayerIOClient.Internal {
       /// Fields are read in whatever order they arrive until the reader reports no more headers. A
       /// repeated tag overwrites the earlier value, so the last occurrence wins.
       /// </summary>
-      public void Deserialize(CodedReader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
         WireType type;
         while (reader.ReadHeader(out tag, out type)) {
@@ -104,14 +104,14 @@ namespace PlayerIOClient.Internal {
               if (type == WireType.LengthDelimited) {
                 Address = reader.ReadString();
               } else {
-                throw new WireFormat.WireFormatException(1, "Address");
+                throw new MessageParseException(1, "Address");
               }
               break;
             case 2: // Port
               if (type == WireType.Varint) {
                 Port = reader.ReadInt32();
               } else {
-                throw new WireFormat.WireFormatException(2, "Port");
+                throw new MessageParseException(2, "Port");
               }
               break;
             // Unknown field numbers are skipped, not rejected. This lets a newer peer add fields
@@ -138,12 +138,12 @@ namespace PlayerIOClient.Internal {
         int tempResult__ = 0;
         { // address
           if (Address != null) {
-            tempResult__ += Encoder.GetTagSize(1) + Encoder.GetStringSize(Address);
+            tempResult__ += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Address);
           }
         } // address
         { // port
           if (Port != 0) {
-            tempResult__ += Encoder.GetTagSize(2) + Encoder.GetInt32Size(Port);
+            tempResult__ += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(Port);
           }
         } // port
 
@@ -163,7 +163,7 @@ namespace PlayerIOClient.Internal {
     /// Holds one achievement's definition and a player's progress toward it. All fields are
     /// optional on the wire, and null strings or zero numbers are omitted.
     /// </summary>
-    public class Achievement : GeneratedMessage {
+    public class Achievement : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;
@@ -242,7 +242,7 @@ namespace PlayerIOClient.Internal {
       #endregion
 
       #region Nested message stuff
-      public void Serialize(CodedWriter writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (Identifier != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(Identifier);
@@ -277,7 +277,7 @@ namespace PlayerIOClient.Internal {
         }
 
       }
-      public void Deserialize(CodedReader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
         WireType type;
         while (reader.ReadHeader(out tag, out type)) {
@@ -286,49 +286,49 @@ namespace PlayerIOClient.Internal {
               if (type == WireType.LengthDelimited) {
                 Identifier = reader.ReadString();
               } else {
-                throw new WireFormat.WireFormatException(1, "Identifier");
+                throw new MessageParseException(1, "Identifier");
               }
               break;
             case 2: // Title
               if (type == WireType.LengthDelimited) {
                 Title = reader.ReadString();
               } else {
-                throw new WireFormat.WireFormatException(2, "Title");
+                throw new MessageParseException(2, "Title");
               }
               break;
             case 3: // Description
               if (type == WireType.LengthDelimited) {
                 Description = reader.ReadString();
               } else {
-                throw new WireFormat.WireFormatException(3, "Description");
+                throw new MessageParseException(3, "Description");
               }
               break;
             case 4: // ImageUrl
               if (type == WireType.LengthDelimited) {
                 ImageUrl = reader.ReadString();
               } else {
-                throw new WireFormat.WireFormatException(4, "ImageUrl");
+                throw new MessageParseException(4, "ImageUrl");
               }
               break;
             case 5: // ProgressGoal
               if (type == WireType.Varint) {
                 ProgressGoal = reader.ReadUInt32();
               } else {
-                throw new WireFormat.WireFormatException(5, "ProgressGoal");
+                throw new MessageParseException(5, "ProgressGoal");
               }
               break;
             case 6: // Progress
               if (type == WireType.Varint) {
                 Progress = reader.ReadUInt32();
               } else {
-                throw new WireFormat.WireFormatException(6, "Progress");
+                throw new MessageParseException(6, "Progress");
               }
               break;
             case 7: // LastUpdated
               if (type == WireType.Varint) {
                 LastUpdated = reader.ReadInt64();
               } else {
-                throw new WireFormat.WireFormatException(7, "LastUpdated");
+                throw new MessageParseException(7, "LastUpdated");
               }
               break;
             default:
@@ -349,37 +349,37 @@ namespace PlayerIOClient.Internal {
         int tempResult__ = 0;
         { // identifier
           if (Identifier != null) {
-            tempResult__ += Encoder.GetTagSize(1) + Encoder.GetStringSize(Identifier);
+            tempResult__ += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Identifier);
           }
         } // identifier
         { // title
           if (Title != null) {
-            tempResult__ += Encoder.GetTagSize(2) + Encoder.GetStringSize(Title);
+            tempResult__ += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Title);
           }
         } // title
         { // description
           if (Description != null) {
-            tempResult__ += Encoder.GetTagSize(3) + Encoder.GetStringSize(Description);
+            tempResult__ += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(Description);
           }
         } // description
         { // imageUrl
           if (ImageUrl != null) {
-            tempResult__ += Encoder.GetTagSize(4) + Encoder.GetStringSize(ImageUrl);
+            tempResult__ += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(ImageUrl);
           }
         } // imageUrl
         { // progressGoal
           if (ProgressGoal != 0) {
-            tempResult__ += Encoder.GetTagSize(5) + Encoder.GetUInt32Size(ProgressGoal);
+            tempResult__ += SizeCalculator.GetTagSize(5) + SizeCalculator.GetUInt32Size(ProgressGoal);
           }
         } // progressGoal
         { // progress
           if (Progress != 0) {
-            tempResult__ += Encoder.GetTagSize(6) + Encoder.GetUInt32Size(Progress);
+            tempResult__ += SizeCalculator.GetTagSize(6) + SizeCalculator.GetUInt32Size(Progress);
           }
         } // progress
         { // lastUpdated
           if (LastUpdated != 0) {
-            tempResult__ += Encoder.GetTagSize(7) + Encoder.GetInt64Size(LastUpdated);
+            tempResult__ += SizeCalculator.GetTagSize(7) + SizeCalculator.GetInt64Size(LastUpdated);
           }
         } // lastUpdated
 
@@ -399,7 +399,7 @@ namespace PlayerIOClient.Internal {
     /// Carries a version string and a repeated list of achievements under field 2, with each
     /// achievement written as its own length-delimited entry.
     /// </summary>
-    public class LoadGamePlayers : GeneratedMessage {
+    public class LoadGamePlayers : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;
@@ -428,7 +428,7 @@ namespace PlayerIOClient.Internal {
       #endregion
 
       #region Nested message stuff
-      public void Serialize(CodedWriter writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (Version != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(Version);
@@ -448,7 +448,7 @@ namespace PlayerIOClient.Internal {
         }
 
       }
-      public void Deserialize(CodedReader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
         WireType type;
         while (reader.ReadHeader(out tag, out type)) {
@@ -457,7 +457,7 @@ namespace PlayerIOClient.Internal {
               if (type == WireType.LengthDelimited) {
                 Version = reader.ReadString();
               } else {
-                throw new WireFormat.WireFormatException(1, "Version");
+                throw new MessageParseException(1, "Version");
               }
               break;
             case 2: // Achievements
@@ -471,7 +471,7 @@ namespace PlayerIOClient.Internal {
                 // build up in wire order rather than replacing each other.
                 Achievements.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Achievement>(new global::PlayerIOClient.Internal.identifier142.Achievement()));
               } else {
-                throw new WireFormat.WireFormatException(2, "Achievements");
+                throw new MessageParseException(2, "Achievements");
               }
               break;
             default:
@@ -488,7 +488,7 @@ namespace PlayerIOClient.Internal {
         int tempResult__ = 0;
         { // version
           if (Version != null) {
-            tempResult__ += Encoder.GetTagSize(1) + Encoder.GetStringSize(Version);
+            tempResult__ += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Version);
           }
         } // version
         { // achievements
@@ -497,7 +497,7 @@ namespace PlayerIOClient.Internal {
           if (Achievements != null) {
             foreach (global::PlayerIOClient.Internal.identifier142.Achievement element in Achievements) {
               if (element != null) {
-                tempResult__ += Encoder.GetTagSize(2) + Encoder.GetMessageSize(element, sizeCacheId);
+                tempResult__ += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
             }
           }
@@ -519,7 +519,7 @@ namespace PlayerIOClient.Internal {
     /// Has the same shape as LoadGamePlayers, but field 1 is a user id instead of a version. The
     /// achievement list follows the same lazy-creation and null-skipping rules.
     /// </summary>
-    public class LoadPlayerAchievements : GeneratedMessage {
+    public class LoadPlayerAchievements : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;
@@ -548,7 +548,7 @@ namespace PlayerIOClient.Internal {
       #endregion
 
       #region Nested message stuff
-      public void Serialize(CodedWriter writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (UserId != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(UserId);
@@ -563,7 +563,7 @@ namespace PlayerIOClient.Internal {
         }
 
       }
-      public void Deserialize(CodedReader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
         WireType type;
         while (reader.ReadHeader(out tag, out type)) {
@@ -572,7 +572,7 @@ namespace PlayerIOClient.Internal {
               if (type == WireType.LengthDelimited) {
                 UserId = reader.ReadString();
               } else {
-                throw new WireFormat.WireFormatException(1, "UserId");
+                throw new MessageParseException(1, "UserId");
               }
               break;
             case 2: // Achievements
@@ -584,7 +584,7 @@ namespace PlayerIOClient.Internal {
                 }
                 Achievements.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Achievement>(new global::PlayerIOClient.Internal.identifier142.Achievement()));
               } else {
-                throw new WireFormat.WireFormatException(2, "Achievements");
+                throw new MessageParseException(2, "Achievements");
               }
               break;
             default:
@@ -601,14 +601,14 @@ namespace PlayerIOClient.Internal {
         int tempResult__ = 0;
         { // userId
           if (UserId != null) {
-            tempResult__ += Encoder.GetTagSize(1) + Encoder.GetStringSize(UserId);
+            tempResult__ += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(UserId);
           }
         } // userId
         { // achievements
           if (Achievements != null) {
             foreach (global::PlayerIOClient.Internal.identifier142.Achievement element in Achievements) {
               if (element != null) {
-                tempResult__ += Encoder.GetTagSize(2) + Encoder.GetMessageSize(element, sizeCacheId);
+                tempResult__ += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
             }
           }
@@ -630,7 +630,7 @@ namespace PlayerIOClient.Internal {
     /// An achievement snapshot paired with a flag. The flag is written only when true, so false and
     /// absent decode the same way.
     /// </summary>
-    public class CompleteAchievement : GeneratedMessage {
+    public class CompleteAchievement : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;
@@ -659,7 +659,7 @@ namespace PlayerIOClient.Internal {
       #endregion
 
       #region Nested message stuff
-      public void Serialize(CodedWriter writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (Achievement != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
           // The nested achievement is written with a length prefix taken from its size cache under
@@ -672,7 +672,7 @@ namespace PlayerIOClient.Internal {
         }
 
       }
-      public void Deserialize(CodedReader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
         WireType type;
         while (reader.ReadHeader(out tag, out type)) {
@@ -683,14 +683,14 @@ namespace PlayerIOClient.Internal {
                 // replaces the first rather than merging into it.
                 Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Achievement>(new global::PlayerIOClient.Internal.identifier142.Achievement());
               } else {
-                throw new WireFormat.WireFormatException(1, "Achievement");
+                throw new MessageParseException(1, "Achievement");
               }
               break;
             case 2: // CompletedNow
               if (type == WireType.Varint) {
                 CompletedNow = reader.ReadBool();
               } else {
-                throw new WireFormat.WireFormatException(2, "CompletedNow");
+                throw new MessageParseException(2, "CompletedNow");
               }
               break;
             default:
@@ -711,12 +711,12 @@ namespace PlayerIOClient.Internal {
         int tempResult__ = 0;
         { // achievement
           if (Achievement != null) {
-            tempResult__ += Encoder.GetTagSize(1) + Encoder.GetMessageSize(Achievement, sizeCacheId);
+            tempResult__ += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(Achievement, sizeCacheId);
           }
         } // achievement
         { // completedNow
           if (CompletedNow != false) {
-            tempResult__ += Encoder.GetTagSize(2) + Encoder.GetBoolSize(CompletedNow);
+            tempResult__ += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(CompletedNow);
           }
         } // completedNow
 
@@ -737,7 +737,7 @@ namespace PlayerIOClient.Internal {
     /// CompletedNow in field 2. The two types are told apart only by context, not by anything in
     /// the bytes.
     /// </summary>
-    public class ResetAchievement : GeneratedMessage {
+    public class ResetAchievement : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;
@@ -766,7 +766,7 @@ namespace PlayerIOClient.Internal {
       #endregion
 
       #region Nested message stuff
-      public void Serialize(CodedWriter writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (Achievement != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteMessage(Achievement, sizeCacheId);
@@ -777,7 +777,7 @@ namespace PlayerIOClient.Internal {
         }
 
       }
-      public void Deserialize(CodedReader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
         WireType type;
         while (reader.ReadHeader(out tag, out type)) {
@@ -786,14 +786,14 @@ namespace PlayerIOClient.Internal {
               if (type == WireType.LengthDelimited) {
                 Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Achievement>(new global::PlayerIOClient.Internal.identifier142.Achievement());
               } else {
-                throw new WireFormat.WireFormatException(1, "Achievement");
+                throw new MessageParseException(1, "Achievement");
               }
               break;
             case 2: // CompletedNow
               if (type == WireType.Varint) {
                 CompletedNow = reader.ReadBool();
               } else {
-                throw new WireFormat.WireFormatException(2, "CompletedNow");
+                throw new MessageParseException(2, "CompletedNow");
               }
               break;
             default:
@@ -810,12 +810,12 @@ namespace PlayerIOClient.Internal {
         int tempResult__ = 0;
         { // achievement
           if (Achievement != null) {
-            tempResult__ += Encoder.GetTagSize(1) + Encoder.GetMessageSize(Achievement, sizeCacheId);
+            tempResult__ += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(Achievement, sizeCacheId);
           }
         } // achievement
         { // completedNow
           if (CompletedNow != false) {
-            tempResult__ += Encoder.GetTagSize(2) + Encoder.GetBoolSize(CompletedNow);
+            tempResult__ += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(CompletedNow);
           }
         } // completedNow
 
@@ -835,7 +835,7 @@ namespace PlayerIOClient.Internal {
     /// Has the same layout as CompleteAchievement and ResetAchievement. CompletedNow is omitted
     /// from the wire when false.
     /// </summary>
-    public class UpdateAchievementProgress : GeneratedMessage {
+    public class UpdateAchievementProgress : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;
@@ -864,7 +864,7 @@ namespace PlayerIOClient.Internal {
       #endregion
 
       #region Nested message stuff
-      public void Serialize(CodedWriter writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (Achievement != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteMessage(Achievement, sizeCacheId);
@@ -875,7 +875,7 @@ namespace PlayerIOClient.Internal {
         }
 
       }
-      public void Deserialize(CodedReader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
         WireType type;
         while (reader.ReadHeader(out tag, out type)) {
@@ -884,14 +884,14 @@ namespace PlayerIOClient.Internal {
               if (type == WireType.LengthDelimited) {
                 Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Achievement>(new global::PlayerIOClient.Internal.identifier142.Achievement());
               } else {
-                throw new WireFormat.WireFormatException(1, "Achievement");
+                throw new MessageParseException(1, "Achievement");
               }
               break;
             case 2: // CompletedNow
               if (type == WireType.Varint) {
                 CompletedNow = reader.ReadBool();
               } else {
-                throw new WireFormat.WireFormatException(2, "CompletedNow");
+                throw new MessageParseException(2, "CompletedNow");
               }
               break;
             default:
@@ -908,12 +908,12 @@ namespace PlayerIOClient.Internal {
         int tempResult__ = 0;
         { // achievement
           if (Achievement != null) {
-            tempResult__ += Encoder.GetTagSize(1) + Encoder.GetMessageSize(Achievement, sizeCacheId);
+            tempResult__ += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(Achievement, sizeCacheId);
           }
         } // achievement
         { // completedNow
           if (CompletedNow != false) {
-            tempResult__ += Encoder.GetTagSize(2) + Encoder.GetBoolSize(CompletedNow);
+            tempResult__ += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(CompletedNow);
           }
         } // completedNow
 
@@ -933,7 +933,7 @@ namespace PlayerIOClient.Internal {
     /// Has the same layout as the other achievement-change messages. The same reading, writing and
     /// sizing rules apply here.
     /// </summary>
-    public class IncrementAchievementProgress : GeneratedMessage {
+    public class IncrementAchievementProgress : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;
@@ -962,7 +962,7 @@ namespace PlayerIOClient.Internal {
       #endregion
 
       #region Nested message stuff
-      public void Serialize(CodedWriter writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (Achievement != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteMessage(Achievement, sizeCacheId);
@@ -973,7 +973,7 @@ namespace PlayerIOClient.Internal {
         }
 
       }
-      public void Deserialize(CodedReader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
         WireType type;
         while (reader.ReadHeader(out tag, out type)) {
@@ -982,14 +982,14 @@ namespace PlayerIOClient.Internal {
               if (type == WireType.LengthDelimited) {
                 Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Achievement>(new global::PlayerIOClient.Internal.identifier142.Achievement());
               } else {
-                throw new WireFormat.WireFormatException(1, "Achievement");
+                throw new MessageParseException(1, "Achievement");
               }
               break;
             case 2: // CompletedNow
               if (type == WireType.Varint) {
                 CompletedNow = reader.ReadBool();
               } else {
-                throw new WireFormat.WireFormatException(2, "CompletedNow");
+                throw new MessageParseException(2, "CompletedNow");
               }
               break;
             default:
@@ -1006,12 +1006,12 @@ namespace PlayerIOClient.Internal {
         int tempResult__ = 0;
         { // achievement
           if (Achievement != null) {
-            tempResult__ += Encoder.GetTagSize(1) + Encoder.GetMessageSize(Achievement, sizeCacheId);
+            tempResult__ += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(Achievement, sizeCacheId);
           }
         } // achievement
         { // completedNow
           if (CompletedNow != false) {
-            tempResult__ += Encoder.GetTagSize(2) + Encoder.GetBoolSize(CompletedNow);
+            tempResult__ += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(CompletedNow);
           }
         } // completedNow
 
@@ -1031,7 +1031,7 @@ namespace PlayerIOClient.Internal {
     /// A batch of pending requests under field 1, a flag under field 2 for whether more are
     /// waiting, and a repeated list of strings under field 3.
     /// </summary>
-    public class WaitingRequests : GeneratedMessage {
+    public class WaitingRequests : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;
@@ -1070,7 +1070,7 @@ namespace PlayerIOClient.Internal {
       #endregion
 
       #region Nested message stuff
-      public void Serialize(CodedWriter writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         // The request list is written before the flag and the play codes, in field-number order.
         // Readers accept any order, but keeping this order holds the output stable.
         if (Requests != null && Requests.Count > 0) {
@@ -1097,7 +1097,7 @@ namespace PlayerIOClient.Internal {
         }
 
       }
-      public void Deserialize(CodedReader reader) {
+      public void Deserialize(MessageReader reader) {
         int tag;
         WireType type;
         while (reader.ReadHeader(out tag, out type)) {
@@ -1111,14 +1111,14 @@ namespace PlayerIOClient.Internal {
                 }
                 Requests.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Request>(new global::PlayerIOClient.Internal.identifier142.Request()));
               } else {
-                throw new WireFormat.WireFormatException(1, "Requests");
+                throw new MessageParseException(1, "Requests");
               }
               break;
             case 2: // MoreRequestsWaiting
               if (type == WireType.Varint) {
                 MoreRequestsWaiting = reader.ReadBool();
               } else {
-                throw new WireFormat.WireFormatException(2, "MoreRequestsWaiting");
+                throw new MessageParseException(2, "MoreRequestsWaiting");
               }
               break;
             case 3: // NewPlayCodes
@@ -1128,7 +1128,7 @@ namespace PlayerIOClient.Internal {
                 }
                 NewPlayCodes.Add(reader.ReadString());
               } else {
-                throw new WireFormat.WireFormatException(3, "NewPlayCodes");
+                throw new MessageParseException(3, "NewPlayCodes");
               }
               break;
             default:
@@ -1151,21 +1151,21 @@ namespace PlayerIOClient.Internal {
           if (Requests != null) {
             foreach (global::PlayerIOClient.Internal.identifier142.Request element in Requests) {
               if (element != null) {
-                tempResult__ += Encoder.GetTagSize(1) + Encoder.GetMessageSize(element, sizeCacheId);
+                tempResult__ += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
             }
           }
         } // requests
         { // moreRequestsWaiting
           if (MoreRequestsWaiting != false) {
-            tempResult__ += Encoder.GetTagSize(2) + Encoder.GetBoolSize(MoreRequestsWaiting);
+            tempResult__ += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(MoreRequestsWaiting);
           }
         } // moreRequestsWaiting
         { // newPlayCodes
           if (NewPlayCodes != null) {
             foreach (string element in NewPlayCodes) {
               if (element != null) {
-                tempResult__ += Encoder.GetTagSize(3) + Encoder.GetStringSize(element);
+                tempResult__ += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(element);
               }
             }
           }
@@ -1183,7 +1183,7 @@ namespace PlayerIOClient.Internal {
     #endregion
     
     #region Nested classes
-    public partial class Request : GeneratedMessage {
+    public partial class Request : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;
@@ -1250,7 +1250,7 @@ namespace PlayerIOClient.Internal {
       /// Fields are written in number order from 1 to 5. Created is omitted when zero, and null
       /// entries in Data are skipped, the same as in the other repeated fields.
       /// </summary>
-      public void Serialize(CodedWriter writer, object sizeCacheId) {
+      public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (Id != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(Id);

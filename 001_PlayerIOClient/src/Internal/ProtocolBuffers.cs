@@ -36,12 +36,9 @@ namespace PlayerIOClient.Internal
 			this.stream = stream;
 		}
 
-		/// <summary>
-		/// Every message family names its own wire-type enum; all share the numbers of WireType.
-		/// </summary>
-		public void WriteTag<W>(int fieldNumber, W wireType) where W : struct, Enum
+		public void WriteTag(int fieldNumber, WireType wireType)
 		{
-			WriteVarint((uint)(fieldNumber << 3 | Convert.ToInt32(wireType)));
+			WriteVarint((uint)(fieldNumber << 3 | (int)wireType));
 		}
 
 		public void WriteString(string value)
@@ -107,10 +104,10 @@ namespace PlayerIOClient.Internal
 			this.stream = stream;
 		}
 
-		public bool ReadHeader<W>(out int fieldNumber, out W wireType) where W : struct, Enum
+		public bool ReadHeader(out int fieldNumber, out WireType wireType)
 		{
 			fieldNumber = 0;
-			wireType = default(W);
+			wireType = default(WireType);
 			if (position >= limit) return false;
 			int first = stream.ReadByte();
 			if (first < 0)
@@ -121,16 +118,16 @@ namespace PlayerIOClient.Internal
 			position++;
 			ulong tag = ReadVarint(first);
 			fieldNumber = (int)(tag >> 3);
-			wireType = (W)Enum.ToObject(typeof(W), (int)(tag & 7));
+			wireType = (WireType)(tag & 7);
 			return true;
 		}
 
 		/// <summary>
 		/// Passes over a field this message does not know. Groups are not used by the API.
 		/// </summary>
-		public void Skip<W>(int fieldNumber, W wireType) where W : struct, Enum
+		public void Skip(int fieldNumber, WireType wireType)
 		{
-			switch ((WireType)Convert.ToInt32(wireType))
+			switch (wireType)
 			{
 				case WireType.Varint: ReadVarint(); break;
 				case WireType.Fixed64: ReadRaw(8); break;
@@ -208,13 +205,10 @@ namespace PlayerIOClient.Internal
 	}
 
 	/// <summary>
-	/// Sizes of encoded fields, matching what MessageWriter writes. The methods are static; the
-	/// class can be derived from so that every name the message classes use for it shares them.
+	/// Sizes of encoded fields, matching what MessageWriter writes.
 	/// </summary>
-	public class SizeCalculator
+	public static class SizeCalculator
 	{
-		protected SizeCalculator() { }
-
 		public static int GetTagSize(int fieldNumber) { return GetVarintSize((uint)(fieldNumber << 3)); }
 		public static int GetStringSize(string value) { return GetLengthSize(Encoding.UTF8.GetByteCount(value)); }
 		public static int GetBytesSize(byte[] value) { return GetLengthSize(value.Length); }
@@ -241,8 +235,7 @@ namespace PlayerIOClient.Internal
 	}
 
 	/// <summary>
-	/// Raised when a known field arrives with another wire type than its own. The nested classes
-	/// are the names the message classes throw it under.
+	/// Raised when a known field arrives with another wire type than its own.
 	/// </summary>
 	public class MessageParseException : Exception
 	{
@@ -255,17 +248,6 @@ namespace PlayerIOClient.Internal
 			FieldNumber = fieldNumber;
 			FieldName = fieldName;
 		}
-
-		public class FieldTypeMismatch : MessageParseException { public FieldTypeMismatch(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) { } }
-		public class identifier1046 : MessageParseException { public identifier1046(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) { } }
-		public class UnexpectedWireTypeException : MessageParseException { public UnexpectedWireTypeException(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) { } }
-		public class WireTypeException : MessageParseException { public WireTypeException(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) { } }
-		public class InvalidWireTypeException : MessageParseException { public InvalidWireTypeException(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) { } }
-		public class ParseException : MessageParseException { public ParseException(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) { } }
-		public class WrongWireType : MessageParseException { public WrongWireType(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) { } }
-		public class InvalidWireType : MessageParseException { public InvalidWireType(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) { } }
-		public class WireTypeMismatch : MessageParseException { public WireTypeMismatch(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) { } }
-		public class ProtoException : MessageParseException { public ProtoException(int fieldNumber, string fieldName) : base(fieldNumber, fieldName) { } }
 	}
 
 	/// <summary>

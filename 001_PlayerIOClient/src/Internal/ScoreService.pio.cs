@@ -3,9 +3,9 @@ namespace PlayerIOClient.Internal
     public abstract partial class identifier142
     {
         #region Messages
-        public partial class SubmitScoreInput : IProtoMessage
+        public partial class SubmitScoreInput : IMessage
         {
-            public void Serialize(ProtoWriter output, object sizeCacheId)
+            public void Serialize(MessageWriter output, object sizeCacheId)
             {
                 // Zero is the default and is never written, so a score of 0 sends an empty
                 // message. The reader then leaves Score at 0, so the value still round-trips.
@@ -15,7 +15,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Deserialize(ProtoReader input)
+            public void Deserialize(MessageReader input)
             {
                 global::System.Int32 tag;
                 WireType type;
@@ -32,7 +32,7 @@ namespace PlayerIOClient.Internal
                                 // The field number is known, but the wire type does not match.
                                 // Skipping it would misread the following bytes, so decoding stops
                                 // with an exception naming the field.
-                                throw new Proto.ProtoException(1, "Score");
+                                throw new MessageParseException(1, "Score");
                             }
                             break;
 
@@ -62,7 +62,7 @@ namespace PlayerIOClient.Internal
                     // an enclosing message is wrong. For example, Score = 300 takes one byte for
                     // the tag plus two varint bytes, giving 3. A negative Int32 is sign-extended
                     // to 64 bits and takes ten varint bytes, so Score = -1 gives 11.
-                    size += ProtoSizes.GetTagSize(1) + ProtoSizes.GetInt32Size(Score);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(Score);
                 }
 
                 cachedSizeId = sizeCacheId;
@@ -71,7 +71,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public class SubmitScoreOutput : IProtoMessage
+        public class SubmitScoreOutput : IMessage
         {
             private object cachedSizeId;
             private global::System.Int32 cachedSize;
@@ -83,7 +83,7 @@ namespace PlayerIOClient.Internal
                 set { _oneScore = value; }
             }
 
-            public void Serialize(ProtoWriter output, object sizeCacheId)
+            public void Serialize(MessageWriter output, object sizeCacheId)
             {
                 // A null OneScore writes nothing. After a round trip the property reads back as
                 // null, not as an empty OneScore.
@@ -93,7 +93,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Deserialize(ProtoReader input)
+            public void Deserialize(MessageReader input)
             {
                 global::System.Int32 tag;
                 WireType type;
@@ -107,7 +107,7 @@ namespace PlayerIOClient.Internal
                                 OneScore = input.ReadMessage<PlayerIOChannel.OneScore>(new PlayerIOChannel.OneScore());
                             }
                             else {
-                                throw new Proto.ProtoException(1, "OneScore");
+                                throw new MessageParseException(1, "OneScore");
                             }
                             break;
 
@@ -129,7 +129,7 @@ namespace PlayerIOClient.Internal
                     // The nested size is computed with the same sizeCacheId, so the nested message
                     // caches its own size for this pass. The length prefix written in Serialize
                     // relies on that cached value.
-                    size += ProtoSizes.GetTagSize(1) + ProtoSizes.GetMessageSize(OneScore, sizeCacheId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(OneScore, sizeCacheId);
                 }
 
                 cachedSizeId = sizeCacheId;
@@ -193,7 +193,7 @@ namespace PlayerIOClient.Internal
         /// Same layout as SubmitScoreInput, with Score as field 1 varint. Only the method id used
         /// by AddScoreCaller tells the two requests apart.
         /// </summary>
-        public class AddScoreInput : IProtoMessage
+        public class AddScoreInput : IMessage
         {
             private object cachedSizeId;
             private global::System.Int32 cachedSize;
@@ -205,7 +205,7 @@ namespace PlayerIOClient.Internal
                 set { _score = value; }
             }
 
-            public void Serialize(ProtoWriter output, object sizeCacheId)
+            public void Serialize(MessageWriter output, object sizeCacheId)
             {
                 // A zero Score writes no field. The server therefore receives the same empty body
                 // for "add 0" as for a missing value.
@@ -215,7 +215,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Deserialize(ProtoReader input)
+            public void Deserialize(MessageReader input)
             {
                 global::System.Int32 tag;
                 WireType type;
@@ -226,7 +226,7 @@ namespace PlayerIOClient.Internal
                                 Score = input.ReadInt32();
                             }
                             else {
-                                throw new Proto.ProtoException(1, "Score");
+                                throw new MessageParseException(1, "Score");
                             }
                             break;
 
@@ -245,7 +245,7 @@ namespace PlayerIOClient.Internal
 
                 var size = 0;
                 if (Score != default(global::System.Int32)) {
-                    size += ProtoSizes.GetTagSize(1) + ProtoSizes.GetInt32Size(Score);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(Score);
                 }
 
                 cachedSizeId = sizeCacheId;
@@ -254,7 +254,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public class AddScoreOutput : IProtoMessage
+        public class AddScoreOutput : IMessage
         {
             private object cachedSizeId;
             private global::System.Int32 cachedSize;
@@ -266,7 +266,7 @@ namespace PlayerIOClient.Internal
                 set { _oneScore = value; }
             }
 
-            public void Serialize(ProtoWriter output, object sizeCacheId)
+            public void Serialize(MessageWriter output, object sizeCacheId)
             {
                 if (OneScore != null) {
                     output.WriteTag(1, WireType.LengthDelimited);
@@ -274,7 +274,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Deserialize(ProtoReader input)
+            public void Deserialize(MessageReader input)
             {
                 global::System.Int32 tag;
                 WireType type;
@@ -285,7 +285,7 @@ namespace PlayerIOClient.Internal
                                 OneScore = input.ReadMessage<PlayerIOChannel.OneScore>(new PlayerIOChannel.OneScore());
                             }
                             else {
-                                throw new Proto.ProtoException(1, "OneScore");
+                                throw new MessageParseException(1, "OneScore");
                             }
                             break;
 
@@ -304,7 +304,7 @@ namespace PlayerIOClient.Internal
 
                 var size = 0;
                 if (OneScore != null) {
-                    size += ProtoSizes.GetTagSize(1) + ProtoSizes.GetMessageSize(OneScore, sizeCacheId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(OneScore, sizeCacheId);
                 }
 
                 cachedSizeId = sizeCacheId;
@@ -354,16 +354,16 @@ namespace PlayerIOClient.Internal
         /// Request with no fields. Serialize writes nothing and the size is always 0, so only
         /// method id 360 identifies the request.
         /// </summary>
-        public class GetMyScoreInput : IProtoMessage
+        public class GetMyScoreInput : IMessage
         {
             private object cachedSizeId;
             private global::System.Int32 cachedSize;
 
-            public void Serialize(ProtoWriter output, object sizeCacheId)
+            public void Serialize(MessageWriter output, object sizeCacheId)
             {
             }
 
-            public void Deserialize(ProtoReader input)
+            public void Deserialize(MessageReader input)
             {
                 global::System.Int32 tag;
                 WireType type;
@@ -390,7 +390,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public class GetMyScoreOutput : IProtoMessage
+        public class GetMyScoreOutput : IMessage
         {
             private object cachedSizeId;
             private global::System.Int32 cachedSize;
@@ -402,7 +402,7 @@ namespace PlayerIOClient.Internal
                 set { _oneScore = value; }
             }
 
-            public void Serialize(ProtoWriter output, object sizeCacheId)
+            public void Serialize(MessageWriter output, object sizeCacheId)
             {
                 if (OneScore != null) {
                     output.WriteTag(1, WireType.LengthDelimited);
@@ -410,7 +410,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Deserialize(ProtoReader input)
+            public void Deserialize(MessageReader input)
             {
                 global::System.Int32 tag;
                 WireType type;
@@ -421,7 +421,7 @@ namespace PlayerIOClient.Internal
                                 OneScore = input.ReadMessage<PlayerIOChannel.OneScore>(new PlayerIOChannel.OneScore());
                             }
                             else {
-                                throw new Proto.ProtoException(1, "OneScore");
+                                throw new MessageParseException(1, "OneScore");
                             }
                             break;
 
@@ -440,7 +440,7 @@ namespace PlayerIOClient.Internal
 
                 var size = 0;
                 if (OneScore != null) {
-                    size += ProtoSizes.GetTagSize(1) + ProtoSizes.GetMessageSize(OneScore, sizeCacheId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(OneScore, sizeCacheId);
                 }
 
                 cachedSizeId = sizeCacheId;
@@ -484,7 +484,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public class LoginInput : IProtoMessage
+        public class LoginInput : IMessage
         {
             private object cachedSizeId;
             private global::System.Int32 cachedSize;
@@ -531,7 +531,7 @@ namespace PlayerIOClient.Internal
                 set { _clientInfo = value; }
             }
 
-            public void Serialize(ProtoWriter output, object sizeCacheId)
+            public void Serialize(MessageWriter output, object sizeCacheId)
             {
                 // A null string is omitted. An empty string is still written as a tag followed by
                 // a zero length, so null and "" differ on the wire.
@@ -574,7 +574,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Deserialize(ProtoReader input)
+            public void Deserialize(MessageReader input)
             {
                 global::System.Int32 tag;
                 WireType type;
@@ -585,7 +585,7 @@ namespace PlayerIOClient.Internal
                                 GameId = input.ReadString();
                             }
                             else {
-                                throw new Proto.ProtoException(1, "GameId");
+                                throw new MessageParseException(1, "GameId");
                             }
                             break;
                         case 2:
@@ -593,7 +593,7 @@ namespace PlayerIOClient.Internal
                                 UsernameOrEmail = input.ReadString();
                             }
                             else {
-                                throw new Proto.ProtoException(2, "UsernameOrEmail");
+                                throw new MessageParseException(2, "UsernameOrEmail");
                             }
                             break;
                         case 3:
@@ -601,7 +601,7 @@ namespace PlayerIOClient.Internal
                                 Password = input.ReadString();
                             }
                             else {
-                                throw new Proto.ProtoException(3, "Password");
+                                throw new MessageParseException(3, "Password");
                             }
                             break;
                         case 4:
@@ -618,7 +618,7 @@ namespace PlayerIOClient.Internal
                                 PlayerInsightSegments.Add(input.ReadString());
                             }
                             else {
-                                throw new Proto.ProtoException(4, "PlayerInsightSegments");
+                                throw new MessageParseException(4, "PlayerInsightSegments");
                             }
                             break;
                         case 5:
@@ -626,7 +626,7 @@ namespace PlayerIOClient.Internal
                                 ClientAPI = input.ReadString();
                             }
                             else {
-                                throw new Proto.ProtoException(5, "ClientAPI");
+                                throw new MessageParseException(5, "ClientAPI");
                             }
                             break;
                         case 6:
@@ -637,7 +637,7 @@ namespace PlayerIOClient.Internal
                                 ClientInfo.Add(input.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
                             }
                             else {
-                                throw new Proto.ProtoException(6, "ClientInfo");
+                                throw new MessageParseException(6, "ClientInfo");
                             }
                             break;
 
@@ -656,34 +656,34 @@ namespace PlayerIOClient.Internal
 
                 var size = 0;
                 if (GameId != null) {
-                    size += ProtoSizes.GetTagSize(1) + ProtoSizes.GetStringSize(GameId);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
                 }
                 if (UsernameOrEmail != null) {
-                    size += ProtoSizes.GetTagSize(2) + ProtoSizes.GetStringSize(UsernameOrEmail);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UsernameOrEmail);
                 }
                 if (Password != null) {
                     // Each string adds its tag byte plus a length prefix plus its encoded bytes. A
                     // 5-character ASCII password adds 1 + 1 + 5 = 7.
-                    size += ProtoSizes.GetTagSize(3) + ProtoSizes.GetStringSize(Password);
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(Password);
                 }
                 // This mirrors the null-element filter in Serialize. Counting a null entry here
                 // would make the size disagree with the bytes actually written.
                 if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
                     foreach (var elem in PlayerInsightSegments) {
                         if (elem != null) {
-                            size += ProtoSizes.GetTagSize(4) + ProtoSizes.GetStringSize(elem);
+                            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(elem);
                         }
                     }
                 }
                 if (ClientAPI != null) {
-                    size += ProtoSizes.GetTagSize(5) + ProtoSizes.GetStringSize(ClientAPI);
+                    size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(ClientAPI);
                 }
                 if (ClientInfo != null && ClientInfo.Count > 0) {
                     foreach (var elem in ClientInfo) {
                         if (elem != null) {
                             // Nested pairs are sized with the same sizeCacheId, so each pair
                             // caches its size for reuse when Serialize writes its length prefix.
-                            size += ProtoSizes.GetTagSize(6) + ProtoSizes.GetMessageSize(elem, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
                         }
                     }
                 }
@@ -694,7 +694,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public class LoginOutput : IProtoMessage
+        public class LoginOutput : IMessage
         {
             private object cachedSizeId;
             private global::System.Int32 cachedSize;
@@ -741,7 +741,7 @@ namespace PlayerIOClient.Internal
                 set { _playerInsightState = value; }
             }
 
-            public void Serialize(ProtoWriter output, object sizeCacheId)
+            public void Serialize(MessageWriter output, object sizeCacheId)
             {
                 if (Token != null) {
                     output.WriteTag(1, WireType.LengthDelimited);
@@ -771,7 +771,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Deserialize(ProtoReader input)
+            public void Deserialize(MessageReader input)
             {
                 global::System.Int32 tag;
                 WireType type;
@@ -782,7 +782,7 @@ namespace PlayerIOClient.Internal
                                 Token = input.ReadString();
                             }
                             else {
-                                throw new Proto.ProtoException(1, "Token");
+                                throw new MessageParseException(1, "Token");
                             }
                             break;
                         case 2:
@@ -790,7 +790,7 @@ namespace PlayerIOClient.Internal
                                 UserId = input.ReadString();
                             }
                             else {
-                                throw new Proto.ProtoException(2, "UserId");
+                                throw new MessageParseException(2, "UserId");
                             }
                             break;
                         case 3:
@@ -798,7 +798,7 @@ namespace PlayerIOClient.Internal
                                 ShowBranding = input.ReadBool();
                             }
                             else {
-                                throw new Proto.ProtoException(3, "ShowBranding");
+                                throw new MessageParseException(3, "ShowBranding");
                             }
                             break;
                         case 4:
@@ -806,7 +806,7 @@ namespace PlayerIOClient.Internal
                                 GameFSRedirectMap = input.ReadString();
                             }
                             else {
-                                throw new Proto.ProtoException(4, "GameFSRedirectMap");
+                                throw new MessageParseException(4, "GameFSRedirectMap");
                             }
                             break;
                         case 5:
@@ -814,7 +814,7 @@ namespace PlayerIOClient.Internal
                                 PartnerId = input.ReadString();
                             }
                             else {
-                                throw new Proto.ProtoException(5, "PartnerId");
+                                throw new MessageParseException(5, "PartnerId");
                             }
                             break;
                         case 6:
@@ -824,7 +824,7 @@ namespace PlayerIOClient.Internal
                                 PlayerInsightState = input.ReadMessage<PlayerIOChannel.PlayerInsightState>(new PlayerIOChannel.PlayerInsightState());
                             }
                             else {
-                                throw new Proto.ProtoException(6, "PlayerInsightState");
+                                throw new MessageParseException(6, "PlayerInsightState");
                             }
                             break;
 
@@ -843,24 +843,24 @@ namespace PlayerIOClient.Internal
 
                 var size = 0;
                 if (Token != null) {
-                    size += ProtoSizes.GetTagSize(1) + ProtoSizes.GetStringSize(Token);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Token);
                 }
                 if (UserId != null) {
-                    size += ProtoSizes.GetTagSize(2) + ProtoSizes.GetStringSize(UserId);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
                 }
                 if (ShowBranding) {
                     // A bool with tag 3 takes one tag byte plus one value byte, so this adds 2
                     // when ShowBranding is true and 0 otherwise.
-                    size += ProtoSizes.GetTagSize(3) + ProtoSizes.GetBoolSize(ShowBranding);
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(ShowBranding);
                 }
                 if (GameFSRedirectMap != null) {
-                    size += ProtoSizes.GetTagSize(4) + ProtoSizes.GetStringSize(GameFSRedirectMap);
+                    size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(GameFSRedirectMap);
                 }
                 if (PartnerId != null) {
-                    size += ProtoSizes.GetTagSize(5) + ProtoSizes.GetStringSize(PartnerId);
+                    size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(PartnerId);
                 }
                 if (PlayerInsightState != null) {
-                    size += ProtoSizes.GetTagSize(6) + ProtoSizes.GetMessageSize(PlayerInsightState, sizeCacheId);
+                    size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
                 }
 
                 cachedSizeId = sizeCacheId;
@@ -930,7 +930,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public partial class RegisterInput : IProtoMessage
+        public partial class RegisterInput : IMessage
         {
             /// <summary>
             /// The size cache is keyed by the identity of the sizeCacheId object, not by the field
@@ -1017,7 +1017,7 @@ namespace PlayerIOClient.Internal
                 set { _clientInfo = value; }
             }
 
-            public void Serialize(ProtoWriter output, object sizeCacheId)
+            public void Serialize(MessageWriter output, object sizeCacheId)
             {
                 // Strings are written only when non-null. Username and Email are separate fields
                 // here, unlike login, which takes a single UsernameOrEmail.

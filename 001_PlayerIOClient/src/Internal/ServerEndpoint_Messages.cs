@@ -26,28 +26,28 @@ namespace PlayerIOClient.Internal
                 // A known field with an unexpected wire type is treated as corrupt input and
                 // aborts the whole read. Partially filled fields from earlier in the stream stay
                 // set on this instance.
-                throw new ProtocolErrors.InvalidWireTypeException(1, "Id");
+                throw new MessageParseException(1, "Id");
               }
               break;
             case 2:
               if (wireType == WireType.LengthDelimited) {
                 Type = reader.ReadString();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(2, "Type");
+                throw new MessageParseException(2, "Type");
               }
               break;
             case 3:
               if (wireType == WireType.LengthDelimited) {
                 SenderUserId = reader.ReadString();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(3, "SenderUserId");
+                throw new MessageParseException(3, "SenderUserId");
               }
               break;
             case 4:
               if (wireType == WireType.Varint) {
                 Created = reader.ReadInt64();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(4, "Created");
+                throw new MessageParseException(4, "Created");
               }
               break;
             case 5:
@@ -62,7 +62,7 @@ namespace PlayerIOClient.Internal
                 // reads.
                 Data.Add(reader.ReadMessage<KeyValueEntry>(new KeyValueEntry()));
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(5, "Data");
+                throw new MessageParseException(5, "Data");
               }
               break;
             default:
@@ -87,18 +87,18 @@ namespace PlayerIOClient.Internal
         }
         int size = 0;
         if (Id != null) {
-          size += MessageSizes.GetTagSize(1) + MessageSizes.GetStringSize(Id);
+          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Id);
         }
         if (Type != null) {
-          size += MessageSizes.GetTagSize(2) + MessageSizes.GetStringSize(Type);
+          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Type);
         }
         if (SenderUserId != null) {
-          size += MessageSizes.GetTagSize(3) + MessageSizes.GetStringSize(SenderUserId);
+          size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(SenderUserId);
         }
         // Zero is the default and is not written, so a Created of 0 is indistinguishable from an
         // absent field after a round trip.
         if (Created != 0L) {
-          size += MessageSizes.GetTagSize(4) + MessageSizes.GetInt64Size(Created);
+          size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt64Size(Created);
         }
         if (Data != null && Data.Count > 0) {
           foreach (KeyValueEntry entry in Data) {
@@ -107,7 +107,7 @@ namespace PlayerIOClient.Internal
               // tag of 1 byte and an entry body of 10 bytes contributes 1 + GetMessageSize, which
               // already includes the length prefix. Null entries are skipped here and must also be
               // skipped when writing, or the size will not match the bytes.
-              size += MessageSizes.GetTagSize(5) + MessageSizes.GetMessageSize(entry, sizeCacheId);
+              size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(entry, sizeCacheId);
             }
           }
         }
@@ -194,14 +194,14 @@ namespace PlayerIOClient.Internal
                 // state.
                 Requests.Add(reader.ReadMessage<InboxMessage>(new InboxMessage()));
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(1, "Requests");
+                throw new MessageParseException(1, "Requests");
               }
               break;
             case 2:
               if (wireType == WireType.Varint) {
                 MoreRequestsWaiting = reader.ReadBool();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(2, "MoreRequestsWaiting");
+                throw new MessageParseException(2, "MoreRequestsWaiting");
               }
               break;
             default:
@@ -224,12 +224,12 @@ namespace PlayerIOClient.Internal
         if (Requests != null && Requests.Count > 0) {
           foreach (InboxMessage message in Requests) {
             if (message != null) {
-              size += MessageSizes.GetTagSize(1) + MessageSizes.GetMessageSize(message, sizeCacheId);
+              size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(message, sizeCacheId);
             }
           }
         }
         if (MoreRequestsWaiting) {
-          size += MessageSizes.GetTagSize(2) + MessageSizes.GetBoolSize(MoreRequestsWaiting);
+          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetBoolSize(MoreRequestsWaiting);
         }
         cachedSizeId = sizeCacheId;
         cachedSize = size;
@@ -329,14 +329,14 @@ namespace PlayerIOClient.Internal
               if (wireType == WireType.LengthDelimited) {
                 UserId = reader.ReadString();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(1, "UserId");
+                throw new MessageParseException(1, "UserId");
               }
               break;
             case 2:
               if (wireType == WireType.Varint) {
                 Score = reader.ReadInt32();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(2, "Score");
+                throw new MessageParseException(2, "Score");
               }
               break;
             case 3:
@@ -345,14 +345,14 @@ namespace PlayerIOClient.Internal
               if (wireType == WireType.Fixed32) {
                 Percentile = reader.ReadFloat();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(3, "Percentile");
+                throw new MessageParseException(3, "Percentile");
               }
               break;
             case 4:
               if (wireType == WireType.Varint) {
                 TopRank = reader.ReadInt32();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(4, "TopRank");
+                throw new MessageParseException(4, "TopRank");
               }
               break;
             default:
@@ -369,16 +369,16 @@ namespace PlayerIOClient.Internal
         }
         int size = 0;
         if (UserId != null) {
-          size += MessageSizes.GetTagSize(1) + MessageSizes.GetStringSize(UserId);
+          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(UserId);
         }
         if (Score != 0) {
-          size += MessageSizes.GetTagSize(2) + MessageSizes.GetInt32Size(Score);
+          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(Score);
         }
         if (Percentile != 0f) {
-          size += MessageSizes.GetTagSize(3) + MessageSizes.GetFloatSize(Percentile);
+          size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetFloatSize(Percentile);
         }
         if (TopRank != 0) {
-          size += MessageSizes.GetTagSize(4) + MessageSizes.GetInt32Size(TopRank);
+          size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt32Size(TopRank);
         }
         cachedSizeId = sizeCacheId;
         cachedSize = size;
@@ -447,7 +447,7 @@ namespace PlayerIOClient.Internal
               if (wireType == WireType.Varint) {
                 PlayersOnline = reader.ReadInt32();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(1, "PlayersOnline");
+                throw new MessageParseException(1, "PlayersOnline");
               }
               break;
             case 2:
@@ -459,7 +459,7 @@ namespace PlayerIOClient.Internal
                 // entries, not merged.
                 Segments.Add(reader.ReadMessage<KeyValueEntry>(new KeyValueEntry()));
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(2, "Segments");
+                throw new MessageParseException(2, "Segments");
               }
               break;
             default:
@@ -476,12 +476,12 @@ namespace PlayerIOClient.Internal
         }
         int size = 0;
         if (PlayersOnline != 0) {
-          size += MessageSizes.GetTagSize(1) + MessageSizes.GetInt32Size(PlayersOnline);
+          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(PlayersOnline);
         }
         if (Segments != null && Segments.Count > 0) {
           foreach (KeyValueEntry segment in Segments) {
             if (segment != null) {
-              size += MessageSizes.GetTagSize(2) + MessageSizes.GetMessageSize(segment, sizeCacheId);
+              size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(segment, sizeCacheId);
             }
           }
         }
@@ -547,14 +547,14 @@ namespace PlayerIOClient.Internal
               if (wireType == WireType.LengthDelimited) {
                 EventType = reader.ReadString();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(1, "EventType");
+                throw new MessageParseException(1, "EventType");
               }
               break;
             case 2:
               if (wireType == WireType.Varint) {
                 Value = reader.ReadInt32();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(2, "Value");
+                throw new MessageParseException(2, "Value");
               }
               break;
             default:
@@ -571,10 +571,10 @@ namespace PlayerIOClient.Internal
         }
         int size = 0;
         if (EventType != null) {
-          size += MessageSizes.GetTagSize(1) + MessageSizes.GetStringSize(EventType);
+          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(EventType);
         }
         if (Value != 0) {
-          size += MessageSizes.GetTagSize(2) + MessageSizes.GetInt32Size(Value);
+          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(Value);
         }
         cachedSizeId = sizeCacheId;
         cachedSize = size;
@@ -666,7 +666,7 @@ namespace PlayerIOClient.Internal
                 // merging the two.
                 MyProfile = reader.ReadMessage<UserProfile>(new UserProfile());
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(1, "MyProfile");
+                throw new MessageParseException(1, "MyProfile");
               }
               break;
             case 2:
@@ -676,7 +676,7 @@ namespace PlayerIOClient.Internal
                 }
                 Friends.Add(reader.ReadMessage<UserProfile>(new UserProfile()));
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(2, "Friends");
+                throw new MessageParseException(2, "Friends");
               }
               break;
             case 3:
@@ -688,7 +688,7 @@ namespace PlayerIOClient.Internal
                 // duplicates are preserved on read.
                 Blocked.Add(reader.ReadString());
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(3, "Blocked");
+                throw new MessageParseException(3, "Blocked");
               }
               break;
             default:
@@ -705,19 +705,19 @@ namespace PlayerIOClient.Internal
         }
         int size = 0;
         if (MyProfile != null) {
-          size += MessageSizes.GetTagSize(1) + MessageSizes.GetMessageSize(MyProfile, sizeCacheId);
+          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(MyProfile, sizeCacheId);
         }
         if (Friends != null && Friends.Count > 0) {
           foreach (UserProfile friend in Friends) {
             if (friend != null) {
-              size += MessageSizes.GetTagSize(2) + MessageSizes.GetMessageSize(friend, sizeCacheId);
+              size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(friend, sizeCacheId);
             }
           }
         }
         if (Blocked != null && Blocked.Count > 0) {
           foreach (string blockedUserId in Blocked) {
             if (blockedUserId != null) {
-              size += MessageSizes.GetTagSize(3) + MessageSizes.GetStringSize(blockedUserId);
+              size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(blockedUserId);
             }
           }
         }
@@ -845,42 +845,42 @@ namespace PlayerIOClient.Internal
               if (wireType == WireType.LengthDelimited) {
                 UserId = reader.ReadString();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(1, "UserId");
+                throw new MessageParseException(1, "UserId");
               }
               break;
             case 2:
               if (wireType == WireType.LengthDelimited) {
                 DisplayName = reader.ReadString();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(2, "DisplayName");
+                throw new MessageParseException(2, "DisplayName");
               }
               break;
             case 3:
               if (wireType == WireType.LengthDelimited) {
                 AvatarUrl = reader.ReadString();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(3, "AvatarUrl");
+                throw new MessageParseException(3, "AvatarUrl");
               }
               break;
             case 4:
               if (wireType == WireType.Varint) {
                 LastOnline = reader.ReadInt64();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(4, "LastOnline");
+                throw new MessageParseException(4, "LastOnline");
               }
               break;
             case 5:
               if (wireType == WireType.LengthDelimited) {
                 CountryCode = reader.ReadString();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(5, "CountryCode");
+                throw new MessageParseException(5, "CountryCode");
               }
               break;
             case 6:
               if (wireType == WireType.LengthDelimited) {
                 UserToken = reader.ReadString();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(6, "UserToken");
+                throw new MessageParseException(6, "UserToken");
               }
               break;
             default:
@@ -897,22 +897,22 @@ namespace PlayerIOClient.Internal
         }
         int size = 0;
         if (UserId != null) {
-          size += MessageSizes.GetTagSize(1) + MessageSizes.GetStringSize(UserId);
+          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(UserId);
         }
         if (DisplayName != null) {
-          size += MessageSizes.GetTagSize(2) + MessageSizes.GetStringSize(DisplayName);
+          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(DisplayName);
         }
         if (AvatarUrl != null) {
-          size += MessageSizes.GetTagSize(3) + MessageSizes.GetStringSize(AvatarUrl);
+          size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(AvatarUrl);
         }
         if (LastOnline != 0L) {
-          size += MessageSizes.GetTagSize(4) + MessageSizes.GetInt64Size(LastOnline);
+          size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt64Size(LastOnline);
         }
         if (CountryCode != null) {
-          size += MessageSizes.GetTagSize(5) + MessageSizes.GetStringSize(CountryCode);
+          size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(CountryCode);
         }
         if (UserToken != null) {
-          size += MessageSizes.GetTagSize(6) + MessageSizes.GetStringSize(UserToken);
+          size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(UserToken);
         }
         cachedSizeId = sizeCacheId;
         cachedSize = size;
@@ -981,7 +981,7 @@ namespace PlayerIOClient.Internal
               if (wireType == WireType.LengthDelimited) {
                 ItemKey = reader.ReadString();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(1, "ItemKey");
+                throw new MessageParseException(1, "ItemKey");
               }
               break;
             case 2:
@@ -991,7 +991,7 @@ namespace PlayerIOClient.Internal
                 }
                 Payload.Add(reader.ReadMessage<PayloadEntry>(new PayloadEntry()));
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(2, "Payload");
+                throw new MessageParseException(2, "Payload");
               }
               break;
             default:
@@ -1008,12 +1008,12 @@ namespace PlayerIOClient.Internal
         }
         int size = 0;
         if (ItemKey != null) {
-          size += MessageSizes.GetTagSize(1) + MessageSizes.GetStringSize(ItemKey);
+          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(ItemKey);
         }
         if (Payload != null && Payload.Count > 0) {
           foreach (PayloadEntry entry in Payload) {
             if (entry != null) {
-              size += MessageSizes.GetTagSize(2) + MessageSizes.GetMessageSize(entry, sizeCacheId);
+              size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(entry, sizeCacheId);
             }
           }
         }
@@ -1100,14 +1100,14 @@ namespace PlayerIOClient.Internal
               if (wireType == WireType.LengthDelimited) {
                 Version = reader.ReadString();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(1, "Version");
+                throw new MessageParseException(1, "Version");
               }
               break;
             case 2:
               if (wireType == WireType.Varint) {
                 Coins = reader.ReadInt32();
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(2, "Coins");
+                throw new MessageParseException(2, "Coins");
               }
               break;
             case 3:
@@ -1119,7 +1119,7 @@ namespace PlayerIOClient.Internal
                 // order received.
                 Items.Add(reader.ReadMessage<VaultItem>(new VaultItem()));
               } else {
-                throw new ProtocolErrors.InvalidWireTypeException(3, "Items");
+                throw new MessageParseException(3, "Items");
               }
               break;
             default:
@@ -1136,15 +1136,15 @@ namespace PlayerIOClient.Internal
         }
         int size = 0;
         if (Version != null) {
-          size += MessageSizes.GetTagSize(1) + MessageSizes.GetStringSize(Version);
+          size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Version);
         }
         if (Coins != 0) {
-          size += MessageSizes.GetTagSize(2) + MessageSizes.GetInt32Size(Coins);
+          size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(Coins);
         }
         if (Items != null && Items.Count > 0) {
           foreach (VaultItem item in Items) {
             if (item != null) {
-              size += MessageSizes.GetTagSize(3) + MessageSizes.GetMessageSize(item, sizeCacheId);
+              size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(item, sizeCacheId);
             }
           }
         }

@@ -362,7 +362,7 @@ namespace PlayerIOClient.Internal
 				set { roomData = value; }
 			}
 
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (Id != null)
 				{
@@ -398,7 +398,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int ordinal;
 				WireType wireType;
@@ -418,7 +418,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(1, "Id");
+								throw new MessageParseException(1, "Id");
 							}
 							break; // 1: Id
 
@@ -432,7 +432,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(2, "RoomType");
+								throw new MessageParseException(2, "RoomType");
 							}
 							break; // 2: RoomType
 
@@ -446,7 +446,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(3, "OnlineUsers");
+								throw new MessageParseException(3, "OnlineUsers");
 							}
 							break; // 3: OnlineUsers
 
@@ -468,7 +468,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(4, "RoomData");
+								throw new MessageParseException(4, "RoomData");
 							}
 							break; // 4: RoomData
 
@@ -501,26 +501,26 @@ namespace PlayerIOClient.Internal
 					// Each field costs its tag plus its payload. For example, ordinals 1 to 15 fit
 					// in a one-byte key, so Id "abc" adds 1 byte for the tag plus whatever
 					// GetStringSize reports for three characters.
-					size += WireFormat.GetTagSize(1);
+					size += SizeCalculator.GetTagSize(1);
 					{
-						var stringSize = WireFormat.GetStringSize(Id);
+						var stringSize = SizeCalculator.GetStringSize(Id);
 						size += stringSize;
 					}
 				}
 
 				if (RoomType != null)
 				{
-					size += WireFormat.GetTagSize(2);
+					size += SizeCalculator.GetTagSize(2);
 					{
-						var stringSize = WireFormat.GetStringSize(RoomType);
+						var stringSize = SizeCalculator.GetStringSize(RoomType);
 						size += stringSize;
 					}
 				}
 
 				if (OnlineUsers != 0)
 				{
-					size += WireFormat.GetTagSize(3);
-					size += WireFormat.GetInt32Size(OnlineUsers);
+					size += SizeCalculator.GetTagSize(3);
+					size += SizeCalculator.GetInt32Size(OnlineUsers);
 				}
 
 				// Must mirror the loop in Serialize element for element, including skipping nulls,
@@ -531,8 +531,8 @@ namespace PlayerIOClient.Internal
 					{
 						if (element != null)
 						{
-							size += WireFormat.GetTagSize(4);
-							var messageSize = WireFormat.GetMessageSize(element, sizeCacheId);
+							size += SizeCalculator.GetTagSize(4);
+							var messageSize = SizeCalculator.GetMessageSize(element, sizeCacheId);
 							size += messageSize;
 						}
 					}
@@ -567,7 +567,7 @@ namespace PlayerIOClient.Internal
 				set { this.value = value; }
 			}
 
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (Name != null)
 				{
@@ -582,7 +582,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int ordinal;
 				WireType wireType;
@@ -600,7 +600,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(1, "Name");
+								throw new MessageParseException(1, "Name");
 							}
 							break; // 1: Name
 
@@ -614,7 +614,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(2, "Value");
+								throw new MessageParseException(2, "Value");
 							}
 							break; // 2: Value
 
@@ -638,18 +638,18 @@ namespace PlayerIOClient.Internal
 				int size = 0;
 				if (Name != null)
 				{
-					size += WireFormat.GetTagSize(1);
+					size += SizeCalculator.GetTagSize(1);
 					{
-						var stringSize = WireFormat.GetStringSize(Name);
+						var stringSize = SizeCalculator.GetStringSize(Name);
 						size += stringSize;
 					}
 				}
 
 				if (Value != null)
 				{
-					size += WireFormat.GetTagSize(2);
+					size += SizeCalculator.GetTagSize(2);
 					{
-						var messageSize = WireFormat.GetMessageSize(Value, sizeCacheId);
+						var messageSize = SizeCalculator.GetMessageSize(Value, sizeCacheId);
 						size += messageSize;
 					}
 				}
@@ -753,7 +753,7 @@ namespace PlayerIOClient.Internal
 				set { objectProperties = value; }
 			}
 
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				// Fields equal to their default (0, false, null) are not written. The reader
 				// leaves such fields at their default, so a round trip still yields the same
@@ -851,7 +851,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int ordinal;
 				WireType wireType;
@@ -871,7 +871,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(1, "ValueType");
+								throw new MessageParseException(1, "ValueType");
 							}
 							break; // 1: ValueType
 
@@ -885,7 +885,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(2, "String");
+								throw new MessageParseException(2, "String");
 							}
 							break; // 2: String
 
@@ -899,7 +899,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(3, "Int");
+								throw new MessageParseException(3, "Int");
 							}
 							break; // 3: Int
 
@@ -913,7 +913,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(4, "UInt");
+								throw new MessageParseException(4, "UInt");
 							}
 							break; // 4: UInt
 
@@ -927,7 +927,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(5, "Long");
+								throw new MessageParseException(5, "Long");
 							}
 							break; // 5: Long
 
@@ -941,7 +941,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(6, "Bool");
+								throw new MessageParseException(6, "Bool");
 							}
 							break; // 6: Bool
 
@@ -955,7 +955,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(7, "Float");
+								throw new MessageParseException(7, "Float");
 							}
 							break; // 7: Float
 
@@ -969,7 +969,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(8, "Double");
+								throw new MessageParseException(8, "Double");
 							}
 							break; // 8: Double
 
@@ -983,7 +983,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(9, "ByteArray");
+								throw new MessageParseException(9, "ByteArray");
 							}
 							break; // 9: ByteArray
 
@@ -997,7 +997,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(10, "DateTime");
+								throw new MessageParseException(10, "DateTime");
 							}
 							break; // 10: DateTime
 
@@ -1017,7 +1017,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(11, "ArrayProperties");
+								throw new MessageParseException(11, "ArrayProperties");
 							}
 							break; // 11: ArrayProperties
 
@@ -1037,7 +1037,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(12, "ObjectProperties");
+								throw new MessageParseException(12, "ObjectProperties");
 							}
 							break; // 12: ObjectProperties
 
@@ -1061,68 +1061,68 @@ namespace PlayerIOClient.Internal
 				int size = 0;
 				if (ValueType != 0)
 				{
-					size += WireFormat.GetTagSize(1);
-					size += WireFormat.GetInt32Size((System.Int32)ValueType);
+					size += SizeCalculator.GetTagSize(1);
+					size += SizeCalculator.GetInt32Size((System.Int32)ValueType);
 				}
 
 				if (String != null)
 				{
-					size += WireFormat.GetTagSize(2);
+					size += SizeCalculator.GetTagSize(2);
 					{
-						var stringSize = WireFormat.GetStringSize(String);
+						var stringSize = SizeCalculator.GetStringSize(String);
 						size += stringSize;
 					}
 				}
 
 				if (Int != 0)
 				{
-					size += WireFormat.GetTagSize(3);
-					size += WireFormat.GetInt32Size(Int);
+					size += SizeCalculator.GetTagSize(3);
+					size += SizeCalculator.GetInt32Size(Int);
 				}
 
 				if (UInt != 0)
 				{
-					size += WireFormat.GetTagSize(4);
-					size += WireFormat.GetUInt32Size(UInt);
+					size += SizeCalculator.GetTagSize(4);
+					size += SizeCalculator.GetUInt32Size(UInt);
 				}
 
 				if (Long != 0)
 				{
-					size += WireFormat.GetTagSize(5);
-					size += WireFormat.GetInt64Size(Long);
+					size += SizeCalculator.GetTagSize(5);
+					size += SizeCalculator.GetInt64Size(Long);
 				}
 
 				if (Bool != false)
 				{
-					size += WireFormat.GetTagSize(6);
-					size += WireFormat.GetBoolSize(Bool);
+					size += SizeCalculator.GetTagSize(6);
+					size += SizeCalculator.GetBoolSize(Bool);
 				}
 
 				if (Float != 0)
 				{
-					size += WireFormat.GetTagSize(7);
-					size += WireFormat.GetFloatSize(Float);
+					size += SizeCalculator.GetTagSize(7);
+					size += SizeCalculator.GetFloatSize(Float);
 				}
 
 				if (Double != 0)
 				{
-					size += WireFormat.GetTagSize(8);
-					size += WireFormat.GetDoubleSize(Double);
+					size += SizeCalculator.GetTagSize(8);
+					size += SizeCalculator.GetDoubleSize(Double);
 				}
 
 				if (ByteArray != null)
 				{
-					size += WireFormat.GetTagSize(9);
+					size += SizeCalculator.GetTagSize(9);
 					{
-						var bytesSize = WireFormat.GetBytesSize(ByteArray);
+						var bytesSize = SizeCalculator.GetBytesSize(ByteArray);
 						size += bytesSize;
 					}
 				}
 
 				if (DateTime != 0)
 				{
-					size += WireFormat.GetTagSize(10);
-					size += WireFormat.GetInt64Size(DateTime);
+					size += SizeCalculator.GetTagSize(10);
+					size += SizeCalculator.GetInt64Size(DateTime);
 				}
 
 				// Must skip exactly the elements Serialize skips. Otherwise the outer length
@@ -1133,8 +1133,8 @@ namespace PlayerIOClient.Internal
 					{
 						if (element != null)
 						{
-							size += WireFormat.GetTagSize(11);
-							var messageSize = WireFormat.GetMessageSize(element, sizeCacheId);
+							size += SizeCalculator.GetTagSize(11);
+							var messageSize = SizeCalculator.GetMessageSize(element, sizeCacheId);
 							size += messageSize;
 						}
 					}
@@ -1146,8 +1146,8 @@ namespace PlayerIOClient.Internal
 					{
 						if (element != null)
 						{
-							size += WireFormat.GetTagSize(12);
-							var messageSize = WireFormat.GetMessageSize(element, sizeCacheId);
+							size += SizeCalculator.GetTagSize(12);
+							var messageSize = SizeCalculator.GetMessageSize(element, sizeCacheId);
 							size += messageSize;
 						}
 					}
@@ -1178,7 +1178,7 @@ namespace PlayerIOClient.Internal
 				set { this.value = value; }
 			}
 
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (Key != null)
 				{
@@ -1193,7 +1193,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int ordinal;
 				WireType wireType;
@@ -1211,7 +1211,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(1, "Key");
+								throw new MessageParseException(1, "Key");
 							}
 							break; // 1: Key
 
@@ -1225,7 +1225,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new ProtocolException.WrongWireType(2, "Value");
+								throw new MessageParseException(2, "Value");
 							}
 							break; // 2: Value
 

@@ -25,7 +25,7 @@ namespace PlayerIOClient.Internal
 			/// an empty message body. The server then gets no field at all, which it cannot tell
 			/// apart from an unset id.
 			/// </summary>
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (this.AchievementId != null)
 				{
@@ -34,7 +34,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -56,7 +56,7 @@ namespace PlayerIOClient.Internal
 					{
 						// A known field number arriving with the wrong wire type is treated as a
 						// corrupt message and aborts deserialization. It is not skipped.
-						throw new WireFormat.InvalidWireTypeException(1, "AchievementId");
+						throw new MessageParseException(1, "AchievementId");
 					}
 				}
 			}
@@ -150,11 +150,11 @@ namespace PlayerIOClient.Internal
 			/// <summary>
 			/// The message has no fields, so it serializes to zero bytes.
 			/// </summary>
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -201,7 +201,7 @@ namespace PlayerIOClient.Internal
 			/// Field 1 is written only when State is non-null. A reply without field 1 leaves State
 			/// null after Deserialize.
 			/// </summary>
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (this.State != null)
 				{
@@ -210,7 +210,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -230,7 +230,7 @@ namespace PlayerIOClient.Internal
 					}
 					else
 					{
-						throw new WireFormat.InvalidWireTypeException(1, "State");
+						throw new MessageParseException(1, "State");
 					}
 				}
 			}
@@ -317,7 +317,7 @@ namespace PlayerIOClient.Internal
 			/// record, and null entries are dropped silently, so the receiver may see fewer items
 			/// than the list holds.
 			/// </summary>
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (this.Segments != null && this.Segments.Count > 0)
 				{
@@ -332,7 +332,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -357,7 +357,7 @@ namespace PlayerIOClient.Internal
 					}
 					else
 					{
-						throw new WireFormat.InvalidWireTypeException(1, "Segments");
+						throw new MessageParseException(1, "Segments");
 					}
 				}
 			}
@@ -406,7 +406,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (this.State != null)
 				{
@@ -415,7 +415,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -432,7 +432,7 @@ namespace PlayerIOClient.Internal
 					}
 					else
 					{
-						throw new WireFormat.InvalidWireTypeException(1, "State");
+						throw new MessageParseException(1, "State");
 					}
 				}
 			}
@@ -537,7 +537,7 @@ namespace PlayerIOClient.Internal
 			/// Fields are written in number order, 1 then 2, and each is omitted when null. The two
 			/// fields are independent.
 			/// </summary>
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (this.InvitingUserId != null)
 				{
@@ -551,7 +551,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -568,7 +568,7 @@ namespace PlayerIOClient.Internal
 						}
 						else
 						{
-							throw new WireFormat.InvalidWireTypeException(1, "InvitingUserId");
+							throw new MessageParseException(1, "InvitingUserId");
 						}
 						break;
 					case 2:
@@ -578,7 +578,7 @@ namespace PlayerIOClient.Internal
 						}
 						else
 						{
-							throw new WireFormat.InvalidWireTypeException(2, "InvitationChannel");
+							throw new MessageParseException(2, "InvitationChannel");
 						}
 						break;
 					default:
@@ -614,11 +614,11 @@ namespace PlayerIOClient.Internal
 			private object cachedSizeId;
 			private int cachedSize;
 
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -717,7 +717,7 @@ namespace PlayerIOClient.Internal
 			/// Each non-null event is written as a nested length-delimited message under field 1.
 			/// Null events are omitted.
 			/// </summary>
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (this.Events != null && this.Events.Count > 0)
 				{
@@ -735,7 +735,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -756,7 +756,7 @@ namespace PlayerIOClient.Internal
 					}
 					else
 					{
-						throw new WireFormat.InvalidWireTypeException(1, "Events");
+						throw new MessageParseException(1, "Events");
 					}
 				}
 			}
@@ -791,11 +791,11 @@ namespace PlayerIOClient.Internal
 			private object cachedSizeId;
 			private int cachedSize;
 
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -897,7 +897,7 @@ namespace PlayerIOClient.Internal
 			/// Currency is omitted when null, and Amount is omitted when zero, so a zero amount is
 			/// indistinguishable from an unset one on the wire.
 			/// </summary>
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (this.Currency != null)
 				{
@@ -914,7 +914,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -929,7 +929,7 @@ namespace PlayerIOClient.Internal
 						}
 						else
 						{
-							throw new WireFormat.InvalidWireTypeException(1, "Currency");
+							throw new MessageParseException(1, "Currency");
 						}
 						break;
 					case 2:
@@ -941,7 +941,7 @@ namespace PlayerIOClient.Internal
 						}
 						else
 						{
-							throw new WireFormat.InvalidWireTypeException(2, "Amount");
+							throw new MessageParseException(2, "Amount");
 						}
 						break;
 					default:
@@ -979,11 +979,11 @@ namespace PlayerIOClient.Internal
 			private object cachedSizeId;
 			private int cachedSize;
 
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -1060,11 +1060,11 @@ namespace PlayerIOClient.Internal
 			private object cachedSizeId;
 			private int cachedSize;
 
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -1092,11 +1092,11 @@ namespace PlayerIOClient.Internal
 			private object cachedSizeId;
 			private int cachedSize;
 
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -1160,11 +1160,11 @@ namespace PlayerIOClient.Internal
 			private object cachedSizeId;
 			private int cachedSize;
 
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -1192,11 +1192,11 @@ namespace PlayerIOClient.Internal
 			private object cachedSizeId;
 			private int cachedSize;
 
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -1277,7 +1277,7 @@ namespace PlayerIOClient.Internal
 			/// UserIds is a repeated string field under tag 1. Null ids are dropped, so reply
 			/// entries cannot be matched back to request positions when the list contains nulls.
 			/// </summary>
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (this.UserIds != null && this.UserIds.Count > 0)
 				{
@@ -1292,7 +1292,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -1315,7 +1315,7 @@ namespace PlayerIOClient.Internal
 					}
 					else
 					{
-						throw new WireFormat.InvalidWireTypeException(1, "UserIds");
+						throw new MessageParseException(1, "UserIds");
 					}
 				}
 			}
@@ -1364,7 +1364,7 @@ namespace PlayerIOClient.Internal
 			/// <summary>
 			/// Each non-null score is written as a nested message under field 1, in list order.
 			/// </summary>
-			public void Serialize(Writer writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (this.OneScores != null && this.OneScores.Count > 0)
 				{
@@ -1379,7 +1379,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Deserialize(Reader reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int field;
 				WireType wireType;
@@ -1402,7 +1402,7 @@ namespace PlayerIOClient.Internal
 					}
 					else
 					{
-						throw new WireFormat.InvalidWireTypeException(1, "OneScores");
+						throw new MessageParseException(1, "OneScores");
 					}
 				}
 			}

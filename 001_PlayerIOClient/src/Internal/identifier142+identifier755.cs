@@ -4,7 +4,7 @@ namespace PlayerIOClient.Internal
 {
 	public abstract partial class identifier142
 	{
-		public partial class identifier737 : identifier1026
+		public partial class identifier737 : IMessage
 		{
 			/// <summary>
 			/// Writes exactly the fields that CalculateSize counts, under the same conditions and
@@ -13,41 +13,41 @@ namespace PlayerIOClient.Internal
 			/// numbers and false are not written at all, so a reader cannot tell them apart from
 			/// absent fields.
 			/// </summary>
-			public void Serialize(identifier1052 writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (identifier738 != null)
 				{
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier738);
 				}
 				if (identifier739 != null)
 				{
-					writer.WriteTag(2, identifier1030.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(identifier739);
 				}
 				if (identifier740 != 0)
 				{
-					writer.WriteTag(3, identifier1030.Varint);
+					writer.WriteTag(3, WireType.Varint);
 					writer.WriteUInt32(identifier740);
 				}
 				if (identifier741 != 0)
 				{
-					writer.WriteTag(4, identifier1030.Varint);
+					writer.WriteTag(4, WireType.Varint);
 					writer.WriteUInt32(identifier741);
 				}
 				if (identifier742 != 0)
 				{
-					writer.WriteTag(5, identifier1030.Varint);
+					writer.WriteTag(5, WireType.Varint);
 					writer.WriteUInt32(identifier742);
 				}
 				if (identifier743 != false)
 				{
-					writer.WriteTag(6, identifier1030.Varint);
+					writer.WriteTag(6, WireType.Varint);
 					writer.WriteBool(identifier743);
 				}
 				if (identifier744 != null)
 				{
-					writer.WriteTag(7, identifier1030.LengthDelimited);
+					writer.WriteTag(7, WireType.LengthDelimited);
 					writer.WriteBytes(identifier744);
 				}
 				// The Count check only skips the loop. An empty list and a null list both write
@@ -61,29 +61,29 @@ namespace PlayerIOClient.Internal
 					{
 						if (endpoint != null)
 						{
-							writer.WriteTag(8, identifier1030.LengthDelimited);
+							writer.WriteTag(8, WireType.LengthDelimited);
 							writer.WriteMessage(endpoint, sizeCacheId);
 						}
 					}
 				}
 				if (identifier746 != null)
 				{
-					writer.WriteTag(9, identifier1030.LengthDelimited);
+					writer.WriteTag(9, WireType.LengthDelimited);
 					writer.WriteString(identifier746);
 				}
 				if (identifier747 != null)
 				{
-					writer.WriteTag(10, identifier1030.LengthDelimited);
+					writer.WriteTag(10, WireType.LengthDelimited);
 					writer.WriteString(identifier747);
 				}
 				if (identifier748 != null)
 				{
-					writer.WriteTag(11, identifier1030.LengthDelimited);
+					writer.WriteTag(11, WireType.LengthDelimited);
 					writer.WriteString(identifier748);
 				}
 				if (identifier749 != null)
 				{
-					writer.WriteTag(12, identifier1030.LengthDelimited);
+					writer.WriteTag(12, WireType.LengthDelimited);
 					writer.WriteString(identifier749);
 				}
 				if ((identifier750 != null) && (identifier750.Count > 0))
@@ -94,29 +94,29 @@ namespace PlayerIOClient.Internal
 					{
 						if (apiEndpoint != null)
 						{
-							writer.WriteTag(13, identifier1030.LengthDelimited);
+							writer.WriteTag(13, WireType.LengthDelimited);
 							writer.WriteString(apiEndpoint);
 						}
 					}
 				}
 				if (identifier751 != 0)
 				{
-					writer.WriteTag(14, identifier1030.Varint);
+					writer.WriteTag(14, WireType.Varint);
 					writer.WriteUInt32(identifier751);
 				}
 				if (identifier752 != null)
 				{
-					writer.WriteTag(15, identifier1030.LengthDelimited);
+					writer.WriteTag(15, WireType.LengthDelimited);
 					writer.WriteString(identifier752);
 				}
 				if (identifier753 != null)
 				{
-					writer.WriteTag(16, identifier1030.LengthDelimited);
+					writer.WriteTag(16, WireType.LengthDelimited);
 					writer.WriteString(identifier753);
 				}
 				if (identifier754 != null)
 				{
-					writer.WriteTag(17, identifier1030.LengthDelimited);
+					writer.WriteTag(17, WireType.LengthDelimited);
 					writer.WriteString(identifier754);
 				}
 			}
@@ -126,10 +126,10 @@ namespace PlayerIOClient.Internal
 			/// throws, carrying the field number and its name. A scalar that appears more than once
 			/// keeps its last value.
 			/// </summary>
-			public void Deserialize(identifier1050 reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int fieldNumber;
-				identifier1030 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					int field = fieldNumber;
@@ -144,7 +144,7 @@ namespace PlayerIOClient.Internal
 							}
 						case 1:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									identifier738 = reader.ReadString();
 								}
@@ -152,85 +152,85 @@ namespace PlayerIOClient.Internal
 								{
 									// The name passed here only labels the error. It has no effect
 									// on decoding.
-									throw new identifier1045.identifier1046(1, "InstanceId");
+									throw new MessageParseException(1, "InstanceId");
 								}
 								break;
 							}
 						case 2:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									identifier739 = reader.ReadString();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(2, "JoinedClusterName");
+									throw new MessageParseException(2, "JoinedClusterName");
 								}
 								break;
 							}
 						case 3:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier740 = reader.ReadUInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(3, "MaxPlayersPerRoom");
+									throw new MessageParseException(3, "MaxPlayersPerRoom");
 								}
 								break;
 							}
 						case 4:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier741 = reader.ReadUInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(4, "MaxCPUWatchTime");
+									throw new MessageParseException(4, "MaxCPUWatchTime");
 								}
 								break;
 							}
 						case 5:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier742 = reader.ReadUInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(5, "MaxRoomMB");
+									throw new MessageParseException(5, "MaxRoomMB");
 								}
 								break;
 							}
 						case 6:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier743 = reader.ReadBool();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(6, "CodescanGameCode");
+									throw new MessageParseException(6, "CodescanGameCode");
 								}
 								break;
 							}
 						case 7:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									identifier744 = reader.ReadBytes();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(7, "EncryptionKey");
+									throw new MessageParseException(7, "EncryptionKey");
 								}
 								break;
 							}
 						case 8:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									#region identifier214
 									// Repeated fields append to the existing list. Deserializing
@@ -244,61 +244,61 @@ namespace PlayerIOClient.Internal
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(8, "ValidEndpoints");
+									throw new MessageParseException(8, "ValidEndpoints");
 								}
 								break;
 							}
 						case 9:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									identifier746 = reader.ReadString();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(9, "DevelopmentServerRequiredVersion");
+									throw new MessageParseException(9, "DevelopmentServerRequiredVersion");
 								}
 								break;
 							}
 						case 10:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									identifier747 = reader.ReadString();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(10, "DevelopmentServerLatestVersion");
+									throw new MessageParseException(10, "DevelopmentServerLatestVersion");
 								}
 								break;
 							}
 						case 11:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									identifier748 = reader.ReadString();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(11, "DevelopmentServerDownloadUrl");
+									throw new MessageParseException(11, "DevelopmentServerDownloadUrl");
 								}
 								break;
 							}
 						case 12:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									identifier749 = reader.ReadString();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(12, "DevelopmentServerReleaseNotes");
+									throw new MessageParseException(12, "DevelopmentServerReleaseNotes");
 								}
 								break;
 							}
 						case 13:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									// Created lazily on the first tag 13, so a message with no API
 									// endpoints leaves this null, not an empty list.
@@ -308,55 +308,55 @@ namespace PlayerIOClient.Internal
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(13, "APIEndpoints");
+									throw new MessageParseException(13, "APIEndpoints");
 								}
 								break;
 							}
 						case 14:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier751 = reader.ReadUInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(14, "MaxRoomCloseAPIRequests");
+									throw new MessageParseException(14, "MaxRoomCloseAPIRequests");
 								}
 								break;
 							}
 						case 15:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									identifier752 = reader.ReadString();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(15, "ApiServerName");
+									throw new MessageParseException(15, "ApiServerName");
 								}
 								break;
 							}
 						case 16:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									identifier753 = reader.ReadString();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(16, "ApiServerVersion");
+									throw new MessageParseException(16, "ApiServerVersion");
 								}
 								break;
 							}
 						case 17:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									identifier754 = reader.ReadString();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(17, "ActivityLog");
+									throw new MessageParseException(17, "ActivityLog");
 								}
 								break;
 							}
@@ -374,38 +374,38 @@ namespace PlayerIOClient.Internal
 				int result = 0;
 				if (identifier738 != null)
 				{
-					result += identifier1051.GetTagSize(1);
-					result += identifier1051.GetStringSize(identifier738);
+					result += SizeCalculator.GetTagSize(1);
+					result += SizeCalculator.GetStringSize(identifier738);
 				}
 				if (identifier739 != null)
 				{
-					result += identifier1051.GetTagSize(2);
-					result += identifier1051.GetStringSize(identifier739);
+					result += SizeCalculator.GetTagSize(2);
+					result += SizeCalculator.GetStringSize(identifier739);
 				}
 				if (identifier740 != 0)
 				{
-					result += identifier1051.GetTagSize(3);
-					result += identifier1051.GetUInt32Size(identifier740);
+					result += SizeCalculator.GetTagSize(3);
+					result += SizeCalculator.GetUInt32Size(identifier740);
 				}
 				if (identifier741 != 0)
 				{
-					result += identifier1051.GetTagSize(4);
-					result += identifier1051.GetUInt32Size(identifier741);
+					result += SizeCalculator.GetTagSize(4);
+					result += SizeCalculator.GetUInt32Size(identifier741);
 				}
 				if (identifier742 != 0)
 				{
-					result += identifier1051.GetTagSize(5);
-					result += identifier1051.GetUInt32Size(identifier742);
+					result += SizeCalculator.GetTagSize(5);
+					result += SizeCalculator.GetUInt32Size(identifier742);
 				}
 				if (identifier743 != false)
 				{
-					result += identifier1051.GetTagSize(6);
-					result += identifier1051.GetBoolSize(identifier743);
+					result += SizeCalculator.GetTagSize(6);
+					result += SizeCalculator.GetBoolSize(identifier743);
 				}
 				if (identifier744 != null)
 				{
-					result += identifier1051.GetTagSize(7);
-					result += identifier1051.GetBytesSize(identifier744);
+					result += SizeCalculator.GetTagSize(7);
+					result += SizeCalculator.GetBytesSize(identifier744);
 				}
 				if ((identifier745 != null) && (identifier745.Count > 0))
 				{
@@ -413,30 +413,30 @@ namespace PlayerIOClient.Internal
 					{
 						if (endpoint != null)
 						{
-							result += identifier1051.GetTagSize(8);
-							result += identifier1051.GetMessageSize(endpoint, sizeCacheId);
+							result += SizeCalculator.GetTagSize(8);
+							result += SizeCalculator.GetMessageSize(endpoint, sizeCacheId);
 						}
 					}
 				}
 				if (identifier746 != null)
 				{
-					result += identifier1051.GetTagSize(9);
-					result += identifier1051.GetStringSize(identifier746);
+					result += SizeCalculator.GetTagSize(9);
+					result += SizeCalculator.GetStringSize(identifier746);
 				}
 				if (identifier747 != null)
 				{
-					result += identifier1051.GetTagSize(10);
-					result += identifier1051.GetStringSize(identifier747);
+					result += SizeCalculator.GetTagSize(10);
+					result += SizeCalculator.GetStringSize(identifier747);
 				}
 				if (identifier748 != null)
 				{
-					result += identifier1051.GetTagSize(11);
-					result += identifier1051.GetStringSize(identifier748);
+					result += SizeCalculator.GetTagSize(11);
+					result += SizeCalculator.GetStringSize(identifier748);
 				}
 				if (identifier749 != null)
 				{
-					result += identifier1051.GetTagSize(12);
-					result += identifier1051.GetStringSize(identifier749);
+					result += SizeCalculator.GetTagSize(12);
+					result += SizeCalculator.GetStringSize(identifier749);
 				}
 				if ((identifier750 != null) && (identifier750.Count > 0))
 				{
@@ -444,30 +444,30 @@ namespace PlayerIOClient.Internal
 					{
 						if (apiEndpoint != null)
 						{
-							result += identifier1051.GetTagSize(13);
-							result += identifier1051.GetStringSize(apiEndpoint);
+							result += SizeCalculator.GetTagSize(13);
+							result += SizeCalculator.GetStringSize(apiEndpoint);
 						}
 					}
 				}
 				if (identifier751 != 0)
 				{
-					result += identifier1051.GetTagSize(14);
-					result += identifier1051.GetUInt32Size(identifier751);
+					result += SizeCalculator.GetTagSize(14);
+					result += SizeCalculator.GetUInt32Size(identifier751);
 				}
 				if (identifier752 != null)
 				{
-					result += identifier1051.GetTagSize(15);
-					result += identifier1051.GetStringSize(identifier752);
+					result += SizeCalculator.GetTagSize(15);
+					result += SizeCalculator.GetStringSize(identifier752);
 				}
 				if (identifier753 != null)
 				{
-					result += identifier1051.GetTagSize(16);
-					result += identifier1051.GetStringSize(identifier753);
+					result += SizeCalculator.GetTagSize(16);
+					result += SizeCalculator.GetStringSize(identifier753);
 				}
 				if (identifier754 != null)
 				{
-					result += identifier1051.GetTagSize(17);
-					result += identifier1051.GetStringSize(identifier754);
+					result += SizeCalculator.GetTagSize(17);
+					result += SizeCalculator.GetStringSize(identifier754);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = result;
@@ -551,7 +551,7 @@ namespace PlayerIOClient.Internal
 		/// Status report. The counters and memory figures are sent as-is. Zero means the field is
 		/// omitted, which the receiver reads back as zero.
 		/// </summary>
-		public partial class ExternalSiteSelfNotify : identifier1026
+		public partial class ExternalSiteSelfNotify : IMessage
 		{
 			string serverId;
 			public string identifier757
@@ -745,41 +745,41 @@ namespace PlayerIOClient.Internal
 			/// on these numbers, so they must not be reused or reassigned. Zero values, null
 			/// strings and empty or null lists produce no bytes.
 			/// </summary>
-			public void Serialize(identifier1052 writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (identifier757 != null) {
-					writer.WriteTag(2, identifier1030.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(identifier757);
 				}
 				if (identifier758 != 0) {
-					writer.WriteTag(3, identifier1030.Varint);
+					writer.WriteTag(3, WireType.Varint);
 					// The value is written as a signed 32-bit varint. Under the usual protobuf
 					// encoding a negative value is sign-extended and takes 10 bytes. GetInt32Size
 					// in CalculateSize must match this.
 					writer.WriteInt32(identifier758);
 				}
 				if (identifier759 != 0) {
-					writer.WriteTag(4, identifier1030.Varint);
+					writer.WriteTag(4, WireType.Varint);
 					writer.WriteInt32(identifier759);
 				}
 				if (identifier760 != 0) {
-					writer.WriteTag(5, identifier1030.Varint);
+					writer.WriteTag(5, WireType.Varint);
 					writer.WriteInt32(identifier760);
 				}
 				if (identifier761 != 0) {
-					writer.WriteTag(6, identifier1030.Varint);
+					writer.WriteTag(6, WireType.Varint);
 					writer.WriteInt32(identifier761);
 				}
 				if (identifier762 != 0) {
-					writer.WriteTag(7, identifier1030.Varint);
+					writer.WriteTag(7, WireType.Varint);
 					writer.WriteInt32(identifier762);
 				}
 				if (identifier763 != 0) {
-					writer.WriteTag(8, identifier1030.Varint);
+					writer.WriteTag(8, WireType.Varint);
 					writer.WriteInt32(identifier763);
 				}
 				if (identifier764 != 0) {
-					writer.WriteTag(9, identifier1030.Varint);
+					writer.WriteTag(9, WireType.Varint);
 					writer.WriteInt32(identifier764);
 				}
 				if (identifier765 != null && identifier765.Count > 0)
@@ -787,7 +787,7 @@ namespace PlayerIOClient.Internal
 					foreach (identifier774 room in identifier765)
 					{
 						if (room != null) {
-							writer.WriteTag(11, identifier1030.LengthDelimited);
+							writer.WriteTag(11, WireType.LengthDelimited);
 							writer.WriteMessage(room, sizeCacheId);
 						}
 					}
@@ -797,37 +797,37 @@ namespace PlayerIOClient.Internal
 					foreach (identifier780 resource in identifier766)
 					{
 						if (resource != null) {
-							writer.WriteTag(12, identifier1030.LengthDelimited);
+							writer.WriteTag(12, WireType.LengthDelimited);
 							writer.WriteMessage(resource, sizeCacheId);
 						}
 					}
 				}
 				if (identifier767 != 0) {
-					writer.WriteTag(13, identifier1030.Varint);
+					writer.WriteTag(13, WireType.Varint);
 					writer.WriteUInt32(identifier767);
 				}
 				if (identifier768 != 0) {
-					writer.WriteTag(14, identifier1030.Varint);
+					writer.WriteTag(14, WireType.Varint);
 					writer.WriteUInt32(identifier768);
 				}
 				if (identifier769 != 0) {
-					writer.WriteTag(15, identifier1030.Varint);
+					writer.WriteTag(15, WireType.Varint);
 					writer.WriteUInt32(identifier769);
 				}
 				if (identifier770 != 0) {
-					writer.WriteTag(16, identifier1030.Varint);
+					writer.WriteTag(16, WireType.Varint);
 					writer.WriteUInt32(identifier770);
 				}
 				if (identifier771 != 0) {
-					writer.WriteTag(17, identifier1030.Varint);
+					writer.WriteTag(17, WireType.Varint);
 					writer.WriteUInt32(identifier771);
 				}
 				if (identifier772 != 0) {
-					writer.WriteTag(18, identifier1030.Varint);
+					writer.WriteTag(18, WireType.Varint);
 					writer.WriteUInt32(identifier772);
 				}
 				if (identifier773 != 0) {
-					writer.WriteTag(19, identifier1030.Varint);
+					writer.WriteTag(19, WireType.Varint);
 					// The time is written only when it is non-zero, so a server clock reading of
 					// exactly 0 looks the same on the wire as "not sent".
 					writer.WriteInt64(identifier773);
@@ -838,10 +838,10 @@ namespace PlayerIOClient.Internal
 			/// Repeated values overwrite scalars, and list entries append to whatever the instance
 			/// already holds.
 			/// </summary>
-			public void Deserialize(identifier1050 reader)
+			public void Deserialize(MessageReader reader)
 			{
 				int fieldNumber;
-				identifier1030 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					int field = fieldNumber;
@@ -854,103 +854,103 @@ namespace PlayerIOClient.Internal
 							}
 						case 2:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									identifier757 = reader.ReadString();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(2, "ServerId");
+									throw new MessageParseException(2, "ServerId");
 								}
 								break;
 							}
 						case 3:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier758 = reader.ReadInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(3, "AppDomains");
+									throw new MessageParseException(3, "AppDomains");
 								}
 								break;
 							}
 						case 4:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier759 = reader.ReadInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(4, "ServerTypes");
+									throw new MessageParseException(4, "ServerTypes");
 								}
 								break;
 							}
 						case 5:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier760 = reader.ReadInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(5, "MachineCPU");
+									throw new MessageParseException(5, "MachineCPU");
 								}
 								break;
 							}
 						case 6:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier761 = reader.ReadInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(6, "ProcessCPU");
+									throw new MessageParseException(6, "ProcessCPU");
 								}
 								break;
 							}
 						case 7:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier762 = reader.ReadInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(7, "MemoryUsage");
+									throw new MessageParseException(7, "MemoryUsage");
 								}
 								break;
 							}
 						case 8:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier763 = reader.ReadInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(8, "AvaliableMemory");
+									throw new MessageParseException(8, "AvaliableMemory");
 								}
 								break;
 							}
 						case 9:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier764 = reader.ReadInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(9, "FreeMemory");
+									throw new MessageParseException(9, "FreeMemory");
 								}
 								break;
 							}
 						case 11:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									#region identifier774
 									// The list is allocated only when the first room record
@@ -962,13 +962,13 @@ namespace PlayerIOClient.Internal
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(11, "RunningRooms");
+									throw new MessageParseException(11, "RunningRooms");
 								}
 								break;
 							}
 						case 12:
 							{
-								if (wireType == identifier1030.LengthDelimited)
+								if (wireType == WireType.LengthDelimited)
 								{
 									#region identifier780
 									// Same lazy allocation as the room list. Entries from an
@@ -980,91 +980,91 @@ namespace PlayerIOClient.Internal
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(12, "UsedResources");
+									throw new MessageParseException(12, "UsedResources");
 								}
 								break;
 							}
 						case 13:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier767 = reader.ReadUInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(13, "APIRequests");
+									throw new MessageParseException(13, "APIRequests");
 								}
 								break;
 							}
 						case 14:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier768 = reader.ReadUInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(14, "APIRequestsError");
+									throw new MessageParseException(14, "APIRequestsError");
 								}
 								break;
 							}
 						case 15:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier769 = reader.ReadUInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(15, "APIRequestsFailed");
+									throw new MessageParseException(15, "APIRequestsFailed");
 								}
 								break;
 							}
 						case 16:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier770 = reader.ReadUInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(16, "APIRequestsExecuting");
+									throw new MessageParseException(16, "APIRequestsExecuting");
 								}
 								break;
 							}
 						case 17:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier771 = reader.ReadUInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(17, "APIRequestsQueued");
+									throw new MessageParseException(17, "APIRequestsQueued");
 								}
 								break;
 							}
 						case 18:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier772 = reader.ReadUInt32();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(18, "APIRequestsTime");
+									throw new MessageParseException(18, "APIRequestsTime");
 								}
 								break;
 							}
 						case 19:
 							{
-								if (wireType == identifier1030.Varint)
+								if (wireType == WireType.Varint)
 								{
 									identifier773 = reader.ReadInt64();
 								}
 								else
 								{
-									throw new identifier1045.identifier1046(19, "ServerUnixTimeUtc");
+									throw new MessageParseException(19, "ServerUnixTimeUtc");
 								}
 								break;
 							}
@@ -1092,36 +1092,36 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				int result = 0;
 				if (identifier757 != null) {
-					result += identifier1051.GetTagSize(2);
-					result += identifier1051.GetStringSize(identifier757);
+					result += SizeCalculator.GetTagSize(2);
+					result += SizeCalculator.GetStringSize(identifier757);
 				}
 				if (identifier758 != 0) {
-					result += identifier1051.GetTagSize(3);
-					result += identifier1051.GetInt32Size(identifier758);
+					result += SizeCalculator.GetTagSize(3);
+					result += SizeCalculator.GetInt32Size(identifier758);
 				}
 				if (identifier759 != 0) {
-					result += identifier1051.GetTagSize(4);
-					result += identifier1051.GetInt32Size(identifier759);
+					result += SizeCalculator.GetTagSize(4);
+					result += SizeCalculator.GetInt32Size(identifier759);
 				}
 				if (identifier760 != 0) {
-					result += identifier1051.GetTagSize(5);
-					result += identifier1051.GetInt32Size(identifier760);
+					result += SizeCalculator.GetTagSize(5);
+					result += SizeCalculator.GetInt32Size(identifier760);
 				}
 				if (identifier761 != 0) {
-					result += identifier1051.GetTagSize(6);
-					result += identifier1051.GetInt32Size(identifier761);
+					result += SizeCalculator.GetTagSize(6);
+					result += SizeCalculator.GetInt32Size(identifier761);
 				}
 				if (identifier762 != 0) {
-					result += identifier1051.GetTagSize(7);
-					result += identifier1051.GetInt32Size(identifier762);
+					result += SizeCalculator.GetTagSize(7);
+					result += SizeCalculator.GetInt32Size(identifier762);
 				}
 				if (identifier763 != 0) {
-					result += identifier1051.GetTagSize(8);
-					result += identifier1051.GetInt32Size(identifier763);
+					result += SizeCalculator.GetTagSize(8);
+					result += SizeCalculator.GetInt32Size(identifier763);
 				}
 				if (identifier764 != 0) {
-					result += identifier1051.GetTagSize(9);
-					result += identifier1051.GetInt32Size(identifier764);
+					result += SizeCalculator.GetTagSize(9);
+					result += SizeCalculator.GetInt32Size(identifier764);
 				}
 				// A null room is skipped here, just as in Serialize, so the computed size matches
 				// the bytes written.
@@ -1130,10 +1130,10 @@ namespace PlayerIOClient.Internal
 					foreach (identifier774 room in identifier765)
 					{
 						if (room != null) {
-							result += identifier1051.GetTagSize(11);
+							result += SizeCalculator.GetTagSize(11);
 							// Nested messages get the same token, so within one pass each child's
 							// size is worked out once and reused when the child is written.
-							result += identifier1051.GetMessageSize(room, sizeCacheId);
+							result += SizeCalculator.GetMessageSize(room, sizeCacheId);
 						}
 					}
 				}
@@ -1142,38 +1142,38 @@ namespace PlayerIOClient.Internal
 					foreach (identifier780 resource in identifier766)
 					{
 						if (resource != null) {
-							result += identifier1051.GetTagSize(12);
-							result += identifier1051.GetMessageSize(resource, sizeCacheId);
+							result += SizeCalculator.GetTagSize(12);
+							result += SizeCalculator.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
 				if (identifier767 != 0) {
-					result += identifier1051.GetTagSize(13);
-					result += identifier1051.GetUInt32Size(identifier767);
+					result += SizeCalculator.GetTagSize(13);
+					result += SizeCalculator.GetUInt32Size(identifier767);
 				}
 				if (identifier768 != 0) {
-					result += identifier1051.GetTagSize(14);
-					result += identifier1051.GetUInt32Size(identifier768);
+					result += SizeCalculator.GetTagSize(14);
+					result += SizeCalculator.GetUInt32Size(identifier768);
 				}
 				if (identifier769 != 0) {
-					result += identifier1051.GetTagSize(15);
-					result += identifier1051.GetUInt32Size(identifier769);
+					result += SizeCalculator.GetTagSize(15);
+					result += SizeCalculator.GetUInt32Size(identifier769);
 				}
 				if (identifier770 != 0) {
-					result += identifier1051.GetTagSize(16);
-					result += identifier1051.GetUInt32Size(identifier770);
+					result += SizeCalculator.GetTagSize(16);
+					result += SizeCalculator.GetUInt32Size(identifier770);
 				}
 				if (identifier771 != 0) {
-					result += identifier1051.GetTagSize(17);
-					result += identifier1051.GetUInt32Size(identifier771);
+					result += SizeCalculator.GetTagSize(17);
+					result += SizeCalculator.GetUInt32Size(identifier771);
 				}
 				if (identifier772 != 0) {
-					result += identifier1051.GetTagSize(18);
-					result += identifier1051.GetUInt32Size(identifier772);
+					result += SizeCalculator.GetTagSize(18);
+					result += SizeCalculator.GetUInt32Size(identifier772);
 				}
 				if (identifier773 != 0) {
-					result += identifier1051.GetTagSize(19);
-					result += identifier1051.GetInt64Size(identifier773);
+					result += SizeCalculator.GetTagSize(19);
+					result += SizeCalculator.GetInt64Size(identifier773);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = result;
@@ -1182,7 +1182,7 @@ namespace PlayerIOClient.Internal
 			}
 
 }
-		public partial class ExternalSiteRunningRooms : identifier1026
+		public partial class ExternalSiteRunningRooms : IMessage
 		{
 			/// <summary>
 			/// The cache state belongs to this instance. It is compared by reference against the
@@ -1250,14 +1250,14 @@ namespace PlayerIOClient.Internal
 			/// Only non-default values are written. A null string, a zero number and a null or
 			/// empty list each produce no bytes.
 			/// </summary>
-			public void Serialize(identifier1052 writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (identifier775 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier775);
 				}
 				if (identifier776 != 0) {
-					writer.WriteTag(2, identifier1030.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteInt32(identifier776);
 				}
 				if (identifier777 != null && identifier777.Count > 0)
@@ -1267,7 +1267,7 @@ namespace PlayerIOClient.Internal
 						// Null entries are skipped, so the receiver sees a shorter list. Positions
 						// are not kept.
 						if (item != null) {
-							writer.WriteTag(3, identifier1030.LengthDelimited);
+							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(item, sizeCacheId);
 						}
 					}
@@ -1280,7 +1280,7 @@ namespace PlayerIOClient.Internal
 					foreach (uint number in identifier778)
 					{
 						{
-							writer.WriteTag(4, identifier1030.Varint);
+							writer.WriteTag(4, WireType.Varint);
 							writer.WriteUInt32(number);
 						}
 					}
@@ -1290,7 +1290,7 @@ namespace PlayerIOClient.Internal
 					foreach (string text in identifier779)
 					{
 						if (text != null) {
-							writer.WriteTag(5, identifier1030.LengthDelimited);
+							writer.WriteTag(5, WireType.LengthDelimited);
 							writer.WriteString(text);
 						}
 					}

@@ -4,7 +4,7 @@ namespace PlayerIOClient.Internal {
         /// Response message with six optional fields numbered 1 to 6; null strings and a false flag
         /// are left off the wire entirely.
         /// </summary>
-        public class identifier709: identifier1026 {
+        public class identifier709: IMessage {
             private string token;
 
             public string identifier710 {
@@ -51,33 +51,33 @@ namespace PlayerIOClient.Internal {
             /// Field order and numbers must match CalculateSize and Deserialize, or the size prefix
             /// computed for this message will disagree with the bytes written.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if(this.identifier710 != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(this.identifier710);
                 }
                 if(this.identifier711 != null) {
-                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(this.identifier711);
                 }
                 // A false flag is never written, so a reader cannot tell false apart from absent;
                 // both come back as the default false.
                 if(this.identifier712) {
-                    writer.WriteTag(3, identifier1030.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(this.identifier712);
                 }
                 if(this.identifier713 != null) {
-                    writer.WriteTag(4, identifier1030.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(this.identifier713);
                 }
                 if(this.identifier714 != null) {
-                    writer.WriteTag(5, identifier1030.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(this.identifier714);
                 }
                 // The nested message is written with the same token as its parent, so the length
                 // prefix reuses the size cached by CalculateSize in the same pass.
                 if(this.identifier715 != null) {
-                    writer.WriteTag(6, identifier1030.LengthDelimited);
+                    writer.WriteTag(6, WireType.LengthDelimited);
                     writer.WriteMessage(this.identifier715, sizeCacheId);
                 }
             }
@@ -87,44 +87,44 @@ namespace PlayerIOClient.Internal {
             /// wire type throws; unknown numbers are skipped so newer senders stay readable. A
             /// repeated field number overwrites the earlier value.
             /// </summary>
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int fieldNumber;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch(fieldNumber) {
                     case 1:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(1, "Token");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(1, "Token");
                         }
                         this.identifier710 = reader.ReadString();
                         break;
                     case 2:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(2, "UserId");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(2, "UserId");
                         }
                         this.identifier711 = reader.ReadString();
                         break;
                     case 3:
-                        if(wireType != identifier1030.Varint) {
-                            throw new identifier1045.identifier1046(3, "ShowBranding");
+                        if(wireType != WireType.Varint) {
+                            throw new MessageParseException(3, "ShowBranding");
                         }
                         this.identifier712 = reader.ReadBool();
                         break;
                     case 4:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(4, "GameFSRedirectMap");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(4, "GameFSRedirectMap");
                         }
                         this.identifier713 = reader.ReadString();
                         break;
                     case 5:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(5, "PartnerId");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(5, "PartnerId");
                         }
                         this.identifier714 = reader.ReadString();
                         break;
                     case 6:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(6, "PlayerInsightState");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(6, "PlayerInsightState");
                         }
                         // A fresh instance is filled on each occurrence, so a second field 6
                         // replaces rather than merges.
@@ -149,23 +149,23 @@ namespace PlayerIOClient.Internal {
                 }
                 int tot = 0;
                 if(this.identifier710 != null) {
-                    tot += 1 + identifier1051.GetStringSize(this.identifier710);
+                    tot += 1 + SizeCalculator.GetStringSize(this.identifier710);
                 }
                 if(this.identifier711 != null) {
-                    tot += 1 + identifier1051.GetStringSize(this.identifier711);
+                    tot += 1 + SizeCalculator.GetStringSize(this.identifier711);
                 }
                 // Mirrors Serialize: false adds nothing, true adds the tag plus one varint byte.
                 if(this.identifier712) {
-                    tot += 1 + identifier1051.GetBoolSize(this.identifier712);
+                    tot += 1 + SizeCalculator.GetBoolSize(this.identifier712);
                 }
                 if(this.identifier713 != null) {
-                    tot += 1 + identifier1051.GetStringSize(this.identifier713);
+                    tot += 1 + SizeCalculator.GetStringSize(this.identifier713);
                 }
                 if(this.identifier714 != null) {
-                    tot += 1 + identifier1051.GetStringSize(this.identifier714);
+                    tot += 1 + SizeCalculator.GetStringSize(this.identifier714);
                 }
                 if(this.identifier715 != null) {
-                    tot += 1 + identifier1051.GetMessageSize(this.identifier715, sizeCacheId);
+                    tot += 1 + SizeCalculator.GetMessageSize(this.identifier715, sizeCacheId);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = tot;

@@ -2,19 +2,19 @@ using System;
 
 namespace PlayerIOClient.Internal {
 	public abstract partial class identifier142 {
-		public partial class identifier368 : identifier1026 {
+		public partial class identifier368 : IMessage {
 			/// <summary>
 			/// A null field is left out entirely, so the receiver cannot tell a null from a field
 			/// that was never set. Tag 1 is written before tag 2, in the same order CalculateSize
 			/// counts them.
 			/// </summary>
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if(this.identifier369 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(this.identifier369);
 				}
 				if(this.identifier370 != null) {
-					writer.WriteTag(2, identifier1030.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(this.identifier370);
 				}
 			}
@@ -23,18 +23,18 @@ namespace PlayerIOClient.Internal {
 			/// skipped, so a newer sender can add fields. A known tag with the wrong wire type
 			/// throws, and the exception names the field.
 			/// </summary>
-			public void Deserialize(identifier1050 reader) {
-				int metEtag;
-				identifier1030 identifierType;
-				while(reader.ReadHeader(out metEtag, out identifierType)) {
-					switch(metEtag) {
-						default: reader.Skip(metEtag, identifierType); break;
+			public void Deserialize(MessageReader reader) {
+				int tag;
+				WireType wireType;
+				while(reader.ReadHeader(out tag, out wireType)) {
+					switch(tag) {
+						default: reader.Skip(tag, wireType); break;
 						case 1:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(1, "LastVersion");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "LastVersion");
 							this.identifier369 = reader.ReadString();
 							break;
 						case 2:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(2, "TargetUserId");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(2, "TargetUserId");
 							this.identifier370 = reader.ReadString();
 							break;
 					}
@@ -52,12 +52,12 @@ namespace PlayerIOClient.Internal {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if(this.identifier369 != null) {
-					size += identifier1051.GetTagSize(1);
-					size += identifier1051.GetStringSize(this.identifier369);
+					size += SizeCalculator.GetTagSize(1);
+					size += SizeCalculator.GetStringSize(this.identifier369);
 				}
 				if(this.identifier370 != null) {
-					size += identifier1051.GetTagSize(2);
-					size += identifier1051.GetStringSize(this.identifier370);
+					size += SizeCalculator.GetTagSize(2);
+					size += SizeCalculator.GetStringSize(this.identifier370);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -68,7 +68,7 @@ namespace PlayerIOClient.Internal {
 		/// Response that carries only the vault contents as a nested message under tag 1. If the
 		/// nested message is null, the encoded response is empty.
 		/// </summary>
-		public class identifier371 : identifier1026 {
+		public class identifier371 : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private identifier142.identifier373 vaultContents;
@@ -80,22 +80,22 @@ namespace PlayerIOClient.Internal {
 					this.vaultContents = value;
 				}
 			}
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if(this.identifier372 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					// The same sizeCacheId is passed down, so the nested message reuses the size
 					// computed for it during this encoding.
 					writer.WriteMessage(this.identifier372, sizeCacheId);
 				}
 			}
-			public void Deserialize(identifier1050 reader) {
-				int metEtag;
-				identifier1030 identifierType;
-				while(reader.ReadHeader(out metEtag, out identifierType)) {
-					switch(metEtag) {
-						default: reader.Skip(metEtag, identifierType); break;
+			public void Deserialize(MessageReader reader) {
+				int tag;
+				WireType wireType;
+				while(reader.ReadHeader(out tag, out wireType)) {
+					switch(tag) {
+						default: reader.Skip(tag, wireType); break;
 						case 1:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(1, "VaultContents");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
 							// A fresh nested instance is created for each occurrence. If tag 1
 							// appears twice, the later one replaces the earlier one rather than
 							// merging with it.
@@ -108,10 +108,10 @@ namespace PlayerIOClient.Internal {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if(this.identifier372 != null) {
-					size += identifier1051.GetTagSize(1);
+					size += SizeCalculator.GetTagSize(1);
 					// The sizeCacheId is forwarded so the nested size is computed once and then
 					// reused by WriteMessage.
-					size += identifier1051.GetMessageSize(this.identifier372, sizeCacheId);
+					size += SizeCalculator.GetMessageSize(this.identifier372, sizeCacheId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -166,7 +166,7 @@ namespace PlayerIOClient.Internal {
 		/// Request holding a list of ids plus an optional target user. Each id is sent as its own
 		/// tag 1 entry.
 		/// </summary>
-		public class identifier383 : identifier1026 {
+		public class identifier383 : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private System.Collections.Generic.List<string> ids;
@@ -187,7 +187,7 @@ namespace PlayerIOClient.Internal {
 					this.targetUserId = value;
 				}
 			}
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				// When the list is null or empty, no tag 1 is written, so an empty list and a null
 				// list encode identically.
 				if(this.identifier384 != null && this.identifier384.Count > 0) {
@@ -196,23 +196,23 @@ namespace PlayerIOClient.Internal {
 						// the list holds. CalculateSize drops the same entries, which keeps the
 						// two counts equal.
 						if(val == null) continue;
-						writer.WriteTag(1, identifier1030.LengthDelimited);
+						writer.WriteTag(1, WireType.LengthDelimited);
 						writer.WriteString(val);
 					}
 				}
 				if(this.identifier385 != null) {
-					writer.WriteTag(2, identifier1030.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(this.identifier385);
 				}
 			}
-			public void Deserialize(identifier1050 reader) {
-				int metEtag;
-				identifier1030 identifierType;
-				while(reader.ReadHeader(out metEtag, out identifierType)) {
-					switch(metEtag) {
-						default: reader.Skip(metEtag, identifierType); break;
+			public void Deserialize(MessageReader reader) {
+				int tag;
+				WireType wireType;
+				while(reader.ReadHeader(out tag, out wireType)) {
+					switch(tag) {
+						default: reader.Skip(tag, wireType); break;
 						case 1:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(1, "Ids");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "Ids");
 							// The list is created on first use and every tag 1 appends to it. If
 							// the list was already filled before deserializing, the values read
 							// are added after the existing ones.
@@ -220,7 +220,7 @@ namespace PlayerIOClient.Internal {
 							this.identifier384.Add(reader.ReadString());
 							break;
 						case 2:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(2, "TargetUserId");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(2, "TargetUserId");
 							this.identifier385 = reader.ReadString();
 							break;
 					}
@@ -234,20 +234,20 @@ namespace PlayerIOClient.Internal {
 						// Must skip exactly the same null entries that Serialize skips. Otherwise
 						// the announced size and the bytes written would differ.
 						if(val == null) continue;
-						size += identifier1051.GetTagSize(1);
-						size += identifier1051.GetStringSize(val);
+						size += SizeCalculator.GetTagSize(1);
+						size += SizeCalculator.GetStringSize(val);
 					}
 				}
 				if(this.identifier385 != null) {
-					size += identifier1051.GetTagSize(2);
-					size += identifier1051.GetStringSize(this.identifier385);
+					size += SizeCalculator.GetTagSize(2);
+					size += SizeCalculator.GetStringSize(this.identifier385);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
 				return size;
 			}
 		}
-		public class identifier386 : identifier1026 {
+		public class identifier386 : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private identifier142.identifier373 vaultContents;
@@ -259,20 +259,20 @@ namespace PlayerIOClient.Internal {
 					this.vaultContents = value;
 				}
 			}
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if(this.identifier387 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(this.identifier387, sizeCacheId);
 				}
 			}
-			public void Deserialize(identifier1050 reader) {
-				int metEtag;
-				identifier1030 identifierType;
-				while(reader.ReadHeader(out metEtag, out identifierType)) {
-					switch(metEtag) {
-						default: reader.Skip(metEtag, identifierType); break;
+			public void Deserialize(MessageReader reader) {
+				int tag;
+				WireType wireType;
+				while(reader.ReadHeader(out tag, out wireType)) {
+					switch(tag) {
+						default: reader.Skip(tag, wireType); break;
 						case 1:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(1, "VaultContents");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
 							this.identifier387 = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
 							break;
 					}
@@ -282,8 +282,8 @@ namespace PlayerIOClient.Internal {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if(this.identifier387 != null) {
-					size += identifier1051.GetTagSize(1);
-					size += identifier1051.GetMessageSize(this.identifier387, sizeCacheId);
+					size += SizeCalculator.GetTagSize(1);
+					size += SizeCalculator.GetMessageSize(this.identifier387, sizeCacheId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -328,7 +328,7 @@ namespace PlayerIOClient.Internal {
 		/// Request with an amount, a reason and a target user. The amount is a uint, so negative
 		/// values cannot be expressed.
 		/// </summary>
-		public class identifier389 : identifier1026 {
+		public class identifier389 : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private uint amount;
@@ -358,40 +358,40 @@ namespace PlayerIOClient.Internal {
 					this.targetUserId = value;
 				}
 			}
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				// An amount of zero is never written. The receiver therefore gets no tag 1 and
 				// cannot tell zero from an amount that was left unset.
 				if(this.identifier390 != 0) {
-					writer.WriteTag(1, identifier1030.Varint);
+					writer.WriteTag(1, WireType.Varint);
 					writer.WriteUInt32(this.identifier390);
 				}
 				if(this.identifier391 != null) {
-					writer.WriteTag(2, identifier1030.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(this.identifier391);
 				}
 				if(this.identifier392 != null) {
-					writer.WriteTag(3, identifier1030.LengthDelimited);
+					writer.WriteTag(3, WireType.LengthDelimited);
 					writer.WriteString(this.identifier392);
 				}
 			}
-			public void Deserialize(identifier1050 reader) {
-				int metEtag;
-				identifier1030 identifierType;
-				while(reader.ReadHeader(out metEtag, out identifierType)) {
-					switch(metEtag) {
-						default: reader.Skip(metEtag, identifierType); break;
+			public void Deserialize(MessageReader reader) {
+				int tag;
+				WireType wireType;
+				while(reader.ReadHeader(out tag, out wireType)) {
+					switch(tag) {
+						default: reader.Skip(tag, wireType); break;
 						case 1:
 							// Amount must arrive as a varint. Any other wire type throws, with the
 							// error naming "Amount".
-							if(identifierType != identifier1030.Varint) throw new identifier1045.identifier1046(1, "Amount");
+							if(wireType != WireType.Varint) throw new MessageParseException(1, "Amount");
 							this.identifier390 = reader.ReadUInt32();
 							break;
 						case 2:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(2, "Reason");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(2, "Reason");
 							this.identifier391 = reader.ReadString();
 							break;
 						case 3:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(3, "TargetUserId");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(3, "TargetUserId");
 							this.identifier392 = reader.ReadString();
 							break;
 					}
@@ -401,25 +401,25 @@ namespace PlayerIOClient.Internal {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if(this.identifier390 != 0) {
-					size += identifier1051.GetTagSize(1);
+					size += SizeCalculator.GetTagSize(1);
 					// A varint's size grows with its value. For example, amount 100 takes 1 byte
 					// and amount 300 takes 2 bytes, each plus a 1-byte tag.
-					size += identifier1051.GetUInt32Size(this.identifier390);
+					size += SizeCalculator.GetUInt32Size(this.identifier390);
 				}
 				if(this.identifier391 != null) {
-					size += identifier1051.GetTagSize(2);
-					size += identifier1051.GetStringSize(this.identifier391);
+					size += SizeCalculator.GetTagSize(2);
+					size += SizeCalculator.GetStringSize(this.identifier391);
 				}
 				if(this.identifier392 != null) {
-					size += identifier1051.GetTagSize(3);
-					size += identifier1051.GetStringSize(this.identifier392);
+					size += SizeCalculator.GetTagSize(3);
+					size += SizeCalculator.GetStringSize(this.identifier392);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
 				return size;
 			}
 		}
-		public class identifier393 : identifier1026 {
+		public class identifier393 : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private identifier142.identifier373 vaultContents;
@@ -431,20 +431,20 @@ namespace PlayerIOClient.Internal {
 					this.vaultContents = value;
 				}
 			}
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if(this.identifier394 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(this.identifier394, sizeCacheId);
 				}
 			}
-			public void Deserialize(identifier1050 reader) {
-				int metEtag;
-				identifier1030 identifierType;
-				while(reader.ReadHeader(out metEtag, out identifierType)) {
-					switch(metEtag) {
-						default: reader.Skip(metEtag, identifierType); break;
+			public void Deserialize(MessageReader reader) {
+				int tag;
+				WireType wireType;
+				while(reader.ReadHeader(out tag, out wireType)) {
+					switch(tag) {
+						default: reader.Skip(tag, wireType); break;
 						case 1:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(1, "VaultContents");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
 							this.identifier394 = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
 							break;
 					}
@@ -454,8 +454,8 @@ namespace PlayerIOClient.Internal {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if(this.identifier394 != null) {
-					size += identifier1051.GetTagSize(1);
-					size += identifier1051.GetMessageSize(this.identifier394, sizeCacheId);
+					size += SizeCalculator.GetTagSize(1);
+					size += SizeCalculator.GetMessageSize(this.identifier394, sizeCacheId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -508,7 +508,7 @@ namespace PlayerIOClient.Internal {
 		/// Same shape and tags as the request for method 169 (amount, reason, target user), but
 		/// used by method 172.
 		/// </summary>
-		public class identifier396 : identifier1026 {
+		public class identifier396 : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private uint amount;
@@ -538,37 +538,37 @@ namespace PlayerIOClient.Internal {
 					this.targetUserId = value;
 				}
 			}
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				// A zero amount is omitted, exactly as in the request for method 169.
 				if(this.identifier397 != 0) {
-					writer.WriteTag(1, identifier1030.Varint);
+					writer.WriteTag(1, WireType.Varint);
 					writer.WriteUInt32(this.identifier397);
 				}
 				if(this.identifier398 != null) {
-					writer.WriteTag(2, identifier1030.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(this.identifier398);
 				}
 				if(this.identifier399 != null) {
-					writer.WriteTag(3, identifier1030.LengthDelimited);
+					writer.WriteTag(3, WireType.LengthDelimited);
 					writer.WriteString(this.identifier399);
 				}
 			}
-			public void Deserialize(identifier1050 reader) {
-				int metEtag;
-				identifier1030 identifierType;
-				while(reader.ReadHeader(out metEtag, out identifierType)) {
-					switch(metEtag) {
-						default: reader.Skip(metEtag, identifierType); break;
+			public void Deserialize(MessageReader reader) {
+				int tag;
+				WireType wireType;
+				while(reader.ReadHeader(out tag, out wireType)) {
+					switch(tag) {
+						default: reader.Skip(tag, wireType); break;
 						case 1:
-							if(identifierType != identifier1030.Varint) throw new identifier1045.identifier1046(1, "Amount");
+							if(wireType != WireType.Varint) throw new MessageParseException(1, "Amount");
 							this.identifier397 = reader.ReadUInt32();
 							break;
 						case 2:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(2, "Reason");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(2, "Reason");
 							this.identifier398 = reader.ReadString();
 							break;
 						case 3:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(3, "TargetUserId");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(3, "TargetUserId");
 							this.identifier399 = reader.ReadString();
 							break;
 					}
@@ -578,23 +578,23 @@ namespace PlayerIOClient.Internal {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if(this.identifier397 != 0) {
-					size += identifier1051.GetTagSize(1);
-					size += identifier1051.GetUInt32Size(this.identifier397);
+					size += SizeCalculator.GetTagSize(1);
+					size += SizeCalculator.GetUInt32Size(this.identifier397);
 				}
 				if(this.identifier398 != null) {
-					size += identifier1051.GetTagSize(2);
-					size += identifier1051.GetStringSize(this.identifier398);
+					size += SizeCalculator.GetTagSize(2);
+					size += SizeCalculator.GetStringSize(this.identifier398);
 				}
 				if(this.identifier399 != null) {
-					size += identifier1051.GetTagSize(3);
-					size += identifier1051.GetStringSize(this.identifier399);
+					size += SizeCalculator.GetTagSize(3);
+					size += SizeCalculator.GetStringSize(this.identifier399);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
 				return size;
 			}
 		}
-		public class identifier400 : identifier1026 {
+		public class identifier400 : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private identifier142.identifier373 vaultContents;
@@ -606,20 +606,20 @@ namespace PlayerIOClient.Internal {
 					this.vaultContents = value;
 				}
 			}
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if(this.identifier401 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(this.identifier401, sizeCacheId);
 				}
 			}
-			public void Deserialize(identifier1050 reader) {
-				int metEtag;
-				identifier1030 identifierType;
-				while(reader.ReadHeader(out metEtag, out identifierType)) {
-					switch(metEtag) {
-						default: reader.Skip(metEtag, identifierType); break;
+			public void Deserialize(MessageReader reader) {
+				int tag;
+				WireType wireType;
+				while(reader.ReadHeader(out tag, out wireType)) {
+					switch(tag) {
+						default: reader.Skip(tag, wireType); break;
 						case 1:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(1, "VaultContents");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
 							this.identifier401 = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
 							break;
 					}
@@ -629,8 +629,8 @@ namespace PlayerIOClient.Internal {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if(this.identifier401 != null) {
-					size += identifier1051.GetTagSize(1);
-					size += identifier1051.GetMessageSize(this.identifier401, sizeCacheId);
+					size += SizeCalculator.GetTagSize(1);
+					size += SizeCalculator.GetMessageSize(this.identifier401, sizeCacheId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -677,7 +677,7 @@ namespace PlayerIOClient.Internal {
 		/// Request with a list of item messages, a flag and a target user. The items under tag 1
 		/// are nested messages, not strings.
 		/// </summary>
-		public class identifier403 : identifier1026 {
+		public class identifier403 : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private System.Collections.Generic.List<identifier142.identifier407> items;
@@ -707,13 +707,13 @@ namespace PlayerIOClient.Internal {
 					this.targetUserId = value;
 				}
 			}
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if(this.identifier404 != null && this.identifier404.Count > 0) {
 					foreach(identifier142.identifier407 val in this.identifier404) {
 						// Null items are skipped both here and in CalculateSize, so neither the
 						// written bytes nor the announced size include them.
 						if(val == null) continue;
-						writer.WriteTag(1, identifier1030.LengthDelimited);
+						writer.WriteTag(1, WireType.LengthDelimited);
 						// Every item receives the same sizeCacheId, so each item's cached size
 						// from CalculateSize is reused here.
 						writer.WriteMessage(val, sizeCacheId);
@@ -721,33 +721,33 @@ namespace PlayerIOClient.Internal {
 				}
 				// The flag is written only when it is true. False is encoded by leaving tag 2 out.
 				if(this.identifier405 != false) {
-					writer.WriteTag(2, identifier1030.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteBool(this.identifier405);
 				}
 				if(this.identifier406 != null) {
-					writer.WriteTag(3, identifier1030.LengthDelimited);
+					writer.WriteTag(3, WireType.LengthDelimited);
 					writer.WriteString(this.identifier406);
 				}
 			}
-			public void Deserialize(identifier1050 reader) {
-				int metEtag;
-				identifier1030 identifierType;
-				while(reader.ReadHeader(out metEtag, out identifierType)) {
-					switch(metEtag) {
-						default: reader.Skip(metEtag, identifierType); break;
+			public void Deserialize(MessageReader reader) {
+				int tag;
+				WireType wireType;
+				while(reader.ReadHeader(out tag, out wireType)) {
+					switch(tag) {
+						default: reader.Skip(tag, wireType); break;
 						case 1:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(1, "Items");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "Items");
 							// Every tag 1 appends a newly read item. A list that was set before
 							// deserializing keeps its old entries at the front.
 							if(this.identifier404 == null) this.identifier404 = new System.Collections.Generic.List<identifier142.identifier407>();
 							this.identifier404.Add(reader.ReadMessage<identifier142.identifier407>(new identifier142.identifier407()));
 							break;
 						case 2:
-							if(identifierType != identifier1030.Varint) throw new identifier1045.identifier1046(2, "StoreItems");
+							if(wireType != WireType.Varint) throw new MessageParseException(2, "StoreItems");
 							this.identifier405 = reader.ReadBool();
 							break;
 						case 3:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(3, "TargetUserId");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(3, "TargetUserId");
 							this.identifier406 = reader.ReadString();
 							break;
 					}
@@ -759,21 +759,21 @@ namespace PlayerIOClient.Internal {
 				if(this.identifier404 != null && this.identifier404.Count > 0) {
 					foreach(identifier142.identifier407 val in this.identifier404) {
 						if(val == null) continue;
-						size += identifier1051.GetTagSize(1);
+						size += SizeCalculator.GetTagSize(1);
 						// Each item's size is cached under the same id. An item shared between two
 						// messages encoded with one id is measured only once.
-						size += identifier1051.GetMessageSize(val, sizeCacheId);
+						size += SizeCalculator.GetMessageSize(val, sizeCacheId);
 					}
 				}
 				if(this.identifier405 != false) {
-					size += identifier1051.GetTagSize(2);
+					size += SizeCalculator.GetTagSize(2);
 					// A bool is encoded as a one-byte varint, so tag 2 adds 2 bytes in total when
 					// the flag is true.
-					size += identifier1051.GetBoolSize(this.identifier405);
+					size += SizeCalculator.GetBoolSize(this.identifier405);
 				}
 				if(this.identifier406 != null) {
-					size += identifier1051.GetTagSize(3);
-					size += identifier1051.GetStringSize(this.identifier406);
+					size += SizeCalculator.GetTagSize(3);
+					size += SizeCalculator.GetStringSize(this.identifier406);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -783,7 +783,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Response carrying only the vault contents for method 175.
 		/// </summary>
-		public class identifier410 : identifier1026 {
+		public class identifier410 : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private identifier142.identifier373 vaultContents;
@@ -795,20 +795,20 @@ namespace PlayerIOClient.Internal {
 					this.vaultContents = value;
 				}
 			}
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if(this.identifier411 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(this.identifier411, sizeCacheId);
 				}
 			}
-			public void Deserialize(identifier1050 reader) {
-				int metEtag;
-				identifier1030 identifierType;
-				while(reader.ReadHeader(out metEtag, out identifierType)) {
-					switch(metEtag) {
-						default: reader.Skip(metEtag, identifierType); break;
+			public void Deserialize(MessageReader reader) {
+				int tag;
+				WireType wireType;
+				while(reader.ReadHeader(out tag, out wireType)) {
+					switch(tag) {
+						default: reader.Skip(tag, wireType); break;
 						case 1:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(1, "VaultContents");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
 							this.identifier411 = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
 							break;
 					}
@@ -818,8 +818,8 @@ namespace PlayerIOClient.Internal {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if(this.identifier411 != null) {
-					size += identifier1051.GetTagSize(1);
-					size += identifier1051.GetMessageSize(this.identifier411, sizeCacheId);
+					size += SizeCalculator.GetTagSize(1);
+					size += SizeCalculator.GetMessageSize(this.identifier411, sizeCacheId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -874,7 +874,7 @@ namespace PlayerIOClient.Internal {
 		/// Request with a list of item messages and a target user, with no flag. Null items are
 		/// skipped when writing and when sizing.
 		/// </summary>
-		public class identifier413 : identifier1026 {
+		public class identifier413 : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private System.Collections.Generic.List<identifier142.identifier407> items;
@@ -895,36 +895,36 @@ namespace PlayerIOClient.Internal {
 					this.targetUserId = value;
 				}
 			}
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				// When the list is null or empty, no tag 1 is written, so the two cases encode the
 				// same.
 				if(this.identifier414 != null && this.identifier414.Count > 0) {
 					foreach(identifier142.identifier407 val in this.identifier414) {
 						if(val == null) continue;
-						writer.WriteTag(1, identifier1030.LengthDelimited);
+						writer.WriteTag(1, WireType.LengthDelimited);
 						writer.WriteMessage(val, sizeCacheId);
 					}
 				}
 				if(this.identifier415 != null) {
-					writer.WriteTag(2, identifier1030.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(this.identifier415);
 				}
 			}
-			public void Deserialize(identifier1050 reader) {
-				int metEtag;
-				identifier1030 identifierType;
-				while(reader.ReadHeader(out metEtag, out identifierType)) {
-					switch(metEtag) {
-						default: reader.Skip(metEtag, identifierType); break;
+			public void Deserialize(MessageReader reader) {
+				int tag;
+				WireType wireType;
+				while(reader.ReadHeader(out tag, out wireType)) {
+					switch(tag) {
+						default: reader.Skip(tag, wireType); break;
 						case 1:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(1, "Items");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "Items");
 							// The list is created lazily and every tag 1 adds one item. Repeated
 							// tags accumulate rather than replace earlier ones.
 							if(this.identifier414 == null) this.identifier414 = new System.Collections.Generic.List<identifier142.identifier407>();
 							this.identifier414.Add(reader.ReadMessage<identifier142.identifier407>(new identifier142.identifier407()));
 							break;
 						case 2:
-							if(identifierType != identifier1030.LengthDelimited) throw new identifier1045.identifier1046(2, "TargetUserId");
+							if(wireType != WireType.LengthDelimited) throw new MessageParseException(2, "TargetUserId");
 							this.identifier415 = reader.ReadString();
 							break;
 					}
@@ -938,20 +938,20 @@ namespace PlayerIOClient.Internal {
 				if(this.identifier414 != null && this.identifier414.Count > 0) {
 					foreach(identifier142.identifier407 val in this.identifier414) {
 						if(val == null) continue;
-						size += identifier1051.GetTagSize(1);
-						size += identifier1051.GetMessageSize(val, sizeCacheId);
+						size += SizeCalculator.GetTagSize(1);
+						size += SizeCalculator.GetMessageSize(val, sizeCacheId);
 					}
 				}
 				if(this.identifier415 != null) {
-					size += identifier1051.GetTagSize(2);
-					size += identifier1051.GetStringSize(this.identifier415);
+					size += SizeCalculator.GetTagSize(2);
+					size += SizeCalculator.GetStringSize(this.identifier415);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
 				return size;
 			}
 		}
-		public partial class identifier416 : identifier1026 {
+		public partial class identifier416 : IMessage {
 			/// <summary>
 			/// The same per-id size cache as the other messages. The cache is valid only while its
 			/// fields stay unchanged for that sizeCacheId.

@@ -4,44 +4,44 @@ using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
 	//Server-Endpoint
     public abstract partial class identifier142 {
-		public partial class identifier416 : identifier1026
+		public partial class identifier416 : IMessage
 		{
 			public identifier142.identifier373 identifier417 { get { return this.vaultContents; }set { this.vaultContents = value; } }
 			#region ProtoMessage members
 			/// <summary>
-			/// Serialize this Message to a ProtocolBuffer Writer instance.
+			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
 			/// </summary>
 			/// <param name="writer">
-			/// The Writer instance to Serialize to.
+			/// The MessageWriter instance to Serialize to.
 			/// </param>
-			/// <seealso cref="Writer"/>
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			/// <seealso cref="MessageWriter"/>
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				// A null value writes nothing at all, so the receiver sees field 1 as absent
 				// rather than empty. CalculateSize applies the same null test, which keeps the
 				// sizes in step with the bytes written.
 				if (this.identifier417 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(this.identifier417, sizeCacheId);
 				}
 			}
 
 			/// <summary>
-			/// Deserialize this Message from a ProtocolBuffer Reader instance.
+			/// Deserialize this Message from a ProtocolBuffer MessageReader instance.
 			/// </summary>
 			/// <param name="reader">
-			/// The Reader instance to Deserialize from.
+			/// The MessageReader instance to Deserialize from.
 			/// </param>
-			/// <seealso cref="Reader"/>
-			public void Deserialize(identifier1050 reader) {
+			/// <seealso cref="MessageReader"/>
+			public void Deserialize(MessageReader reader) {
 				int field;
-				identifier1030 tag;
+				WireType tag;
 				// The loop reads headers until the reader reports no more, so an empty input
 				// leaves every property at its current value. Nothing is reset before reading, so
 				// fields not present in the stream keep what they held.
 				while (reader.ReadHeader(out field, out tag)) {
 					switch (field) {
 						case 1: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								// A field that appears more than once replaces the earlier value.
 								// Each occurrence is read into a fresh instance; the two are not
 								// merged.
@@ -51,7 +51,7 @@ namespace PlayerIOClient.Internal {
 								// A known field number with the wrong wire type is treated as
 								// corrupt data and aborts the whole read. Unknown field numbers
 								// are skipped instead, in the default branch below.
-								throw new identifier1045.identifier1046(1, "VaultContents");
+								throw new MessageParseException(1, "VaultContents");
 							}
 							break; 
 						}
@@ -79,7 +79,7 @@ namespace PlayerIOClient.Internal {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
 				if (this.identifier417 != null) {
-					size += identifier1051.GetTagSize(1) + identifier1051.GetMessageSize(this.identifier417, sizeCacheId);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(this.identifier417, sizeCacheId);
 				}
 				// The size is stored only after it is fully summed, so an exception partway
 				// through leaves the previous cache entry untouched.
@@ -169,7 +169,7 @@ namespace PlayerIOClient.Internal {
 		/// items as 3. Each list entry is written as its own length-delimited field that shares the
 		/// same number.
 		/// </summary>
-		public class identifier419 : identifier1026
+		public class identifier419 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -181,15 +181,15 @@ namespace PlayerIOClient.Internal {
 			public List<identifier142.identifier407> identifier422 { get { return this.items; }set { this.items = value; } }
 			#region ProtoMessage members
 			/// <summary>
-			/// Serialize this Message to a ProtocolBuffer Writer instance.
+			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
 			/// </summary>
 			/// <param name="writer">
-			/// The Writer instance to Serialize to.
+			/// The MessageWriter instance to Serialize to.
 			/// </param>
-			/// <seealso cref="Writer"/>
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			/// <seealso cref="MessageWriter"/>
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (this.identifier420 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(this.identifier420);
 				}
 				// Null list entries are skipped both here and in CalculateSize. A list holding
@@ -197,7 +197,7 @@ namespace PlayerIOClient.Internal {
 				if (this.identifier421 != null && this.identifier421.Count > 0) {
 					foreach(identifier142.KeyValuePair argument in this.identifier421) {
 						if (argument != null) {
-							writer.WriteTag(2, identifier1030.LengthDelimited);
+							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
 						}
 					}
@@ -205,7 +205,7 @@ namespace PlayerIOClient.Internal {
 				if (this.identifier422 != null && this.identifier422.Count > 0) {
 					foreach(identifier142.identifier407 item in this.identifier422) {
 						if (item != null) {
-							writer.WriteTag(3, identifier1030.LengthDelimited);
+							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(item, sizeCacheId);
 						}
 					}
@@ -213,28 +213,28 @@ namespace PlayerIOClient.Internal {
 			}
 
 			/// <summary>
-			/// Deserialize this Message from a ProtocolBuffer Reader instance.
+			/// Deserialize this Message from a ProtocolBuffer MessageReader instance.
 			/// </summary>
 			/// <param name="reader">
-			/// The Reader instance to Deserialize from.
+			/// The MessageReader instance to Deserialize from.
 			/// </param>
-			/// <seealso cref="Reader"/>
-			public void Deserialize(identifier1050 reader) {
+			/// <seealso cref="MessageReader"/>
+			public void Deserialize(MessageReader reader) {
 				int field;
-				identifier1030 tag;
+				WireType tag;
 				while (reader.ReadHeader(out field, out tag)) {
 					switch (field) {
 						case 1: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								this.identifier420 = reader.ReadString();
 							}
 							else {
-								throw new identifier1045.identifier1046(1, "Provider");
+								throw new MessageParseException(1, "Provider");
 							}
 							break; 
 						}
 						case 2: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								// The list is created lazily on the first matching field and
 								// appended to for each repeated occurrence. Because it is never
 								// cleared, deserializing into an object that already holds entries
@@ -243,17 +243,17 @@ namespace PlayerIOClient.Internal {
 								this.identifier421.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
 							}
 							else {
-								throw new identifier1045.identifier1046(2, "PurchaseArguments");
+								throw new MessageParseException(2, "PurchaseArguments");
 							}
 							break; 
 						}
 						case 3: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								if (this.identifier422 == null) this.identifier422 = new List<identifier142.identifier407> ();
 								this.identifier422.Add(reader.ReadMessage<identifier142.identifier407>(new identifier142.identifier407()));
 							}
 							else {
-								throw new identifier1045.identifier1046(3, "Items");
+								throw new MessageParseException(3, "Items");
 							}
 							break; 
 						}
@@ -278,19 +278,19 @@ namespace PlayerIOClient.Internal {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
 				if (this.identifier420 != null) {
-					size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(this.identifier420);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier420);
 				}
 				if (this.identifier421 != null && this.identifier421.Count > 0) {
 					foreach(identifier142.KeyValuePair argument in this.identifier421) {
 						if (argument != null) {
-							size += identifier1051.GetTagSize(2) + identifier1051.GetMessageSize(argument, sizeCacheId);
+							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(argument, sizeCacheId);
 						}
 					}
 				}
 				if (this.identifier422 != null && this.identifier422.Count > 0) {
 					foreach(identifier142.identifier407 item in this.identifier422) {
 						if (item != null) {
-							size += identifier1051.GetTagSize(3) + identifier1051.GetMessageSize(item, sizeCacheId);
+							size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(item, sizeCacheId);
 						}
 					}
 				}
@@ -304,7 +304,7 @@ namespace PlayerIOClient.Internal {
 		/// This message has a single repeated field, 1, of argument messages. When the list is null
 		/// or empty it serializes to zero bytes.
 		/// </summary>
-		public class identifier423 : identifier1026
+		public class identifier423 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -312,17 +312,17 @@ namespace PlayerIOClient.Internal {
 			public List<identifier142.KeyValuePair> identifier424 { get { return this.providerArguments; }set { this.providerArguments = value; } }
 			#region ProtoMessage members
 			/// <summary>
-			/// Serialize this Message to a ProtocolBuffer Writer instance.
+			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
 			/// </summary>
 			/// <param name="writer">
-			/// The Writer instance to Serialize to.
+			/// The MessageWriter instance to Serialize to.
 			/// </param>
-			/// <seealso cref="Writer"/>
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			/// <seealso cref="MessageWriter"/>
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (this.identifier424 != null && this.identifier424.Count > 0) {
 					foreach(identifier142.KeyValuePair argument in this.identifier424) {
 						if (argument != null) {
-							writer.WriteTag(1, identifier1030.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
 						}
 					}
@@ -330,24 +330,24 @@ namespace PlayerIOClient.Internal {
 			}
 
 			/// <summary>
-			/// Deserialize this Message from a ProtocolBuffer Reader instance.
+			/// Deserialize this Message from a ProtocolBuffer MessageReader instance.
 			/// </summary>
 			/// <param name="reader">
-			/// The Reader instance to Deserialize from.
+			/// The MessageReader instance to Deserialize from.
 			/// </param>
-			/// <seealso cref="Reader"/>
-			public void Deserialize(identifier1050 reader) {
+			/// <seealso cref="MessageReader"/>
+			public void Deserialize(MessageReader reader) {
 				int field;
-				identifier1030 tag;
+				WireType tag;
 				while (reader.ReadHeader(out field, out tag)) {
 					switch (field) {
 						case 1: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								if (this.identifier424 == null) this.identifier424 = new List<identifier142.KeyValuePair> ();
 								this.identifier424.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
 							}
 							else {
-								throw new identifier1045.identifier1046(1, "ProviderArguments");
+								throw new MessageParseException(1, "ProviderArguments");
 							}
 							break; 
 						}
@@ -371,7 +371,7 @@ namespace PlayerIOClient.Internal {
 				if (this.identifier424 != null && this.identifier424.Count > 0) {
 					foreach(identifier142.KeyValuePair argument in this.identifier424) {
 						if (argument != null) {
-							size += identifier1051.GetTagSize(1) + identifier1051.GetMessageSize(argument, sizeCacheId);
+							size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(argument, sizeCacheId);
 						}
 					}
 				}
@@ -448,7 +448,7 @@ namespace PlayerIOClient.Internal {
 		/// This message has the same layout as the purchase message without items: provider is
 		/// field 1 and provider arguments are field 2.
 		/// </summary>
-		public class identifier426 : identifier1026
+		public class identifier426 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -458,21 +458,21 @@ namespace PlayerIOClient.Internal {
 			public List<identifier142.KeyValuePair> identifier428 { get { return this.providerArguments; }set { this.providerArguments = value; } }
 			#region ProtoMessage members
 			/// <summary>
-			/// Serialize this Message to a ProtocolBuffer Writer instance.
+			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
 			/// </summary>
 			/// <param name="writer">
-			/// The Writer instance to Serialize to.
+			/// The MessageWriter instance to Serialize to.
 			/// </param>
-			/// <seealso cref="Writer"/>
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			/// <seealso cref="MessageWriter"/>
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (this.identifier427 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(this.identifier427);
 				}
 				if (this.identifier428 != null && this.identifier428.Count > 0) {
 					foreach(identifier142.KeyValuePair argument in this.identifier428) {
 						if (argument != null) {
-							writer.WriteTag(2, identifier1030.LengthDelimited);
+							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
 						}
 					}
@@ -480,33 +480,33 @@ namespace PlayerIOClient.Internal {
 			}
 
 			/// <summary>
-			/// Deserialize this Message from a ProtocolBuffer Reader instance.
+			/// Deserialize this Message from a ProtocolBuffer MessageReader instance.
 			/// </summary>
 			/// <param name="reader">
-			/// The Reader instance to Deserialize from.
+			/// The MessageReader instance to Deserialize from.
 			/// </param>
-			/// <seealso cref="Reader"/>
-			public void Deserialize(identifier1050 reader) {
+			/// <seealso cref="MessageReader"/>
+			public void Deserialize(MessageReader reader) {
 				int field;
-				identifier1030 tag;
+				WireType tag;
 				while (reader.ReadHeader(out field, out tag)) {
 					switch (field) {
 						case 1: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								this.identifier427 = reader.ReadString();
 							}
 							else {
-								throw new identifier1045.identifier1046(1, "Provider");
+								throw new MessageParseException(1, "Provider");
 							}
 							break; 
 						}
 						case 2: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								if (this.identifier428 == null) this.identifier428 = new List<identifier142.KeyValuePair> ();
 								this.identifier428.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
 							}
 							else {
-								throw new identifier1045.identifier1046(2, "ProviderArguments");
+								throw new MessageParseException(2, "ProviderArguments");
 							}
 							break; 
 						}
@@ -528,12 +528,12 @@ namespace PlayerIOClient.Internal {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
 				if (this.identifier427 != null) {
-					size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(this.identifier427);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier427);
 				}
 				if (this.identifier428 != null && this.identifier428.Count > 0) {
 					foreach(identifier142.KeyValuePair argument in this.identifier428) {
 						if (argument != null) {
-							size += identifier1051.GetTagSize(2) + identifier1051.GetMessageSize(argument, sizeCacheId);
+							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(argument, sizeCacheId);
 						}
 					}
 				}
@@ -603,7 +603,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Key is a length-delimited string as field 1. Count is an unsigned varint as field 2.
 		/// </summary>
-		public class identifier433 : identifier1026
+		public class identifier433 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -613,15 +613,15 @@ namespace PlayerIOClient.Internal {
 			public uint identifier435 { get { return this.count; }set { this.count = value; } }
 			#region ProtoMessage members
 			/// <summary>
-			/// Serialize this Message to a ProtocolBuffer Writer instance.
+			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
 			/// </summary>
 			/// <param name="writer">
-			/// The Writer instance to Serialize to.
+			/// The MessageWriter instance to Serialize to.
 			/// </param>
-			/// <seealso cref="Writer"/>
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			/// <seealso cref="MessageWriter"/>
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (this.identifier434 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(this.identifier434);
 				}
 				// A count of zero is omitted. The reader then leaves the property at its default
@@ -629,38 +629,38 @@ namespace PlayerIOClient.Internal {
 				// protobuf encoding a count of 300 costs one tag byte plus two varint bytes, which
 				// is 3 bytes.
 				if (this.identifier435 != 0) {
-					writer.WriteTag(2, identifier1030.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteUInt32(this.identifier435);
 				}
 			}
 
 			/// <summary>
-			/// Deserialize this Message from a ProtocolBuffer Reader instance.
+			/// Deserialize this Message from a ProtocolBuffer MessageReader instance.
 			/// </summary>
 			/// <param name="reader">
-			/// The Reader instance to Deserialize from.
+			/// The MessageReader instance to Deserialize from.
 			/// </param>
-			/// <seealso cref="Reader"/>
-			public void Deserialize(identifier1050 reader) {
+			/// <seealso cref="MessageReader"/>
+			public void Deserialize(MessageReader reader) {
 				int field;
-				identifier1030 tag;
+				WireType tag;
 				while (reader.ReadHeader(out field, out tag)) {
 					switch (field) {
 						case 1: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								this.identifier434 = reader.ReadString();
 							}
 							else {
-								throw new identifier1045.identifier1046(1, "Key");
+								throw new MessageParseException(1, "Key");
 							}
 							break; 
 						}
 						case 2: {
-							if (tag == identifier1030.Varint) {
+							if (tag == WireType.Varint) {
 								this.identifier435 = reader.ReadUInt32();
 							}
 							else {
-								throw new identifier1045.identifier1046(2, "Count");
+								throw new MessageParseException(2, "Count");
 							}
 							break; 
 						}
@@ -682,12 +682,12 @@ namespace PlayerIOClient.Internal {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
 				if (this.identifier434 != null) {
-					size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(this.identifier434);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier434);
 				}
 				// This condition must stay identical to the one in Serialize, or the computed size
 				// will disagree with the bytes written.
 				if (this.identifier435 != 0) {
-					size += identifier1051.GetTagSize(2) + identifier1051.GetUInt32Size(this.identifier435);
+					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetUInt32Size(this.identifier435);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -699,33 +699,33 @@ namespace PlayerIOClient.Internal {
 		/// This is an empty response message. It writes nothing and sizes to 0, and on read it
 		/// skips every field it is given.
 		/// </summary>
-		public class identifier436 : identifier1026
+		public class identifier436 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			#region ProtoMessage members
 			/// <summary>
-			/// Serialize this Message to a ProtocolBuffer Writer instance.
+			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
 			/// </summary>
 			/// <param name="writer">
-			/// The Writer instance to Serialize to.
+			/// The MessageWriter instance to Serialize to.
 			/// </param>
-			/// <seealso cref="Writer"/>
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			/// <seealso cref="MessageWriter"/>
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 			}
 
 			/// <summary>
-			/// Deserialize this Message from a ProtocolBuffer Reader instance.
+			/// Deserialize this Message from a ProtocolBuffer MessageReader instance.
 			/// </summary>
 			/// <param name="reader">
-			/// The Reader instance to Deserialize from.
+			/// The MessageReader instance to Deserialize from.
 			/// </param>
-			/// <seealso cref="Reader"/>
-			public void Deserialize(identifier1050 reader) {
+			/// <seealso cref="MessageReader"/>
+			public void Deserialize(MessageReader reader) {
 				// The loop has no known fields. It still consumes every header so that the reader
 				// advances past the whole message body.
 				int field;
-				identifier1030 tag;
+				WireType tag;
 				while (reader.ReadHeader(out field, out tag)) {
 					switch (field) {
 						default: {
@@ -809,7 +809,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// PartnerId is the only field, written as field 1 when it is not null.
 		/// </summary>
-		public class identifier438 : identifier1026
+		public class identifier438 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -817,37 +817,37 @@ namespace PlayerIOClient.Internal {
 			public string identifier439 { get { return this.partnerId; }set { this.partnerId = value; } }
 			#region ProtoMessage members
 			/// <summary>
-			/// Serialize this Message to a ProtocolBuffer Writer instance.
+			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
 			/// </summary>
 			/// <param name="writer">
-			/// The Writer instance to Serialize to.
+			/// The MessageWriter instance to Serialize to.
 			/// </param>
-			/// <seealso cref="Writer"/>
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			/// <seealso cref="MessageWriter"/>
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (this.identifier439 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(this.identifier439);
 				}
 			}
 
 			/// <summary>
-			/// Deserialize this Message from a ProtocolBuffer Reader instance.
+			/// Deserialize this Message from a ProtocolBuffer MessageReader instance.
 			/// </summary>
 			/// <param name="reader">
-			/// The Reader instance to Deserialize from.
+			/// The MessageReader instance to Deserialize from.
 			/// </param>
-			/// <seealso cref="Reader"/>
-			public void Deserialize(identifier1050 reader) {
+			/// <seealso cref="MessageReader"/>
+			public void Deserialize(MessageReader reader) {
 				int field;
-				identifier1030 tag;
+				WireType tag;
 				while (reader.ReadHeader(out field, out tag)) {
 					switch (field) {
 						case 1: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								this.identifier439 = reader.ReadString();
 							}
 							else {
-								throw new identifier1045.identifier1046(1, "PartnerId");
+								throw new MessageParseException(1, "PartnerId");
 							}
 							break; 
 						}
@@ -869,7 +869,7 @@ namespace PlayerIOClient.Internal {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
 				if (this.identifier439 != null) {
-					size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(this.identifier439);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier439);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -877,31 +877,31 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 		}
-		public class identifier440 : identifier1026
+		public class identifier440 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			#region ProtoMessage members
 			/// <summary>
-			/// Serialize this Message to a ProtocolBuffer Writer instance.
+			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
 			/// </summary>
 			/// <param name="writer">
-			/// The Writer instance to Serialize to.
+			/// The MessageWriter instance to Serialize to.
 			/// </param>
-			/// <seealso cref="Writer"/>
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			/// <seealso cref="MessageWriter"/>
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 			}
 
 			/// <summary>
-			/// Deserialize this Message from a ProtocolBuffer Reader instance.
+			/// Deserialize this Message from a ProtocolBuffer MessageReader instance.
 			/// </summary>
 			/// <param name="reader">
-			/// The Reader instance to Deserialize from.
+			/// The MessageReader instance to Deserialize from.
 			/// </param>
-			/// <seealso cref="Reader"/>
-			public void Deserialize(identifier1050 reader) {
+			/// <seealso cref="MessageReader"/>
+			public void Deserialize(MessageReader reader) {
 				int field;
-				identifier1030 tag;
+				WireType tag;
 				while (reader.ReadHeader(out field, out tag)) {
 					switch (field) {
 						default: {
@@ -978,7 +978,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// LastVersion is sent as field 1. When it is null the field is omitted entirely.
 		/// </summary>
-		public class identifier442 : identifier1026
+		public class identifier442 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -986,37 +986,37 @@ namespace PlayerIOClient.Internal {
 			public string identifier443 { get { return this.lastVersion; }set { this.lastVersion = value; } }
 			#region ProtoMessage members
 			/// <summary>
-			/// Serialize this Message to a ProtocolBuffer Writer instance.
+			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
 			/// </summary>
 			/// <param name="writer">
-			/// The Writer instance to Serialize to.
+			/// The MessageWriter instance to Serialize to.
 			/// </param>
-			/// <seealso cref="Writer"/>
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			/// <seealso cref="MessageWriter"/>
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (this.identifier443 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(this.identifier443);
 				}
 			}
 
 			/// <summary>
-			/// Deserialize this Message from a ProtocolBuffer Reader instance.
+			/// Deserialize this Message from a ProtocolBuffer MessageReader instance.
 			/// </summary>
 			/// <param name="reader">
-			/// The Reader instance to Deserialize from.
+			/// The MessageReader instance to Deserialize from.
 			/// </param>
-			/// <seealso cref="Reader"/>
-			public void Deserialize(identifier1050 reader) {
+			/// <seealso cref="MessageReader"/>
+			public void Deserialize(MessageReader reader) {
 				int field;
-				identifier1030 tag;
+				WireType tag;
 				while (reader.ReadHeader(out field, out tag)) {
 					switch (field) {
 						case 1: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								this.identifier443 = reader.ReadString();
 							}
 							else {
-								throw new identifier1045.identifier1046(1, "LastVersion");
+								throw new MessageParseException(1, "LastVersion");
 							}
 							break; 
 						}
@@ -1038,7 +1038,7 @@ namespace PlayerIOClient.Internal {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
 				if (this.identifier443 != null) {
-					size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(this.identifier443);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier443);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -1050,7 +1050,7 @@ namespace PlayerIOClient.Internal {
 		/// Version is field 1. Endpoints are a repeated field 2, where each entry is a nested
 		/// message.
 		/// </summary>
-		public class identifier444 : identifier1026
+		public class identifier444 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1060,21 +1060,21 @@ namespace PlayerIOClient.Internal {
 			public List<identifier142.identifier447> identifier446 { get { return this.endpoints; }set { this.endpoints = value; } }
 			#region ProtoMessage members
 			/// <summary>
-			/// Serialize this Message to a ProtocolBuffer Writer instance.
+			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
 			/// </summary>
 			/// <param name="writer">
-			/// The Writer instance to Serialize to.
+			/// The MessageWriter instance to Serialize to.
 			/// </param>
-			/// <seealso cref="Writer"/>
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			/// <seealso cref="MessageWriter"/>
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (this.identifier445 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(this.identifier445);
 				}
 				if (this.identifier446 != null && this.identifier446.Count > 0) {
 					foreach(identifier142.identifier447 endpoint in this.identifier446) {
 						if (endpoint != null) {
-							writer.WriteTag(2, identifier1030.LengthDelimited);
+							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(endpoint, sizeCacheId);
 						}
 					}
@@ -1082,35 +1082,35 @@ namespace PlayerIOClient.Internal {
 			}
 
 			/// <summary>
-			/// Deserialize this Message from a ProtocolBuffer Reader instance.
+			/// Deserialize this Message from a ProtocolBuffer MessageReader instance.
 			/// </summary>
 			/// <param name="reader">
-			/// The Reader instance to Deserialize from.
+			/// The MessageReader instance to Deserialize from.
 			/// </param>
-			/// <seealso cref="Reader"/>
-			public void Deserialize(identifier1050 reader) {
+			/// <seealso cref="MessageReader"/>
+			public void Deserialize(MessageReader reader) {
 				int field;
-				identifier1030 tag;
+				WireType tag;
 				while (reader.ReadHeader(out field, out tag)) {
 					switch (field) {
 						case 1: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								this.identifier445 = reader.ReadString();
 							}
 							else {
-								throw new identifier1045.identifier1046(1, "Version");
+								throw new MessageParseException(1, "Version");
 							}
 							break; 
 						}
 						case 2: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								// Endpoints accumulate across repeated field 2 entries in the
 								// order they arrive on the wire.
 								if (this.identifier446 == null) this.identifier446 = new List<identifier142.identifier447> ();
 								this.identifier446.Add(reader.ReadMessage<identifier142.identifier447>(new identifier142.identifier447()));
 							}
 							else {
-								throw new identifier1045.identifier1046(2, "Endpoints");
+								throw new MessageParseException(2, "Endpoints");
 							}
 							break; 
 						}
@@ -1132,12 +1132,12 @@ namespace PlayerIOClient.Internal {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
 				if (this.identifier445 != null) {
-					size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(this.identifier445);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier445);
 				}
 				if (this.identifier446 != null && this.identifier446.Count > 0) {
 					foreach(identifier142.identifier447 endpoint in this.identifier446) {
 						if (endpoint != null) {
-							size += identifier1051.GetTagSize(2) + identifier1051.GetMessageSize(endpoint, sizeCacheId);
+							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(endpoint, sizeCacheId);
 						}
 					}
 				}
@@ -1147,7 +1147,7 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 		}
-		public class identifier447 : identifier1026
+		public class identifier447 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1161,25 +1161,25 @@ namespace PlayerIOClient.Internal {
 			public bool identifier451 { get { return this.enabled; }set { this.enabled = value; } }
 			#region ProtoMessage members
 			/// <summary>
-			/// Serialize this Message to a ProtocolBuffer Writer instance.
+			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
 			/// </summary>
 			/// <param name="writer">
-			/// The Writer instance to Serialize to.
+			/// The MessageWriter instance to Serialize to.
 			/// </param>
-			/// <seealso cref="Writer"/>
-			public void Serialize(identifier1052 writer, object sizeCacheId) {
+			/// <seealso cref="MessageWriter"/>
+			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (this.identifier448 != null) {
-					writer.WriteTag(1, identifier1030.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(this.identifier448);
 				}
 				if (this.identifier449 != null) {
-					writer.WriteTag(2, identifier1030.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(this.identifier449);
 				}
 				if (this.identifier450 != null && this.identifier450.Count > 0) {
 					foreach(identifier142.KeyValuePair argument in this.identifier450) {
 						if (argument != null) {
-							writer.WriteTag(3, identifier1030.LengthDelimited);
+							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
 						}
 					}
@@ -1188,58 +1188,58 @@ namespace PlayerIOClient.Internal {
 				// way. When true, it costs one tag byte plus one byte for the boolean, which is 2
 				// bytes in standard protobuf encoding.
 				if (this.identifier451) {
-					writer.WriteTag(4, identifier1030.Varint);
+					writer.WriteTag(4, WireType.Varint);
 					writer.WriteBool(this.identifier451);
 				}
 			}
 
 			/// <summary>
-			/// Deserialize this Message from a ProtocolBuffer Reader instance.
+			/// Deserialize this Message from a ProtocolBuffer MessageReader instance.
 			/// </summary>
 			/// <param name="reader">
-			/// The Reader instance to Deserialize from.
+			/// The MessageReader instance to Deserialize from.
 			/// </param>
-			/// <seealso cref="Reader"/>
-			public void Deserialize(identifier1050 reader) {
+			/// <seealso cref="MessageReader"/>
+			public void Deserialize(MessageReader reader) {
 				int field;
-				identifier1030 tag;
+				WireType tag;
 				while (reader.ReadHeader(out field, out tag)) {
 					switch (field) {
 						case 1: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								this.identifier448 = reader.ReadString();
 							}
 							else {
-								throw new identifier1045.identifier1046(1, "Type");
+								throw new MessageParseException(1, "Type");
 							}
 							break; 
 						}
 						case 2: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								this.identifier449 = reader.ReadString();
 							}
 							else {
-								throw new identifier1045.identifier1046(2, "Identifier");
+								throw new MessageParseException(2, "Identifier");
 							}
 							break; 
 						}
 						case 3: {
-							if (tag == identifier1030.LengthDelimited) {
+							if (tag == WireType.LengthDelimited) {
 								if (this.identifier450 == null) this.identifier450 = new List<identifier142.KeyValuePair> ();
 								this.identifier450.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
 							}
 							else {
-								throw new identifier1045.identifier1046(3, "Configuration");
+								throw new MessageParseException(3, "Configuration");
 							}
 							break; 
 						}
 						case 4: {
-							if (tag == identifier1030.Varint) {
+							if (tag == WireType.Varint) {
 								// A later occurrence of field 4 overwrites an earlier one.
 								this.identifier451 = reader.ReadBool();
 							}
 							else {
-								throw new identifier1045.identifier1046(4, "Enabled");
+								throw new MessageParseException(4, "Enabled");
 							}
 							break; 
 						}
@@ -1261,20 +1261,20 @@ namespace PlayerIOClient.Internal {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
 				if (this.identifier448 != null) {
-					size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(this.identifier448);
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier448);
 				}
 				if (this.identifier449 != null) {
-					size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(this.identifier449);
+					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(this.identifier449);
 				}
 				if (this.identifier450 != null && this.identifier450.Count > 0) {
 					foreach(identifier142.KeyValuePair argument in this.identifier450) {
 						if (argument != null) {
-							size += identifier1051.GetTagSize(3) + identifier1051.GetMessageSize(argument, sizeCacheId);
+							size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(argument, sizeCacheId);
 						}
 					}
 				}
 				if (this.identifier451) {
-					size += identifier1051.GetTagSize(4) + identifier1051.GetBoolSize(this.identifier451);
+					size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetBoolSize(this.identifier451);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;

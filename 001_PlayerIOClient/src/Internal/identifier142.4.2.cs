@@ -3,17 +3,17 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request with no fields; it serializes to zero bytes, and anything received is skipped.
         /// </summary>
-        public class identifier717: identifier1026 {
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+        public class identifier717: IMessage {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 ;
             }
 
             /// <summary>
             /// Every field number goes to Skip, so any payload is accepted and dropped.
             /// </summary>
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int fieldNumber;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch(fieldNumber) {
                     default:

@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal {
     public abstract partial class identifier142 {
-        public class RegisterEndpointsArgs : identifier1026 {
+        public class RegisterEndpointsArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             internal string lastVersion;
@@ -18,17 +18,17 @@ namespace PlayerIOClient.Internal {
             /// entirely, and so are null entries inside Endpoints, so a list of three with one null
             /// goes out as two repeated field-2 records.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (LastVersion != null) {
                     // Field 1 must be written length-delimited because Deserialize rejects any
                     // other wire type for this field number by throwing.
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(LastVersion);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (var endpoints in Endpoints) {
                         if (endpoints != null) {
-                            writer.WriteTag(2, identifier1030.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             // The same size-cache token is passed down so nested messages reuse
                             // the sizes already computed by CalculateSize for this write.
                             writer.WriteMessage(endpoints, sizeCacheId);
@@ -36,9 +36,9 @@ namespace PlayerIOClient.Internal {
                     }
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag, fieldNumber;
-                identifier1030 wire;
+                WireType wire;
                 // Reads until the header reader reports the end of input; fields may arrive in any
                 // order and repeat, and a later field-1 value overwrites an earlier one.
                 while(reader.ReadHeader(out tag, out wire)) {
@@ -48,13 +48,13 @@ namespace PlayerIOClient.Internal {
                         // A known field number with the wrong wire type is treated as a hard error
                         // rather than skipped, so a schema change of a field's type breaks old
                         // readers.
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             LastVersion=reader.ReadString();
                             continue;
                         }
-                        throw new identifier1045.identifier1046(1, "LastVersion");
+                        throw new MessageParseException(1, "LastVersion");
                     case 2:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             // The list is created lazily, so after reading a message with no
                             // field-2 records Endpoints stays null rather than empty; callers must
                             // check for null.
@@ -62,7 +62,7 @@ namespace PlayerIOClient.Internal {
                             Endpoints.Add(reader.ReadMessage(new identifier142.identifier447()));
                             continue;
                         }
-                        throw new identifier1045.identifier1046(2, "Endpoints");
+                        throw new MessageParseException(2, "Endpoints");
                     default:
                     // Unknown field numbers are skipped using their wire type, which lets newer
                     // senders add fields without breaking this reader.
@@ -84,14 +84,14 @@ namespace PlayerIOClient.Internal {
                     // Each present field costs its tag size plus the string's encoded size; both
                     // helpers count the length prefix rule of the format, not just character
                     // count.
-                    size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(LastVersion);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(LastVersion);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (var endpoint in Endpoints) {
                         if (endpoint != null) {
                             // Nested message size passes the same token, so each endpoint's own
                             // cached size is reused when it is later written.
-                            size += identifier1051.GetTagSize(2) + identifier1051.GetMessageSize(endpoint, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(endpoint, sizeCacheId);
                         }
                     }
                 }
@@ -107,7 +107,7 @@ namespace PlayerIOClient.Internal {
         /// Reply to an endpoint registration; carries the server's version string and the endpoint
         /// list, with the same null and lazy-list rules as the request.
         /// </summary>
-        public class RegisterEndpointsOutput : identifier1026 {
+        public class RegisterEndpointsOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string version;
@@ -120,39 +120,39 @@ namespace PlayerIOClient.Internal {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Version != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Version);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (var element in Endpoints) {
                         if (element != null) {
-                            writer.WriteTag(2, identifier1030.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag, fieldNumber;
-                identifier1030 wire;
+                WireType wire;
                 while(reader.ReadHeader(out tag, out wire)) {
                     fieldNumber=tag;
                     switch(fieldNumber) {
                     case 1:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             Version=reader.ReadString();
                             continue;
                         }
-                        throw new identifier1045.identifier1046(1, "Version");
+                        throw new MessageParseException(1, "Version");
                     case 2:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.identifier447>();
                             Endpoints.Add(reader.ReadMessage(new identifier142.identifier447()));
                             continue;
                         }
-                        throw new identifier1045.identifier1046(2, "Endpoints");
+                        throw new MessageParseException(2, "Endpoints");
                     default:
                     reader.Skip(tag, wire); break;
                     }
@@ -163,12 +163,12 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 if (Version != null) {
-                    size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(Version);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Version);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (var endpoint in Endpoints) {
                         if (endpoint != null) {
-                            size += identifier1051.GetTagSize(2) + identifier1051.GetMessageSize(endpoint, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(endpoint, sizeCacheId);
                         }
                     }
                 }
@@ -219,7 +219,7 @@ namespace PlayerIOClient.Internal {
         /// Request carrying the notifications to send, each as a repeated field-1 record; null
         /// entries are left out of both the bytes and the size.
         /// </summary>
-        public class SendNotificationsArgs : identifier1026 {
+        public class SendNotificationsArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             internal System.Collections.Generic.List<identifier142.Notification> notifications;
@@ -227,31 +227,31 @@ namespace PlayerIOClient.Internal {
                 get { return notifications; }
                 set { notifications = value; }
             }
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Notifications != null && Notifications.Count > 0) {
                     foreach (var notifications in Notifications) {
                         if (notifications != null) {
-                            writer.WriteTag(1, identifier1030.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(notifications, sizeCacheId);
                         }
                     }
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag, fieldNumber;
-                identifier1030 wire;
+                WireType wire;
                 while(reader.ReadHeader(out tag, out wire)) {
                     fieldNumber=tag;
                     switch(fieldNumber) {
                     case 1:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             // Lazily created, so a message with no notifications leaves the list
                             // null.
                             if(Notifications==null) Notifications=new System.Collections.Generic.List<identifier142.Notification>();
                             Notifications.Add(reader.ReadMessage(new identifier142.Notification()));
                             continue;
                         }
-                        throw new identifier1045.identifier1046(1, "Notifications");
+                        throw new MessageParseException(1, "Notifications");
                     default:
                     reader.Skip(tag, wire); break;
                     }
@@ -263,7 +263,7 @@ namespace PlayerIOClient.Internal {
                 if (Notifications != null && Notifications.Count > 0) {
                     foreach (var notification in Notifications) {
                         if (notification != null) {
-                            size += identifier1051.GetTagSize(1) + identifier1051.GetMessageSize(notification, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(notification, sizeCacheId);
                         }
                     }
                 }
@@ -277,7 +277,7 @@ namespace PlayerIOClient.Internal {
         /// One notification: recipient and endpoint type as strings, plus two repeated lists of
         /// nested messages in fields 3 and 4; every field is optional and null ones are omitted.
         /// </summary>
-        public class Notification : identifier1026 {
+        public class Notification : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string recipient;
@@ -300,13 +300,13 @@ namespace PlayerIOClient.Internal {
                 get { return data; }
                 set { data = value; }
             }
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Recipient != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Recipient);
                 }
                 if (EndpointType != null) {
-                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(EndpointType);
                 }
                 // An empty list and a null list produce the same bytes, so the receiver cannot
@@ -314,7 +314,7 @@ namespace PlayerIOClient.Internal {
                 if (OldKeyValueData != null && OldKeyValueData.Count > 0) {
                     foreach (var notifications in OldKeyValueData) {
                         if (notifications != null) {
-                            writer.WriteTag(3, identifier1030.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(notifications, sizeCacheId);
                         }
                     }
@@ -322,44 +322,44 @@ namespace PlayerIOClient.Internal {
                 if (Data != null && Data.Count > 0) {
                     foreach (var notifications in Data) {
                         if (notifications != null) {
-                            writer.WriteTag(4, identifier1030.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(notifications, sizeCacheId);
                         }
                     }
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag, fieldNumber;
-                identifier1030 wire;
+                WireType wire;
                 while(reader.ReadHeader(out tag, out wire)) {
                     fieldNumber=tag;
                     switch(fieldNumber) {
                     case 1:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             Recipient=reader.ReadString();
                             continue;
                         }
-                        throw new identifier1045.identifier1046(1, "Recipient");
+                        throw new MessageParseException(1, "Recipient");
                     case 2:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             EndpointType=reader.ReadString();
                             continue;
                         }
-                        throw new identifier1045.identifier1046(2, "EndpointType");
+                        throw new MessageParseException(2, "EndpointType");
                     case 3:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             if(OldKeyValueData==null) OldKeyValueData=new System.Collections.Generic.List<identifier142.KeyValuePair>();
                             OldKeyValueData.Add(reader.ReadMessage(new identifier142.KeyValuePair()));
                             continue;
                         }
-                        throw new identifier1045.identifier1046(3, "OldKeyValueData");
+                        throw new MessageParseException(3, "OldKeyValueData");
                     case 4:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             if(Data==null) Data=new System.Collections.Generic.List<identifier142.identifier271>();
                             Data.Add(reader.ReadMessage(new identifier142.identifier271()));
                             continue;
                         }
-                        throw new identifier1045.identifier1046(4, "Data");
+                        throw new MessageParseException(4, "Data");
                     default:
                     reader.Skip(tag, wire); break;
                     }
@@ -373,22 +373,22 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 if (Recipient != null) {
-                    size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(Recipient);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Recipient);
                 }
                 if (EndpointType != null) {
-                    size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(EndpointType);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(EndpointType);
                 }
                 if (OldKeyValueData != null && OldKeyValueData.Count > 0) {
                     foreach (var keyValue in OldKeyValueData) {
                         if (keyValue != null) {
-                            size += identifier1051.GetTagSize(3) + identifier1051.GetMessageSize(keyValue, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(keyValue, sizeCacheId);
                         }
                     }
                 }
                 if (Data != null && Data.Count > 0) {
                     foreach (var dataItem in Data) {
                         if (dataItem != null) {
-                            size += identifier1051.GetTagSize(4) + identifier1051.GetMessageSize(dataItem, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(dataItem, sizeCacheId);
                         }
                     }
                 }
@@ -402,17 +402,17 @@ namespace PlayerIOClient.Internal {
         /// Empty reply: nothing is written, size is always zero, and any fields received are
         /// skipped.
         /// </summary>
-        public class SendNotificationsOutput : identifier1026 {
+        public class SendNotificationsOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             /// <summary>
             /// Intentionally writes nothing because the message defines no fields.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag, fieldNumber;
-                identifier1030 wire;
+                WireType wire;
                 while(reader.ReadHeader(out tag, out wire)) {
                     fieldNumber=tag;
                     switch(fieldNumber) {
@@ -459,7 +459,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request to switch endpoints on or off; the flag rides in field 3 as a varint.
         /// </summary>
-        public class ToggleEndpointsArgs : identifier1026 {
+        public class ToggleEndpointsArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             internal string lastVersion;
@@ -477,15 +477,15 @@ namespace PlayerIOClient.Internal {
                 get { return enabled; }
                 set { enabled = value; }
             }
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (LastVersion != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(LastVersion);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (var endpoints in Endpoints) {
                         if (endpoints != null) {
-                            writer.WriteTag(2, identifier1030.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(endpoints, sizeCacheId);
                         }
                     }
@@ -493,36 +493,36 @@ namespace PlayerIOClient.Internal {
                 // False is never written, so a reader that sees no field 3 keeps Enabled at its
                 // default false; switching off is sent as the absence of the field.
                 if (Enabled) {
-                    writer.WriteTag(3, identifier1030.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(Enabled);
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag, fieldNumber;
-                identifier1030 wire;
+                WireType wire;
                 while(reader.ReadHeader(out tag, out wire)) {
                     fieldNumber=tag;
                     switch(fieldNumber) {
                     case 1:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             LastVersion=reader.ReadString();
                             continue;
                         }
-                        throw new identifier1045.identifier1046(1, "LastVersion");
+                        throw new MessageParseException(1, "LastVersion");
                     case 2:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.EndpointId>();
                             Endpoints.Add(reader.ReadMessage(new identifier142.EndpointId()));
                             continue;
                         }
-                        throw new identifier1045.identifier1046(2, "Endpoints");
+                        throw new MessageParseException(2, "Endpoints");
                     case 3:
                         // Field 3 must arrive as a varint; any other wire type throws.
-                        if(wire==identifier1030.Varint) {
+                        if(wire==WireType.Varint) {
                             Enabled=reader.ReadBool();
                             continue;
                         }
-                        throw new identifier1045.identifier1046(3, "Enabled");
+                        throw new MessageParseException(3, "Enabled");
                     default:
                     reader.Skip(tag, wire); break;
                     }
@@ -532,19 +532,19 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 if (LastVersion != null) {
-                    size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(LastVersion);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(LastVersion);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (var endpoint in Endpoints) {
                         if (endpoint != null) {
-                            size += identifier1051.GetTagSize(2) + identifier1051.GetMessageSize(endpoint, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(endpoint, sizeCacheId);
                         }
                     }
                 }
                 // Mirrors the Serialize rule: a false flag adds no bytes, keeping size and output
                 // in step.
                 if (Enabled != false) {
-                    size += identifier1051.GetTagSize(3) + identifier1051.GetBoolSize(Enabled);
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(Enabled);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -556,7 +556,7 @@ namespace PlayerIOClient.Internal {
         /// Identifies one endpoint by type and identifier strings; either may be null and is then
         /// left out.
         /// </summary>
-        public class EndpointId : identifier1026 {
+        public class EndpointId : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string type;
@@ -569,34 +569,34 @@ namespace PlayerIOClient.Internal {
                 get { return identifier; }
                 set { identifier = value; }
             }
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Type != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Type);
                 }
                 if (Identifier != null) {
-                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Identifier);
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag, fieldNumber;
-                identifier1030 wire;
+                WireType wire;
                 while(reader.ReadHeader(out tag, out wire)) {
                     fieldNumber=tag;
                     switch(fieldNumber) {
                     case 1:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             Type=reader.ReadString();
                             continue;
                         }
-                        throw new identifier1045.identifier1046(1, "Type");
+                        throw new MessageParseException(1, "Type");
                     case 2:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             Identifier=reader.ReadString();
                             continue;
                         }
-                        throw new identifier1045.identifier1046(2, "Identifier");
+                        throw new MessageParseException(2, "Identifier");
                     default:
                     reader.Skip(tag, wire); break;
                     }
@@ -606,10 +606,10 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 if (Type != null) {
-                    size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(Type);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Type);
                 }
                 if (Identifier != null) {
-                    size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(Identifier);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Identifier);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -621,7 +621,7 @@ namespace PlayerIOClient.Internal {
         /// Reply to a toggle, same shape as the registration reply: version plus current endpoint
         /// list.
         /// </summary>
-        public class ToggleEndpointsOutput : identifier1026 {
+        public class ToggleEndpointsOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string version;
@@ -634,39 +634,39 @@ namespace PlayerIOClient.Internal {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Version != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Version);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (var endpoints in Endpoints) {
                         if (endpoints != null) {
-                            writer.WriteTag(2, identifier1030.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(endpoints, sizeCacheId);
                         }
                     }
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag, fieldNumber;
-                identifier1030 wire;
+                WireType wire;
                 while(reader.ReadHeader(out tag, out wire)) {
                     fieldNumber=tag;
                     switch(fieldNumber) {
                     case 1:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             Version=reader.ReadString();
                             continue;
                         }
-                        throw new identifier1045.identifier1046(1, "Version");
+                        throw new MessageParseException(1, "Version");
                     case 2:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.identifier447>();
                             Endpoints.Add(reader.ReadMessage(new identifier142.identifier447()));
                             continue;
                         }
-                        throw new identifier1045.identifier1046(2, "Endpoints");
+                        throw new MessageParseException(2, "Endpoints");
                     default:
                     reader.Skip(tag, wire); break;
                     }
@@ -676,12 +676,12 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 if (Version != null) {
-                    size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(Version);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Version);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (var endpoint in Endpoints) {
                         if (endpoint != null) {
-                            size += identifier1051.GetTagSize(2) + identifier1051.GetMessageSize(endpoint, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(endpoint, sizeCacheId);
                         }
                     }
                 }
@@ -726,7 +726,7 @@ namespace PlayerIOClient.Internal {
         /// Delete request addressing endpoints by EndpointId, with an optional last-known version
         /// string in field 1.
         /// </summary>
-        public class DeleteEndpointsArgs : identifier1026 {
+        public class DeleteEndpointsArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             internal string lastVersion;
@@ -739,39 +739,39 @@ namespace PlayerIOClient.Internal {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (LastVersion != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(LastVersion);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (var endpoints in Endpoints) {
                         if (endpoints != null) {
-                            writer.WriteTag(2, identifier1030.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(endpoints, sizeCacheId);
                         }
                     }
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag, fieldNumber;
-                identifier1030 wire;
+                WireType wire;
                 while(reader.ReadHeader(out tag, out wire)) {
                     fieldNumber=tag;
                     switch(fieldNumber) {
                     case 1:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             LastVersion=reader.ReadString();
                             continue;
                         }
-                        throw new identifier1045.identifier1046(1, "LastVersion");
+                        throw new MessageParseException(1, "LastVersion");
                     case 2:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.EndpointId>();
                             Endpoints.Add(reader.ReadMessage(new identifier142.EndpointId()));
                             continue;
                         }
-                        throw new identifier1045.identifier1046(2, "Endpoints");
+                        throw new MessageParseException(2, "Endpoints");
                     default:
                     reader.Skip(tag, wire); break;
                     }
@@ -781,12 +781,12 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 if (LastVersion != null) {
-                    size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(LastVersion);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(LastVersion);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (var endpoint in Endpoints) {
                         if (endpoint != null) {
-                            size += identifier1051.GetTagSize(2) + identifier1051.GetMessageSize(endpoint, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(endpoint, sizeCacheId);
                         }
                     }
                 }
@@ -800,7 +800,7 @@ namespace PlayerIOClient.Internal {
         /// Reply to a delete, carrying the version and the endpoint list that remains, decoded with
         /// the same lazy-list rule.
         /// </summary>
-        public class DeleteEndpointsOutput : identifier1026 {
+        public class DeleteEndpointsOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string version;
@@ -813,39 +813,39 @@ namespace PlayerIOClient.Internal {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Version != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Version);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (var endpoints in Endpoints) {
                         if (endpoints != null) {
-                            writer.WriteTag(2, identifier1030.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(endpoints, sizeCacheId);
                         }
                     }
                 }
             }
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag, fieldNumber;
-                identifier1030 wire;
+                WireType wire;
                 while(reader.ReadHeader(out tag, out wire)) {
                     fieldNumber=tag;
                     switch(fieldNumber) {
                     case 1:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             Version=reader.ReadString();
                             continue;
                         }
-                        throw new identifier1045.identifier1046(1, "Version");
+                        throw new MessageParseException(1, "Version");
                     case 2:
-                        if(wire==identifier1030.LengthDelimited) {
+                        if(wire==WireType.LengthDelimited) {
                             if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.identifier447>();
                             Endpoints.Add(reader.ReadMessage(new identifier142.identifier447()));
                             continue;
                         }
-                        throw new identifier1045.identifier1046(2, "Endpoints");
+                        throw new MessageParseException(2, "Endpoints");
                     default:
                     reader.Skip(tag, wire); break;
                     }
@@ -855,12 +855,12 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 if (Version != null) {
-                    size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(Version);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Version);
                 }
                 if (Endpoints != null && Endpoints.Count > 0) {
                     foreach (var endpoint in Endpoints) {
                         if (endpoint != null) {
-                            size += identifier1051.GetTagSize(2) + identifier1051.GetMessageSize(endpoint, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(endpoint, sizeCacheId);
                         }
                     }
                 }

@@ -4,7 +4,7 @@ namespace PlayerIOClient.Internal {
         /// Reply carrying a public key as raw bytes in field 1 and a nonce string in field 2; null
         /// fields are omitted.
         /// </summary>
-        public class identifier718: identifier1026 {
+        public class identifier718: IMessage {
             private byte[] publicKey;
 
             public byte[] identifier719 {
@@ -19,15 +19,15 @@ namespace PlayerIOClient.Internal {
                 set {nonce = value;}
             }
 
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if(this.identifier719 != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     // Bytes are length-prefixed like strings, so an empty array still writes a tag
                     // and a zero length, unlike null.
                     writer.WriteBytes(this.identifier719);
                 }
                 if(this.identifier720 != null) {
-                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(this.identifier720);
                 }
             }
@@ -36,20 +36,20 @@ namespace PlayerIOClient.Internal {
             /// A later occurrence of the same field replaces the earlier value; a wrong wire type
             /// for fields 1 or 2 throws.
             /// </summary>
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int fieldNumber;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch(fieldNumber) {
                     case 1:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(1, "PublicKey");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(1, "PublicKey");
                         }
                         this.identifier719 = reader.ReadBytes();
                         break;
                     case 2:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(2, "Nonce");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(2, "Nonce");
                         }
                         this.identifier720 = reader.ReadString();
                         break;
@@ -72,10 +72,10 @@ namespace PlayerIOClient.Internal {
                 }
                 int tot = 0;
                 if(this.identifier719 != null) {
-                    tot += 1 + identifier1051.GetBytesSize(this.identifier719);
+                    tot += 1 + SizeCalculator.GetBytesSize(this.identifier719);
                 }
                 if(this.identifier720 != null) {
-                    tot += 1 + identifier1051.GetStringSize(this.identifier720);
+                    tot += 1 + SizeCalculator.GetStringSize(this.identifier720);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = tot;

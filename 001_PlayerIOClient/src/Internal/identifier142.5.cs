@@ -9,88 +9,88 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier142
     {
-        public partial class RegisterInput : identifier1026
+        public partial class RegisterInput : IMessage
         {
-            public void Deserialize(identifier1050 reader)
+            public void Deserialize(MessageReader reader)
             {
-                int tag; identifier1030 wireType;
+                int tag; WireType wireType;
                 while(reader.ReadHeader(out tag, out wireType))
                     switch (tag)
                     {
                         case 1:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 GameId = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(1, "GameId");
+                                throw new MessageParseException(1, "GameId");
                             break;
                         case 2:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 Username = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(2, "Username");
+                                throw new MessageParseException(2, "Username");
                             break;
                         case 3:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 Password = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(3, "Password");
+                                throw new MessageParseException(3, "Password");
                             break;
                         case 4:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 Email = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(4, "Email");
+                                throw new MessageParseException(4, "Email");
                             break;
                         case 6:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 CaptchaKey = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(6, "CaptchaKey");
+                                throw new MessageParseException(6, "CaptchaKey");
                             break;
                         case 7:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 CaptchaValue = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(7, "CaptchaValue");
+                                throw new MessageParseException(7, "CaptchaValue");
                             break;
                         case 5:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 {
                                     if (ExtraData == null) ExtraData = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
                                     ExtraData.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
                                 }
                             else
-                                throw new identifier1045.identifier1046(5, "ExtraData");
+                                throw new MessageParseException(5, "ExtraData");
                             break;
                         case 8:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 PartnerId = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(8, "PartnerId");
+                                throw new MessageParseException(8, "PartnerId");
                             break;
                         case 9:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 {
                                     if (PlayerInsightSegments == null) PlayerInsightSegments = new global::System.Collections.Generic.List<string>();
                                     PlayerInsightSegments.Add(reader.ReadString());
                                 }
                             else
-                                throw new identifier1045.identifier1046(9, "PlayerInsightSegments");
+                                throw new MessageParseException(9, "PlayerInsightSegments");
                             break;
                         case 10:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 ClientAPI = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(10, "ClientAPI");
+                                throw new MessageParseException(10, "ClientAPI");
                             break;
                         case 11:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 {
                                     if (ClientInfo == null) ClientInfo = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
                                     ClientInfo.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
                                 }
                             else
-                                throw new identifier1045.identifier1046(11, "ClientInfo");
+                                throw new MessageParseException(11, "ClientInfo");
                             break;
                         default:
                             reader.Skip(tag, wireType); break;
@@ -101,36 +101,36 @@ namespace PlayerIOClient.Internal
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 
-                if(GameId != null) size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(GameId);
+                if(GameId != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
                 
-                if(Username != null) size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(Username);
+                if(Username != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Username);
                 
-                if(Password != null) size += identifier1051.GetTagSize(3) + identifier1051.GetStringSize(Password);
+                if(Password != null) size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(Password);
                 
-                if(Email != null) size += identifier1051.GetTagSize(4) + identifier1051.GetStringSize(Email);
+                if(Email != null) size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(Email);
                 
-                if(CaptchaKey != null) size += identifier1051.GetTagSize(6) + identifier1051.GetStringSize(CaptchaKey);
+                if(CaptchaKey != null) size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(CaptchaKey);
                 
-                if(CaptchaValue != null) size += identifier1051.GetTagSize(7) + identifier1051.GetStringSize(CaptchaValue);
+                if(CaptchaValue != null) size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetStringSize(CaptchaValue);
                 
                 if(ExtraData != null && ExtraData.Count > 0)foreach (identifier142.KeyValuePair value in ExtraData)
-                    if (value != null) size += identifier1051.GetTagSize(5) + identifier1051.GetMessageSize(value, sizeCacheId);
+                    if (value != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(value, sizeCacheId);
                 
-                if(PartnerId != null) size += identifier1051.GetTagSize(8) + identifier1051.GetStringSize(PartnerId);
+                if(PartnerId != null) size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetStringSize(PartnerId);
                 
                 if(PlayerInsightSegments != null && PlayerInsightSegments.Count > 0)foreach (string value in PlayerInsightSegments)
-                    if (value != null) size += identifier1051.GetTagSize(9) + identifier1051.GetStringSize(value);
+                    if (value != null) size += SizeCalculator.GetTagSize(9) + SizeCalculator.GetStringSize(value);
                 
-                if(ClientAPI != null) size += identifier1051.GetTagSize(10) + identifier1051.GetStringSize(ClientAPI);
+                if(ClientAPI != null) size += SizeCalculator.GetTagSize(10) + SizeCalculator.GetStringSize(ClientAPI);
                 
                 if(ClientInfo != null && ClientInfo.Count > 0)foreach (identifier142.KeyValuePair value in ClientInfo)
-                    if (value != null) size += identifier1051.GetTagSize(11) + identifier1051.GetMessageSize(value, sizeCacheId);
+                    if (value != null) size += SizeCalculator.GetTagSize(11) + SizeCalculator.GetMessageSize(value, sizeCacheId);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;
             }
             
         }
-        public class identifier644 : identifier1026
+        public class identifier644 : IMessage
         {
             private string rm;
             public string identifier645 {
@@ -168,83 +168,83 @@ namespace PlayerIOClient.Internal
                 set { rr = value; }
             }
             
-            public void Serialize(identifier1052 writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 if(identifier645 != null)
                 {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(identifier645);
                 }
                 if(identifier646 != null)
                 {
-                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(identifier646);
                 }
                 
                 if(identifier647 != false)
                 {
-                    writer.WriteTag(3, identifier1030.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(identifier647);
                 }
                 if(identifier648 != null)
                 {
-                    writer.WriteTag(4, identifier1030.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(identifier648);
                 }
                 if(identifier649 != null)
                 {
-                    writer.WriteTag(5, identifier1030.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(identifier649);
                 }
                 if(identifier650 != null)
                 {
-                    writer.WriteTag(6, identifier1030.LengthDelimited);
+                    writer.WriteTag(6, WireType.LengthDelimited);
                     writer.WriteMessage(identifier650, sizeCacheId);
                 }
                 
             }
             
-            public void Deserialize(identifier1050 reader)
+            public void Deserialize(MessageReader reader)
             {
-                int tag; identifier1030 wireType;
+                int tag; WireType wireType;
                 while(reader.ReadHeader(out tag, out wireType))
                     switch (tag)
                     {
                         case 1:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier645 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(1, "Token");
+                                throw new MessageParseException(1, "Token");
                             break;
                         case 2:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier646 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(2, "UserId");
+                                throw new MessageParseException(2, "UserId");
                             break;
                         case 3:
-                            if (wireType == identifier1030.Varint)
+                            if (wireType == WireType.Varint)
                                 identifier647 = reader.ReadBool();
                             else
-                                throw new identifier1045.identifier1046(3, "ShowBranding");
+                                throw new MessageParseException(3, "ShowBranding");
                             break;
                         case 4:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier648 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(4, "GameFSRedirectMap");
+                                throw new MessageParseException(4, "GameFSRedirectMap");
                             break;
                         case 5:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier649 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(5, "PartnerId");
+                                throw new MessageParseException(5, "PartnerId");
                             break;
                         case 6:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier650 = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
                             else
-                                throw new identifier1045.identifier1046(6, "PlayerInsightState");
+                                throw new MessageParseException(6, "PlayerInsightState");
                             break;
                         default:
                             reader.Skip(tag, wireType); break;
@@ -256,24 +256,24 @@ namespace PlayerIOClient.Internal
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 
-                if(identifier645 != null) size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(identifier645);
+                if(identifier645 != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier645);
                 
-                if(identifier646 != null) size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(identifier646);
+                if(identifier646 != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier646);
                 
                 
-                if(identifier647 != false) size += identifier1051.GetTagSize(3) + identifier1051.GetBoolSize(identifier647);
+                if(identifier647 != false) size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier647);
                 
-                if(identifier648 != null) size += identifier1051.GetTagSize(4) + identifier1051.GetStringSize(identifier648);
+                if(identifier648 != null) size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier648);
                 
-                if(identifier649 != null) size += identifier1051.GetTagSize(5) + identifier1051.GetStringSize(identifier649);
+                if(identifier649 != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier649);
                 
-                if(identifier650 != null) size += identifier1051.GetTagSize(6) + identifier1051.GetMessageSize(identifier650, sizeCacheId);
+                if(identifier650 != null) size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(identifier650, sizeCacheId);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;
             }
             
         }
-        public class identifier651 : identifier1026
+        public class identifier651 : IMessage
         {
             private int rs;
             public int identifier652 {
@@ -311,82 +311,82 @@ namespace PlayerIOClient.Internal
                 set { rx = value; }
             }
             
-            public void Serialize(identifier1052 writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 if(identifier652 != 0)
                 {
-                    writer.WriteTag(1, identifier1030.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteInt32(identifier652);
                 }
                 if(identifier653 != null)
                 {
-                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(identifier653);
                 }
                 if(identifier654 != null)
                 {
-                    writer.WriteTag(3, identifier1030.LengthDelimited);
+                    writer.WriteTag(3, WireType.LengthDelimited);
                     writer.WriteString(identifier654);
                 }
                 if(identifier655 != null)
                 {
-                    writer.WriteTag(4, identifier1030.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(identifier655);
                 }
                 if(identifier656 != null)
                 {
-                    writer.WriteTag(5, identifier1030.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(identifier656);
                 }
                 if(identifier657 != null)
                 {
-                    writer.WriteTag(6, identifier1030.LengthDelimited);
+                    writer.WriteTag(6, WireType.LengthDelimited);
                     writer.WriteString(identifier657);
                 }
                 
             }
             
-            public void Deserialize(identifier1050 reader)
+            public void Deserialize(MessageReader reader)
             {
-                int tag; identifier1030 wireType;
+                int tag; WireType wireType;
                 while(reader.ReadHeader(out tag, out wireType))
                     switch (tag)
                     {
                         case 1:
-                            if (wireType == identifier1030.Varint)
+                            if (wireType == WireType.Varint)
                                 identifier652 = reader.ReadInt32();
                             else
-                                throw new identifier1045.identifier1046(1, "ErrorCode");
+                                throw new MessageParseException(1, "ErrorCode");
                             break;
                         case 2:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier653 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(2, "Message");
+                                throw new MessageParseException(2, "Message");
                             break;
                         case 3:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier654 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(3, "UsernameError");
+                                throw new MessageParseException(3, "UsernameError");
                             break;
                         case 4:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier655 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(4, "PasswordError");
+                                throw new MessageParseException(4, "PasswordError");
                             break;
                         case 5:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier656 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(5, "EmailError");
+                                throw new MessageParseException(5, "EmailError");
                             break;
                         case 6:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier657 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(6, "CaptchaError");
+                                throw new MessageParseException(6, "CaptchaError");
                             break;
                         default:
                             reader.Skip(tag, wireType); break;
@@ -398,17 +398,17 @@ namespace PlayerIOClient.Internal
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 
-                if(identifier652 != 0) size += identifier1051.GetTagSize(1) + identifier1051.GetInt32Size(identifier652);
+                if(identifier652 != 0) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(identifier652);
                 
-                if(identifier653 != null) size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(identifier653);
+                if(identifier653 != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier653);
                 
-                if(identifier654 != null) size += identifier1051.GetTagSize(3) + identifier1051.GetStringSize(identifier654);
+                if(identifier654 != null) size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier654);
                 
-                if(identifier655 != null) size += identifier1051.GetTagSize(4) + identifier1051.GetStringSize(identifier655);
+                if(identifier655 != null) size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier655);
                 
-                if(identifier656 != null) size += identifier1051.GetTagSize(5) + identifier1051.GetStringSize(identifier656);
+                if(identifier656 != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier656);
                 
-                if(identifier657 != null) size += identifier1051.GetTagSize(6) + identifier1051.GetStringSize(identifier657);
+                if(identifier657 != null) size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(identifier657);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;
             }
@@ -516,7 +516,7 @@ namespace PlayerIOClient.Internal
                    }
             }
         }
-        public class identifier659 : identifier1026
+        public class identifier659 : IMessage
         {
             private string ry;
             public string identifier660 {
@@ -530,38 +530,38 @@ namespace PlayerIOClient.Internal
                 set { rz = value; }
             }
             
-            public void Serialize(identifier1052 writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 if(identifier660 != null)
                 {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(identifier660);
                 }
                 if(identifier661 != null)
                 {
-                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(identifier661);
                 }
                 
             }
             
-            public void Deserialize(identifier1050 reader)
+            public void Deserialize(MessageReader reader)
             {
-                int tag; identifier1030 wireType;
+                int tag; WireType wireType;
                 while(reader.ReadHeader(out tag, out wireType))
                     switch (tag)
                     {
                         case 1:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier660 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(1, "GameId");
+                                throw new MessageParseException(1, "GameId");
                             break;
                         case 2:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier661 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(2, "UsernameOrEmail");
+                                throw new MessageParseException(2, "UsernameOrEmail");
                             break;
                         default:
                             reader.Skip(tag, wireType); break;
@@ -573,23 +573,23 @@ namespace PlayerIOClient.Internal
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 
-                if(identifier660 != null) size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(identifier660);
+                if(identifier660 != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier660);
                 
-                if(identifier661 != null) size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(identifier661);
+                if(identifier661 != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier661);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;
             }
             
         }
-        public class identifier662 : identifier1026
+        public class identifier662 : IMessage
         {
-            public void Serialize(identifier1052 writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
             
             }
-            public void Deserialize(identifier1050 reader)
+            public void Deserialize(MessageReader reader)
             {
-                int tag; identifier1030 wireType;
+                int tag; WireType wireType;
                 while(reader.ReadHeader(out tag, out wireType))
                     reader.Skip(tag, wireType);
             }
@@ -651,7 +651,7 @@ namespace PlayerIOClient.Internal
                 if (onSuccess != null) { onSuccess(); }
             }
         }
-        public class identifier664 : identifier1026
+        public class identifier664 : IMessage
         {
             private string sa;
             public string identifier665 {
@@ -689,21 +689,21 @@ namespace PlayerIOClient.Internal
                 set { sg = value; }
             }
             
-            public void Serialize(identifier1052 writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 if(identifier665 != null)
                 {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(identifier665);
                 }
                 if(identifier666 != null)
                 {
-                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(identifier666);
                 }
                 if(identifier667 != null)
                 {
-                    writer.WriteTag(3, identifier1030.LengthDelimited);
+                    writer.WriteTag(3, WireType.LengthDelimited);
                     writer.WriteString(identifier667);
                 }
                 if(identifier668 != null)
@@ -711,13 +711,13 @@ namespace PlayerIOClient.Internal
                     {
                         if (value != null)
                         {
-                            writer.WriteTag(4, identifier1030.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteString(value);
                         }
                     }
                 if(identifier669 != null)
                 {
-                    writer.WriteTag(5, identifier1030.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(identifier669);
                 }
                 if(identifier670 != null)
@@ -725,60 +725,60 @@ namespace PlayerIOClient.Internal
                     {
                         if (value != null)
                         {
-                            writer.WriteTag(6, identifier1030.LengthDelimited);
+                            writer.WriteTag(6, WireType.LengthDelimited);
                             writer.WriteMessage(value, sizeCacheId);
                         }
                     }
                 
             }
             
-            public void Deserialize(identifier1050 reader)
+            public void Deserialize(MessageReader reader)
             {
-                int tag; identifier1030 wireType;
+                int tag; WireType wireType;
                 while(reader.ReadHeader(out tag, out wireType))
                     switch (tag)
                     {
                         case 1:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier665 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(1, "GameId");
+                                throw new MessageParseException(1, "GameId");
                             break;
                         case 2:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier666 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(2, "UserId");
+                                throw new MessageParseException(2, "UserId");
                             break;
                         case 3:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier667 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(3, "GameAuthToken");
+                                throw new MessageParseException(3, "GameAuthToken");
                             break;
                         case 4:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 {
                                     if (identifier668 == null) identifier668 = new global::System.Collections.Generic.List<string>();
                                     identifier668.Add(reader.ReadString());
                                 }
                             else
-                                throw new identifier1045.identifier1046(4, "PlayerInsightSegments");
+                                throw new MessageParseException(4, "PlayerInsightSegments");
                             break;
                         case 5:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 identifier669 = reader.ReadString();
                             else
-                                throw new identifier1045.identifier1046(5, "ClientAPI");
+                                throw new MessageParseException(5, "ClientAPI");
                             break;
                         case 6:
-                            if (wireType == identifier1030.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 {
                                     if (identifier670 == null) identifier670 = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
                                     identifier670.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
                                 }
                             else
-                                throw new identifier1045.identifier1046(6, "ClientInfo");
+                                throw new MessageParseException(6, "ClientInfo");
                             break;
                         default:
                             reader.Skip(tag, wireType); break;
@@ -790,25 +790,25 @@ namespace PlayerIOClient.Internal
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 
-                if(identifier665 != null) size += identifier1051.GetTagSize(1) + identifier1051.GetStringSize(identifier665);
+                if(identifier665 != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier665);
                 
-                if(identifier666 != null) size += identifier1051.GetTagSize(2) + identifier1051.GetStringSize(identifier666);
+                if(identifier666 != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier666);
                 
-                if(identifier667 != null) size += identifier1051.GetTagSize(3) + identifier1051.GetStringSize(identifier667);
+                if(identifier667 != null) size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier667);
                 
                 if(identifier668 != null && identifier668.Count > 0)foreach (string value in identifier668)
-                    if (value != null) size += identifier1051.GetTagSize(4) + identifier1051.GetStringSize(value);
+                    if (value != null) size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(value);
                 
-                if(identifier669 != null) size += identifier1051.GetTagSize(5) + identifier1051.GetStringSize(identifier669);
+                if(identifier669 != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier669);
                 
                 if(identifier670 != null && identifier670.Count > 0)foreach (identifier142.KeyValuePair value in identifier670)
-                    if (value != null) size += identifier1051.GetTagSize(6) + identifier1051.GetMessageSize(value, sizeCacheId);
+                    if (value != null) size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(value, sizeCacheId);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;
             }
             
         }
-        public partial class GameAuthConnectOutput : identifier1026
+        public partial class GameAuthConnectOutput : IMessage
         {
             private object cachedSizeId = null;
             private int cachedSize = 0;
@@ -843,32 +843,32 @@ namespace PlayerIOClient.Internal
                 set { sl = value; }
             }
             
-            public void Serialize(identifier1052 writer, object sizeCacheId)
+            public void Serialize(MessageWriter writer, object sizeCacheId)
             {
                 if(Token != null)
                 {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Token);
                 }
                 if(UserId != null)
                 {
-                    writer.WriteTag(2, identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(UserId);
                 }
                 
                 if(ShowBranding != false)
                 {
-                    writer.WriteTag(3, identifier1030.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(ShowBranding);
                 }
                 if(GameFSRedirectMap != null)
                 {
-                    writer.WriteTag(4, identifier1030.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(GameFSRedirectMap);
                 }
                 if(PlayerInsightState != null)
                 {
-                    writer.WriteTag(5, identifier1030.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteMessage(PlayerInsightState, sizeCacheId);
                 }
                 

@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal {
         /// fall to Skip when read. Zero uints, false and null are never written, so they read back
         /// as defaults.
         /// </summary>
-        public partial class identifier722: identifier1026 {
+        public partial class identifier722: IMessage {
             private string clusterAccessKey;
 
             public string identifier723 {
@@ -104,96 +104,96 @@ namespace PlayerIOClient.Internal {
                 set {ramSpeed = value;}
             }
 
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if(this.identifier723 != null) {
-                    writer.WriteTag(1, identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(this.identifier723);
                 }
                 // False is dropped, so an absent flag and false look the same to the reader.
                 if(this.identifier724) {
-                    writer.WriteTag(2, identifier1030.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteBool(this.identifier724);
                 }
                 // Ports go out unpacked: one tag per element, so three ports write three
                 // tag-varint pairs.
                 if(this.identifier725 != null && this.identifier725.Count > 0) {
                     foreach(int element in this.identifier725) {
-                        writer.WriteTag(3, identifier1030.Varint);
+                        writer.WriteTag(3, WireType.Varint);
                         // Negative ints encode as ten-byte varints under standard protobuf int32
                         // rules, which GetInt32Size must match.
                         writer.WriteInt32(element);
                     }
                 }
                 if(this.identifier726 != null) {
-                    writer.WriteTag(4, identifier1030.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(this.identifier726);
                 }
                 if(this.identifier727 != null) {
-                    writer.WriteTag(5, identifier1030.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(this.identifier727);
                 }
                 if(this.identifier728 != null) {
-                    writer.WriteTag(10, identifier1030.LengthDelimited);
+                    writer.WriteTag(10, WireType.LengthDelimited);
                     writer.WriteString(this.identifier728);
                 }
                 if(this.identifier729 != null) {
-                    writer.WriteTag(11, identifier1030.LengthDelimited);
+                    writer.WriteTag(11, WireType.LengthDelimited);
                     writer.WriteString(this.identifier729);
                 }
                 if(this.identifier730 != null) {
-                    writer.WriteTag(12, identifier1030.LengthDelimited);
+                    writer.WriteTag(12, WireType.LengthDelimited);
                     writer.WriteString(this.identifier730);
                 }
                 // Zero is treated as not set; a real zero count cannot be told apart from absence.
                 if(this.identifier731 != 0U) {
-                    writer.WriteTag(13, identifier1030.Varint);
+                    writer.WriteTag(13, WireType.Varint);
                     writer.WriteUInt32(this.identifier731);
                 }
                 if(this.identifier732 != 0U) {
-                    writer.WriteTag(14, identifier1030.Varint);
+                    writer.WriteTag(14, WireType.Varint);
                     writer.WriteUInt32(this.identifier732);
                 }
                 if(this.identifier733 != 0U) {
-                    writer.WriteTag(15, identifier1030.Varint);
+                    writer.WriteTag(15, WireType.Varint);
                     writer.WriteUInt32(this.identifier733);
                 }
                 if(this.identifier734 != 0U) {
-                    writer.WriteTag(16, identifier1030.Varint);
+                    writer.WriteTag(16, WireType.Varint);
                     writer.WriteUInt32(this.identifier734);
                 }
                 if(this.identifier735 != 0U) {
-                    writer.WriteTag(17, identifier1030.Varint);
+                    writer.WriteTag(17, WireType.Varint);
                     writer.WriteUInt32(this.identifier735);
                 }
                 if(this.identifier736 != 0U) {
-                    writer.WriteTag(18, identifier1030.Varint);
+                    writer.WriteTag(18, WireType.Varint);
                     writer.WriteUInt32(this.identifier736);
                 }
             }
 
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int fieldNumber;
-                identifier1030 wireType;
+                WireType wireType;
                 // Reads until no header remains; unknown numbers, including 6 to 9, are skipped.
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch(fieldNumber) {
                     case 1:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(1, "ClusterAccessKey");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(1, "ClusterAccessKey");
                         }
                         this.identifier723 = reader.ReadString();
                         break;
                     case 2:
-                        if(wireType != identifier1030.Varint) {
-                            throw new identifier1045.identifier1046(2, "IsDevelopmentServer");
+                        if(wireType != WireType.Varint) {
+                            throw new MessageParseException(2, "IsDevelopmentServer");
                         }
                         this.identifier724 = reader.ReadBool();
                         break;
                     // Only unpacked form is accepted; a packed list arrives length-delimited and
                     // throws here.
                     case 3:
-                        if(wireType != identifier1030.Varint) {
-                            throw new identifier1045.identifier1046(3, "Ports");
+                        if(wireType != WireType.Varint) {
+                            throw new MessageParseException(3, "Ports");
                         }
                         // The list is created lazily, so it stays null when no port was sent, and
                         // each entry is appended in arrival order.
@@ -201,68 +201,68 @@ namespace PlayerIOClient.Internal {
                         this.identifier725.Add(reader.ReadInt32());
                         break;
                     case 4:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(4, "MachineName");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(4, "MachineName");
                         }
                         this.identifier726 = reader.ReadString();
                         break;
                     case 5:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(5, "Version");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(5, "Version");
                         }
                         this.identifier727 = reader.ReadString();
                         break;
                     case 10:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(10, "MachineId");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(10, "MachineId");
                         }
                         this.identifier728 = reader.ReadString();
                         break;
                     case 11:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(11, "os");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(11, "os");
                         }
                         this.identifier729 = reader.ReadString();
                         break;
                     case 12:
-                        if(wireType != identifier1030.LengthDelimited) {
-                            throw new identifier1045.identifier1046(12, "cpu");
+                        if(wireType != WireType.LengthDelimited) {
+                            throw new MessageParseException(12, "cpu");
                         }
                         this.identifier730 = reader.ReadString();
                         break;
                     case 13:
-                        if(wireType != identifier1030.Varint) {
-                            throw new identifier1045.identifier1046(13, "cpuCores");
+                        if(wireType != WireType.Varint) {
+                            throw new MessageParseException(13, "cpuCores");
                         }
                         this.identifier731 = reader.ReadUInt32();
                         break;
                     case 14:
-                        if(wireType != identifier1030.Varint) {
-                            throw new identifier1045.identifier1046(14, "cpuLogicalCores");
+                        if(wireType != WireType.Varint) {
+                            throw new MessageParseException(14, "cpuLogicalCores");
                         }
                         this.identifier732 = reader.ReadUInt32();
                         break;
                     case 15:
-                        if(wireType != identifier1030.Varint) {
-                            throw new identifier1045.identifier1046(15, "cpuAddressWidth");
+                        if(wireType != WireType.Varint) {
+                            throw new MessageParseException(15, "cpuAddressWidth");
                         }
                         this.identifier733 = reader.ReadUInt32();
                         break;
                     case 16:
-                        if(wireType != identifier1030.Varint) {
-                            throw new identifier1045.identifier1046(16, "cpuMaxClockSpeed");
+                        if(wireType != WireType.Varint) {
+                            throw new MessageParseException(16, "cpuMaxClockSpeed");
                         }
                         this.identifier734 = reader.ReadUInt32();
                         break;
                     case 17:
-                        if(wireType != identifier1030.Varint) {
-                            throw new identifier1045.identifier1046(17, "ramMegabytes");
+                        if(wireType != WireType.Varint) {
+                            throw new MessageParseException(17, "ramMegabytes");
                         }
                         this.identifier735 = reader.ReadUInt32();
                         break;
                     case 18:
-                        if(wireType != identifier1030.Varint) {
-                            throw new identifier1045.identifier1046(18, "ramSpeed");
+                        if(wireType != WireType.Varint) {
+                            throw new MessageParseException(18, "ramSpeed");
                         }
                         this.identifier736 = reader.ReadUInt32();
                         break;
@@ -285,53 +285,53 @@ namespace PlayerIOClient.Internal {
                 }
                 int tot = 0;
                 if(this.identifier723 != null) {
-                    tot += 1 + identifier1051.GetStringSize(this.identifier723);
+                    tot += 1 + SizeCalculator.GetStringSize(this.identifier723);
                 }
                 if(this.identifier724) {
-                    tot += 1 + identifier1051.GetBoolSize(this.identifier724);
+                    tot += 1 + SizeCalculator.GetBoolSize(this.identifier724);
                 }
                 // Each port costs one tag byte plus its varint; for example port 8080 needs two
                 // varint bytes, adding 3 to the total.
                 if(this.identifier725 != null && this.identifier725.Count > 0) {
                     foreach(int element in this.identifier725) {
-                        tot += 1 + identifier1051.GetInt32Size(element);
+                        tot += 1 + SizeCalculator.GetInt32Size(element);
                     }
                 }
                 if(this.identifier726 != null) {
-                    tot += 1 + identifier1051.GetStringSize(this.identifier726);
+                    tot += 1 + SizeCalculator.GetStringSize(this.identifier726);
                 }
                 if(this.identifier727 != null) {
-                    tot += 1 + identifier1051.GetStringSize(this.identifier727);
+                    tot += 1 + SizeCalculator.GetStringSize(this.identifier727);
                 }
                 if(this.identifier728 != null) {
-                    tot += 1 + identifier1051.GetStringSize(this.identifier728);
+                    tot += 1 + SizeCalculator.GetStringSize(this.identifier728);
                 }
                 if(this.identifier729 != null) {
-                    tot += 1 + identifier1051.GetStringSize(this.identifier729);
+                    tot += 1 + SizeCalculator.GetStringSize(this.identifier729);
                 }
                 if(this.identifier730 != null) {
-                    tot += 1 + identifier1051.GetStringSize(this.identifier730);
+                    tot += 1 + SizeCalculator.GetStringSize(this.identifier730);
                 }
                 // Field numbers up to 15 take one tag byte, so the fixed 1 is exact for 13 to 15.
                 if(this.identifier731 != 0U) {
-                    tot += 1 + identifier1051.GetUInt32Size(this.identifier731);
+                    tot += 1 + SizeCalculator.GetUInt32Size(this.identifier731);
                 }
                 if(this.identifier732 != 0U) {
-                    tot += 1 + identifier1051.GetUInt32Size(this.identifier732);
+                    tot += 1 + SizeCalculator.GetUInt32Size(this.identifier732);
                 }
                 if(this.identifier733 != 0U) {
-                    tot += 1 + identifier1051.GetUInt32Size(this.identifier733);
+                    tot += 1 + SizeCalculator.GetUInt32Size(this.identifier733);
                 }
                 // From field 16 the tag varint grows to two bytes: (16 << 3) is 128, which no
                 // longer fits in seven bits, hence GetTagSize instead of 1.
                 if(this.identifier734 != 0U) {
-                    tot += identifier1051.GetTagSize(16) + identifier1051.GetUInt32Size(this.identifier734);
+                    tot += SizeCalculator.GetTagSize(16) + SizeCalculator.GetUInt32Size(this.identifier734);
                 }
                 if(this.identifier735 != 0U) {
-                    tot += identifier1051.GetTagSize(17) + identifier1051.GetUInt32Size(this.identifier735);
+                    tot += SizeCalculator.GetTagSize(17) + SizeCalculator.GetUInt32Size(this.identifier735);
                 }
                 if(this.identifier736 != 0U) {
-                    tot += identifier1051.GetTagSize(18) + identifier1051.GetUInt32Size(this.identifier736);
+                    tot += SizeCalculator.GetTagSize(18) + SizeCalculator.GetUInt32Size(this.identifier736);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = tot;

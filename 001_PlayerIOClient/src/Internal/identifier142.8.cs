@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal {
     public abstract partial class identifier142 {
-        public partial class identifier737: identifier1026 {
+        public partial class identifier737: IMessage {
 #pragma warning disable
             /// <summary>
             /// Size cache fields for the same token scheme used by the other messages in this

@@ -2,20 +2,20 @@ namespace PlayerIOClient.Internal {
     using System;
     using System.Collections.Generic;
     public abstract partial class identifier142 {
-        public partial class identifier307 : identifier1026 {
+        public partial class identifier307 : IMessage {
             /// <summary>
             /// Reads fields until the reader reports no further header. Fields may come in any
             /// order, and a tag that appears again overwrites a scalar or appends to a list.
             /// </summary>
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 wireType;
+                WireType wireType;
                 // ReadHeader returning false ends the message. Each case must consume exactly its
                 // own field, or the next header is read from the middle of a value.
                 while (reader.ReadHeader(out tag, out wireType)) {
                     switch (tag) {
                         case 1:
-                            if (wireType == identifier1030.Varint) {
+                            if (wireType == WireType.Varint) {
                                 // The enum is read as a plain Int32 and cast without a range
                                 // check, so a number with no named member is stored as it is.
                                 identifier308 = ((identifier142.identifier319) (reader.ReadInt32()));
@@ -24,11 +24,11 @@ namespace PlayerIOClient.Internal {
                                 // A known tag with the wrong wire type is rejected rather than
                                 // skipped, because its payload cannot be read as the expected
                                 // type.
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(1, "LockType");
+                                throw new MessageParseException(1, "LockType");
                             }
                             break;
                         case 2:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 // The list is only created when missing. Deserializing into an
                                 // instance that already holds changesets appends to them instead
                                 // of replacing them.
@@ -38,15 +38,15 @@ namespace PlayerIOClient.Internal {
                                 identifier309.Add(reader.ReadMessage<identifier142.identifier311>(new identifier142.identifier311()));
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(2, "Changesets");
+                                throw new MessageParseException(2, "Changesets");
                             }
                             break;
                         case 3:
-                            if (wireType == identifier1030.Varint) {
+                            if (wireType == WireType.Varint) {
                                 identifier310 = reader.ReadBool();
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(3, "CreateIfMissing");
+                                throw new MessageParseException(3, "CreateIfMissing");
                             }
                             break;
                         default:
@@ -71,7 +71,7 @@ namespace PlayerIOClient.Internal {
                 // the message is written. The size and the written bytes have to agree field by
                 // field.
                 if (identifier308 != 0) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1051.GetInt32Size(((int) identifier308));
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(((int) identifier308));
                 }
                 if ((identifier309 != null) && (identifier309.Count > 0)) {
                     foreach (identifier142.identifier311 changeset in identifier309) {
@@ -80,13 +80,13 @@ namespace PlayerIOClient.Internal {
                         if (changeset != null) {
                             // Nested sizes are computed with the same cache key, so one key covers
                             // the whole message tree for a single write.
-                            size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1051.GetMessageSize(changeset, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(changeset, sizeCacheId);
                         }
                     }
                 }
                 // A false flag is left out, so the receiver cannot tell false from absent.
                 if (identifier310 != default(bool)) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1051.GetBoolSize(identifier310);
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier310);
                 }
                 // The key and the size are stored together only after the full sum, so a throw
                 // part way through leaves the previous cache unchanged.
@@ -98,7 +98,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Reply that carries a repeated string field under tag 1.
         /// </summary>
-        public class identifier317 : identifier1026 {
+        public class identifier317 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private global::System.Collections.Generic.List<string> versions;
@@ -116,13 +116,13 @@ namespace PlayerIOClient.Internal {
             /// Writes one tag-1 entry per non-null string. The null check must stay in step with
             /// CalculateSize.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if ((identifier318 != null) && (identifier318.Count > 0)) {
                     foreach (string version in identifier318) {
                         // A null element is dropped silently, so the decoded list can be shorter
                         // than the list that was sent.
                         if (version != null) {
-                            writer.WriteTag(1, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteString(version);
                         }
                     }
@@ -132,13 +132,13 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Repeated tag-1 strings are appended in arrival order. Other tags are skipped.
             /// </summary>
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) {
                     switch (tag) {
                         case 1:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 // The list stays null when the reply has no entries, so readers
                                 // must handle null as well as an empty list.
                                 if (identifier318 == null) {
@@ -147,7 +147,7 @@ namespace PlayerIOClient.Internal {
                                 identifier318.Add(reader.ReadString());
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(1, "Versions");
+                                throw new MessageParseException(1, "Versions");
                             }
                             break;
                         default:
@@ -168,7 +168,7 @@ namespace PlayerIOClient.Internal {
                 if ((identifier318 != null) && (identifier318.Count > 0)) {
                     foreach (string version in identifier318) {
                         if (version != null) {
-                            size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1051.GetStringSize(version);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(version);
                         }
                     }
                 }
@@ -232,7 +232,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request holding a repeated list of nested id messages under tag 1.
         /// </summary>
-        public class identifier321 : identifier1026 {
+        public class identifier321 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private global::System.Collections.Generic.List<identifier142.identifier301> objectIds;
@@ -250,25 +250,25 @@ namespace PlayerIOClient.Internal {
             /// Each non-null id is written as a length-delimited nested message. The same cache key
             /// is passed down so nested sizes match the prefixes.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if ((identifier322 != null) && (identifier322.Count > 0)) {
                     foreach (identifier142.identifier301 objectId in identifier322) {
                         // Null ids are dropped, and CalculateSize must skip exactly the same ones.
                         if (objectId != null) {
-                            writer.WriteTag(1, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(objectId, sizeCacheId);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) {
                     switch (tag) {
                         case 1:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 // Created lazily, so a request with no ids decodes to a null list.
                                 if (identifier322 == null) {
                                     identifier322 = new global::System.Collections.Generic.List<identifier142.identifier301>();
@@ -276,7 +276,7 @@ namespace PlayerIOClient.Internal {
                                 identifier322.Add(reader.ReadMessage<identifier142.identifier301>(new identifier142.identifier301()));
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(1, "ObjectIds");
+                                throw new MessageParseException(1, "ObjectIds");
                             }
                             break;
                         default:
@@ -298,7 +298,7 @@ namespace PlayerIOClient.Internal {
                 if ((identifier322 != null) && (identifier322.Count > 0)) {
                     foreach (identifier142.identifier301 objectId in identifier322) {
                         if (objectId != null) {
-                            size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1051.GetMessageSize(objectId, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(objectId, sizeCacheId);
                         }
                     }
                 }
@@ -310,18 +310,18 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Message with no fields. It writes nothing and has a size of zero.
         /// </summary>
-        public class identifier323 : identifier1026 {
+        public class identifier323 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
             }
 
             /// <summary>
             /// Every incoming field is skipped, so any payload is accepted and ignored.
             /// </summary>
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) {
                     reader.Skip(tag, wireType);
                 }
@@ -343,7 +343,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Query by index value: table, index, a list of values, and a limit.
         /// </summary>
-        public partial class identifier325 : identifier1026 {
+        public partial class identifier325 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string table;
@@ -394,14 +394,14 @@ namespace PlayerIOClient.Internal {
             /// Fields are written in tag order 1 to 4. Each omission rule here must match
             /// CalculateSize.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 // Only null is skipped for strings.
                 if (identifier326 != default(string)) {
-                    writer.WriteTag(1, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(identifier326);
                 }
                 if (identifier327 != default(string)) {
-                    writer.WriteTag(2, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(identifier327);
                 }
                 // Each value is a separate tag-3 entry, and their order in the list is the order
@@ -409,14 +409,14 @@ namespace PlayerIOClient.Internal {
                 if ((identifier328 != null) && (identifier328.Count > 0)) {
                     foreach (identifier142.identifier274 indexValue in identifier328) {
                         if (indexValue != null) {
-                            writer.WriteTag(3, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
                         }
                     }
                 }
                 // Negative limits are not zero, so they are written as they are.
                 if (identifier329 != default(int)) {
-                    writer.WriteTag(4, global::PlayerIOClient.Internal.identifier1030.Varint);
+                    writer.WriteTag(4, WireType.Varint);
                     writer.WriteInt32(identifier329);
                 }
             }
@@ -424,29 +424,29 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Tags 1, 2 and 4 overwrite on repeat, and tag 3 appends.
             /// </summary>
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) {
                     switch (tag) {
                         case 1:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 identifier326 = reader.ReadString();
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(1, "Table");
+                                throw new MessageParseException(1, "Table");
                             }
                             break;
                         case 2:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 identifier327 = reader.ReadString();
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(2, "Index");
+                                throw new MessageParseException(2, "Index");
                             }
                             break;
                         case 3:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 // The list is created lazily, so it stays null when no tag-3 field
                                 // arrives.
                                 if (identifier328 == null) {
@@ -455,15 +455,15 @@ namespace PlayerIOClient.Internal {
                                 identifier328.Add(reader.ReadMessage<identifier142.identifier274>(new identifier142.identifier274()));
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(3, "IndexValue");
+                                throw new MessageParseException(3, "IndexValue");
                             }
                             break;
                         case 4:
-                            if (wireType == identifier1030.Varint) {
+                            if (wireType == WireType.Varint) {
                                 identifier329 = reader.ReadInt32();
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(4, "Limit");
+                                throw new MessageParseException(4, "Limit");
                             }
                             break;
                         default:
@@ -482,20 +482,20 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (identifier326 != default(string)) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1051.GetStringSize(identifier326);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier326);
                 }
                 if (identifier327 != default(string)) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1051.GetStringSize(identifier327);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier327);
                 }
                 if ((identifier328 != null) && (identifier328.Count > 0)) {
                     foreach (identifier142.identifier274 indexValue in identifier328) {
                         if (indexValue != null) {
-                            size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1051.GetMessageSize(indexValue, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
                     }
                 }
                 if (identifier329 != default(int)) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(4) + global::PlayerIOClient.Internal.identifier1051.GetInt32Size(identifier329);
+                    size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt32Size(identifier329);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -506,7 +506,7 @@ namespace PlayerIOClient.Internal {
         /// Range query over an index. Start values use tag 3, stop values use tag 4, and the limit
         /// uses tag 5.
         /// </summary>
-        public class identifier333 : identifier1026 {
+        public class identifier333 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string table;
@@ -564,19 +564,19 @@ namespace PlayerIOClient.Internal {
             /// The start and stop lists are written separately. Swapping their tags would swap the
             /// bounds of the range.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (identifier334 != default(string)) {
-                    writer.WriteTag(1, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(identifier334);
                 }
                 if (identifier335 != default(string)) {
-                    writer.WriteTag(2, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(identifier335);
                 }
                 if ((identifier336 != null) && (identifier336.Count > 0)) {
                     foreach (identifier142.identifier274 indexValue in identifier336) {
                         if (indexValue != null) {
-                            writer.WriteTag(3, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
                         }
                     }
@@ -586,14 +586,14 @@ namespace PlayerIOClient.Internal {
                 if ((identifier337 != null) && (identifier337.Count > 0)) {
                     foreach (identifier142.identifier274 indexValue in identifier337) {
                         if (indexValue != null) {
-                            writer.WriteTag(4, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
                         }
                     }
                 }
                 // A zero limit is left out, as in the equality query.
                 if (identifier338 != default(int)) {
-                    writer.WriteTag(5, global::PlayerIOClient.Internal.identifier1030.Varint);
+                    writer.WriteTag(5, WireType.Varint);
                     writer.WriteInt32(identifier338);
                 }
             }
@@ -602,55 +602,55 @@ namespace PlayerIOClient.Internal {
             /// Start and stop values are told apart only by tag, and each list keeps its arrival
             /// order.
             /// </summary>
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) {
                     switch (tag) {
                         case 1:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 identifier334 = reader.ReadString();
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(1, "Table");
+                                throw new MessageParseException(1, "Table");
                             }
                             break;
                         case 2:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 identifier335 = reader.ReadString();
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(2, "Index");
+                                throw new MessageParseException(2, "Index");
                             }
                             break;
                         case 3:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (identifier336 == null) {
                                     identifier336 = new global::System.Collections.Generic.List<identifier142.identifier274>();
                                 }
                                 identifier336.Add(reader.ReadMessage<identifier142.identifier274>(new identifier142.identifier274()));
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(3, "StartIndexValue");
+                                throw new MessageParseException(3, "StartIndexValue");
                             }
                             break;
                         case 4:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (identifier337 == null) {
                                     identifier337 = new global::System.Collections.Generic.List<identifier142.identifier274>();
                                 }
                                 identifier337.Add(reader.ReadMessage<identifier142.identifier274>(new identifier142.identifier274()));
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(4, "StopIndexValue");
+                                throw new MessageParseException(4, "StopIndexValue");
                             }
                             break;
                         case 5:
-                            if (wireType == identifier1030.Varint) {
+                            if (wireType == WireType.Varint) {
                                 identifier338 = reader.ReadInt32();
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(5, "Limit");
+                                throw new MessageParseException(5, "Limit");
                             }
                             break;
                         default:
@@ -670,27 +670,27 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (identifier334 != default(string)) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1051.GetStringSize(identifier334);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier334);
                 }
                 if (identifier335 != default(string)) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1051.GetStringSize(identifier335);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier335);
                 }
                 if ((identifier336 != null) && (identifier336.Count > 0)) {
                     foreach (identifier142.identifier274 indexValue in identifier336) {
                         if (indexValue != null) {
-                            size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1051.GetMessageSize(indexValue, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
                     }
                 }
                 if ((identifier337 != null) && (identifier337.Count > 0)) {
                     foreach (identifier142.identifier274 indexValue in identifier337) {
                         if (indexValue != null) {
-                            size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(4) + global::PlayerIOClient.Internal.identifier1051.GetMessageSize(indexValue, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
                     }
                 }
                 if (identifier338 != default(int)) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(5) + global::PlayerIOClient.Internal.identifier1051.GetInt32Size(identifier338);
+                    size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetInt32Size(identifier338);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -700,7 +700,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Same range layout as the query with a limit, but without one: tags 1 to 4 only.
         /// </summary>
-        public class identifier342 : identifier1026 {
+        public class identifier342 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string table;
@@ -747,19 +747,19 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Tags 1 to 4, with null strings, null lists and null entries all left out.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (identifier343 != default(string)) {
-                    writer.WriteTag(1, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(identifier343);
                 }
                 if (identifier344 != default(string)) {
-                    writer.WriteTag(2, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(identifier344);
                 }
                 if ((identifier345 != null) && (identifier345.Count > 0)) {
                     foreach (identifier142.identifier274 indexValue in identifier345) {
                         if (indexValue != null) {
-                            writer.WriteTag(3, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
                         }
                     }
@@ -767,7 +767,7 @@ namespace PlayerIOClient.Internal {
                 if ((identifier346 != null) && (identifier346.Count > 0)) {
                     foreach (identifier142.identifier274 indexValue in identifier346) {
                         if (indexValue != null) {
-                            writer.WriteTag(4, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
                         }
                     }
@@ -778,47 +778,47 @@ namespace PlayerIOClient.Internal {
             /// Tag 5 is not known here, so a limit sent to this message is skipped and not
             /// rejected.
             /// </summary>
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) {
                     switch (tag) {
                         case 1:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 identifier343 = reader.ReadString();
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(1, "Table");
+                                throw new MessageParseException(1, "Table");
                             }
                             break;
                         case 2:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 identifier344 = reader.ReadString();
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(2, "Index");
+                                throw new MessageParseException(2, "Index");
                             }
                             break;
                         case 3:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (identifier345 == null) {
                                     identifier345 = new global::System.Collections.Generic.List<identifier142.identifier274>();
                                 }
                                 identifier345.Add(reader.ReadMessage<identifier142.identifier274>(new identifier142.identifier274()));
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(3, "StartIndexValue");
+                                throw new MessageParseException(3, "StartIndexValue");
                             }
                             break;
                         case 4:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (identifier346 == null) {
                                     identifier346 = new global::System.Collections.Generic.List<identifier142.identifier274>();
                                 }
                                 identifier346.Add(reader.ReadMessage<identifier142.identifier274>(new identifier142.identifier274()));
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(4, "StopIndexValue");
+                                throw new MessageParseException(4, "StopIndexValue");
                             }
                             break;
                         default:
@@ -837,22 +837,22 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (identifier343 != default(string)) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1051.GetStringSize(identifier343);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier343);
                 }
                 if (identifier344 != default(string)) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1051.GetStringSize(identifier344);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier344);
                 }
                 if ((identifier345 != null) && (identifier345.Count > 0)) {
                     foreach (identifier142.identifier274 indexValue in identifier345) {
                         if (indexValue != null) {
-                            size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1051.GetMessageSize(indexValue, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
                     }
                 }
                 if ((identifier346 != null) && (identifier346.Count > 0)) {
                     foreach (identifier142.identifier274 indexValue in identifier346) {
                         if (indexValue != null) {
-                            size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(4) + global::PlayerIOClient.Internal.identifier1051.GetMessageSize(indexValue, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
                     }
                 }
@@ -864,15 +864,15 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Message with no fields. It writes nothing and skips everything it reads.
         /// </summary>
-        public class identifier347 : identifier1026 {
+        public class identifier347 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
             }
 
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) {
                     reader.Skip(tag, wireType);
                 }
@@ -891,15 +891,15 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Message with no fields, the same as the one above.
         /// </summary>
-        public class identifier349 : identifier1026 {
+        public class identifier349 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
             }
 
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) {
                     reader.Skip(tag, wireType);
                 }
@@ -918,7 +918,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Paging request. Page and size are unsigned, and zero values are not sent.
         /// </summary>
-        public class identifier353 : identifier1026 {
+        public class identifier353 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             /// <summary>
@@ -960,18 +960,18 @@ namespace PlayerIOClient.Internal {
             /// Both numbers are written as unsigned varints. Switching them to Int32 would change
             /// how large values are encoded.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (identifier354 != default(uint)) {
-                    writer.WriteTag(1, global::PlayerIOClient.Internal.identifier1030.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteUInt32(identifier354);
                 }
                 if (identifier355 != default(uint)) {
-                    writer.WriteTag(2, global::PlayerIOClient.Internal.identifier1030.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteUInt32(identifier355);
                 }
                 // A null user id is omitted.
                 if (identifier356 != default(string)) {
-                    writer.WriteTag(3, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                    writer.WriteTag(3, WireType.LengthDelimited);
                     writer.WriteString(identifier356);
                 }
             }
@@ -979,33 +979,33 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Page and size are read as UInt32, matching how they are written.
             /// </summary>
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) {
                     switch (tag) {
                         case 1:
-                            if (wireType == identifier1030.Varint) {
+                            if (wireType == WireType.Varint) {
                                 identifier354 = reader.ReadUInt32();
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(1, "Page");
+                                throw new MessageParseException(1, "Page");
                             }
                             break;
                         case 2:
-                            if (wireType == identifier1030.Varint) {
+                            if (wireType == WireType.Varint) {
                                 identifier355 = reader.ReadUInt32();
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(2, "PageSize");
+                                throw new MessageParseException(2, "PageSize");
                             }
                             break;
                         case 3:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 identifier356 = reader.ReadString();
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(3, "TargetUserId");
+                                throw new MessageParseException(3, "TargetUserId");
                             }
                             break;
                         default:
@@ -1025,13 +1025,13 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (identifier354 != default(uint)) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1051.GetUInt32Size(identifier354);
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetUInt32Size(identifier354);
                 }
                 if (identifier355 != default(uint)) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1051.GetUInt32Size(identifier355);
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetUInt32Size(identifier355);
                 }
                 if (identifier356 != default(string)) {
-                    size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1051.GetStringSize(identifier356);
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier356);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -1041,7 +1041,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Reply holding a repeated list of entries under tag 1.
         /// </summary>
-        public class identifier357 : identifier1026 {
+        public class identifier357 : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private global::System.Collections.Generic.List<identifier142.identifier359> entries;
@@ -1058,24 +1058,24 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Null entries are dropped, matching CalculateSize.
             /// </summary>
-            public void Serialize(identifier1052 writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if ((identifier358 != null) && (identifier358.Count > 0)) {
                     foreach (identifier142.identifier359 entry in identifier358) {
                         if (entry != null) {
-                            writer.WriteTag(1, global::PlayerIOClient.Internal.identifier1030.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(entry, sizeCacheId);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1050 reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
-                identifier1030 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) {
                     switch (tag) {
                         case 1:
-                            if (wireType == identifier1030.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 // Null when the reply has no entries, and appended to when the
                                 // instance is reused.
                                 if (identifier358 == null) {
@@ -1084,7 +1084,7 @@ namespace PlayerIOClient.Internal {
                                 identifier358.Add(reader.ReadMessage<identifier142.identifier359>(new identifier142.identifier359()));
                             }
                             else {
-                                throw new global::PlayerIOClient.Internal.identifier1045.identifier1046(1, "Entries");
+                                throw new MessageParseException(1, "Entries");
                             }
                             break;
                         default:
@@ -1105,7 +1105,7 @@ namespace PlayerIOClient.Internal {
                 if ((identifier358 != null) && (identifier358.Count > 0)) {
                     foreach (identifier142.identifier359 entry in identifier358) {
                         if (entry != null) {
-                            size += global::PlayerIOClient.Internal.identifier1051.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1051.GetMessageSize(entry, sizeCacheId);
+                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(entry, sizeCacheId);
                         }
                     }
                 }
@@ -1153,7 +1153,7 @@ namespace PlayerIOClient.Internal {
                     onSuccess(ret);
             }
         }
-        public partial class identifier368 : identifier1026 {
+        public partial class identifier368 : IMessage {
             /// <summary>
             /// Only the fields are shown here. The methods that read and write them belong to the
             /// rest of this partial class.
