@@ -216,7 +216,7 @@ namespace PlayerIOClient.Internal {
 				241,
 				new GameRequestsSendArguments() {
 					RequestType = requestType,
-					RequestData = Dictionary.Convert(requestData),
+					RequestData = Converter.Convert(requestData),
 					RequestRecipients = requestRecipients
 				}
 			);
@@ -235,7 +235,7 @@ namespace PlayerIOClient.Internal {
 				241,
 				new GameRequestsSendArguments() {
 					RequestType = requestType,
-					RequestData = Dictionary.Convert(requestData),
+					RequestData = Converter.Convert(requestData),
 					RequestRecipients = requestRecipients
 				},
 				onSuccess == null ? null : new Callback<GameRequestsSendResult>((output) => onSuccess()),
@@ -847,7 +847,7 @@ namespace PlayerIOClient.Internal {
 					Password = password,
 					PlayerInsightSegments = playerInsightSegments,
 					ClientAPI = clientAPI,
-					ClientInfo = Dictionary.Convert(clientInfo)
+					ClientInfo = Converter.Convert(clientInfo)
 				}
 			);
 		}
@@ -871,7 +871,7 @@ namespace PlayerIOClient.Internal {
 					Password = password,
 					PlayerInsightSegments = playerInsightSegments,
 					ClientAPI = clientAPI,
-					ClientInfo = Dictionary.Convert(clientInfo)
+					ClientInfo = Converter.Convert(clientInfo)
 				},
 				onSuccess == null ? null : new Callback<SimpleConnectResult>((output) => onSuccess(output)),
 				onError
@@ -903,11 +903,11 @@ namespace PlayerIOClient.Internal {
 					Email = email,
 					CaptchaKey = captchaKey,
 					CaptchaValue = captchaValue,
-					ExtraData = Dictionary.Convert(extraData),
+					ExtraData = Converter.Convert(extraData),
 					PartnerId = partnerId,
 					PlayerInsightSegments = playerInsightSegments,
 					ClientAPI = clientAPI,
-					ClientInfo = Dictionary.Convert(clientInfo)
+					ClientInfo = Converter.Convert(clientInfo)
 				}
 			);
 		}
@@ -938,11 +938,11 @@ namespace PlayerIOClient.Internal {
 					Email = email,
 					CaptchaKey = captchaKey,
 					CaptchaValue = captchaValue,
-					ExtraData = Dictionary.Convert(extraData),
+					ExtraData = Converter.Convert(extraData),
 					PartnerId = partnerId,
 					PlayerInsightSegments = playerInsightSegments,
 					ClientAPI = clientAPI,
-					ClientInfo = Dictionary.Convert(clientInfo)
+					ClientInfo = Converter.Convert(clientInfo)
 				},
 				onSuccess == null ? null : new Callback<SimpleRegisterResult>((output) => onSuccess(output)),
 				onError
@@ -1001,7 +1001,7 @@ namespace PlayerIOClient.Internal {
 					identifier667 = gameAuthToken,
 					identifier668 = playerInsightSegments,
 					identifier669 = clientAPI,
-					identifier670 = Dictionary.Convert(clientInfo)
+					identifier670 = Converter.Convert(clientInfo)
 				}
 			);
 		}
@@ -1025,7 +1025,7 @@ namespace PlayerIOClient.Internal {
 					identifier667 = gameAuthToken,
 					identifier668 = playerInsightSegments,
 					identifier669 = clientAPI,
-					identifier670 = Dictionary.Convert(clientInfo)
+					identifier670 = Converter.Convert(clientInfo)
 				},
 				onSuccess == null ? null : new Callback<KongregateConnectResult>((output) => onSuccess(output)),
 				onError
@@ -1091,7 +1091,7 @@ namespace PlayerIOClient.Internal {
 					PartnerId = partnerId,
 					PlayerInsightSegments = playerInsightSegments,
 					ClientAPI = clientAPI,
-					ClientInfo = Dictionary.Convert(clientInfo)
+					ClientInfo = Converter.Convert(clientInfo)
 				}
 			);
 		}
@@ -1115,7 +1115,7 @@ namespace PlayerIOClient.Internal {
 					PartnerId = partnerId,
 					PlayerInsightSegments = playerInsightSegments,
 					ClientAPI = clientAPI,
-					ClientInfo = Dictionary.Convert(clientInfo)
+					ClientInfo = Converter.Convert(clientInfo)
 				},
 				onSuccess == null ? null : new Callback<FacebookOAuthConnectResult>((output) => onSuccess(output)),
 				onError
@@ -1142,7 +1142,7 @@ namespace PlayerIOClient.Internal {
 					SteamSessionTicket = steamSessionTicket,
 					PlayerInsightSegments = playerInsightSegments,
 					ClientAPI = clientAPI,
-					ClientInfo = Dictionary.Convert(clientInfo)
+					ClientInfo = Converter.Convert(clientInfo)
 				}
 			);
 		}

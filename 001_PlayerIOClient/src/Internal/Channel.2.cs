@@ -788,7 +788,7 @@ namespace PlayerIOClient.Internal {
                 if (error != null) {
                     PlayerIOError pioError = this.getPlayerIOException(e);
                     if (inClientCallThread) {
-                        identifier1024.QueueUserWorkItem(delegate(object state) {
+                        PlayerIOThreadPool.QueueUserWorkItem(delegate(object state) {
                             // If E is not PlayerIOError or a base of it, the as-cast gives null
                             // and the callback receives null.
                             error(pioError as E);

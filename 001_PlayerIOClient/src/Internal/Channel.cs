@@ -238,7 +238,7 @@ namespace PlayerIOClient.Internal {
 				// type the peer sends for that id. The dictionary is converted into entry messages
 				// only for this call, so later edits to RoomData do not change a request already
 				// built.
-				return this.Convert(this.Channel.Call<CreateRoomMessage, CreateRoomOutput, PlayerIOError>(21, new CreateRoomMessage { RoomId = this.RoomId, RoomType = this.RoomType, Visible = this.Visible, RoomData = Internal.Collections.Convert(this.RoomData), IsDevRoom = this.IsDevRoom }));
+				return this.Convert(this.Channel.Call<CreateRoomMessage, CreateRoomOutput, PlayerIOError>(21, new CreateRoomMessage { RoomId = this.RoomId, RoomType = this.RoomType, Visible = this.Visible, RoomData = Internal.Converter.Convert(this.RoomData), IsDevRoom = this.IsDevRoom }));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
 				// Each caller object handles one pending async call at a time. A second CallAsync
@@ -253,7 +253,7 @@ namespace PlayerIOClient.Internal {
 				this.onSuccess = onSuccess;
 				// onError goes straight to the channel without passing through this class, so
 				// error replies skip Convert.
-				this.Channel.Call<CreateRoomMessage, CreateRoomOutput, PlayerIOError>(21, new CreateRoomMessage { RoomId = this.RoomId, RoomType = this.RoomType, Visible = this.Visible, RoomData = Internal.Collections.Convert(this.RoomData), IsDevRoom = this.IsDevRoom }, success, onError);
+				this.Channel.Call<CreateRoomMessage, CreateRoomOutput, PlayerIOError>(21, new CreateRoomMessage { RoomId = this.RoomId, RoomType = this.RoomType, Visible = this.Visible, RoomData = Internal.Converter.Convert(this.RoomData), IsDevRoom = this.IsDevRoom }, success, onError);
 			}
 			/// <summary>
 			/// Convert runs even when no callback was supplied, so any side effects it has still
@@ -457,14 +457,14 @@ namespace PlayerIOClient.Internal {
 			public T Call() {
 				// 24 is the method id for join. Only RoomId, JoinData and IsDevRoom are sent.
 				// JoinRoomOutput carries a JoinKey and endpoints, not a room id.
-				return this.Convert(this.Channel.Call<JoinRoomMessage, JoinRoomOutput, PlayerIOError>(24, new JoinRoomMessage { RoomId = this.RoomId, JoinData = Internal.Collections.Convert(this.JoinData), IsDevRoom = this.IsDevRoom }));
+				return this.Convert(this.Channel.Call<JoinRoomMessage, JoinRoomOutput, PlayerIOError>(24, new JoinRoomMessage { RoomId = this.RoomId, JoinData = Internal.Converter.Convert(this.JoinData), IsDevRoom = this.IsDevRoom }));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
 				if(inUse)
 					throw new System.Exception("Caller already in use");
 				this.inUse = true;
 				this.onSuccess = onSuccess;
-				this.Channel.Call<JoinRoomMessage, JoinRoomOutput, PlayerIOError>(24, new JoinRoomMessage { RoomId = this.RoomId, JoinData = Internal.Collections.Convert(this.JoinData), IsDevRoom = this.IsDevRoom }, success, onError);
+				this.Channel.Call<JoinRoomMessage, JoinRoomOutput, PlayerIOError>(24, new JoinRoomMessage { RoomId = this.RoomId, JoinData = Internal.Converter.Convert(this.JoinData), IsDevRoom = this.IsDevRoom }, success, onError);
 			}
 			private void success(JoinRoomOutput output) {
 				var result = this.Convert(output);
@@ -753,14 +753,14 @@ namespace PlayerIOClient.Internal {
 				// 27 is the method id for create-or-join. The request carries both RoomData and
 				// JoinData, and the reply adds RoomId to the join result, so the caller learns
 				// which room was used.
-				return this.Convert(this.Channel.Call<CreateJoinRoomMessage, CreateJoinRoomOutput, PlayerIOError>(27, new CreateJoinRoomMessage { RoomId = this.RoomId, RoomType = this.RoomType, Visible = this.Visible, RoomData = Internal.Collections.Convert(this.RoomData), JoinData = Internal.Collections.Convert(this.JoinData), IsDevRoom = this.IsDevRoom }));
+				return this.Convert(this.Channel.Call<CreateJoinRoomMessage, CreateJoinRoomOutput, PlayerIOError>(27, new CreateJoinRoomMessage { RoomId = this.RoomId, RoomType = this.RoomType, Visible = this.Visible, RoomData = Internal.Converter.Convert(this.RoomData), JoinData = Internal.Converter.Convert(this.JoinData), IsDevRoom = this.IsDevRoom }));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
 				if(inUse)
 					throw new System.Exception("Caller already in use");
 				this.inUse = true;
 				this.onSuccess = onSuccess;
-				this.Channel.Call<CreateJoinRoomMessage, CreateJoinRoomOutput, PlayerIOError>(27, new CreateJoinRoomMessage { RoomId = this.RoomId, RoomType = this.RoomType, Visible = this.Visible, RoomData = Internal.Collections.Convert(this.RoomData), JoinData = Internal.Collections.Convert(this.JoinData), IsDevRoom = this.IsDevRoom }, success, onError);
+				this.Channel.Call<CreateJoinRoomMessage, CreateJoinRoomOutput, PlayerIOError>(27, new CreateJoinRoomMessage { RoomId = this.RoomId, RoomType = this.RoomType, Visible = this.Visible, RoomData = Internal.Converter.Convert(this.RoomData), JoinData = Internal.Converter.Convert(this.JoinData), IsDevRoom = this.IsDevRoom }, success, onError);
 			}
 			private void success(CreateJoinRoomOutput output) {
 				var result = this.Convert(output);

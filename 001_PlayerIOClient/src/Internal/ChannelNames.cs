@@ -8,24 +8,14 @@ global using PlayerIOChannel = PlayerIOClient.Internal.identifier142;
 global using ServiceChannel = PlayerIOClient.Internal.identifier142;
 global using RealtimeChannel = PlayerIOClient.Internal.identifier142;
 global using API_MPApi = PlayerIOClient.Internal.identifier142;
-// One key/value message and its converter, under the names the messages use.
+// One key/value message, under the names the messages use.
 global using DictionaryEntryMessage = PlayerIOClient.Internal.identifier142.KeyValuePair;
 global using Message_KeyValuePair = PlayerIOClient.Internal.identifier142.KeyValuePair;
 global using KeyValueEntry = PlayerIOClient.Internal.identifier142.KeyValuePair;
 global using ClientInfoKV = PlayerIOClient.Internal.identifier142.KeyValuePair;
-global using Dictionary = PlayerIOClient.Internal.Converter;
-global using MessageConverter = PlayerIOClient.Internal.Converter;
-global using KeyValueConverter = PlayerIOClient.Internal.Converter;
-global using identifier29 = PlayerIOClient.Internal.Converter;
-global using identifier104 = PlayerIOClient.Internal.IArrayExtensions;
-global using ArrayHelper = PlayerIOClient.Internal.IArrayExtensions;
-global using identifier1024 = PlayerIOClient.Internal.PlayerIOThreadPool;
-global using Utility = PlayerIOClient.Internal.PlayerInsightInternal;
 
 namespace PlayerIOClient.Internal
 {
-	internal class Collections : Converter { }
-
 	/// <summary>
 	/// The channel that carries the calls over a transport; HttpChannel is the one transport.
 	/// </summary>

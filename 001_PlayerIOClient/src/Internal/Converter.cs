@@ -96,7 +96,7 @@ namespace PlayerIOClient.Internal
             // A null list yields an empty array, never null, and each room's pair list goes
             // through the list-to-dictionary overload, so rooms with no pairs get an empty
             // dictionary.
-            return roomInfo == null ? new RoomInfo[0] : identifier104.ConvertToArray<identifier142.identifier238, RoomInfo>(roomInfo, r => new RoomInfo(r.Id, r.RoomType, r.OnlineUsers, Convert(r.RoomData)));
+            return roomInfo == null ? new RoomInfo[0] : IArrayExtensions.ConvertToArray<identifier142.identifier238, RoomInfo>(roomInfo, r => new RoomInfo(r.Id, r.RoomType, r.OnlineUsers, Convert(r.RoomData)));
         }
     }
 }

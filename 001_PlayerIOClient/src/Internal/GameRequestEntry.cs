@@ -14,7 +14,7 @@ namespace PlayerIOClient.Internal {
 			// Request timestamps arrive in milliseconds, unlike achievements, which use seconds;
 			// 1500 becomes 00:00:01.5 UTC on 1 January 1970.
 			created = fromMilliUnixTime(request.Created);
-			data = identifier29.Convert(request.Data);
+			data = Converter.Convert(request.Data);
 		}
 	}
 	

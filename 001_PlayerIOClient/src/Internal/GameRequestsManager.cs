@@ -103,7 +103,7 @@ namespace PlayerIOClient.Internal {
 					identifier142.Request item = list[i];
 					newWaitingRequests[i] = new GameRequestEntry(item);
 				
-					if (waitingRequests != null && !furtherWaiting && identifier104.Find(waitingRequests, wr => ((GameRequestEntry)wr).Id == item.Id) == null)
+					if (waitingRequests != null && !furtherWaiting && IArrayExtensions.Find(waitingRequests, wr => ((GameRequestEntry)wr).Id == item.Id) == null)
 						furtherWaiting = true;
 				}
 

@@ -121,23 +121,23 @@ namespace PlayerIOClient.Internal {
 			if (contents != null && contents.Version != version) {
 				version = contents.Version;
 				coins = contents.Coins;
-				items = ArrayHelper.ConvertToArray<identifier142.VaultItem, VaultItem>(contents.Items, item => new VaultItemImpl(item.Id, item.ItemKey, Util.fromMilliUnixTime(item.PurchaseDate), new VaultItemPropertyBagImpl(item.Properties)));
+				items = IArrayExtensions.ConvertToArray<identifier142.VaultItem, VaultItem>(contents.Items, item => new VaultItemImpl(item.Id, item.ItemKey, Util.fromMilliUnixTime(item.PurchaseDate), new VaultItemPropertyBagImpl(item.Properties)));
 			}
 		}
 
 		private static PayVaultHistoryEntry[] history(List<identifier142.identifier359> entries) {
-			return ArrayHelper.ConvertToArray<identifier142.identifier359, PayVaultHistoryEntry>(entries, entry => new PayVaultHistoryEntryImpl(entry));
+			return IArrayExtensions.ConvertToArray<identifier142.identifier359, PayVaultHistoryEntry>(entries, entry => new PayVaultHistoryEntryImpl(entry));
 		}
 
 		private static List<string> ids(VaultItem[] items) {
-			return ArrayHelper.ConvertAll(items, item => item.Id);
+			return IArrayExtensions.ConvertAll(items, item => item.Id);
 		}
 
 		/// <summary>
 		/// Each item goes with its key and its properties; the price is the server's to decide.
 		/// </summary>
 		private static List<identifier142.identifier407> purchases(BuyItemInfo[] items) {
-			return ArrayHelper.ConvertAll(items, item => new identifier142.identifier407 { ItemKey = item.ItemKey, Payload = identifier128.GetProperties(item) });
+			return IArrayExtensions.ConvertAll(items, item => new identifier142.identifier407 { ItemKey = item.ItemKey, Payload = identifier128.GetProperties(item) });
 		}
 	}
 }

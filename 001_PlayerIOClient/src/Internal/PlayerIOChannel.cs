@@ -137,7 +137,7 @@ namespace PlayerIOClient.Internal {
 		            identifier667 = GameAuthToken,
 		            identifier668 = PlayerInsightSegments,
 		            identifier669 = ClientAPI,
-		            identifier670 = MessageConverter.Convert(ClientInfo)
+		            identifier670 = Converter.Convert(ClientInfo)
 		        }));
 		    }
 		    
@@ -161,7 +161,7 @@ namespace PlayerIOClient.Internal {
 		                    identifier667 = GameAuthToken,
 		                    identifier668 = PlayerInsightSegments,
 		                    identifier669 = ClientAPI,
-		                    identifier670 = MessageConverter.Convert(ClientInfo)
+		                    identifier670 = Converter.Convert(ClientInfo)
 		                },
 		                success,
 		                onError
@@ -748,7 +748,7 @@ namespace PlayerIOClient.Internal {
 		            PartnerId = PartnerId,
 		            PlayerInsightSegments = PlayerInsightSegments,
 		            ClientAPI = ClientAPI,
-		            ClientInfo = MessageConverter.Convert(ClientInfo)
+		            ClientInfo = Converter.Convert(ClientInfo)
 		        }));
 		    }
 		    
@@ -768,7 +768,7 @@ namespace PlayerIOClient.Internal {
 		                    PartnerId = PartnerId,
 		                    PlayerInsightSegments = PlayerInsightSegments,
 		                    ClientAPI = ClientAPI,
-		                    ClientInfo = MessageConverter.Convert(ClientInfo)
+		                    ClientInfo = Converter.Convert(ClientInfo)
 		                },
 		                success,
 		                onError

@@ -20,7 +20,7 @@ namespace PlayerIOClient.Internal {
 					Error=Error,
 					Details=Details,
 					Stacktrace=Stacktrace,
-					ExtraData=KeyValueConverter.Convert(ExtraData),
+					ExtraData=Converter.Convert(ExtraData),
 				});
 			}
 			public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError) {
@@ -36,7 +36,7 @@ namespace PlayerIOClient.Internal {
 						Error=Error,
 						Details=Details,
 						Stacktrace=Stacktrace,
-						ExtraData=KeyValueConverter.Convert(ExtraData),
+						ExtraData=Converter.Convert(ExtraData),
 					}, success, onError);
 				}
 			}

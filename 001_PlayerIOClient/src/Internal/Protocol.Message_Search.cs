@@ -19,7 +19,7 @@ namespace PlayerIOClient.Internal {
 				// messages before sending.
 				return Convert(Channel.Call<Message_SearchRequest, Message_SearchResponse, PlayerIOError>(30, new Message_SearchRequest{
 					RoomType=RoomType,
-					SearchCriteria=KeyValueConverter.Convert(SearchCriteria),
+					SearchCriteria=Converter.Convert(SearchCriteria),
 					ResultLimit=ResultLimit,
 					ResultOffset=ResultOffset,
 					OnlyDevRooms=OnlyDevRooms,
@@ -35,7 +35,7 @@ namespace PlayerIOClient.Internal {
 					this.onSuccess=onSuccess;
 					Channel.Call<Message_SearchRequest, Message_SearchResponse, PlayerIOError>(30, new Message_SearchRequest{
 						RoomType=RoomType,
-						SearchCriteria=KeyValueConverter.Convert(SearchCriteria),
+						SearchCriteria=Converter.Convert(SearchCriteria),
 						ResultLimit=ResultLimit,
 						ResultOffset=ResultOffset,
 						OnlyDevRooms=OnlyDevRooms,

@@ -16,7 +16,7 @@ namespace PlayerIOClient.Internal {
 				Channel.Call<Message_UpdateRoomDataRequest, Message_UpdateRoomDataResponse, PlayerIOError>(53, new Message_UpdateRoomDataRequest{
 					ExtendedRoomId=ExtendedRoomId,
 					Visible=Visible,
-					RoomData=KeyValueConverter.Convert(RoomData),
+					RoomData=Converter.Convert(RoomData),
 				});
 			}
 			public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError) {
@@ -30,7 +30,7 @@ namespace PlayerIOClient.Internal {
 					Channel.Call<Message_UpdateRoomDataRequest, Message_UpdateRoomDataResponse, PlayerIOError>(53, new Message_UpdateRoomDataRequest{
 						ExtendedRoomId=ExtendedRoomId,
 						Visible=Visible,
-						RoomData=KeyValueConverter.Convert(RoomData),
+						RoomData=Converter.Convert(RoomData),
 					}, success, onError);
 				}
 			}

@@ -20,14 +20,14 @@ namespace PlayerIOClient.Internal
 
 		public override Client SimpleConnect(string gameId, string usernameOrEmail, string password, string[] playerInsightSegments)
 		{
-			var res = channel.SimpleConnect(gameId, usernameOrEmail, password, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
+			var res = channel.SimpleConnect(gameId, usernameOrEmail, password, PlayerInsightInternal.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
 			// gameId is taken from the caller's argument, not from the response, so the session is
 			// bound to the game that was requested.
 			return createClient(gameId, res.Token, res.UserId, res.ShowBranding, res.GameFSRedirectMap, res.PartnerId, res.PlayerInsightState);
 		}
 		public override void SimpleConnect(string gameId, string usernameOrEmail, string password, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			channel.SimpleConnect(gameId, usernameOrEmail, password, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), (result) =>
+			channel.SimpleConnect(gameId, usernameOrEmail, password, PlayerInsightInternal.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), (result) =>
 			{
 				// With a null successCallback the response is dropped and no Client is built.
 				// Errors still go to errorCallback.
@@ -50,12 +50,12 @@ namespace PlayerIOClient.Internal
 		}
 		public override Client SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string, string> extraData, string partnerId, string[] playerInsightSegments)
 		{
-			var res = channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
+			var res = channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId, PlayerInsightInternal.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
 			return createClient(gameId, res.Token, res.UserId, res.ShowBranding, res.GameFSRedirectMap, res.PartnerId, res.PlayerInsightState);
 		}
 		public override void SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string, string> extraData, string partnerId, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIORegistrationError> errorCallback)
 		{
-			channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), (result) =>
+			channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId, PlayerInsightInternal.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), (result) =>
 			{
 				if (successCallback != null) successCallback(createClient(gameId, result.Token, result.UserId, result.ShowBranding, result.GameFSRedirectMap, result.PartnerId, result.PlayerInsightState));
 			}, errorCallback);
@@ -71,26 +71,26 @@ namespace PlayerIOClient.Internal
 		}
 		public override Client FacebookOAuthConnect(string gameId, string access_token, string partnerId, string[] playerInsightSegments)
 		{
-			var res = channel.FacebookOAuthConnect(gameId, access_token, partnerId, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
+			var res = channel.FacebookOAuthConnect(gameId, access_token, partnerId, PlayerInsightInternal.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
 			return createClient(gameId, res.Token, res.UserId, res.ShowBranding, res.GameFSRedirectMap, res.PartnerId, res.PlayerInsightState);
 		}
 		public override void FacebookOAuthConnect(string gameId, string access_token, string partnerId, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			channel.FacebookOAuthConnect(gameId, access_token, partnerId, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), (result) =>
+			channel.FacebookOAuthConnect(gameId, access_token, partnerId, PlayerInsightInternal.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), (result) =>
 			{
 				if (successCallback != null) successCallback(createClient(gameId, result.Token, result.UserId, result.ShowBranding, result.GameFSRedirectMap, result.PartnerId, result.PlayerInsightState));
 			}, errorCallback);
 		}
 		public override Client KongregateConnect(string gameId, string userId, string gameAuthToken, string[] playerInsightSegments)
 		{
-			var res = channel.KongregateConnect(gameId, userId, gameAuthToken, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
+			var res = channel.KongregateConnect(gameId, userId, gameAuthToken, PlayerInsightInternal.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
 			// partnerId is always null for Kongregate sessions. No partnerId is read from this
 			// response.
 			return createClient(gameId, res.Token, res.UserId, res.ShowBranding, res.GameFSRedirectMap, null, res.PlayerInsightState);
 		}
 		public override void KongregateConnect(string gameId, string userId, string gameAuthToken, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			channel.KongregateConnect(gameId, userId, gameAuthToken, Utility.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), (result) =>
+			channel.KongregateConnect(gameId, userId, gameAuthToken, PlayerInsightInternal.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), (result) =>
 			{
 				// Same null partnerId as the blocking form, so both paths build identical
 				// sessions.

@@ -917,7 +917,7 @@ namespace PlayerIOClient.Internal
                     Password = Password,
                     PlayerInsightSegments = PlayerInsightSegments,
                     ClientAPI = ClientAPI,
-                    ClientInfo = KeyValueConverter.Convert(ClientInfo)
+                    ClientInfo = Converter.Convert(ClientInfo)
                 };
             }
 

@@ -152,7 +152,7 @@ namespace PlayerIOClient.Internal
 		{
 			// Both lookup tables are built fully in locals and assigned at the end, so readers
 			// never see a half-filled table.
-			friends = ArrayHelper.ConvertToArray(content.Friends, (Converter<RealtimeChannel.UserProfile,YahooProfileInternal>)delegate (RealtimeChannel.UserProfile f) { return new YahooProfileInternal(f); });
+			friends = IArrayExtensions.ConvertToArray(content.Friends, (Converter<RealtimeChannel.UserProfile,YahooProfileInternal>)delegate (RealtimeChannel.UserProfile f) { return new YahooProfileInternal(f); });
 			Dictionary<string, bool> lookup = new Dictionary<string, bool>();
 
 			foreach (YahooProfile f in friends)
@@ -370,7 +370,7 @@ namespace PlayerIOClient.Internal
 		{
 			// Each item's properties are gathered through PropertyHelper and sent next to its key,
 			// for the payment info request.
-			return ArrayHelper.ConvertAll(items, (Converter<BuyItemInfo, RealtimeChannel.identifier407>)(delegate(BuyItemInfo i)
+			return IArrayExtensions.ConvertAll(items, (Converter<BuyItemInfo, RealtimeChannel.identifier407>)(delegate(BuyItemInfo i)
 			{
 				return new RealtimeChannel.identifier407
 				{

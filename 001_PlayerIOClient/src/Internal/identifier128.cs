@@ -126,7 +126,7 @@ namespace PlayerIOClient.Internal
                 Channel = this.channel,
                 LoadExisting = true,
                 Table = table,
-                Objects = identifier104.ConvertAll<string, identifier142.identifier267>(keys, k => new identifier142.identifier267()
+                Objects = IArrayExtensions.ConvertAll<string, identifier142.identifier267>(keys, k => new identifier142.identifier267()
                 {
                     identifier269 = k,
                     identifier268 = table
@@ -420,7 +420,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         private List<identifier142.identifier274> convertIndexValue(params object[] values)
         {
-            return identifier104.ConvertAll<object, identifier142.identifier274>(values, value =>
+            return IArrayExtensions.ConvertAll<object, identifier142.identifier274>(values, value =>
                 {
                     Type type = value.GetType();
                     if (type == typeof(string))
@@ -964,7 +964,7 @@ namespace PlayerIOClient.Internal
                 // A null object list from the server yields an empty array rather than null.
                 if (output.identifier291 == null)
                     return new DatabaseObject[0];
-                return identifier104.ConvertToArray<identifier142.identifier292, identifier916>(output.identifier291, obj => new identifier916(Owner, Table, obj.identifier293, obj.identifier294, obj.identifier295, false));
+                return IArrayExtensions.ConvertToArray<identifier142.identifier292, identifier916>(output.identifier291, obj => new identifier916(Owner, Table, obj.identifier293, obj.identifier294, obj.identifier295, false));
             }
         }
 
@@ -990,7 +990,7 @@ namespace PlayerIOClient.Internal
 
             public override DatabaseObject[] Convert(identifier142.identifier339 output)
             {
-                return identifier104.ConvertToArray<identifier142.identifier292, identifier916>(output.identifier340, o => new identifier916(Owner, Table, o.identifier293, o.identifier294, o.identifier295, false));
+                return IArrayExtensions.ConvertToArray<identifier142.identifier292, identifier916>(output.identifier340, o => new identifier916(Owner, Table, o.identifier293, o.identifier294, o.identifier295, false));
             }
         }
 
@@ -1132,7 +1132,7 @@ namespace PlayerIOClient.Internal
                     // With nothing to send, Done still runs, but on a queued work item rather than
                     // inline, so callbacks and the queue restart happen the same way as after a
                     // real request.
-                    identifier1024.QueueUserWorkItem(new WaitCallback(delegate { Done(null); }), null);
+                    PlayerIOThreadPool.QueueUserWorkItem(new WaitCallback(delegate { Done(null); }), null);
                 }
             }
         }

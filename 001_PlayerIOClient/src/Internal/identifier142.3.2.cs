@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal {
                     identifier705 = SteamSessionTicket,
                     identifier706 = PlayerInsightSegments,
                     identifier707 = ClientAPI,
-                    identifier708 = identifier29.Convert(ClientInfo)
+                    identifier708 = Converter.Convert(ClientInfo)
                 }));
             }
 
@@ -39,7 +39,7 @@ namespace PlayerIOClient.Internal {
                     identifier705 = SteamSessionTicket,
                     identifier706 = PlayerInsightSegments,
                     identifier707 = ClientAPI,
-                    identifier708 = identifier29.Convert(ClientInfo)
+                    identifier708 = Converter.Convert(ClientInfo)
                 }, success, onError);
             }
 

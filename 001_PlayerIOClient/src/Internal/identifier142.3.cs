@@ -410,7 +410,7 @@ namespace PlayerIOClient.Internal {
 				// The dictionary is converted into the list of argument messages that field 2
 				// carries. Request type 181 is used by both Call and CallAsync, and the two must
 				// stay equal.
-				return Convert(Channel.Call<identifier142.identifier419, identifier142.identifier423, PlayerIOError>(181, new identifier142.identifier419{identifier420=Provider, identifier421=identifier29.Convert(PurchaseArguments), identifier422=Items}));
+				return Convert(Channel.Call<identifier142.identifier419, identifier142.identifier423, PlayerIOError>(181, new identifier142.identifier419{identifier420=Provider, identifier421=Converter.Convert(PurchaseArguments), identifier422=Items}));
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -429,7 +429,7 @@ namespace PlayerIOClient.Internal {
 					// The request message is built at call time from the public fields. Changing
 					// Provider, PurchaseArguments or Items after this line does not affect the
 					// request already sent.
-					this.Channel.Call<identifier142.identifier419,identifier142.identifier423, PlayerIOError>(181, new identifier142.identifier419{identifier420=Provider, identifier421=identifier29.Convert(PurchaseArguments), identifier422=Items}, success, onError);
+					this.Channel.Call<identifier142.identifier419,identifier142.identifier423, PlayerIOError>(181, new identifier142.identifier419{identifier420=Provider, identifier421=Converter.Convert(PurchaseArguments), identifier422=Items}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
@@ -569,7 +569,7 @@ namespace PlayerIOClient.Internal {
 			{
 				// Request type 184 pairs this request message with the response type handed to
 				// Convert. Call and CallAsync must use the same number.
-				return Convert(Channel.Call<identifier142.identifier426, identifier142.identifier429, PlayerIOError>(184, new identifier142.identifier426{identifier427=Provider, identifier428=identifier29.Convert(ProviderArguments)}));
+				return Convert(Channel.Call<identifier142.identifier426, identifier142.identifier429, PlayerIOError>(184, new identifier142.identifier426{identifier427=Provider, identifier428=Converter.Convert(ProviderArguments)}));
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -585,7 +585,7 @@ namespace PlayerIOClient.Internal {
 				if (!this.inUse) {
 					this.inUse = true;
 					this.onSuccess = onSuccess;
-					this.Channel.Call<identifier142.identifier426,identifier142.identifier429, PlayerIOError>(184, new identifier142.identifier426{identifier427=Provider, identifier428=identifier29.Convert(ProviderArguments)}, success, onError);
+					this.Channel.Call<identifier142.identifier426,identifier142.identifier429, PlayerIOError>(184, new identifier142.identifier426{identifier427=Provider, identifier428=Converter.Convert(ProviderArguments)}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}

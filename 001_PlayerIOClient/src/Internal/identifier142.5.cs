@@ -491,7 +491,7 @@ namespace PlayerIOClient.Internal
             public T Call()
             {
 
-                return Convert(Channel.Call<identifier142.RegisterInput, identifier142.identifier644, PlayerIORegistrationError>(403, new identifier142.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = identifier29.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = identifier29.Convert(ClientInfo)}));
+                return Convert(Channel.Call<identifier142.RegisterInput, identifier142.identifier644, PlayerIORegistrationError>(403, new identifier142.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = Converter.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = Converter.Convert(ClientInfo)}));
             }
 
             /// <summary>
@@ -504,7 +504,7 @@ namespace PlayerIOClient.Internal
                     throw new Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier142.RegisterInput, identifier142.identifier644, PlayerIORegistrationError>(403, new identifier142.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = identifier29.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = identifier29.Convert(ClientInfo)}, new Callback<identifier142.identifier644>(success), onError);
+                Channel.Call<identifier142.RegisterInput, identifier142.identifier644, PlayerIORegistrationError>(403, new identifier142.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = Converter.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = Converter.Convert(ClientInfo)}, new Callback<identifier142.identifier644>(success), onError);
             }
 
             private void success(identifier142.identifier644 output)
