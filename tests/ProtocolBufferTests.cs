@@ -11,24 +11,24 @@ namespace Tests
 		[Fact]
 		public void MessageRoundTripsAndWritesItsCalculatedSize()
 		{
-			var spec = new identifier142.identifier722 {
-				identifier723 = "machine",
-				identifier724 = true,
-				identifier725 = new List<int> { 8184, -1, 0 },
-				identifier734 = 300,
-				identifier736 = 7
+			var spec = new identifier142.JoinClusterArgs {
+				ClusterAccessKey = "machine",
+				IsDevelopmentServer = true,
+				Ports = new List<int> { 8184, -1, 0 },
+				CpuMaxClockSpeed = 300,
+				RamSpeed = 7
 			};
 			var stream = new MemoryStream();
 			Serializer.Serialize(stream, spec);
 			Assert.Equal(spec.CalculateSize(new object()), stream.Length);
 
-			var read = Serializer.Deserialize<identifier142.identifier722>(new MemoryStream(stream.ToArray()));
-			Assert.Equal("machine", read.identifier723);
-			Assert.True(read.identifier724);
-			Assert.Equal(new List<int> { 8184, -1, 0 }, read.identifier725);
-			Assert.Equal(300u, read.identifier734);
-			Assert.Equal(7u, read.identifier736);
-			Assert.Null(read.identifier726);
+			var read = Serializer.Deserialize<identifier142.JoinClusterArgs>(new MemoryStream(stream.ToArray()));
+			Assert.Equal("machine", read.ClusterAccessKey);
+			Assert.True(read.IsDevelopmentServer);
+			Assert.Equal(new List<int> { 8184, -1, 0 }, read.Ports);
+			Assert.Equal(300u, read.CpuMaxClockSpeed);
+			Assert.Equal(7u, read.RamSpeed);
+			Assert.Null(read.MachineName);
 
 			var scores = new identifier142.OneScoreLoadOutput {
 				OneScores = new List<identifier142.OneScore> {
@@ -53,13 +53,13 @@ namespace Tests
 		{
 			// field 9 (unknown, varint 5), field 1 as a varint where a string is expected
 			var wrongType = new byte[] { 0x48, 0x05, 0x08, 0x01 };
-			var e = Assert.ThrowsAny<MessageParseException>(() => Serializer.Deserialize<identifier142.identifier722>(new MemoryStream(wrongType)));
+			var e = Assert.ThrowsAny<MessageParseException>(() => Serializer.Deserialize<identifier142.JoinClusterArgs>(new MemoryStream(wrongType)));
 			Assert.Equal(1, e.FieldNumber);
 
 			// field 9 (unknown, string "xy"), then field 4 = "ok"
 			var unknown = new byte[] { 0x4A, 0x02, (byte)'x', (byte)'y', 0x22, 0x02, (byte)'o', (byte)'k' };
-			var read = Serializer.Deserialize<identifier142.identifier722>(new NonSeekableStream(unknown));
-			Assert.Equal("ok", read.identifier726);
+			var read = Serializer.Deserialize<identifier142.JoinClusterArgs>(new NonSeekableStream(unknown));
+			Assert.Equal("ok", read.MachineName);
 		}
 
 		private class NonSeekableStream : MemoryStream

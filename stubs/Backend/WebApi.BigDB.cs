@@ -9,11 +9,11 @@ using System;
 using System.Collections.Generic;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Kind = PlayerIOClient.Internal.identifier142.identifier297;
-using Stored = PlayerIOClient.Internal.identifier142.identifier292;
-using Value = PlayerIOClient.Internal.identifier142.identifier274;
-using Property = PlayerIOClient.Internal.identifier142.identifier271;
-using Item = PlayerIOClient.Internal.identifier142.identifier287;
+using Kind = PlayerIOClient.Internal.identifier142.DbValueType;
+using Stored = PlayerIOClient.Internal.identifier142.PlayerObject;
+using Value = PlayerIOClient.Internal.identifier142.DatabaseValue;
+using Property = PlayerIOClient.Internal.identifier142.DatabaseProperty;
+using Item = PlayerIOClient.Internal.identifier142.DataArray;
 
 namespace Backend
 {
@@ -35,10 +35,10 @@ namespace Backend
 		}
 
 		[Call(82)]
-		private identifier142.identifier290 CreateObjects(identifier142.Message_LoadJSONResponse args)
+		private identifier142.CreateObjectsOutput CreateObjects(identifier142.Message_LoadJSONResponse args)
 		{
-			identifier142.identifier290 output = new identifier142.identifier290 { Objects = new List<Stored>() };
-			foreach (identifier142.identifier267 o in args.Objects ?? new List<identifier142.identifier267>())
+			identifier142.CreateObjectsOutput output = new identifier142.CreateObjectsOutput { Objects = new List<Stored>() };
+			foreach (identifier142.NewDatabaseObject o in args.Objects ?? new List<identifier142.NewDatabaseObject>())
 			{
 				if (String.IsNullOrEmpty(o.Key)) throw new ApiError(ErrorCode.GeneralError, "An object needs a key");
 				Stored existing;
@@ -50,10 +50,10 @@ namespace Backend
 		}
 
 		[Call(85)]
-		private identifier142.identifier304 LoadObjects(identifier142.Message_LoadJSONRequest args)
+		private identifier142.LoadObjectsOutput LoadObjects(identifier142.Message_LoadJSONRequest args)
 		{
-			identifier142.identifier304 output = new identifier142.identifier304 { Objects = new List<Stored>() };
-			foreach (identifier142.identifier301 ids in args.ObjectIds ?? new List<identifier142.identifier301>())
+			identifier142.LoadObjectsOutput output = new identifier142.LoadObjectsOutput { Objects = new List<Stored>() };
+			foreach (identifier142.DatabaseObjectId ids in args.ObjectIds ?? new List<identifier142.DatabaseObjectId>())
 				foreach (string key in ids.Keys ?? new List<string>())
 				{
 					Stored o;
@@ -66,54 +66,54 @@ namespace Backend
 		/// Every changeset is checked before any is applied, so a refused save changes nothing.
 		/// </summary>
 		[Call(88)]
-		private identifier142.identifier317 SaveObjectChanges(identifier142.identifier307 args)
+		private identifier142.SaveObjectChangesOutput SaveObjectChanges(identifier142.SaveObjectChangesArgs args)
 		{
-			List<identifier142.identifier311> changesets = args.Changesets ?? new List<identifier142.identifier311>();
-			foreach (identifier142.identifier311 c in changesets)
+			List<identifier142.Changeset> changesets = args.Changesets ?? new List<identifier142.Changeset>();
+			foreach (identifier142.Changeset c in changesets)
 			{
 				Stored o;
 				if (!Table(c.Table).TryGetValue(c.Key, out o) && !args.CreateIfMissing) throw new ApiError(ErrorCode.GeneralError, "No object " + c.Key + " in " + c.Table);
 				if (o != null && c.OnlyIfVersion != null && c.OnlyIfVersion != o.Version) throw new ApiError(ErrorCode.GeneralError, "The object " + c.Key + " in " + c.Table + " was changed since version " + c.OnlyIfVersion);
 			}
-			identifier142.identifier317 output = new identifier142.identifier317 { identifier318 = new List<string>() };
-			foreach (identifier142.identifier311 c in changesets)
+			identifier142.SaveObjectChangesOutput output = new identifier142.SaveObjectChangesOutput { Versions = new List<string>() };
+			foreach (identifier142.Changeset c in changesets)
 			{
 				Stored o;
 				if (!Table(c.Table).TryGetValue(c.Key, out o)) Table(c.Table)[c.Key] = o = new Stored { Key = c.Key, Properties = new List<Property>() };
 				if (c.FullOverwrite) o.Properties = new List<Property>();
 				Apply(o.Properties, c.Changes);
-				output.identifier318.Add(o.Version = NextVersion());
+				output.Versions.Add(o.Version = NextVersion());
 			}
 			return output;
 		}
 
 		[Call(91)]
-		private identifier142.identifier323 DeleteObjects(identifier142.identifier321 args)
+		private identifier142.DeleteObjectsOutput DeleteObjects(identifier142.DeleteObjectsArgs args)
 		{
-			foreach (identifier142.identifier301 ids in args.identifier322 ?? new List<identifier142.identifier301>())
+			foreach (identifier142.DatabaseObjectId ids in args.ObjectIds ?? new List<identifier142.DatabaseObjectId>())
 				foreach (string key in ids.Keys ?? new List<string>())
 					Table(ids.Table).Remove(key);
-			return new identifier142.identifier323();
+			return new identifier142.DeleteObjectsOutput();
 		}
 
 		[Call(94)]
-		private identifier142.identifier330 LoadMatchingObjects(identifier142.identifier325 args)
+		private identifier142.LoadMatchingObjectsOutput LoadMatchingObjects(identifier142.LoadMatchingObjectsArgs args)
 		{
-			return new identifier142.identifier330 { Objects = InRange(args.Table, args.Index, args.IndexValue, args.IndexValue, args.Limit) };
+			return new identifier142.LoadMatchingObjectsOutput { Objects = InRange(args.Table, args.Index, args.IndexValue, args.IndexValue, args.Limit) };
 		}
 
 		[Call(97)]
-		private identifier142.identifier339 LoadIndexRange(identifier142.identifier333 args)
+		private identifier142.LoadIndexRangeOutput LoadIndexRange(identifier142.LoadIndexRangeArgs args)
 		{
-			return new identifier142.identifier339 { Objects = InRange(args.identifier334, args.identifier335, args.identifier336, args.identifier337, args.identifier338) };
+			return new identifier142.LoadIndexRangeOutput { Objects = InRange(args.Table, args.Index, args.StartIndexValue, args.StopIndexValue, args.Limit) };
 		}
 
 		[Call(100)]
-		private identifier142.identifier347 DeleteIndexRange(identifier142.identifier342 args)
+		private identifier142.DeleteIndexRangeOutput DeleteIndexRange(identifier142.DeleteIndexRangeArgs args)
 		{
-			foreach (Stored o in InRange(args.identifier343, args.identifier344, args.identifier345, args.identifier346, int.MaxValue))
-				Table(args.identifier343).Remove(o.Key);
-			return new identifier142.identifier347();
+			foreach (Stored o in InRange(args.Table, args.Index, args.StartIndexValue, args.StopIndexValue, int.MaxValue))
+				Table(args.Table).Remove(o.Key);
+			return new identifier142.DeleteIndexRangeOutput();
 		}
 
 		/// <summary>
@@ -121,11 +121,11 @@ namespace Backend
 		/// creates it.
 		/// </summary>
 		[Call(103)]
-		private identifier142.identifier350 LoadMyPlayerObject(identifier142.identifier349 args)
+		private identifier142.LoadMyPlayerObjectOutput LoadMyPlayerObject(identifier142.LoadMyPlayerObjectArgs args)
 		{
 			Stored o;
 			if (!Table("PlayerObjects").TryGetValue(Caller, out o)) o = new Stored { Key = Caller };
-			return new identifier142.identifier350 { PlayerObject = o };
+			return new identifier142.LoadMyPlayerObjectOutput { PlayerObject = o };
 		}
 
 		private static void Apply(List<Property> stored, List<Property> changes)

@@ -15,7 +15,7 @@ namespace Backend
 			public int Version, Coins;
 			public List<identifier142.VaultItem> Items = new List<identifier142.VaultItem>();
 			/// <summary>Newest first.</summary>
-			public List<identifier142.identifier359> History = new List<identifier142.identifier359>();
+			public List<identifier142.PayVaultCommand> History = new List<identifier142.PayVaultCommand>();
 		}
 
 		private readonly Dictionary<string, Vault> vaults = new Dictionary<string, Vault>();
@@ -46,22 +46,22 @@ namespace Backend
 			return ForUser(vaults, Caller);
 		}
 
-		private static identifier142.identifier373 Contents(Vault vault)
+		private static identifier142.PayVaultContents Contents(Vault vault)
 		{
-			return new identifier142.identifier373 { Version = vault.Version.ToString(), Coins = vault.Coins, Items = new List<identifier142.VaultItem>(vault.Items) };
+			return new identifier142.PayVaultContents { Version = vault.Version.ToString(), Coins = vault.Coins, Items = new List<identifier142.VaultItem>(vault.Items) };
 		}
 
 		/// <summary>Records a change in the history and gives the vault a new version.</summary>
-		private static identifier142.identifier373 Changed(Vault vault, string type, int amount, List<string> itemKeys, string reason)
+		private static identifier142.PayVaultContents Changed(Vault vault, string type, int amount, List<string> itemKeys, string reason)
 		{
 			vault.Version++;
-			vault.History.Insert(0, new identifier142.identifier359 { Type = type, Amount = amount, Timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), ItemKeys = itemKeys, Reason = reason });
+			vault.History.Insert(0, new identifier142.PayVaultCommand { Type = type, Amount = amount, Timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), ItemKeys = itemKeys, Reason = reason });
 			return Contents(vault);
 		}
 
-		private void Add(Vault vault, List<identifier142.identifier407> items, List<string> keys)
+		private void Add(Vault vault, List<identifier142.PayVaultItemPurchase> items, List<string> keys)
 		{
-			foreach (identifier142.identifier407 item in items ?? new List<identifier142.identifier407>())
+			foreach (identifier142.PayVaultItemPurchase item in items ?? new List<identifier142.PayVaultItemPurchase>())
 			{
 				vault.Items.Add(new identifier142.VaultItem { Id = "vi" + (++nextItemId), ItemKey = item.ItemKey, PurchaseDate = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), Properties = item.Payload });
 				keys.Add(item.ItemKey);
@@ -81,27 +81,27 @@ namespace Backend
 		}
 
 		[Call(160)]
-		private identifier142.identifier357 PayVaultReadHistory(identifier142.identifier353 args)
+		private identifier142.PayVaultCommands PayVaultReadHistory(identifier142.PayVaultReadHistoryArgs args)
 		{
-			Vault vault = VaultOf(args.identifier356);
-			long start = (long)args.identifier354 * args.identifier355;
-			int count = (int)Math.Max(0, Math.Min(args.identifier355, vault.History.Count - start));
-			return new identifier142.identifier357 { identifier358 = vault.History.GetRange((int)Math.Min(start, vault.History.Count), count) };
+			Vault vault = VaultOf(args.TargetUserId);
+			long start = (long)args.Page * args.PageSize;
+			int count = (int)Math.Max(0, Math.Min(args.PageSize, vault.History.Count - start));
+			return new identifier142.PayVaultCommands { Entries = vault.History.GetRange((int)Math.Min(start, vault.History.Count), count) };
 		}
 
 		[Call(163)]
-		private identifier142.identifier371 PayVaultRefresh(identifier142.identifier368 args)
+		private identifier142.PayVaultRefreshOutput PayVaultRefresh(identifier142.PayVaultRefreshArgs args)
 		{
-			return new identifier142.identifier371 { identifier372 = Contents(VaultOf(args.identifier370)) };
+			return new identifier142.PayVaultRefreshOutput { VaultContents = Contents(VaultOf(args.TargetUserId)) };
 		}
 
 		[Call(166)]
-		private identifier142.identifier386 PayVaultConsume(identifier142.identifier383 args)
+		private identifier142.PayVaultConsumeOutput PayVaultConsume(identifier142.PayVaultConsumeArgs args)
 		{
-			Vault vault = VaultOf(args.identifier385);
+			Vault vault = VaultOf(args.TargetUserId);
 			List<identifier142.VaultItem> left = new List<identifier142.VaultItem>(vault.Items);
 			List<string> keys = new List<string>();
-			foreach (string id in args.identifier384 ?? new List<string>())
+			foreach (string id in args.Ids ?? new List<string>())
 			{
 				identifier142.VaultItem item = left.Find(i => i.Id == id);
 				if (item == null) throw new ApiError(ErrorCode.GeneralError, "No item " + id + " in the vault");
@@ -109,65 +109,65 @@ namespace Backend
 				keys.Add(item.ItemKey);
 			}
 			vault.Items = left;
-			return new identifier142.identifier386 { identifier387 = Changed(vault, "consume", 0, keys, null) };
+			return new identifier142.PayVaultConsumeOutput { VaultContents = Changed(vault, "consume", 0, keys, null) };
 		}
 
 		[Call(169)]
-		private identifier142.identifier393 PayVaultCredit(identifier142.identifier389 args)
+		private identifier142.PayVaultCreditOutput PayVaultCredit(identifier142.PayVaultCreditArgs args)
 		{
-			Vault vault = VaultOf(args.identifier392);
-			vault.Coins += (int)args.identifier390;
-			return new identifier142.identifier393 { identifier394 = Changed(vault, "credit", (int)args.identifier390, null, args.identifier391) };
+			Vault vault = VaultOf(args.TargetUserId);
+			vault.Coins += (int)args.Amount;
+			return new identifier142.PayVaultCreditOutput { VaultContents = Changed(vault, "credit", (int)args.Amount, null, args.Reason) };
 		}
 
 		[Call(172)]
-		private identifier142.identifier400 PayVaultDebit(identifier142.identifier396 args)
+		private identifier142.PayVaultDebitOutput PayVaultDebit(identifier142.PayVaultDebitArgs args)
 		{
-			Vault vault = VaultOf(args.identifier399);
-			if (args.identifier397 > vault.Coins) throw new ApiError(ErrorCode.GeneralError, "The vault holds only " + vault.Coins + " coins");
-			vault.Coins -= (int)args.identifier397;
-			return new identifier142.identifier400 { identifier401 = Changed(vault, "debit", (int)args.identifier397, null, args.identifier398) };
+			Vault vault = VaultOf(args.TargetUserId);
+			if (args.Amount > vault.Coins) throw new ApiError(ErrorCode.GeneralError, "The vault holds only " + vault.Coins + " coins");
+			vault.Coins -= (int)args.Amount;
+			return new identifier142.PayVaultDebitOutput { VaultContents = Changed(vault, "debit", (int)args.Amount, null, args.Reason) };
 		}
 
 		[Call(175)]
-		private identifier142.identifier410 PayVaultBuy(identifier142.identifier403 args)
+		private identifier142.PayVaultBuyOutput PayVaultBuy(identifier142.PayVaultBuyArgs args)
 		{
-			Vault vault = VaultOf(args.identifier406);
+			Vault vault = VaultOf(args.TargetUserId);
 			RequirePaid();
 			List<string> keys = new List<string>();
-			if (args.identifier405) Add(vault, args.identifier404, keys);
-			else foreach (identifier142.identifier407 item in args.identifier404 ?? new List<identifier142.identifier407>()) keys.Add(item.ItemKey);
-			return new identifier142.identifier410 { identifier411 = Changed(vault, "buy", 0, keys, null) };
+			if (args.StoreItems) Add(vault, args.Items, keys);
+			else foreach (identifier142.PayVaultItemPurchase item in args.Items ?? new List<identifier142.PayVaultItemPurchase>()) keys.Add(item.ItemKey);
+			return new identifier142.PayVaultBuyOutput { VaultContents = Changed(vault, "buy", 0, keys, null) };
 		}
 
 		[Call(178)]
-		private identifier142.identifier416 PayVaultGive(identifier142.identifier413 args)
+		private identifier142.PayVaultGiveOutput PayVaultGive(identifier142.PayVaultGiveArgs args)
 		{
-			Vault vault = VaultOf(args.identifier415);
+			Vault vault = VaultOf(args.TargetUserId);
 			List<string> keys = new List<string>();
-			Add(vault, args.identifier414, keys);
-			return new identifier142.identifier416 { identifier417 = Changed(vault, "give", 0, keys, null) };
+			Add(vault, args.Items, keys);
+			return new identifier142.PayVaultGiveOutput { VaultContents = Changed(vault, "give", 0, keys, null) };
 		}
 
 		/// <summary>A paid purchase's payment info: the purchase arguments, the provider and the item keys.</summary>
 		[Call(181)]
-		private identifier142.identifier423 PayVaultPaymentInfo(identifier142.identifier419 args)
+		private identifier142.KeyValuePairsGroup PayVaultPaymentInfo(identifier142.PayVaultPaymentInfoArgs args)
 		{
 			VaultOf(null);
 			RequirePaid();
-			List<identifier142.KeyValuePair> info = new List<identifier142.KeyValuePair>(args.identifier421 ?? new List<identifier142.KeyValuePair>());
-			info.Add(new identifier142.KeyValuePair { Key = "provider", Value = args.identifier420 });
-			if (args.identifier422 != null) info.Add(new identifier142.KeyValuePair { Key = "items", Value = String.Join(",", args.identifier422.ConvertAll(i => i.ItemKey)) });
-			return new identifier142.identifier423 { identifier424 = info };
+			List<identifier142.KeyValuePair> info = new List<identifier142.KeyValuePair>(args.PurchaseArguments ?? new List<identifier142.KeyValuePair>());
+			info.Add(new identifier142.KeyValuePair { Key = "provider", Value = args.Provider });
+			if (args.Items != null) info.Add(new identifier142.KeyValuePair { Key = "items", Value = String.Join(",", args.Items.ConvertAll(i => i.ItemKey)) });
+			return new identifier142.KeyValuePairsGroup { ProviderArguments = info };
 		}
 
 		/// <summary>A paid payment: the provider's arguments come back as its results, with the vault contents.</summary>
 		[Call(184)]
-		private identifier142.identifier429 PayVaultUsePaymentInfo(identifier142.identifier426 args)
+		private identifier142.PayVaultUsePaymentInfoOutput PayVaultUsePaymentInfo(identifier142.PayVaultUsePaymentInfoArgs args)
 		{
 			Vault vault = VaultOf(null);
 			RequirePaid();
-			return new identifier142.identifier429 { ProviderResults = args.identifier428, VaultContents = Contents(vault) };
+			return new identifier142.PayVaultUsePaymentInfoOutput { ProviderResults = args.ProviderArguments, VaultContents = Contents(vault) };
 		}
 	}
 }

@@ -40,9 +40,9 @@ namespace Backend
 			return key;
 		}
 
-		private List<identifier142.identifier214> Endpoints()
+		private List<identifier142.HostEndpoint> Endpoints()
 		{
-			return new List<identifier142.identifier214> { new identifier142.identifier214 { Address = "127.0.0.1", Port = Rooms.Port } };
+			return new List<identifier142.HostEndpoint> { new identifier142.HostEndpoint { Address = "127.0.0.1", Port = Rooms.Port } };
 		}
 
 		[Call(21)]

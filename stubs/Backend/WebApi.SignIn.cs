@@ -69,16 +69,16 @@ namespace Backend
 		}
 
 		[Call(406)]
-		private identifier142.identifier662 SimpleRecoverPassword(identifier142.identifier659 args)
+		private identifier142.SimpleRecoverPasswordResult SimpleRecoverPassword(identifier142.SimpleRecoverPasswordArguments args)
 		{
-			if (Find(args.identifier661) == null) throw new ApiError(ErrorCode.GeneralError, "No user " + args.identifier661);
-			return new identifier142.identifier662();
+			if (Find(args.UsernameOrEmail) == null) throw new ApiError(ErrorCode.GeneralError, "No user " + args.UsernameOrEmail);
+			return new identifier142.SimpleRecoverPasswordResult();
 		}
 
 		[Call(412)]
-		private identifier142.GameAuthConnectOutput KongregateConnect(identifier142.identifier664 args)
+		private identifier142.GameAuthConnectOutput KongregateConnect(identifier142.GameAuthConnectArgs args)
 		{
-			return new identifier142.GameAuthConnectOutput { Token = SignIn(args.identifier666), UserId = args.identifier666, ShowBranding = true, PlayerInsightState = SignedInInsight(args.identifier666, args.identifier668) };
+			return new identifier142.GameAuthConnectOutput { Token = SignIn(args.UserId), UserId = args.UserId, ShowBranding = true, PlayerInsightState = SignedInInsight(args.UserId, args.PlayerInsightSegments) };
 		}
 
 		[Call(415)]

@@ -115,7 +115,7 @@ namespace Backend
 				if (error is RegistrationError)
 				{
 					RegistrationError refused = (RegistrationError)error;
-					Serializer.Serialize(reply, new identifier142.identifier651 { identifier652 = (int)refused.Code, identifier653 = refused.Message, identifier654 = refused.UsernameError, identifier655 = refused.PasswordError, identifier656 = refused.EmailError, identifier657 = refused.CaptchaError });
+					Serializer.Serialize(reply, new identifier142.RegistrationErrorOutput { ErrorCode = (int)refused.Code, Message = refused.Message, UsernameError = refused.UsernameError, PasswordError = refused.PasswordError, EmailError = refused.EmailError, CaptchaError = refused.CaptchaError });
 				}
 				else
 				{

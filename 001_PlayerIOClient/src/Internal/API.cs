@@ -4,11 +4,11 @@ using System.Collections.Generic;
 namespace PlayerIOClient.Internal
 {
 	// DatabaseObject in this file is the stored-object message, not the public class.
-	using DatabaseObject = identifier142.identifier292;
+	using DatabaseObject = identifier142.PlayerObject;
 
 	public abstract partial class identifier142
 	{
-		public partial class identifier330 : IMessage
+		public partial class LoadMatchingObjectsOutput : IMessage
 		{
 			public void Deserialize(MessageReader reader)
 			{
@@ -70,7 +70,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public abstract class identifier341<T>
+		public abstract class LoadIndexRangeCaller<T>
 		{
 			public API Channel;
 			private bool inUse = false;
@@ -89,7 +89,7 @@ namespace PlayerIOClient.Internal
 			/// </summary>
 			public T Call()
 			{
-				return Convert(Channel.Call<MessageNothing, MessageObjects, PlayerIOError>(97, new MessageNothing { identifier334 = Table, identifier335 = Index, identifier336 = StartIndexValue, identifier337 = StopIndexValue, identifier338 = Limit }));
+				return Convert(Channel.Call<MessageNothing, MessageObjects, PlayerIOError>(97, new MessageNothing { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue, Limit = Limit }));
 			}
 
 			/// <summary>
@@ -103,7 +103,7 @@ namespace PlayerIOClient.Internal
 				{
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<MessageNothing, MessageObjects, PlayerIOError>(97, new MessageNothing { identifier334 = Table, identifier335 = Index, identifier336 = StartIndexValue, identifier337 = StopIndexValue, identifier338 = Limit }, new Callback<MessageObjects>(success), onError);
+					Channel.Call<MessageNothing, MessageObjects, PlayerIOError>(97, new MessageNothing { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue, Limit = Limit }, new Callback<MessageObjects>(success), onError);
 					return;
 				}
 				// Reached only when inUse was already set by an earlier CallAsync on this
@@ -123,7 +123,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier339 : IMessage
+		public partial class LoadIndexRangeOutput : IMessage
 		{
 			private object cachedSizeId = null;
 			private int cachedSize;
@@ -206,7 +206,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier311 : IMessage
+		public partial class Changeset : IMessage
 		{
 			private object cachedSizeId = null;
 			private int cachedSize;
@@ -354,7 +354,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier267 : IMessage
+		public partial class NewDatabaseObject : IMessage
 		{
 			private object cachedSizeId = null;
 			private int cachedSize;
@@ -464,7 +464,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class identifier324
+		public class DeleteObjectsCaller
 		{
 			public API Channel;
 			private bool inUse = false;
@@ -473,7 +473,7 @@ namespace PlayerIOClient.Internal
 
 			public void Call()
 			{
-				Channel.Call<MessageObjectIdArray, MessageOK, PlayerIOError>(91, new MessageObjectIdArray { identifier322 = ObjectIds });
+				Channel.Call<MessageObjectIdArray, MessageOK, PlayerIOError>(91, new MessageObjectIdArray { ObjectIds = ObjectIds });
 			}
 
 			/// <summary>
@@ -486,7 +486,7 @@ namespace PlayerIOClient.Internal
 				{
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<MessageObjectIdArray, MessageOK, PlayerIOError>(91, new MessageObjectIdArray { identifier322 = ObjectIds }, new Callback<MessageOK>(success), onError);
+					Channel.Call<MessageObjectIdArray, MessageOK, PlayerIOError>(91, new MessageObjectIdArray { ObjectIds = ObjectIds }, new Callback<MessageOK>(success), onError);
 					return;
 				}
 				throw new System.Exception("Caller already in use");
@@ -502,7 +502,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class identifier348
+		public class DeleteIndexRangeCaller
 		{
 			public API Channel;
 			private bool inUse = false;
@@ -514,7 +514,7 @@ namespace PlayerIOClient.Internal
 
 			public void Call()
 			{
-				Channel.Call<MessageSaveSingle2, MessageDeleteIndexRangeOutput, PlayerIOError>(100, new MessageSaveSingle2 { identifier343 = Table, identifier344 = Index, identifier345 = StartIndexValue, identifier346 = StopIndexValue });
+				Channel.Call<MessageSaveSingle2, MessageDeleteIndexRangeOutput, PlayerIOError>(100, new MessageSaveSingle2 { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue });
 			}
 
 			/// <summary>
@@ -527,7 +527,7 @@ namespace PlayerIOClient.Internal
 				{
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<MessageSaveSingle2, MessageDeleteIndexRangeOutput, PlayerIOError>(100, new MessageSaveSingle2 { identifier343 = Table, identifier344 = Index, identifier345 = StartIndexValue, identifier346 = StopIndexValue }, new Callback<MessageDeleteIndexRangeOutput>(success), onError);
+					Channel.Call<MessageSaveSingle2, MessageDeleteIndexRangeOutput, PlayerIOError>(100, new MessageSaveSingle2 { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue }, new Callback<MessageDeleteIndexRangeOutput>(success), onError);
 					return;
 				}
 				throw new System.Exception("Caller already in use");
@@ -543,7 +543,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier287 : IMessage
+		public partial class DataArray : IMessage
 		{
 			private object cachedSizeId = null;
 			private int cachedSize;

@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal {
 		/// Each explicit number identifies one value kind, so these assignments must stay unique
 		/// and unchanged.
 		/// </summary>
-		public enum identifier297 {
+		public enum DbValueType {
 			String = 0,
 			Int = 1,
 			UInt = 2,
@@ -36,7 +36,7 @@ namespace PlayerIOClient.Internal {
 		/// The explicit values fix each option's numeric form. Reordering the members must not
 		/// renumber them.
 		/// </summary>
-		public enum identifier319 {
+		public enum LockType {
 			NoLocks = 0,
 			LockIndividual = 1,
 			LockAll = 2

@@ -958,8 +958,8 @@ namespace PlayerIOClient.Internal {
 			Call<SimpleRecoverPasswordArguments, SimpleRecoverPasswordResult, PlayerIOError>(
 				406,
 				new SimpleRecoverPasswordArguments() {
-					identifier660 = gameId,
-					identifier661 = usernameOrEmail
+					GameId = gameId,
+					UsernameOrEmail = usernameOrEmail
 				}
 			);
 		}
@@ -974,8 +974,8 @@ namespace PlayerIOClient.Internal {
 			Call<SimpleRecoverPasswordArguments, SimpleRecoverPasswordResult, PlayerIOError>(
 				406,
 				new SimpleRecoverPasswordArguments() {
-					identifier660 = gameId,
-					identifier661 = usernameOrEmail
+					GameId = gameId,
+					UsernameOrEmail = usernameOrEmail
 				},
 				onSuccess == null ? null : new Callback<SimpleRecoverPasswordResult>((output) => onSuccess()),
 				onError
@@ -996,12 +996,12 @@ namespace PlayerIOClient.Internal {
 			return Call<KongregateConnectArguments, KongregateConnectResult, PlayerIOError>(
 				412,
 				new KongregateConnectArguments() {
-					identifier665 = gameId,
-					identifier666 = userId,
-					identifier667 = gameAuthToken,
-					identifier668 = playerInsightSegments,
-					identifier669 = clientAPI,
-					identifier670 = Converter.Convert(clientInfo)
+					GameId = gameId,
+					UserId = userId,
+					GameAuthToken = gameAuthToken,
+					PlayerInsightSegments = playerInsightSegments,
+					ClientAPI = clientAPI,
+					ClientInfo = Converter.Convert(clientInfo)
 				}
 			);
 		}
@@ -1020,12 +1020,12 @@ namespace PlayerIOClient.Internal {
 			Call<KongregateConnectArguments, KongregateConnectResult, PlayerIOError>(
 				412,
 				new KongregateConnectArguments() {
-					identifier665 = gameId,
-					identifier666 = userId,
-					identifier667 = gameAuthToken,
-					identifier668 = playerInsightSegments,
-					identifier669 = clientAPI,
-					identifier670 = Converter.Convert(clientInfo)
+					GameId = gameId,
+					UserId = userId,
+					GameAuthToken = gameAuthToken,
+					PlayerInsightSegments = playerInsightSegments,
+					ClientAPI = clientAPI,
+					ClientInfo = Converter.Convert(clientInfo)
 				},
 				onSuccess == null ? null : new Callback<KongregateConnectResult>((output) => onSuccess(output)),
 				onError

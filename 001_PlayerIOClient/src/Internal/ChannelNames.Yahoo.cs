@@ -7,12 +7,4 @@ global using SocialLoadProfilesResult = PlayerIOClient.Internal.Channel.GetUsers
 global using SocialProfile = PlayerIOClient.Internal.identifier142.UserProfile;
 global using UserInfo = PlayerIOClient.Internal.identifier142.UserProfile;
 global using YahooInternal = PlayerIOClient.Internal.YahooManager;
-global using identifier86 = PlayerIOClient.Internal.YahooProfilesInternal;
-global using identifier98 = PlayerIOClient.Internal.YahooRelationsInternal;
-global using identifier83 = PlayerIOClient.Internal.YahooPaymentsInternal;
-global using identifier92 = PlayerIOClient.Internal.YahooProfileInternal;
-global using PropertyHelper = PlayerIOClient.Internal.identifier128;
-
-namespace PlayerIOClient.Internal
-{
-}
+global using PropertyHelper = PlayerIOClient.Internal.BigDBImpl;

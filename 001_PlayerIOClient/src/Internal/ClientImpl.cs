@@ -38,7 +38,7 @@ namespace PlayerIOClient.Internal
 
 		protected override PlayerIOClient.Multiplayer CreateMultiplayer() { return new Multiplayer(channel); }
 		protected override PlayerIOClient.Web CreateWeb() { return new Web(); }
-		protected override BigDB CreateBigDB() { return new identifier128(channel); }
+		protected override BigDB CreateBigDB() { return new BigDBImpl(channel); }
 		protected override ErrorLog CreateErrorLog() { return new ErrorLogImpl(channel); }
 		protected override GameFS CreateGameFS() { return new GameFSImpl(gameId, gameFSRedirectMap); }
 		protected override PayVault CreatePayVault() { return new PayVaultImpl(channel); }

@@ -16,9 +16,9 @@ namespace PlayerIOClient.Internal
         /// </summary>
         /// <param name="dict">The dictionary that we are converting to Key Value pairs</param>
         /// <returns>The converted Key-Value pairs in a KeyValuePair list</returns>
-        public static List<identifier142.identifier271> GetObjectProperties(Dictionary<string, string> dict)
+        public static List<identifier142.DatabaseProperty> GetObjectProperties(Dictionary<string, string> dict)
         {
-            var res = new List<identifier142.identifier271>();
+            var res = new List<identifier142.DatabaseProperty>();
             // A null dictionary gives an empty list rather than null, so callers can always
             // enumerate the result.
             if (dict != null)
@@ -27,11 +27,11 @@ namespace PlayerIOClient.Internal
                 {
                     // Every value is tagged as the String type; no other value type is produced
                     // here.
-                    res.Add(new identifier142.identifier271 {
-                    identifier272=pair.Key,
-                        identifier273 = new identifier142.identifier274 {
-                            identifier275 = identifier142.identifier297.String,
-                            identifier276=pair.Value
+                    res.Add(new identifier142.DatabaseProperty {
+                    Name=pair.Key,
+                        Value = new identifier142.DatabaseValue {
+                            ValueType = identifier142.DbValueType.String,
+                            String=pair.Value
                         }
                     });
                 }
@@ -86,17 +86,17 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// No null check here, so a null endpoint throws NullReferenceException.
         /// </summary>
-        internal static ServerEndpoint Convert(identifier142.identifier214 serverEndpoint)
+        internal static ServerEndpoint Convert(identifier142.HostEndpoint serverEndpoint)
         {
             return new ServerEndpoint(serverEndpoint.Address, serverEndpoint.Port);
         }
 
-        internal static RoomInfo[] Convert(List<identifier142.identifier238> roomInfo)
+        internal static RoomInfo[] Convert(List<identifier142.Message_RoomInfo> roomInfo)
         {
             // A null list yields an empty array, never null, and each room's pair list goes
             // through the list-to-dictionary overload, so rooms with no pairs get an empty
             // dictionary.
-            return roomInfo == null ? new RoomInfo[0] : IArrayExtensions.ConvertToArray<identifier142.identifier238, RoomInfo>(roomInfo, r => new RoomInfo(r.Id, r.RoomType, r.OnlineUsers, Convert(r.RoomData)));
+            return roomInfo == null ? new RoomInfo[0] : IArrayExtensions.ConvertToArray<identifier142.Message_RoomInfo, RoomInfo>(roomInfo, r => new RoomInfo(r.Id, r.RoomType, r.OnlineUsers, Convert(r.RoomData)));
         }
     }
 }

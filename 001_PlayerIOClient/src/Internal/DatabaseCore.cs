@@ -33,10 +33,9 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-        // The same dictionary under the names BuyItemInfo, VaultItem and identifier128 use.
+        // The same dictionary under the names BuyItemInfo, VaultItem and BigDBImpl use.
         internal IDictionary<K, DbValue> bag { get { return Values; } }
         internal IDictionary<K, DbValue> NativeDictionary { get { return Values; } }
-        internal IDictionary<K, DbValue> identifier919 { get { return Values; } }
 
         public bool IsSaving;
 

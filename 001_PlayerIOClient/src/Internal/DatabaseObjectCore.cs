@@ -29,7 +29,7 @@ namespace PlayerIOClient.Internal
     /// </summary>
     internal class DatabaseObjectCore : DatabaseCore<string>
     {
-        private readonly List<identifier142.identifier271> properties;
+        private readonly List<identifier142.DatabaseProperty> properties;
 
         public DatabaseObjectCore()
         {
@@ -38,7 +38,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// inObjectGraph is true for a nested object, which its parent already holds.
         /// </summary>
-        public DatabaseObjectCore(List<identifier142.identifier271> properties, bool inObjectGraph)
+        public DatabaseObjectCore(List<identifier142.DatabaseProperty> properties, bool inObjectGraph)
         {
             this.properties = properties;
             ServerState = properties;
@@ -50,7 +50,7 @@ namespace PlayerIOClient.Internal
             if (properties != null)
             {
                 foreach (var p in properties)
-                    dict[p.identifier272] = new PropertyBagValueDirect(p.identifier273);
+                    dict[p.Name] = new PropertyBagValueDirect(p.Value);
             }
         }
 
@@ -66,13 +66,13 @@ namespace PlayerIOClient.Internal
     /// </summary>
     internal class DatabaseArrayCore : DatabaseCore<int>
     {
-        private readonly List<identifier142.identifier287> items;
+        private readonly List<identifier142.DataArray> items;
 
         public DatabaseArrayCore()
         {
         }
 
-        public DatabaseArrayCore(List<identifier142.identifier287> items)
+        public DatabaseArrayCore(List<identifier142.DataArray> items)
         {
             this.items = items;
             InObjectGraph = true;
@@ -83,7 +83,7 @@ namespace PlayerIOClient.Internal
             if (items != null)
             {
                 foreach (var item in items)
-                    dict[item.identifier288] = new PropertyBagValueDirect(item.identifier289);
+                    dict[item.Index] = new PropertyBagValueDirect(item.Value);
             }
         }
 
@@ -99,15 +99,15 @@ namespace PlayerIOClient.Internal
     /// </summary>
     internal class PropertyBagValueDirect : DbValue
     {
-        private readonly identifier142.identifier274 value;
+        private readonly identifier142.DatabaseValue value;
         private readonly DatabaseObject obj;
         private readonly DatabaseArray arr;
 
-        public PropertyBagValueDirect(identifier142.identifier274 value)
+        public PropertyBagValueDirect(identifier142.DatabaseValue value)
         {
             this.value = value;
             if (Kind == DbValueType.Obj)
-                obj = new identifier916(null, null, null, null, value.ObjectProperties, false);
+                obj = new ServerDatabaseObject(null, null, null, null, value.ObjectProperties, false);
             else if (Kind == DbValueType.Array)
                 arr = new DatabaseArray(new DatabaseArrayCore(value.ArrayProperties));
         }
@@ -123,7 +123,7 @@ namespace PlayerIOClient.Internal
         public override double GetDouble() { return Kind == DbValueType.Double ? value.Double : base.GetDouble(); }
         public override byte[] GetBytes() { return Kind == DbValueType.ByteArray ? value.ByteArray : base.GetBytes(); }
         /// <summary>
-        /// The server sends milliseconds since 1 January 1970, as identifier128 writes them.
+        /// The server sends milliseconds since 1 January 1970, as BigDBImpl writes them.
         /// </summary>
         public override DateTime GetDateTime() { return Kind == DbValueType.DateTime ? new DateTime(1970, 1, 1).AddMilliseconds(value.DateTime) : base.GetDateTime(); }
         public override DatabaseObject GetObject() { return obj ?? base.GetObject(); }

@@ -11,7 +11,7 @@ namespace PlayerIOClient.Internal
     public abstract class DbValue
     {
         public abstract DbValueType Kind { get; }
-        internal DbValueType identifier923 { get { return Kind; } }
+        internal DbValueType ValueKind { get { return Kind; } }
 
         protected PlayerIOError WrongType(string type)
         {

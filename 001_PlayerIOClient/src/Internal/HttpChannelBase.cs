@@ -8,7 +8,7 @@ using PlayerIOClient;
 namespace PlayerIOClient.Internal
 {
     // DatabaseObject in this file is the stored-object message, not the public class.
-    using DatabaseObject = identifier142.identifier292;
+    using DatabaseObject = identifier142.PlayerObject;
 
     public abstract partial class identifier142
     {
@@ -72,7 +72,7 @@ namespace PlayerIOClient.Internal
                 // Registration errors carry one error per registration field (username, password,
                 // email, captcha) beyond code and message, so they need their own message type.
                 RegistrationErrorOutput errorFields = Serializer.Deserialize<RegistrationErrorOutput>(errorStream);
-                return (new PlayerIORegistrationError((ErrorCode)errorFields.identifier652, errorFields.identifier653, errorFields.identifier654, errorFields.identifier655, errorFields.identifier656, errorFields.identifier657)) as Error;
+                return (new PlayerIORegistrationError((ErrorCode)errorFields.ErrorCode, errorFields.Message, errorFields.UsernameError, errorFields.PasswordError, errorFields.EmailError, errorFields.CaptchaError)) as Error;
             }
             else
             {
@@ -255,24 +255,24 @@ namespace PlayerIOClient.Internal
         public List<string> SaveObjectChanges(LockType lockType, List<Changeset> changesets, bool createIfMissing)
         {
             SaveObjectChangesOutput outputFields = Call<SaveObjectChangesArgs, SaveObjectChangesOutput, PlayerIOError>(88, new SaveObjectChangesArgs() {LockType = lockType, Changesets = changesets, CreateIfMissing = createIfMissing });
-            return outputFields.identifier318;
+            return outputFields.Versions;
         }
 
         public void SaveObjectChanges(LockType lockType, List<Changeset> changesets, bool createIfMissing, Callback<List<string>> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<SaveObjectChangesOutput> c = onSuccess == null ? null : new Callback<SaveObjectChangesOutput>((SaveObjectChangesOutput f) => { onSuccess(f.identifier318); });
+            Callback<SaveObjectChangesOutput> c = onSuccess == null ? null : new Callback<SaveObjectChangesOutput>((SaveObjectChangesOutput f) => { onSuccess(f.Versions); });
             Call<SaveObjectChangesArgs, SaveObjectChangesOutput, PlayerIOError>(88, new SaveObjectChangesArgs() {LockType = lockType, Changesets = changesets, CreateIfMissing = createIfMissing }, c, onError);
         }
 
         public void DeleteObjects(List<DatabaseObjectId> objectIds)
         {
-            Call<DeleteObjectsArgs, DeleteObjectsOutput, PlayerIOError>(91, new DeleteObjectsArgs() {identifier322 = objectIds });
+            Call<DeleteObjectsArgs, DeleteObjectsOutput, PlayerIOError>(91, new DeleteObjectsArgs() {ObjectIds = objectIds });
         }
 
         public void DeleteObjects(List<DatabaseObjectId> objectIds, Callback onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<DeleteObjectsOutput> c = onSuccess == null ? null : new Callback<DeleteObjectsOutput>((DeleteObjectsOutput f) => { onSuccess(); });
-            Call<DeleteObjectsArgs, DeleteObjectsOutput, PlayerIOError>(91, new DeleteObjectsArgs() {identifier322 = objectIds }, c, onError);
+            Call<DeleteObjectsArgs, DeleteObjectsOutput, PlayerIOError>(91, new DeleteObjectsArgs() {ObjectIds = objectIds }, c, onError);
         }
 
         /// <summary>
@@ -296,14 +296,14 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public List<DatabaseObject> LoadIndexRange(string table, string index, List<DatabaseValue> startIndexValue, List<DatabaseValue> stopIndexValue, int limit)
         {
-            LoadIndexRangeOutput outputFields = Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs() {identifier334 = table, identifier335 = index, identifier336 = startIndexValue, identifier337 = stopIndexValue, identifier338 = limit });
+            LoadIndexRangeOutput outputFields = Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs() {Table = table, Index = index, StartIndexValue = startIndexValue, StopIndexValue = stopIndexValue, Limit = limit });
             return outputFields.Objects;
         }
 
         public void LoadIndexRange(string table, string index, List<DatabaseValue> startIndexValue, List<DatabaseValue> stopIndexValue, int limit, Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<LoadIndexRangeOutput> c = onSuccess == null ? null : new Callback<LoadIndexRangeOutput>((LoadIndexRangeOutput f) => { onSuccess(f.Objects); });
-            Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs() {identifier334 = table, identifier335 = index, identifier336 = startIndexValue, identifier337 = stopIndexValue, identifier338 = limit }, c, onError);
+            Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs() {Table = table, Index = index, StartIndexValue = startIndexValue, StopIndexValue = stopIndexValue, Limit = limit }, c, onError);
         }
 
         /// <summary>
@@ -312,13 +312,13 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public void DeleteIndexRange(string table, string index, List<DatabaseValue> startIndexValue, List<DatabaseValue> stopIndexValue)
         {
-            Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs() {identifier343 = table, identifier344 = index, identifier345 = startIndexValue, identifier346 = stopIndexValue });
+            Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs() {Table = table, Index = index, StartIndexValue = startIndexValue, StopIndexValue = stopIndexValue });
         }
 
         public void DeleteIndexRange(string table, string index, List<DatabaseValue> startIndexValue, List<DatabaseValue> stopIndexValue, Callback onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<DeleteIndexRangeOutput> c = onSuccess == null ? null : new Callback<DeleteIndexRangeOutput>((DeleteIndexRangeOutput f) => { onSuccess(); });
-            Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs() {identifier343 = table, identifier344 = index, identifier345 = startIndexValue, identifier346 = stopIndexValue }, c, onError);
+            Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs() {Table = table, Index = index, StartIndexValue = startIndexValue, StopIndexValue = stopIndexValue }, c, onError);
         }
 
         /// <summary>
@@ -342,14 +342,14 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public List<PayVaultCommand> PayVaultReadHistory(uint page, uint pageSize, string targetUserId)
         {
-            PayVaultCommands outputFields = Call<PayVaultReadHistoryArgs, PayVaultCommands, PlayerIOError>(160, new PayVaultReadHistoryArgs() {identifier354 = page, identifier355 = pageSize, identifier356 = targetUserId });
-            return outputFields.identifier358;
+            PayVaultCommands outputFields = Call<PayVaultReadHistoryArgs, PayVaultCommands, PlayerIOError>(160, new PayVaultReadHistoryArgs() {Page = page, PageSize = pageSize, TargetUserId = targetUserId });
+            return outputFields.Entries;
         }
 
         public void PayVaultReadHistory(uint page, uint pageSize, string targetUserId, Callback<List<PayVaultCommand>> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultCommands> c = onSuccess == null ? null : new Callback<PayVaultCommands>((PayVaultCommands f) => { onSuccess(f.identifier358); });
-            Call<PayVaultReadHistoryArgs, PayVaultCommands, PlayerIOError>(160, new PayVaultReadHistoryArgs() {identifier354 = page, identifier355 = pageSize, identifier356 = targetUserId }, c, onError);
+            Callback<PayVaultCommands> c = onSuccess == null ? null : new Callback<PayVaultCommands>((PayVaultCommands f) => { onSuccess(f.Entries); });
+            Call<PayVaultReadHistoryArgs, PayVaultCommands, PlayerIOError>(160, new PayVaultReadHistoryArgs() {Page = page, PageSize = pageSize, TargetUserId = targetUserId }, c, onError);
         }
 
         /// <summary>
@@ -357,26 +357,26 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public PayVaultModification PayVaultRefresh(string lastVersion, string targetUserId)
         {
-            PayVaultRefreshOutput outputFields = Call<PayVaultRefreshArgs, PayVaultRefreshOutput, PlayerIOError>(163, new PayVaultRefreshArgs() {identifier369 = lastVersion, identifier370 = targetUserId });
-            return outputFields.identifier372;
+            PayVaultRefreshOutput outputFields = Call<PayVaultRefreshArgs, PayVaultRefreshOutput, PlayerIOError>(163, new PayVaultRefreshArgs() {LastVersion = lastVersion, TargetUserId = targetUserId });
+            return outputFields.VaultContents;
         }
 
         public void PayVaultRefresh(string lastVersion, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultRefreshOutput> c = onSuccess == null ? null : new Callback<PayVaultRefreshOutput>((PayVaultRefreshOutput f) => { onSuccess(f.identifier372); });
-            Call<PayVaultRefreshArgs, PayVaultRefreshOutput, PlayerIOError>(163, new PayVaultRefreshArgs() {identifier369 = lastVersion, identifier370 = targetUserId }, c, onError);
+            Callback<PayVaultRefreshOutput> c = onSuccess == null ? null : new Callback<PayVaultRefreshOutput>((PayVaultRefreshOutput f) => { onSuccess(f.VaultContents); });
+            Call<PayVaultRefreshArgs, PayVaultRefreshOutput, PlayerIOError>(163, new PayVaultRefreshArgs() {LastVersion = lastVersion, TargetUserId = targetUserId }, c, onError);
         }
 
         public PayVaultModification PayVaultConsume(List<string> ids, string targetUserId)
         {
-            PayVaultConsumeOutput outputFields = Call<PayVaultConsumeArgs, PayVaultConsumeOutput, PlayerIOError>(166, new PayVaultConsumeArgs() {identifier384 = ids, identifier385 = targetUserId });
-            return outputFields.identifier387;
+            PayVaultConsumeOutput outputFields = Call<PayVaultConsumeArgs, PayVaultConsumeOutput, PlayerIOError>(166, new PayVaultConsumeArgs() {Ids = ids, TargetUserId = targetUserId });
+            return outputFields.VaultContents;
         }
 
         public void PayVaultConsume(List<string> ids, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultConsumeOutput> c = onSuccess == null ? null : new Callback<PayVaultConsumeOutput>((PayVaultConsumeOutput f) => { onSuccess(f.identifier387); });
-            Call<PayVaultConsumeArgs, PayVaultConsumeOutput, PlayerIOError>(166, new PayVaultConsumeArgs() {identifier384 = ids, identifier385 = targetUserId }, c, onError);
+            Callback<PayVaultConsumeOutput> c = onSuccess == null ? null : new Callback<PayVaultConsumeOutput>((PayVaultConsumeOutput f) => { onSuccess(f.VaultContents); });
+            Call<PayVaultConsumeArgs, PayVaultConsumeOutput, PlayerIOError>(166, new PayVaultConsumeArgs() {Ids = ids, TargetUserId = targetUserId }, c, onError);
         }
 
         /// <summary>
@@ -385,26 +385,26 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public PayVaultModification PayVaultCredit(uint amount, string reason, string targetUserId)
         {
-            PayVaultCreditOutput outputFields = Call<PayVaultCreditArgs, PayVaultCreditOutput, PlayerIOError>(169, new PayVaultCreditArgs() {identifier390 = amount, identifier391 = reason, identifier392 = targetUserId });
-            return outputFields.identifier394;
+            PayVaultCreditOutput outputFields = Call<PayVaultCreditArgs, PayVaultCreditOutput, PlayerIOError>(169, new PayVaultCreditArgs() {Amount = amount, Reason = reason, TargetUserId = targetUserId });
+            return outputFields.VaultContents;
         }
 
         public void PayVaultCredit(uint amount, string reason, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultCreditOutput> c = onSuccess == null ? null : new Callback<PayVaultCreditOutput>((PayVaultCreditOutput f) => { onSuccess(f.identifier394); });
-            Call<PayVaultCreditArgs, PayVaultCreditOutput, PlayerIOError>(169, new PayVaultCreditArgs() {identifier390 = amount, identifier391 = reason, identifier392 = targetUserId }, c, onError);
+            Callback<PayVaultCreditOutput> c = onSuccess == null ? null : new Callback<PayVaultCreditOutput>((PayVaultCreditOutput f) => { onSuccess(f.VaultContents); });
+            Call<PayVaultCreditArgs, PayVaultCreditOutput, PlayerIOError>(169, new PayVaultCreditArgs() {Amount = amount, Reason = reason, TargetUserId = targetUserId }, c, onError);
         }
 
         public PayVaultModification PayVaultDebit(uint amount, string reason, string targetUserId)
         {
-            PayVaultDebitOutput outputFields = Call<PayVaultDebitArgs, PayVaultDebitOutput, PlayerIOError>(172, new PayVaultDebitArgs() {identifier397 = amount, identifier398 = reason, identifier399 = targetUserId });
-            return outputFields.identifier401;
+            PayVaultDebitOutput outputFields = Call<PayVaultDebitArgs, PayVaultDebitOutput, PlayerIOError>(172, new PayVaultDebitArgs() {Amount = amount, Reason = reason, TargetUserId = targetUserId });
+            return outputFields.VaultContents;
         }
 
         public void PayVaultDebit(uint amount, string reason, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultDebitOutput> c = onSuccess == null ? null : new Callback<PayVaultDebitOutput>((PayVaultDebitOutput f) => { onSuccess(f.identifier401); });
-            Call<PayVaultDebitArgs, PayVaultDebitOutput, PlayerIOError>(172, new PayVaultDebitArgs() {identifier397 = amount, identifier398 = reason, identifier399 = targetUserId }, c, onError);
+            Callback<PayVaultDebitOutput> c = onSuccess == null ? null : new Callback<PayVaultDebitOutput>((PayVaultDebitOutput f) => { onSuccess(f.VaultContents); });
+            Call<PayVaultDebitArgs, PayVaultDebitOutput, PlayerIOError>(172, new PayVaultDebitArgs() {Amount = amount, Reason = reason, TargetUserId = targetUserId }, c, onError);
         }
 
         /// <summary>
@@ -412,26 +412,26 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public PayVaultModification PayVaultBuy(List<PayVaultItemPurchase> items, bool storeItems, string targetUserId)
         {
-            PayVaultBuyOutput outputFields = Call<PayVaultBuyArgs, PayVaultBuyOutput, PlayerIOError>(175, new PayVaultBuyArgs() {identifier404 = items, identifier405 = storeItems, identifier406 = targetUserId });
-            return outputFields.identifier411;
+            PayVaultBuyOutput outputFields = Call<PayVaultBuyArgs, PayVaultBuyOutput, PlayerIOError>(175, new PayVaultBuyArgs() {Items = items, StoreItems = storeItems, TargetUserId = targetUserId });
+            return outputFields.VaultContents;
         }
 
         public void PayVaultBuy(List<PayVaultItemPurchase> items, bool storeItems, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultBuyOutput> c = onSuccess == null ? null : new Callback<PayVaultBuyOutput>((PayVaultBuyOutput f) => { onSuccess(f.identifier411); });
-            Call<PayVaultBuyArgs, PayVaultBuyOutput, PlayerIOError>(175, new PayVaultBuyArgs() {identifier404 = items, identifier405 = storeItems, identifier406 = targetUserId }, c, onError);
+            Callback<PayVaultBuyOutput> c = onSuccess == null ? null : new Callback<PayVaultBuyOutput>((PayVaultBuyOutput f) => { onSuccess(f.VaultContents); });
+            Call<PayVaultBuyArgs, PayVaultBuyOutput, PlayerIOError>(175, new PayVaultBuyArgs() {Items = items, StoreItems = storeItems, TargetUserId = targetUserId }, c, onError);
         }
 
         public PayVaultModification PayVaultGive(List<PayVaultItemPurchase> items, string targetUserId)
         {
-            PayVaultGiveOutput outputFields = Call<PayVaultGiveArgs, PayVaultGiveOutput, PlayerIOError>(178, new PayVaultGiveArgs() {identifier414 = items, identifier415 = targetUserId });
-            return outputFields.identifier417;
+            PayVaultGiveOutput outputFields = Call<PayVaultGiveArgs, PayVaultGiveOutput, PlayerIOError>(178, new PayVaultGiveArgs() {Items = items, TargetUserId = targetUserId });
+            return outputFields.VaultContents;
         }
 
         public void PayVaultGive(List<PayVaultItemPurchase> items, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<PayVaultGiveOutput> c = onSuccess == null ? null : new Callback<PayVaultGiveOutput>((PayVaultGiveOutput f) => { onSuccess(f.identifier417); });
-            Call<PayVaultGiveArgs, PayVaultGiveOutput, PlayerIOError>(178, new PayVaultGiveArgs() {identifier414 = items, identifier415 = targetUserId }, c, onError);
+            Callback<PayVaultGiveOutput> c = onSuccess == null ? null : new Callback<PayVaultGiveOutput>((PayVaultGiveOutput f) => { onSuccess(f.VaultContents); });
+            Call<PayVaultGiveArgs, PayVaultGiveOutput, PlayerIOError>(178, new PayVaultGiveArgs() {Items = items, TargetUserId = targetUserId }, c, onError);
         }
 
         /// <summary>
@@ -440,14 +440,14 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public Dictionary<string, string> PayVaultPaymentInfo(string provider, Dictionary<string, string> purchaseArguments, List<PayVaultItemPurchase> items)
         {
-            KeyValuePairsGroup outputFields = Call<PayVaultPaymentInfoArgs, KeyValuePairsGroup, PlayerIOError>(181, new PayVaultPaymentInfoArgs() {identifier420 = provider, identifier421 = Converter.Convert(purchaseArguments), identifier422 = items });
-            return Converter.Convert(outputFields.identifier424);
+            KeyValuePairsGroup outputFields = Call<PayVaultPaymentInfoArgs, KeyValuePairsGroup, PlayerIOError>(181, new PayVaultPaymentInfoArgs() {Provider = provider, PurchaseArguments = Converter.Convert(purchaseArguments), Items = items });
+            return Converter.Convert(outputFields.ProviderArguments);
         }
 
         public void PayVaultPaymentInfo(string provider, Dictionary<string, string> purchaseArguments, List<PayVaultItemPurchase> items, Callback<Dictionary<string, string>> onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<KeyValuePairsGroup> c = onSuccess == null ? null : new Callback<KeyValuePairsGroup>((KeyValuePairsGroup f) => { onSuccess(Converter.Convert(f.identifier424)); });
-            Call<PayVaultPaymentInfoArgs, KeyValuePairsGroup, PlayerIOError>(181, new PayVaultPaymentInfoArgs() {identifier420 = provider, identifier421 = Converter.Convert(purchaseArguments), identifier422 = items }, c, onError);
+            Callback<KeyValuePairsGroup> c = onSuccess == null ? null : new Callback<KeyValuePairsGroup>((KeyValuePairsGroup f) => { onSuccess(Converter.Convert(f.ProviderArguments)); });
+            Call<PayVaultPaymentInfoArgs, KeyValuePairsGroup, PlayerIOError>(181, new PayVaultPaymentInfoArgs() {Provider = provider, PurchaseArguments = Converter.Convert(purchaseArguments), Items = items }, c, onError);
         }
 
         /// <summary>
@@ -455,13 +455,13 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public PayVaultUsePaymentInfoOutput PayVaultUsePaymentInfo(string provider, Dictionary<string, string> providerArguments)
         {
-            PayVaultUsePaymentInfoOutput outputFields = Call<PayVaultUsePaymentInfoArgs, PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new PayVaultUsePaymentInfoArgs() {identifier427 = provider, identifier428 = Converter.Convert(providerArguments) });
+            PayVaultUsePaymentInfoOutput outputFields = Call<PayVaultUsePaymentInfoArgs, PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new PayVaultUsePaymentInfoArgs() {Provider = provider, ProviderArguments = Converter.Convert(providerArguments) });
             return outputFields;
         }
 
         public void PayVaultUsePaymentInfo(string provider, Dictionary<string, string> providerArguments, Callback<PayVaultUsePaymentInfoOutput> onSuccess, Callback<PlayerIOError> onError)
         {
-            Call<PayVaultUsePaymentInfoArgs, PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new PayVaultUsePaymentInfoArgs() {identifier427 = provider, identifier428 = Converter.Convert(providerArguments) }, onSuccess, onError);
+            Call<PayVaultUsePaymentInfoArgs, PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new PayVaultUsePaymentInfoArgs() {Provider = provider, ProviderArguments = Converter.Convert(providerArguments) }, onSuccess, onError);
         }
 
         /// <summary>

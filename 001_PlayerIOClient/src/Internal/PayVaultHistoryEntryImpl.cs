@@ -10,7 +10,7 @@ namespace PlayerIOClient.Internal {
 	/// state is held.
 	/// </summary>
 	class PayVaultHistoryEntryImpl : PayVaultHistoryEntry {
-		private Msgs.identifier359 entry;
+		private Msgs.PayVaultCommand entry;
 
 		public override string Type { get { return entry.Type; } }
 		public override int Amount { get { return entry.Amount; } }
@@ -23,7 +23,7 @@ namespace PlayerIOClient.Internal {
 		public override string ProviderTransactionId { get { return entry.ProviderTransactionId; } }
 		public override string ProviderPrice { get { return entry.ProviderPrice; } }
 
-		public PayVaultHistoryEntryImpl(Msgs.identifier359 entry) {
+		public PayVaultHistoryEntryImpl(Msgs.PayVaultCommand entry) {
 			this.entry = entry;
 		}
 	}

@@ -31,7 +31,7 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override void ReadHistory(uint page, uint pageSize, Callback<PayVaultHistoryEntry[]> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.PayVaultReadHistory(page, pageSize, null, delegate(List<identifier142.identifier359> entries) {
+			channel.PayVaultReadHistory(page, pageSize, null, delegate(List<identifier142.PayVaultCommand> entries) {
 				if (successCallback != null)
 					successCallback(history(entries));
 			}, errorCallback);
@@ -93,20 +93,20 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override void UsePaymentInfo(string provider, Dictionary<string, string> providerArguments, Callback<Dictionary<string, string>> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.PayVaultUsePaymentInfo(provider, providerArguments, delegate(identifier142.identifier429 output) {
+			channel.PayVaultUsePaymentInfo(provider, providerArguments, delegate(identifier142.PayVaultUsePaymentInfoOutput output) {
 				Dictionary<string, string> results = used(output);
 				if (successCallback != null)
 					successCallback(results);
 			}, errorCallback);
 		}
 
-		private Dictionary<string, string> used(identifier142.identifier429 output) {
+		private Dictionary<string, string> used(identifier142.PayVaultUsePaymentInfoOutput output) {
 			refreshed(output.VaultContents);
 			return Converter.Convert(output.ProviderResults);
 		}
 
-		private Callback<identifier142.identifier373> changed(Callback successCallback) {
-			return delegate(identifier142.identifier373 contents) {
+		private Callback<identifier142.PayVaultContents> changed(Callback successCallback) {
+			return delegate(identifier142.PayVaultContents contents) {
 				refreshed(contents);
 				if (successCallback != null)
 					successCallback();
@@ -117,7 +117,7 @@ namespace PlayerIOClient.Internal {
 		/// Coins and items are rebuilt only when the version differs from the one held, since
 		/// Refresh sends the held version for the server to compare.
 		/// </summary>
-		private void refreshed(identifier142.identifier373 contents) {
+		private void refreshed(identifier142.PayVaultContents contents) {
 			if (contents != null && contents.Version != version) {
 				version = contents.Version;
 				coins = contents.Coins;
@@ -125,8 +125,8 @@ namespace PlayerIOClient.Internal {
 			}
 		}
 
-		private static PayVaultHistoryEntry[] history(List<identifier142.identifier359> entries) {
-			return IArrayExtensions.ConvertToArray<identifier142.identifier359, PayVaultHistoryEntry>(entries, entry => new PayVaultHistoryEntryImpl(entry));
+		private static PayVaultHistoryEntry[] history(List<identifier142.PayVaultCommand> entries) {
+			return IArrayExtensions.ConvertToArray<identifier142.PayVaultCommand, PayVaultHistoryEntry>(entries, entry => new PayVaultHistoryEntryImpl(entry));
 		}
 
 		private static List<string> ids(VaultItem[] items) {
@@ -136,8 +136,8 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Each item goes with its key and its properties; the price is the server's to decide.
 		/// </summary>
-		private static List<identifier142.identifier407> purchases(BuyItemInfo[] items) {
-			return IArrayExtensions.ConvertAll(items, item => new identifier142.identifier407 { ItemKey = item.ItemKey, Payload = identifier128.GetProperties(item) });
+		private static List<identifier142.PayVaultItemPurchase> purchases(BuyItemInfo[] items) {
+			return IArrayExtensions.ConvertAll(items, item => new identifier142.PayVaultItemPurchase { ItemKey = item.ItemKey, Payload = BigDBImpl.GetProperties(item) });
 		}
 	}
 }

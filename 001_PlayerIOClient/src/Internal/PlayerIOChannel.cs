@@ -132,12 +132,12 @@ namespace PlayerIOClient.Internal {
 		        // 412 is the method number the channel sends for this call; it has to match what
 		        // the server expects for this argument and output pair.
 		        return Convert(Channel.Call<GameAuthConnectArgs, GameAuthConnectOutput, PlayerIOError>(412, new GameAuthConnectArgs() {
-		            identifier665 = GameId,
-		            identifier666 = UserId,
-		            identifier667 = GameAuthToken,
-		            identifier668 = PlayerInsightSegments,
-		            identifier669 = ClientAPI,
-		            identifier670 = Converter.Convert(ClientInfo)
+		            GameId = GameId,
+		            UserId = UserId,
+		            GameAuthToken = GameAuthToken,
+		            PlayerInsightSegments = PlayerInsightSegments,
+		            ClientAPI = ClientAPI,
+		            ClientInfo = Converter.Convert(ClientInfo)
 		        }));
 		    }
 		    
@@ -156,12 +156,12 @@ namespace PlayerIOClient.Internal {
 		            Channel.Call<GameAuthConnectArgs, GameAuthConnectOutput, PlayerIOError>(
 		                412,
 		                new GameAuthConnectArgs() {
-		                    identifier665 = GameId,
-		                    identifier666 = UserId,
-		                    identifier667 = GameAuthToken,
-		                    identifier668 = PlayerInsightSegments,
-		                    identifier669 = ClientAPI,
-		                    identifier670 = Converter.Convert(ClientInfo)
+		                    GameId = GameId,
+		                    UserId = UserId,
+		                    GameAuthToken = GameAuthToken,
+		                    PlayerInsightSegments = PlayerInsightSegments,
+		                    ClientAPI = ClientAPI,
+		                    ClientInfo = Converter.Convert(ClientInfo)
 		                },
 		                success,
 		                onError
@@ -791,7 +791,7 @@ namespace PlayerIOClient.Internal {
 		    }
 		}
 
-		public partial class identifier702 : IMessage {
+		public partial class SteamConnectArguments : IMessage {
 		    /// <summary>
 		    /// Steam sign-in request; it uses the same field numbers as the Facebook request for
 		    /// segments (4), client API (5) and client info (6).

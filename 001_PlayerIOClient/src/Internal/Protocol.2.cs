@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal {
     public abstract partial class identifier142 {
-        public partial class identifier359 : IMessage {
+        public partial class PayVaultCommand : IMessage {
             /// <summary>
             /// Field 3, written as an Int64 varint. A value of 0 is not sent and reads back as 0.
             /// </summary>
@@ -205,11 +205,11 @@ namespace PlayerIOClient.Internal {
         /// Response to a vault-contents request: any number of provider purchase results (field 1)
         /// and at most one vault snapshot (field 2).
         /// </summary>
-        public class identifier429 : IMessage {
+        public class PayVaultUsePaymentInfoOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<ProviderPurchaseResult> providerResults;
-            private identifier373 vaultContents;
+            private PayVaultContents vaultContents;
             public System.Collections.Generic.List<ProviderPurchaseResult> ProviderResults {
                 get {
                     return providerResults;
@@ -218,7 +218,7 @@ namespace PlayerIOClient.Internal {
                     providerResults = value;
                 }
             }
-            public identifier373 VaultContents {
+            public PayVaultContents VaultContents {
                 get {
                     return vaultContents;
                 }
@@ -274,7 +274,7 @@ namespace PlayerIOClient.Internal {
                         if (type == WireType.LengthDelimited) {
                             // If field 2 appears more than once, the last occurrence replaces the
                             // earlier ones.
-                            VaultContents = reader.ReadMessage(new identifier373());
+                            VaultContents = reader.ReadMessage(new PayVaultContents());
                         }
                         else {
                             throw new MessageParseException(2, "VaultContents");
@@ -466,7 +466,7 @@ namespace PlayerIOClient.Internal {
         /// Base for the create-objects call (method 82). Subclasses supply Convert to turn the raw
         /// output into the caller's type.
         /// </summary>
-        public abstract class identifier298<T> {
+        public abstract class CreateObjectsCaller<T> {
             public Protocol Channel;
             private bool inUse;
             private Callback<T> onSuccess;
@@ -521,7 +521,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Result of a create-objects call. Field 1 repeats once per PlayerObject.
         /// </summary>
-        public partial class identifier290 : IMessage {
+        public partial class CreateObjectsOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<PlayerObject> objects;
@@ -588,7 +588,7 @@ namespace PlayerIOClient.Internal {
         /// A stored database object. Key and Version are strings, Properties is repeated field 3,
         /// and Creator is an unsigned varint in field 4.
         /// </summary>
-        public partial class identifier292 : IMessage {
+        public partial class PlayerObject : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string key;
@@ -741,7 +741,7 @@ namespace PlayerIOClient.Internal {
         /// Base for loading the current player's object (method 103). The request carries no
         /// fields, and the player comes from the channel's session.
         /// </summary>
-        public abstract class identifier352<T> {
+        public abstract class LoadMyPlayerObjectCaller<T> {
             public Protocol Channel;
             private bool inUse;
             private Callback<T> onSuccess;
@@ -776,7 +776,7 @@ namespace PlayerIOClient.Internal {
         /// Response holding at most one PlayerObject in field 1. A repeated field 1 keeps only the
         /// last one.
         /// </summary>
-        public partial class identifier350 : IMessage {
+        public partial class LoadMyPlayerObjectOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private PlayerObject playerObject;
@@ -830,7 +830,7 @@ namespace PlayerIOClient.Internal {
         /// Base for loading objects by table and key (method 85). ObjectIds is passed by reference
         /// into the request.
         /// </summary>
-        public abstract class identifier306<T> {
+        public abstract class LoadObjectsCaller<T> {
             public Protocol Channel;
             private bool inUse;
             private Callback<T> onSuccess;
@@ -864,7 +864,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// One table name with any number of keys to load from it. Keys is repeated field 2.
         /// </summary>
-        public partial class identifier301 : IMessage {
+        public partial class DatabaseObjectId : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string table;
@@ -961,7 +961,7 @@ namespace PlayerIOClient.Internal {
         /// Result of a load-by-key call. Objects is null, not empty, when the response carries no
         /// field 1.
         /// </summary>
-        public partial class identifier304 : IMessage {
+        public partial class LoadObjectsOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<PlayerObject> objects;
@@ -1033,7 +1033,7 @@ namespace PlayerIOClient.Internal {
         /// Base for loading objects from a table by index (method 94). Table, Index, IndexValue and
         /// Limit are copied into the request when the call is made.
         /// </summary>
-        public abstract class identifier332<T> {
+        public abstract class LoadMatchingObjectsCaller<T> {
             public Protocol Channel;
             private bool inUse;
             private Callback<T> onSuccess;
@@ -1082,7 +1082,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
         }
-        public partial class identifier330 : IMessage {
+        public partial class LoadMatchingObjectsOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<PlayerObject> objects;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
 	public abstract partial class identifier142 {
-		public partial class identifier307: IMessage {
+		public partial class SaveObjectChangesArgs: IMessage {
 			object cachedSizeId;
 			int cachedSize;
 			public Message_LockType LockType { get; set; }

@@ -43,7 +43,7 @@ namespace PlayerIOClient.Internal {
     /// This is a server endpoint: an address string in field 1 and a port number in field 2. A null
     /// or zero field is left off the wire.
     /// </summary>
-    public class identifier214 : IMessage {
+    public class HostEndpoint : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;

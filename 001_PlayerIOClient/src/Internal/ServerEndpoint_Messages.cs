@@ -928,7 +928,7 @@ namespace PlayerIOClient.Internal
     /// An item key with a repeated list of payload entries. Entry order on the wire follows list
     /// order.
     /// </summary>
-    public class identifier407 : IMessage
+    public class PayVaultItemPurchase : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
@@ -1022,7 +1022,7 @@ namespace PlayerIOClient.Internal
         return size;
       }
 
-      public identifier407()
+      public PayVaultItemPurchase()
       {
       }
     }
@@ -1031,7 +1031,7 @@ namespace PlayerIOClient.Internal
     /// Vault snapshot: a version string, a coin count and the repeated items. Coins of 0 is not
     /// sent.
     /// </summary>
-    public class identifier373 : IMessage
+    public class PayVaultContents : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;
@@ -1153,12 +1153,12 @@ namespace PlayerIOClient.Internal
         return size;
       }
 
-      public identifier373()
+      public PayVaultContents()
       {
       }
     }
 
-    public partial class identifier359 : IMessage
+    public partial class PayVaultCommand : IMessage
     {
       private object cachedSizeId;
       private int cachedSize;

@@ -329,7 +329,7 @@ namespace PlayerIOClient.Internal
 		/// A single room entry: id, type, user count, and any number of key/value pairs as repeated
 		/// field 4.
 		/// </summary>
-		public class identifier238 : IMessage
+		public class Message_RoomInfo : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -548,7 +548,7 @@ namespace PlayerIOClient.Internal
 		/// A name paired with a nested DataObject. DataObject uses it in turn for its field 12
 		/// entries, so the two types can nest to any depth.
 		/// </summary>
-		public partial class identifier271 : IMessage
+		public partial class DatabaseProperty : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -664,7 +664,7 @@ namespace PlayerIOClient.Internal
 		/// A typed value. ValueType and whichever payload fields are non-default go on the wire.
 		/// Nothing here checks that the payload set matches ValueType.
 		/// </summary>
-		public partial class identifier274 : IMessage
+		public partial class DatabaseValue : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;

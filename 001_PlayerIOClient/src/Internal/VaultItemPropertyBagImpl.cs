@@ -6,9 +6,9 @@ using PlayerIOClient.Internal;
 namespace PlayerIOClient.Internal {
 	class VaultItemPropertyBagImpl : DatabaseCore<string> {
 
-		private List<Messages.identifier271> properties;
+		private List<Messages.DatabaseProperty> properties;
 
-		public VaultItemPropertyBagImpl(List<Messages.identifier271> properties) {
+		public VaultItemPropertyBagImpl(List<Messages.DatabaseProperty> properties) {
 			InObjectGraph = true;
 
 			this.properties = properties;

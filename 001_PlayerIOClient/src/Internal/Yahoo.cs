@@ -366,13 +366,13 @@ namespace PlayerIOClient.Internal
 			}, errorCallback);
 		}
 
-		private List<RealtimeChannel.identifier407> convert(BuyItemInfo[] items)
+		private List<RealtimeChannel.PayVaultItemPurchase> convert(BuyItemInfo[] items)
 		{
 			// Each item's properties are gathered through PropertyHelper and sent next to its key,
 			// for the payment info request.
-			return IArrayExtensions.ConvertAll(items, (Converter<BuyItemInfo, RealtimeChannel.identifier407>)(delegate(BuyItemInfo i)
+			return IArrayExtensions.ConvertAll(items, (Converter<BuyItemInfo, RealtimeChannel.PayVaultItemPurchase>)(delegate(BuyItemInfo i)
 			{
-				return new RealtimeChannel.identifier407
+				return new RealtimeChannel.PayVaultItemPurchase
 				{
 					ItemKey = i.ItemKey,
 					Payload = PropertyHelper.GetProperties(i)

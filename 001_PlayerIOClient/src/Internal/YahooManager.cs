@@ -3,10 +3,10 @@ using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
 	internal class YahooManager : Yahoo {
 		internal identifier142 Channel;
-		private identifier86 profiles;
-		private identifier98 relations;
+		private YahooProfilesInternal profiles;
+		private YahooRelationsInternal relations;
 		private string userToken;
-		private identifier83 payments;
+		private YahooPaymentsInternal payments;
 		
 		public override YahooProfiles Profiles { get { return profiles; } }
 		public override YahooRelations Relations { get { return relations; } }
@@ -15,9 +15,9 @@ namespace PlayerIOClient.Internal {
 
 		public YahooManager(identifier142 channel) {
 			Channel = channel;
-			profiles = new identifier86(Channel, this);
-			relations = new identifier98(Channel, this);
-			payments = new identifier83(Channel, this);
+			profiles = new YahooProfilesInternal(Channel, this);
+			relations = new YahooRelationsInternal(Channel, this);
+			payments = new YahooPaymentsInternal(Channel, this);
 		}
 
 		public override void Refresh() {
@@ -37,7 +37,7 @@ namespace PlayerIOClient.Internal {
 		/// user info block in the reply.
 		/// </summary>
 		private void refreshed(identifier142.SocialResponse content) {
-			profiles.Refreshed(new identifier92(content.MyProfile)); //UserInfo
+			profiles.Refreshed(new YahooProfileInternal(content.MyProfile)); //UserInfo
 			relations.Refreshed(content);
 			userToken = content.MyProfile.UserToken; //UserInfo.UserToken
 		}

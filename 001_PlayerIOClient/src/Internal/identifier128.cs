@@ -4,12 +4,12 @@ using PlayerIOClient.Internal;
 using System.Threading;
 namespace PlayerIOClient.Internal
 {
-    class identifier128 : BigDB
+    class BigDBImpl : BigDB
     {
         LinkedList<SaveOperation> queuedSaves = new LinkedList<SaveOperation>();
         identifier142 channel;
 
-        public identifier128(identifier142 channel)
+        public BigDBImpl(identifier142 channel)
         {
             this.channel = channel;
         }
@@ -26,20 +26,20 @@ namespace PlayerIOClient.Internal
 
         private CreateObjectsRequest createObjects(string table, string key, DatabaseObject obj)
         {
-            List<identifier142.identifier271> properties = getAllProperties(obj);
+            List<identifier142.DatabaseProperty> properties = getAllProperties(obj);
             return new CreateObjectsRequest()
             {
                 Channel = this.channel,
                 Owner = this,
                 Table = table,
                 Properties = properties,
-                Objects = new List<identifier142.identifier267>(1)
+                Objects = new List<identifier142.NewDatabaseObject>(1)
                 {
-                    new identifier142.identifier267()
+                    new identifier142.NewDatabaseObject()
                     {
-                        identifier268 = table,
-                        identifier269 = key,
-                        identifier270 = properties
+                        Table = table,
+                        Key = key,
+                        Properties = properties
                     }
                 }
             };
@@ -126,10 +126,10 @@ namespace PlayerIOClient.Internal
                 Channel = this.channel,
                 LoadExisting = true,
                 Table = table,
-                Objects = IArrayExtensions.ConvertAll<string, identifier142.identifier267>(keys, k => new identifier142.identifier267()
+                Objects = IArrayExtensions.ConvertAll<string, identifier142.NewDatabaseObject>(keys, k => new identifier142.NewDatabaseObject()
                 {
-                    identifier269 = k,
-                    identifier268 = table
+                    Key = k,
+                    Table = table
                 })
             };
         }
@@ -204,7 +204,7 @@ namespace PlayerIOClient.Internal
             {
                 Owner = this,
                 Objects = new List<DatabaseObject>(objects.Length),
-                TargetState = new List<identifier142.identifier311>(objects.Length),
+                TargetState = new List<identifier142.Changeset>(objects.Length),
                 FullOverwrite = fullOverwrite,
                 UseOptimisticLocks = useOptimisticLocks,
                 CreateIfMissing = createIfMissing,
@@ -223,13 +223,13 @@ namespace PlayerIOClient.Internal
                 saveOp.Objects.Add(obj);
                 // The target state is a snapshot of every property taken now. Edits made to the
                 // object after this call are not part of this save, even if the save starts later.
-                saveOp.TargetState.Add(new identifier142.identifier311()
+                saveOp.TargetState.Add(new identifier142.Changeset()
                 {
-                    identifier315 = getAllProperties(obj),
-                    identifier313 = obj.Key,
-                    identifier314 = useOptimisticLocks ? getVersion(obj) : null,
-                    identifier312 = obj.Table,
-                    identifier316 = fullOverwrite
+                    Changes = getAllProperties(obj),
+                    Key = obj.Key,
+                    OnlyIfVersion = useOptimisticLocks ? getVersion(obj) : null,
+                    Table = obj.Table,
+                    FullOverwrite = fullOverwrite
                 });
             }
 
@@ -342,15 +342,15 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public override void DeleteKeys(string table, params string[] keys)
         {
-            new identifier142.identifier324()
+            new identifier142.DeleteObjectsCaller()
             {
                 Channel = channel,
-                ObjectIds = new List<identifier142.identifier301>(1)
+                ObjectIds = new List<identifier142.DatabaseObjectId>(1)
                 {
-                    new identifier142.identifier301()
+                    new identifier142.DatabaseObjectId()
                     {
-                        identifier302 = table,
-                        identifier303 = new List<string>(keys)
+                        Table = table,
+                        Keys = new List<string>(keys)
                     }
                 }
             }.Call();
@@ -358,15 +358,15 @@ namespace PlayerIOClient.Internal
 
         public override void DeleteKeys(string table, string[] keys, Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
-            new identifier142.identifier324()
+            new identifier142.DeleteObjectsCaller()
             {
                 Channel = channel,
-                ObjectIds = new List<identifier142.identifier301>(1)
+                ObjectIds = new List<identifier142.DatabaseObjectId>(1)
                 {
-                    new identifier142.identifier301()
+                    new identifier142.DatabaseObjectId()
                     {
-                        identifier302 = table,
-                        identifier303 = new List<string>(keys)
+                        Table = table,
+                        Keys = new List<string>(keys)
                     }
                 }
             }.CallAsync(successCallback, errorCallback);
@@ -377,7 +377,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public override void DeleteRange(string table, string index, object[] indexPath, object start, object stop)
         {
-            new identifier142.identifier348()
+            new identifier142.DeleteIndexRangeCaller()
             {
                 Channel = channel,
                 Table = table,
@@ -389,7 +389,7 @@ namespace PlayerIOClient.Internal
 
         public override void DeleteRange(string table, string index, object[] indexPath, object start, object stop, Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
-            new identifier142.identifier348()
+            new identifier142.DeleteIndexRangeCaller()
             {
                 Channel = channel,
                 Table = table,
@@ -404,7 +404,7 @@ namespace PlayerIOClient.Internal
         /// example, the path ["a", 2] with tail 5 gives ["a", 2, 5], and with a null tail it gives
         /// just ["a", 2]. A null path counts as empty.
         /// </summary>
-        private List<identifier142.identifier274> makeRange(object[] indexPath, object tail)
+        private List<identifier142.DatabaseValue> makeRange(object[] indexPath, object tail)
         {
             var array = new object[(indexPath == null ? 0 : indexPath.Length) + (tail == null ? 0 : 1)];
             if (indexPath != null)
@@ -418,27 +418,27 @@ namespace PlayerIOClient.Internal
         /// Types are matched exactly, so each value must be non-null and of one of the listed
         /// types. Other types, short or decimal for example, throw PlayerIOError.
         /// </summary>
-        private List<identifier142.identifier274> convertIndexValue(params object[] values)
+        private List<identifier142.DatabaseValue> convertIndexValue(params object[] values)
         {
-            return IArrayExtensions.ConvertAll<object, identifier142.identifier274>(values, value =>
+            return IArrayExtensions.ConvertAll<object, identifier142.DatabaseValue>(values, value =>
                 {
                     Type type = value.GetType();
                     if (type == typeof(string))
-                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.String, identifier276 = (string)value };
+                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.String, String = (string)value };
                     if (type == typeof(int))
-                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.Int, identifier277 = (int)value };
+                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.Int, Int = (int)value };
                     if (type == typeof(uint))
-                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.UInt, identifier278 = (uint)value };
+                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.UInt, UInt = (uint)value };
                     if (type == typeof(long))
-                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.Long, identifier279 = (long)value };
+                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.Long, Long = (long)value };
                     if (type == typeof(float))
-                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.Float, identifier281 = (float)value };
+                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.Float, Float = (float)value };
                     if (type == typeof(bool))
-                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.Bool, identifier280 = (bool)value };
+                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.Bool, Bool = (bool)value };
                     if (type == typeof(double))
-                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.Double, identifier282 = (double)value };
+                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.Double, Double = (double)value };
                     if (type == typeof(DateTime))
-                        return new identifier142.identifier274() { identifier275 = identifier142.identifier297.DateTime, identifier284 = (long)((DateTime)value - new DateTime(1970, 1, 1)).TotalMilliseconds };
+                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.DateTime, DateTime = (long)((DateTime)value - new DateTime(1970, 1, 1)).TotalMilliseconds };
                     throw new PlayerIOError(ErrorCode.InternalError, "You cannot use the type " + type.Name + " in an index value");
                 });
         }
@@ -463,7 +463,7 @@ namespace PlayerIOClient.Internal
             return DatabaseCore<int>.GetCore(arr);
         }
 
-        internal static List<identifier142.identifier271> GetProperties(BuyItemInfo item)
+        internal static List<identifier142.DatabaseProperty> GetProperties(BuyItemInfo item)
         {
             return getAllProperties(DatabaseCore<string>.GetCore(item));
         }
@@ -474,21 +474,21 @@ namespace PlayerIOClient.Internal
         /// inner diffs. Properties present only in current come back with a null value, which marks
         /// them as removed.
         /// </summary>
-        private static List<identifier142.identifier271> getChanges(List<identifier142.identifier271> current, List<identifier142.identifier271> target)
+        private static List<identifier142.DatabaseProperty> getChanges(List<identifier142.DatabaseProperty> current, List<identifier142.DatabaseProperty> target)
         {
-            List<identifier142.identifier271> retval = new List<identifier142.identifier271>();
+            List<identifier142.DatabaseProperty> retval = new List<identifier142.DatabaseProperty>();
 
             foreach (var tp in target)
             {
-                identifier142.identifier274 cp = null;
+                identifier142.DatabaseValue cp = null;
 
                 if (current != null)
                 {
                     foreach (var fov in current)
                     {
-                        if (fov.identifier272 == tp.identifier272)
+                        if (fov.Name == tp.Name)
                         {
-                            cp = fov.identifier273;
+                            cp = fov.Value;
                             break;
                         }
                     }
@@ -496,50 +496,50 @@ namespace PlayerIOClient.Internal
 
                 // A type change, or a missing current value, sends the target value as it stands,
                 // since a value of another type cannot be diffed.
-                if (cp == null || cp.identifier275 != tp.identifier273.identifier275)
+                if (cp == null || cp.ValueType != tp.Value.ValueType)
                 {
                     retval.Add(tp);
                 }
                 else
                 {
-                    switch (tp.identifier273.identifier275)
+                    switch (tp.Value.ValueType)
                     {
-                        case identifier142.identifier297.Obj:
+                        case identifier142.DbValueType.Obj:
                             // Object and array entries are always added, even when the inner diff
                             // is empty, so the result for such a property may hold an empty nested
                             // list.
-                            List<identifier142.identifier271> innerDiff = cp != null && cp.identifier275 == identifier142.identifier297.Obj ? getChanges(cp.identifier286, tp.identifier273.identifier286) : tp.identifier273.identifier286;
-                            retval.Add(new identifier142.identifier271()
+                            List<identifier142.DatabaseProperty> innerDiff = cp != null && cp.ValueType == identifier142.DbValueType.Obj ? getChanges(cp.ObjectProperties, tp.Value.ObjectProperties) : tp.Value.ObjectProperties;
+                            retval.Add(new identifier142.DatabaseProperty()
                             {
-                                identifier272 = tp.identifier272,
-                                identifier273 = new identifier142.identifier274()
+                                Name = tp.Name,
+                                Value = new identifier142.DatabaseValue()
                                 {
-                                    identifier275 = identifier142.identifier297.Obj,
-                                    identifier286 = innerDiff
+                                    ValueType = identifier142.DbValueType.Obj,
+                                    ObjectProperties = innerDiff
                                 }
                             });
                             break;
-                        case identifier142.identifier297.Array:
-                            List<identifier142.identifier287> innerDiffs = cp != null && cp.identifier275 == identifier142.identifier297.Array ? getChanges(cp.identifier285, tp.identifier273.identifier285) : tp.identifier273.identifier285;
-                            retval.Add(new identifier142.identifier271()
+                        case identifier142.DbValueType.Array:
+                            List<identifier142.DataArray> innerDiffs = cp != null && cp.ValueType == identifier142.DbValueType.Array ? getChanges(cp.ArrayProperties, tp.Value.ArrayProperties) : tp.Value.ArrayProperties;
+                            retval.Add(new identifier142.DatabaseProperty()
                             {
-                                identifier272 = tp.identifier272,
-                                identifier273 = new identifier142.identifier274()
+                                Name = tp.Name,
+                                Value = new identifier142.DatabaseValue()
                                 {
-                                    identifier275 = identifier142.identifier297.Array,
-                                    identifier285 = innerDiffs
+                                    ValueType = identifier142.DbValueType.Array,
+                                    ArrayProperties = innerDiffs
                                 }
                             });
                             break;
-                        case identifier142.identifier297.String: if (cp.identifier276 != tp.identifier273.identifier276) retval.Add(tp); break;
-                        case identifier142.identifier297.Int: if (cp.identifier277 != tp.identifier273.identifier277) retval.Add(tp); break;
-                        case identifier142.identifier297.UInt: if (cp.identifier278 != tp.identifier273.identifier278) retval.Add(tp); break;
-                        case identifier142.identifier297.Long: if (cp.identifier279 != tp.identifier273.identifier279) retval.Add(tp); break;
-                        case identifier142.identifier297.Bool: if (cp.identifier280 != tp.identifier273.identifier280) retval.Add(tp); break;
-                        case identifier142.identifier297.Float: if (cp.identifier281 != tp.identifier273.identifier281) retval.Add(tp); break;
-                        case identifier142.identifier297.Double: if (cp.identifier282 != tp.identifier273.identifier282) retval.Add(tp); break;
-                        case identifier142.identifier297.ByteArray: if (!equal(cp.identifier283, tp.identifier273.identifier283)) retval.Add(tp); break;
-                        case identifier142.identifier297.DateTime: if (cp.identifier284 != tp.identifier273.identifier284) retval.Add(tp); break;
+                        case identifier142.DbValueType.String: if (cp.String != tp.Value.String) retval.Add(tp); break;
+                        case identifier142.DbValueType.Int: if (cp.Int != tp.Value.Int) retval.Add(tp); break;
+                        case identifier142.DbValueType.UInt: if (cp.UInt != tp.Value.UInt) retval.Add(tp); break;
+                        case identifier142.DbValueType.Long: if (cp.Long != tp.Value.Long) retval.Add(tp); break;
+                        case identifier142.DbValueType.Bool: if (cp.Bool != tp.Value.Bool) retval.Add(tp); break;
+                        case identifier142.DbValueType.Float: if (cp.Float != tp.Value.Float) retval.Add(tp); break;
+                        case identifier142.DbValueType.Double: if (cp.Double != tp.Value.Double) retval.Add(tp); break;
+                        case identifier142.DbValueType.ByteArray: if (!equal(cp.ByteArray, tp.Value.ByteArray)) retval.Add(tp); break;
+                        case identifier142.DbValueType.DateTime: if (cp.DateTime != tp.Value.DateTime) retval.Add(tp); break;
                     }
                 }
             }
@@ -553,7 +553,7 @@ namespace PlayerIOClient.Internal
                     bool found = false;
                     foreach (var to in target)
                     {
-                        if (fo.identifier272 == to.identifier272)
+                        if (fo.Name == to.Name)
                         {
                             found = true;
                             break;
@@ -561,10 +561,10 @@ namespace PlayerIOClient.Internal
                     }
                     if (!found)
                     {
-                        retval.Add(new identifier142.identifier271()
+                        retval.Add(new identifier142.DatabaseProperty()
                         {
-                            identifier272 = fo.identifier272,
-                            identifier273 = null
+                            Name = fo.Name,
+                            Value = null
                         });
                     }
                 }
@@ -576,67 +576,67 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Same rules as the property-list overload, keyed by array index instead of property name.
         /// </summary>
-        private static List<identifier142.identifier287> getChanges(List<identifier142.identifier287> current, List<identifier142.identifier287> target)
+        private static List<identifier142.DataArray> getChanges(List<identifier142.DataArray> current, List<identifier142.DataArray> target)
         {
-            List<identifier142.identifier287> retval = new List<identifier142.identifier287>();
+            List<identifier142.DataArray> retval = new List<identifier142.DataArray>();
 
             foreach (var tp in target)
             {
-                identifier142.identifier274 cp = null;
+                identifier142.DatabaseValue cp = null;
 
                 if (current != null)
                 {
                     foreach (var fov in current)
                     {
-                        if (fov.identifier288 == tp.identifier288)
+                        if (fov.Index == tp.Index)
                         {
-                            cp = fov.identifier289;
+                            cp = fov.Value;
                             break;
                         }
                     }
                 }
 
-                if (cp == null || cp.identifier275 != tp.identifier289.identifier275)
+                if (cp == null || cp.ValueType != tp.Value.ValueType)
                 {
                     retval.Add(tp);
                 }
                 else
                 {
-                    switch (tp.identifier289.identifier275)
+                    switch (tp.Value.ValueType)
                     {
-                        case identifier142.identifier297.Obj:
-                            List<identifier142.identifier271> innerDiff = cp != null && cp.identifier275 == identifier142.identifier297.Obj ? getChanges(cp.identifier286, tp.identifier289.identifier286) : tp.identifier289.identifier286;
-                            retval.Add(new identifier142.identifier287()
+                        case identifier142.DbValueType.Obj:
+                            List<identifier142.DatabaseProperty> innerDiff = cp != null && cp.ValueType == identifier142.DbValueType.Obj ? getChanges(cp.ObjectProperties, tp.Value.ObjectProperties) : tp.Value.ObjectProperties;
+                            retval.Add(new identifier142.DataArray()
                             {
-                                identifier288 = tp.identifier288,
-                                identifier289 = new identifier142.identifier274()
+                                Index = tp.Index,
+                                Value = new identifier142.DatabaseValue()
                                 {
-                                    identifier275 = identifier142.identifier297.Obj,
-                                    identifier286 = innerDiff
+                                    ValueType = identifier142.DbValueType.Obj,
+                                    ObjectProperties = innerDiff
                                 }
                             });
                             break;
-                        case identifier142.identifier297.Array:
-                            List<identifier142.identifier287> innerDiffs = cp != null && cp.identifier275 == identifier142.identifier297.Array ? getChanges(cp.identifier285, tp.identifier289.identifier285) : tp.identifier289.identifier285;
-                            retval.Add(new identifier142.identifier287()
+                        case identifier142.DbValueType.Array:
+                            List<identifier142.DataArray> innerDiffs = cp != null && cp.ValueType == identifier142.DbValueType.Array ? getChanges(cp.ArrayProperties, tp.Value.ArrayProperties) : tp.Value.ArrayProperties;
+                            retval.Add(new identifier142.DataArray()
                             {
-                                identifier288 = tp.identifier288,
-                                identifier289 = new identifier142.identifier274()
+                                Index = tp.Index,
+                                Value = new identifier142.DatabaseValue()
                                 {
-                                    identifier275 = identifier142.identifier297.Array,
-                                    identifier285 = innerDiffs
+                                    ValueType = identifier142.DbValueType.Array,
+                                    ArrayProperties = innerDiffs
                                 }
                             });
                             break;
-                        case identifier142.identifier297.String: if (cp.identifier276 != tp.identifier289.identifier276) retval.Add(tp); break;
-                        case identifier142.identifier297.Int: if (cp.identifier277 != tp.identifier289.identifier277) retval.Add(tp); break;
-                        case identifier142.identifier297.UInt: if (cp.identifier278 != tp.identifier289.identifier278) retval.Add(tp); break;
-                        case identifier142.identifier297.Long: if (cp.identifier279 != tp.identifier289.identifier279) retval.Add(tp); break;
-                        case identifier142.identifier297.Bool: if (cp.identifier280 != tp.identifier289.identifier280) retval.Add(tp); break;
-                        case identifier142.identifier297.Float: if (cp.identifier281 != tp.identifier289.identifier281) retval.Add(tp); break;
-                        case identifier142.identifier297.Double: if (cp.identifier282 != tp.identifier289.identifier282) retval.Add(tp); break;
-                        case identifier142.identifier297.ByteArray: if (!equal(cp.identifier283, tp.identifier289.identifier283)) retval.Add(tp); break;
-                        case identifier142.identifier297.DateTime: if (cp.identifier284 != tp.identifier289.identifier284) retval.Add(tp); break;
+                        case identifier142.DbValueType.String: if (cp.String != tp.Value.String) retval.Add(tp); break;
+                        case identifier142.DbValueType.Int: if (cp.Int != tp.Value.Int) retval.Add(tp); break;
+                        case identifier142.DbValueType.UInt: if (cp.UInt != tp.Value.UInt) retval.Add(tp); break;
+                        case identifier142.DbValueType.Long: if (cp.Long != tp.Value.Long) retval.Add(tp); break;
+                        case identifier142.DbValueType.Bool: if (cp.Bool != tp.Value.Bool) retval.Add(tp); break;
+                        case identifier142.DbValueType.Float: if (cp.Float != tp.Value.Float) retval.Add(tp); break;
+                        case identifier142.DbValueType.Double: if (cp.Double != tp.Value.Double) retval.Add(tp); break;
+                        case identifier142.DbValueType.ByteArray: if (!equal(cp.ByteArray, tp.Value.ByteArray)) retval.Add(tp); break;
+                        case identifier142.DbValueType.DateTime: if (cp.DateTime != tp.Value.DateTime) retval.Add(tp); break;
                     }
                 }
             }
@@ -648,7 +648,7 @@ namespace PlayerIOClient.Internal
                     bool found = false;
                     foreach (var to in target)
                     {
-                        if (fo.identifier288 == to.identifier288)
+                        if (fo.Index == to.Index)
                         {
                             found = true;
                             break;
@@ -658,10 +658,10 @@ namespace PlayerIOClient.Internal
                     {
                         // An index present only in current is reported with a null value to mark
                         // its removal.
-                        retval.Add(new identifier142.identifier287()
+                        retval.Add(new identifier142.DataArray()
                         {
-                            identifier288 = fo.identifier288,
-                            identifier289 = null
+                            Index = fo.Index,
+                            Value = null
                         });
                     }
                 }
@@ -690,7 +690,7 @@ namespace PlayerIOClient.Internal
             return true;
         }
 
-        private static List<identifier142.identifier271> getAllProperties(DatabaseObject obj)
+        private static List<identifier142.DatabaseProperty> getAllProperties(DatabaseObject obj)
         {
             return getAllProperties(DatabaseCore<string>.GetCore(obj));
         }
@@ -699,41 +699,41 @@ namespace PlayerIOClient.Internal
         /// Converts an object's whole content into property entries, recursing into nested objects
         /// and arrays. The result is a full snapshot, not a diff.
         /// </summary>
-        private static List<identifier142.identifier271> getAllProperties(DatabaseCore<string> core)
+        private static List<identifier142.DatabaseProperty> getAllProperties(DatabaseCore<string> core)
         {
-            var retval = new List<identifier142.identifier271>();
+            var retval = new List<identifier142.DatabaseProperty>();
 
-            foreach (var kvp in core.identifier919)
+            foreach (var kvp in core.Values)
             {
-                switch (kvp.Value.identifier923)
+                switch (kvp.Value.ValueKind)
                 {
-                    case identifier963.Obj:
-                        retval.Add(new identifier142.identifier271()
+                    case DbValueType.Obj:
+                        retval.Add(new identifier142.DatabaseProperty()
                         {
-                            identifier272 = kvp.Key,
-                            identifier273 = new identifier142.identifier274()
+                            Name = kvp.Key,
+                            Value = new identifier142.DatabaseValue()
                             {
-                                identifier275 = identifier142.identifier297.Obj,
-                                identifier286 = getAllProperties(getCore(kvp.Value.GetObject()))
+                                ValueType = identifier142.DbValueType.Obj,
+                                ObjectProperties = getAllProperties(getCore(kvp.Value.GetObject()))
                             }
                         });
                         break;
-                    case identifier963.Array:
-                        retval.Add(new identifier142.identifier271()
+                    case DbValueType.Array:
+                        retval.Add(new identifier142.DatabaseProperty()
                         {
-                            identifier272 = kvp.Key,
-                            identifier273 = new identifier142.identifier274()
+                            Name = kvp.Key,
+                            Value = new identifier142.DatabaseValue()
                             {
-                                identifier275 = identifier142.identifier297.Array,
-                                identifier285 = getAllProperties(getCore(kvp.Value.GetArray()))
+                                ValueType = identifier142.DbValueType.Array,
+                                ArrayProperties = getAllProperties(getCore(kvp.Value.GetArray()))
                             }
                         });
                         break;
                     default:
-                        retval.Add(new identifier142.identifier271()
+                        retval.Add(new identifier142.DatabaseProperty()
                         {
-                            identifier272 = kvp.Key,
-                            identifier273 = getValue(kvp.Value)
+                            Name = kvp.Key,
+                            Value = getValue(kvp.Value)
                         });
                         break;
                 }
@@ -742,41 +742,41 @@ namespace PlayerIOClient.Internal
             return retval;
         }
 
-        private static List<identifier142.identifier287> getAllProperties(DatabaseCore<int> core)
+        private static List<identifier142.DataArray> getAllProperties(DatabaseCore<int> core)
         {
-            var retval = new List<identifier142.identifier287>();
+            var retval = new List<identifier142.DataArray>();
 
-            foreach (var kvp in core.identifier919)
+            foreach (var kvp in core.Values)
             {
-                switch (kvp.Value.identifier923)
+                switch (kvp.Value.ValueKind)
                 {
-                    case identifier963.Obj:
-                        retval.Add(new identifier142.identifier287()
+                    case DbValueType.Obj:
+                        retval.Add(new identifier142.DataArray()
                         {
-                            identifier288 = kvp.Key,
-                            identifier289 = new identifier142.identifier274()
+                            Index = kvp.Key,
+                            Value = new identifier142.DatabaseValue()
                             {
-                                identifier275 = identifier142.identifier297.Obj,
-                                identifier286 = getAllProperties(getCore(kvp.Value.GetObject()))
+                                ValueType = identifier142.DbValueType.Obj,
+                                ObjectProperties = getAllProperties(getCore(kvp.Value.GetObject()))
                             }
                         });
                         break;
-                    case identifier963.Array:
-                        retval.Add(new identifier142.identifier287()
+                    case DbValueType.Array:
+                        retval.Add(new identifier142.DataArray()
                         {
-                            identifier288 = kvp.Key,
-                            identifier289 = new identifier142.identifier274()
+                            Index = kvp.Key,
+                            Value = new identifier142.DatabaseValue()
                             {
-                                identifier275 = identifier142.identifier297.Array,
-                                identifier285 = getAllProperties(getCore(kvp.Value.GetArray()))
+                                ValueType = identifier142.DbValueType.Array,
+                                ArrayProperties = getAllProperties(getCore(kvp.Value.GetArray()))
                             }
                         });
                         break;
                     default:
-                        retval.Add(new identifier142.identifier287()
+                        retval.Add(new identifier142.DataArray()
                         {
-                            identifier288 = kvp.Key,
-                            identifier289 = getValue(kvp.Value)
+                            Index = kvp.Key,
+                            Value = getValue(kvp.Value)
                         });
                         break;
                 }
@@ -785,138 +785,138 @@ namespace PlayerIOClient.Internal
             return retval;
         }
 
-        private static identifier142.identifier274 getValue(identifier922 value)
+        private static identifier142.DatabaseValue getValue(DbValue value)
         {
-            switch (value.identifier923)
+            switch (value.ValueKind)
             {
-                case identifier963.String:
-                    return new identifier142.identifier274()
+                case DbValueType.String:
+                    return new identifier142.DatabaseValue()
                     {
-                        identifier275 = identifier142.identifier297.String,
-                        identifier276 = value.GetString()
+                        ValueType = identifier142.DbValueType.String,
+                        String = value.GetString()
                     };
-                case identifier963.Int:
-                    return new identifier142.identifier274()
+                case DbValueType.Int:
+                    return new identifier142.DatabaseValue()
                     {
-                        identifier275 = identifier142.identifier297.Int,
-                        identifier277 = value.GetInt()
+                        ValueType = identifier142.DbValueType.Int,
+                        Int = value.GetInt()
                     };
-                case identifier963.UInt:
-                    return new identifier142.identifier274()
+                case DbValueType.UInt:
+                    return new identifier142.DatabaseValue()
                     {
-                        identifier275 = identifier142.identifier297.UInt,
-                        identifier278 = value.GetUInt()
+                        ValueType = identifier142.DbValueType.UInt,
+                        UInt = value.GetUInt()
                     };
-                case identifier963.Long:
-                    return new identifier142.identifier274()
+                case DbValueType.Long:
+                    return new identifier142.DatabaseValue()
                     {
-                        identifier275 = identifier142.identifier297.Long,
-                        identifier279 = value.GetLong()
+                        ValueType = identifier142.DbValueType.Long,
+                        Long = value.GetLong()
                     };
-                case identifier963.Bool:
-                    return new identifier142.identifier274()
+                case DbValueType.Bool:
+                    return new identifier142.DatabaseValue()
                     {
-                        identifier275 = identifier142.identifier297.Bool,
-                        identifier280 = value.GetBool()
+                        ValueType = identifier142.DbValueType.Bool,
+                        Bool = value.GetBool()
                     };
-                case identifier963.Float:
-                    return new identifier142.identifier274()
+                case DbValueType.Float:
+                    return new identifier142.DatabaseValue()
                     {
-                        identifier275 = identifier142.identifier297.Float,
-                        identifier281 = value.GetFloat()
+                        ValueType = identifier142.DbValueType.Float,
+                        Float = value.GetFloat()
                     };
-                case identifier963.Double:
-                    return new identifier142.identifier274()
+                case DbValueType.Double:
+                    return new identifier142.DatabaseValue()
                     {
-                        identifier275 = identifier142.identifier297.Double,
-                        identifier282 = value.GetDouble()
+                        ValueType = identifier142.DbValueType.Double,
+                        Double = value.GetDouble()
                     };
-                case identifier963.ByteArray:
+                case DbValueType.ByteArray:
                     // The bytes are copied, so later edits to the object's byte array do not
                     // change a snapshot that is already queued.
                     var srcBytes = value.GetBytes();
                     var dstBytes = new byte[srcBytes.Length];
                     Array.Copy(srcBytes, dstBytes, srcBytes.Length);
-                    return new identifier142.identifier274()
+                    return new identifier142.DatabaseValue()
                     {
-                        identifier275 = identifier142.identifier297.ByteArray,
-                        identifier283 = dstBytes
+                        ValueType = identifier142.DbValueType.ByteArray,
+                        ByteArray = dstBytes
                     };
-                case identifier963.DateTime:
-                    return new identifier142.identifier274()
+                case DbValueType.DateTime:
+                    return new identifier142.DatabaseValue()
                     {
-                        identifier275 = identifier142.identifier297.DateTime,
-                        identifier284 = (long)(value.GetDateTime() - new DateTime(1970, 1, 1)).TotalMilliseconds
+                        ValueType = identifier142.DbValueType.DateTime,
+                        DateTime = (long)(value.GetDateTime() - new DateTime(1970, 1, 1)).TotalMilliseconds
                     };
-                case identifier963.Obj:
-                    var objms = getCore(value.GetObject()).identifier919;
-                    var objsub = new List<identifier142.identifier271>(objms.Count);
-                    foreach (KeyValuePair<string, identifier922> kvp in objms)
+                case DbValueType.Obj:
+                    var objms = getCore(value.GetObject()).Values;
+                    var objsub = new List<identifier142.DatabaseProperty>(objms.Count);
+                    foreach (KeyValuePair<string, DbValue> kvp in objms)
                     {
-                        objsub.Add(new identifier142.identifier271()
+                        objsub.Add(new identifier142.DatabaseProperty()
                         {
-                            identifier272 = kvp.Key,
-                            identifier273 = getValue(kvp.Value)
+                            Name = kvp.Key,
+                            Value = getValue(kvp.Value)
                         });
                     }
-                    return new identifier142.identifier274()
+                    return new identifier142.DatabaseValue()
                     {
-                        identifier275 = identifier142.identifier297.Obj,
-                        identifier286 = objsub
+                        ValueType = identifier142.DbValueType.Obj,
+                        ObjectProperties = objsub
                     };
-                case identifier963.Array:
-                    var arrms = getCore(value.GetArray()).identifier919;
-                    var arrsub = new List<identifier142.identifier287>(arrms.Count);
-                    foreach (KeyValuePair<int, identifier922> kvp in arrms)
+                case DbValueType.Array:
+                    var arrms = getCore(value.GetArray()).Values;
+                    var arrsub = new List<identifier142.DataArray>(arrms.Count);
+                    foreach (KeyValuePair<int, DbValue> kvp in arrms)
                     {
-                        arrsub.Add(new identifier142.identifier287()
+                        arrsub.Add(new identifier142.DataArray()
                         {
-                            identifier288 = kvp.Key,
-                            identifier289 = getValue(kvp.Value)
+                            Index = kvp.Key,
+                            Value = getValue(kvp.Value)
                         });
                     }
-                    return new identifier142.identifier274()
+                    return new identifier142.DatabaseValue()
                     {
-                        identifier275 = identifier142.identifier297.Array,
-                        identifier285 = arrsub
+                        ValueType = identifier142.DbValueType.Array,
+                        ArrayProperties = arrsub
                     };
                 default:
-                    throw new Exception("Unexpected DbValueType:" + value.identifier923);
+                    throw new Exception("Unexpected DbValueType:" + value.ValueKind);
             }
         }
-        public class CreateObjectsRequest : identifier142.identifier298<DatabaseObject>
+        public class CreateObjectsRequest : identifier142.CreateObjectsCaller<DatabaseObject>
         {
             public BigDB Owner;
             public string Table;
-            public List<identifier142.identifier271> Properties;
+            public List<identifier142.DatabaseProperty> Properties;
 
-            public override DatabaseObject Convert(identifier142.identifier290 output)
+            public override DatabaseObject Convert(identifier142.CreateObjectsOutput output)
             {
                 // The new object is built from the properties that were sent, together with the
                 // key and version the server returned.
-                return new identifier916(Owner, Table, output.identifier291[0].identifier293, output.identifier291[0].identifier294, Properties, false);
+                return new ServerDatabaseObject(Owner, Table, output.Objects[0].Key, output.Objects[0].Version, Properties, false);
             }
         }
 
-        public class LoadMyPlayerObjectRequest : identifier142.identifier352<DatabaseObject>
+        public class LoadMyPlayerObjectRequest : identifier142.LoadMyPlayerObjectCaller<DatabaseObject>
         {
             public BigDB Owner;
 
-            public override DatabaseObject Convert(identifier142.identifier350 output)
+            public override DatabaseObject Convert(identifier142.LoadMyPlayerObjectOutput output)
             {
                 // The player object always belongs to the "PlayerObjects" table, which is why the
                 // table name is fixed here.
-                return new identifier916(Owner, "PlayerObjects", output.identifier351.identifier293, output.identifier351.identifier294, output.identifier351.identifier295, true);
+                return new ServerDatabaseObject(Owner, "PlayerObjects", output.PlayerObject.Key, output.PlayerObject.Version, output.PlayerObject.Properties, true);
             }
         }
 
-        public class LoadKeysRequest : identifier142.identifier306<DatabaseObject[]>
+        public class LoadKeysRequest : identifier142.LoadObjectsCaller<DatabaseObject[]>
         {
             public BigDB Owner;
             public string Table;
             public string[] Keys;
 
-            public LoadKeysRequest(identifier128 owner, string table, string[] keys)
+            public LoadKeysRequest(BigDBImpl owner, string table, string[] keys)
             {
                 // An empty key list throws here, before any request is sent.
                 if (keys.Length == 0)
@@ -925,12 +925,12 @@ namespace PlayerIOClient.Internal
                 this.Owner = owner;
                 this.Table = table;
                 this.Keys = keys;
-                this.ObjectIds = new List<identifier142.identifier301>(1)
+                this.ObjectIds = new List<identifier142.DatabaseObjectId>(1)
                 {
-                    new identifier142.identifier301()
+                    new identifier142.DatabaseObjectId()
                     {
-                        identifier302 = table,
-                        identifier303 = new List<string>(keys)
+                        Table = table,
+                        Keys = new List<string>(keys)
                     }
                 };
             }
@@ -939,7 +939,7 @@ namespace PlayerIOClient.Internal
             /// The result has one slot per requested key, in request order. Keys the server did not
             /// return stay null, and a null object list from the server leaves every slot null.
             /// </summary>
-            public override DatabaseObject[] Convert(identifier142.identifier304 output)
+            public override DatabaseObject[] Convert(identifier142.LoadObjectsOutput output)
             {
                 DatabaseObject[] retval = new DatabaseObject[Keys.Length];
                 for (int i = 0; i != Keys.Length; i++)
@@ -947,28 +947,28 @@ namespace PlayerIOClient.Internal
                     var key = Keys[i];
                     // Objects are matched to keys by key, so the server may return them in any
                     // order.
-                    var obj = output.identifier305 == null ? null : output.identifier305.Find(o => o.identifier293 == key);
-                    retval[i] = obj != null ? new identifier916(Owner, Table, obj.identifier293, obj.identifier294, obj.identifier295, false) : null;
+                    var obj = output.Objects == null ? null : output.Objects.Find(o => o.Key == key);
+                    retval[i] = obj != null ? new ServerDatabaseObject(Owner, Table, obj.Key, obj.Version, obj.Properties, false) : null;
                 }
                 return retval;
             }
         }
 
-        private class LoadKeysOrCreateRequest : identifier142.identifier298<DatabaseObject[]>
+        private class LoadKeysOrCreateRequest : identifier142.CreateObjectsCaller<DatabaseObject[]>
         {
             public BigDB Owner;
             public string Table;
 
-            public override DatabaseObject[] Convert(identifier142.identifier290 output)
+            public override DatabaseObject[] Convert(identifier142.CreateObjectsOutput output)
             {
                 // A null object list from the server yields an empty array rather than null.
-                if (output.identifier291 == null)
+                if (output.Objects == null)
                     return new DatabaseObject[0];
-                return IArrayExtensions.ConvertToArray<identifier142.identifier292, identifier916>(output.identifier291, obj => new identifier916(Owner, Table, obj.identifier293, obj.identifier294, obj.identifier295, false));
+                return IArrayExtensions.ConvertToArray<identifier142.PlayerObject, ServerDatabaseObject>(output.Objects, obj => new ServerDatabaseObject(Owner, Table, obj.Key, obj.Version, obj.Properties, false));
             }
         }
 
-        public class LoadSingleRequest : identifier142.identifier332<DatabaseObject>
+        public class LoadSingleRequest : identifier142.LoadMatchingObjectsCaller<DatabaseObject>
         {
             public BigDB Owner;
 
@@ -976,21 +976,21 @@ namespace PlayerIOClient.Internal
             /// With no match the result is null. Otherwise only the first returned object is used,
             /// which fits the Limit of 1 set by both LoadSingle overloads.
             /// </summary>
-            public override DatabaseObject Convert(identifier142.identifier330 output)
+            public override DatabaseObject Convert(identifier142.LoadMatchingObjectsOutput output)
             {
-                if (output.identifier331 == null)
+                if (output.Objects == null)
                     return null;
-                return new identifier916(Owner, Table, output.identifier331[0].identifier293, output.identifier331[0].identifier294, output.identifier331[0].identifier295, false);
+                return new ServerDatabaseObject(Owner, Table, output.Objects[0].Key, output.Objects[0].Version, output.Objects[0].Properties, false);
             }
         }
 
-        public class LoadRangeRequest : identifier142.identifier341<DatabaseObject[]>
+        public class LoadRangeRequest : identifier142.LoadIndexRangeCaller<DatabaseObject[]>
         {
             public BigDB Owner;
 
-            public override DatabaseObject[] Convert(identifier142.identifier339 output)
+            public override DatabaseObject[] Convert(identifier142.LoadIndexRangeOutput output)
             {
-                return IArrayExtensions.ConvertToArray<identifier142.identifier292, identifier916>(output.identifier340, o => new identifier916(Owner, Table, o.identifier293, o.identifier294, o.identifier295, false));
+                return IArrayExtensions.ConvertToArray<identifier142.PlayerObject, ServerDatabaseObject>(output.Objects, o => new ServerDatabaseObject(Owner, Table, o.Key, o.Version, o.Properties, false));
             }
         }
 
@@ -1000,9 +1000,9 @@ namespace PlayerIOClient.Internal
         /// </summary>
         private class SaveOperation
         {
-            public identifier128 Owner;
+            public BigDBImpl Owner;
             public List<DatabaseObject> Objects;
-            public List<identifier142.identifier311> TargetState;
+            public List<identifier142.Changeset> TargetState;
             public bool FullOverwrite;
             public bool UseOptimisticLocks;
             public bool CreateIfMissing;
@@ -1022,7 +1022,7 @@ namespace PlayerIOClient.Internal
                 {
                     foreach (var obj in Objects)
                     {
-                        if (identifier128.getCore(obj).IsSaving)
+                        if (BigDBImpl.getCore(obj).IsSaving)
                             return true;
                     }
 
@@ -1034,7 +1034,7 @@ namespace PlayerIOClient.Internal
             {
                 foreach (var obj in Objects)
                 {
-                    identifier128.getCore(obj).IsSaving = value;
+                    BigDBImpl.getCore(obj).IsSaving = value;
                 }
             }
 
@@ -1077,24 +1077,24 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Execute()
             {
-                List<identifier142.identifier311> updatedTargets = new List<identifier142.identifier311>();
+                List<identifier142.Changeset> updatedTargets = new List<identifier142.Changeset>();
                 bool[] hasChanged = new bool[TargetState.Count];
                 for (int i = 0; i != TargetState.Count; i++)
                 {
-                    List<identifier142.identifier271> currentState = identifier128.getCore(Objects[i]).ServerState as List<identifier142.identifier271>;
-                    List<identifier142.identifier271> changes = currentState == null || TargetState[i].identifier316 ? TargetState[i].identifier315 : identifier128.getChanges(currentState, TargetState[i].identifier315);
+                    List<identifier142.DatabaseProperty> currentState = BigDBImpl.getCore(Objects[i]).ServerState as List<identifier142.DatabaseProperty>;
+                    List<identifier142.DatabaseProperty> changes = currentState == null || TargetState[i].FullOverwrite ? TargetState[i].Changes : BigDBImpl.getChanges(currentState, TargetState[i].Changes);
                     // A full overwrite is sent even with an empty change list, since it must
                     // replace the stored object. Otherwise objects without changes are left out of
                     // the request entirely.
-                    if (changes.Count > 0 || TargetState[i].identifier316)
+                    if (changes.Count > 0 || TargetState[i].FullOverwrite)
                     {
-                        updatedTargets.Add(new identifier142.identifier311()
+                        updatedTargets.Add(new identifier142.Changeset()
                         {
-                            identifier315 = changes,
-                            identifier316 = TargetState[i].identifier316,
-                            identifier313 = TargetState[i].identifier313,
-                            identifier314 = TargetState[i].identifier314,
-                            identifier312 = TargetState[i].identifier312
+                            Changes = changes,
+                            FullOverwrite = TargetState[i].FullOverwrite,
+                            Key = TargetState[i].Key,
+                            OnlyIfVersion = TargetState[i].OnlyIfVersion,
+                            Table = TargetState[i].Table
                         });
                         hasChanged[i] = true;
                     }
@@ -1106,7 +1106,7 @@ namespace PlayerIOClient.Internal
                     // counter walks those versions over only the objects that were sent, so e.g.
                     // with objects A, B and C where only A and C changed, A gets newVersions[0]
                     // and C gets newVersions[1].
-                    Owner.channel.SaveObjectChanges(identifier142.identifier319.LockAll, updatedTargets, CreateIfMissing, delegate(List<string> newVersions)
+                    Owner.channel.SaveObjectChanges(identifier142.LockType.LockAll, updatedTargets, CreateIfMissing, delegate(List<string> newVersions)
                     {
                         int j = 0;
                         for (int i = 0; i != Objects.Count; i++)
@@ -1118,7 +1118,7 @@ namespace PlayerIOClient.Internal
                                 // The full target state, not the diff, becomes the new server
                                 // state. The next save then diffs against exactly what the server
                                 // now holds.
-                                identifier128.getCore(obj).ServerState = TargetState[i].identifier315;
+                                BigDBImpl.getCore(obj).ServerState = TargetState[i].Changes;
                             }
                         }
                         Done(null);

@@ -4,7 +4,7 @@ namespace PlayerIOClient.Internal
 {
 	public abstract partial class identifier142
 	{
-		public partial class identifier737 : IMessage
+		public partial class JoinClusterResult : IMessage
 		{
 			/// <summary>
 			/// Writes exactly the fields that CalculateSize counts, under the same conditions and
@@ -15,49 +15,49 @@ namespace PlayerIOClient.Internal
 			/// </summary>
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier738 != null)
+				if (InstanceId != null)
 				{
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier738);
+					writer.WriteString(InstanceId);
 				}
-				if (identifier739 != null)
+				if (JoinedClusterName != null)
 				{
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier739);
+					writer.WriteString(JoinedClusterName);
 				}
-				if (identifier740 != 0)
+				if (MaxPlayersPerRoom != 0)
 				{
 					writer.WriteTag(3, WireType.Varint);
-					writer.WriteUInt32(identifier740);
+					writer.WriteUInt32(MaxPlayersPerRoom);
 				}
-				if (identifier741 != 0)
+				if (MaxCPUWatchTime != 0)
 				{
 					writer.WriteTag(4, WireType.Varint);
-					writer.WriteUInt32(identifier741);
+					writer.WriteUInt32(MaxCPUWatchTime);
 				}
-				if (identifier742 != 0)
+				if (MaxRoomMB != 0)
 				{
 					writer.WriteTag(5, WireType.Varint);
-					writer.WriteUInt32(identifier742);
+					writer.WriteUInt32(MaxRoomMB);
 				}
-				if (identifier743 != false)
+				if (CodescanGameCode != false)
 				{
 					writer.WriteTag(6, WireType.Varint);
-					writer.WriteBool(identifier743);
+					writer.WriteBool(CodescanGameCode);
 				}
-				if (identifier744 != null)
+				if (EncryptionKey != null)
 				{
 					writer.WriteTag(7, WireType.LengthDelimited);
-					writer.WriteBytes(identifier744);
+					writer.WriteBytes(EncryptionKey);
 				}
 				// The Count check only skips the loop. An empty list and a null list both write
 				// nothing.
-				if ((identifier745 != null) && (identifier745.Count > 0))
+				if ((ValidEndpoints != null) && (ValidEndpoints.Count > 0))
 				{
 					// Each endpoint is its own tag 8 record, in list order. Null entries are
 					// dropped silently, and CalculateSize drops them the same way, so the two stay
 					// in step.
-					foreach (identifier214 endpoint in identifier745)
+					foreach (HostEndpoint endpoint in ValidEndpoints)
 					{
 						if (endpoint != null)
 						{
@@ -66,31 +66,31 @@ namespace PlayerIOClient.Internal
 						}
 					}
 				}
-				if (identifier746 != null)
+				if (DevelopmentServerRequiredVersion != null)
 				{
 					writer.WriteTag(9, WireType.LengthDelimited);
-					writer.WriteString(identifier746);
+					writer.WriteString(DevelopmentServerRequiredVersion);
 				}
-				if (identifier747 != null)
+				if (DevelopmentServerLatestVersion != null)
 				{
 					writer.WriteTag(10, WireType.LengthDelimited);
-					writer.WriteString(identifier747);
+					writer.WriteString(DevelopmentServerLatestVersion);
 				}
-				if (identifier748 != null)
+				if (DevelopmentServerDownloadUrl != null)
 				{
 					writer.WriteTag(11, WireType.LengthDelimited);
-					writer.WriteString(identifier748);
+					writer.WriteString(DevelopmentServerDownloadUrl);
 				}
-				if (identifier749 != null)
+				if (DevelopmentServerReleaseNotes != null)
 				{
 					writer.WriteTag(12, WireType.LengthDelimited);
-					writer.WriteString(identifier749);
+					writer.WriteString(DevelopmentServerReleaseNotes);
 				}
-				if ((identifier750 != null) && (identifier750.Count > 0))
+				if ((APIEndpoints != null) && (APIEndpoints.Count > 0))
 				{
 					// Null strings in the list are skipped here and in CalculateSize alike. An
 					// empty string is still written, as a tag with a zero length.
-					foreach (string apiEndpoint in identifier750)
+					foreach (string apiEndpoint in APIEndpoints)
 					{
 						if (apiEndpoint != null)
 						{
@@ -99,25 +99,25 @@ namespace PlayerIOClient.Internal
 						}
 					}
 				}
-				if (identifier751 != 0)
+				if (MaxRoomCloseAPIRequests != 0)
 				{
 					writer.WriteTag(14, WireType.Varint);
-					writer.WriteUInt32(identifier751);
+					writer.WriteUInt32(MaxRoomCloseAPIRequests);
 				}
-				if (identifier752 != null)
+				if (ApiServerName != null)
 				{
 					writer.WriteTag(15, WireType.LengthDelimited);
-					writer.WriteString(identifier752);
+					writer.WriteString(ApiServerName);
 				}
-				if (identifier753 != null)
+				if (ApiServerVersion != null)
 				{
 					writer.WriteTag(16, WireType.LengthDelimited);
-					writer.WriteString(identifier753);
+					writer.WriteString(ApiServerVersion);
 				}
-				if (identifier754 != null)
+				if (ActivityLog != null)
 				{
 					writer.WriteTag(17, WireType.LengthDelimited);
-					writer.WriteString(identifier754);
+					writer.WriteString(ActivityLog);
 				}
 			}
 			/// <summary>
@@ -146,7 +146,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									identifier738 = reader.ReadString();
+									InstanceId = reader.ReadString();
 								}
 								else
 								{
@@ -160,7 +160,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									identifier739 = reader.ReadString();
+									JoinedClusterName = reader.ReadString();
 								}
 								else
 								{
@@ -172,7 +172,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier740 = reader.ReadUInt32();
+									MaxPlayersPerRoom = reader.ReadUInt32();
 								}
 								else
 								{
@@ -184,7 +184,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier741 = reader.ReadUInt32();
+									MaxCPUWatchTime = reader.ReadUInt32();
 								}
 								else
 								{
@@ -196,7 +196,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier742 = reader.ReadUInt32();
+									MaxRoomMB = reader.ReadUInt32();
 								}
 								else
 								{
@@ -208,7 +208,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier743 = reader.ReadBool();
+									CodescanGameCode = reader.ReadBool();
 								}
 								else
 								{
@@ -220,7 +220,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									identifier744 = reader.ReadBytes();
+									EncryptionKey = reader.ReadBytes();
 								}
 								else
 								{
@@ -232,14 +232,14 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									#region identifier214
+									#region HostEndpoint
 									// Repeated fields append to the existing list. Deserializing
 									// twice into the same instance accumulates entries instead of
 									// replacing them. The list stays null if no tag 8 arrives,
 									// which is different from an empty list.
-									if (identifier745 == null)
-										identifier745 = new List<identifier214>();
-									identifier745.Add(reader.ReadMessage(new identifier214()));
+									if (ValidEndpoints == null)
+										ValidEndpoints = new List<HostEndpoint>();
+									ValidEndpoints.Add(reader.ReadMessage(new HostEndpoint()));
 									#endregion
 								}
 								else
@@ -252,7 +252,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									identifier746 = reader.ReadString();
+									DevelopmentServerRequiredVersion = reader.ReadString();
 								}
 								else
 								{
@@ -264,7 +264,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									identifier747 = reader.ReadString();
+									DevelopmentServerLatestVersion = reader.ReadString();
 								}
 								else
 								{
@@ -276,7 +276,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									identifier748 = reader.ReadString();
+									DevelopmentServerDownloadUrl = reader.ReadString();
 								}
 								else
 								{
@@ -288,7 +288,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									identifier749 = reader.ReadString();
+									DevelopmentServerReleaseNotes = reader.ReadString();
 								}
 								else
 								{
@@ -302,9 +302,9 @@ namespace PlayerIOClient.Internal
 								{
 									// Created lazily on the first tag 13, so a message with no API
 									// endpoints leaves this null, not an empty list.
-									if (identifier750 == null)
-										identifier750 = new List<string>();
-									identifier750.Add(reader.ReadString());
+									if (APIEndpoints == null)
+										APIEndpoints = new List<string>();
+									APIEndpoints.Add(reader.ReadString());
 								}
 								else
 								{
@@ -316,7 +316,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier751 = reader.ReadUInt32();
+									MaxRoomCloseAPIRequests = reader.ReadUInt32();
 								}
 								else
 								{
@@ -328,7 +328,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									identifier752 = reader.ReadString();
+									ApiServerName = reader.ReadString();
 								}
 								else
 								{
@@ -340,7 +340,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									identifier753 = reader.ReadString();
+									ApiServerVersion = reader.ReadString();
 								}
 								else
 								{
@@ -352,7 +352,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									identifier754 = reader.ReadString();
+									ActivityLog = reader.ReadString();
 								}
 								else
 								{
@@ -372,44 +372,44 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int result = 0;
-				if (identifier738 != null)
+				if (InstanceId != null)
 				{
 					result += SizeCalculator.GetTagSize(1);
-					result += SizeCalculator.GetStringSize(identifier738);
+					result += SizeCalculator.GetStringSize(InstanceId);
 				}
-				if (identifier739 != null)
+				if (JoinedClusterName != null)
 				{
 					result += SizeCalculator.GetTagSize(2);
-					result += SizeCalculator.GetStringSize(identifier739);
+					result += SizeCalculator.GetStringSize(JoinedClusterName);
 				}
-				if (identifier740 != 0)
+				if (MaxPlayersPerRoom != 0)
 				{
 					result += SizeCalculator.GetTagSize(3);
-					result += SizeCalculator.GetUInt32Size(identifier740);
+					result += SizeCalculator.GetUInt32Size(MaxPlayersPerRoom);
 				}
-				if (identifier741 != 0)
+				if (MaxCPUWatchTime != 0)
 				{
 					result += SizeCalculator.GetTagSize(4);
-					result += SizeCalculator.GetUInt32Size(identifier741);
+					result += SizeCalculator.GetUInt32Size(MaxCPUWatchTime);
 				}
-				if (identifier742 != 0)
+				if (MaxRoomMB != 0)
 				{
 					result += SizeCalculator.GetTagSize(5);
-					result += SizeCalculator.GetUInt32Size(identifier742);
+					result += SizeCalculator.GetUInt32Size(MaxRoomMB);
 				}
-				if (identifier743 != false)
+				if (CodescanGameCode != false)
 				{
 					result += SizeCalculator.GetTagSize(6);
-					result += SizeCalculator.GetBoolSize(identifier743);
+					result += SizeCalculator.GetBoolSize(CodescanGameCode);
 				}
-				if (identifier744 != null)
+				if (EncryptionKey != null)
 				{
 					result += SizeCalculator.GetTagSize(7);
-					result += SizeCalculator.GetBytesSize(identifier744);
+					result += SizeCalculator.GetBytesSize(EncryptionKey);
 				}
-				if ((identifier745 != null) && (identifier745.Count > 0))
+				if ((ValidEndpoints != null) && (ValidEndpoints.Count > 0))
 				{
-					foreach (identifier214 endpoint in identifier745)
+					foreach (HostEndpoint endpoint in ValidEndpoints)
 					{
 						if (endpoint != null)
 						{
@@ -418,29 +418,29 @@ namespace PlayerIOClient.Internal
 						}
 					}
 				}
-				if (identifier746 != null)
+				if (DevelopmentServerRequiredVersion != null)
 				{
 					result += SizeCalculator.GetTagSize(9);
-					result += SizeCalculator.GetStringSize(identifier746);
+					result += SizeCalculator.GetStringSize(DevelopmentServerRequiredVersion);
 				}
-				if (identifier747 != null)
+				if (DevelopmentServerLatestVersion != null)
 				{
 					result += SizeCalculator.GetTagSize(10);
-					result += SizeCalculator.GetStringSize(identifier747);
+					result += SizeCalculator.GetStringSize(DevelopmentServerLatestVersion);
 				}
-				if (identifier748 != null)
+				if (DevelopmentServerDownloadUrl != null)
 				{
 					result += SizeCalculator.GetTagSize(11);
-					result += SizeCalculator.GetStringSize(identifier748);
+					result += SizeCalculator.GetStringSize(DevelopmentServerDownloadUrl);
 				}
-				if (identifier749 != null)
+				if (DevelopmentServerReleaseNotes != null)
 				{
 					result += SizeCalculator.GetTagSize(12);
-					result += SizeCalculator.GetStringSize(identifier749);
+					result += SizeCalculator.GetStringSize(DevelopmentServerReleaseNotes);
 				}
-				if ((identifier750 != null) && (identifier750.Count > 0))
+				if ((APIEndpoints != null) && (APIEndpoints.Count > 0))
 				{
-					foreach (string apiEndpoint in identifier750)
+					foreach (string apiEndpoint in APIEndpoints)
 					{
 						if (apiEndpoint != null)
 						{
@@ -449,25 +449,25 @@ namespace PlayerIOClient.Internal
 						}
 					}
 				}
-				if (identifier751 != 0)
+				if (MaxRoomCloseAPIRequests != 0)
 				{
 					result += SizeCalculator.GetTagSize(14);
-					result += SizeCalculator.GetUInt32Size(identifier751);
+					result += SizeCalculator.GetUInt32Size(MaxRoomCloseAPIRequests);
 				}
-				if (identifier752 != null)
+				if (ApiServerName != null)
 				{
 					result += SizeCalculator.GetTagSize(15);
-					result += SizeCalculator.GetStringSize(identifier752);
+					result += SizeCalculator.GetStringSize(ApiServerName);
 				}
-				if (identifier753 != null)
+				if (ApiServerVersion != null)
 				{
 					result += SizeCalculator.GetTagSize(16);
-					result += SizeCalculator.GetStringSize(identifier753);
+					result += SizeCalculator.GetStringSize(ApiServerVersion);
 				}
-				if (identifier754 != null)
+				if (ActivityLog != null)
 				{
 					result += SizeCalculator.GetTagSize(17);
-					result += SizeCalculator.GetStringSize(identifier754);
+					result += SizeCalculator.GetStringSize(ActivityLog);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = result;
@@ -505,7 +505,7 @@ namespace PlayerIOClient.Internal
 			/// Maps the decoded reply to the caller's result type. It is used by both the blocking
 			/// and the asynchronous paths.
 			/// </summary>
-			public abstract T Convert(identifier142.identifier737 output);
+			public abstract T Convert(identifier142.JoinClusterResult output);
 			
 			/// <summary>
 			/// Blocking variant. It does not check or set inUse, so it can be called repeatedly and
@@ -515,7 +515,7 @@ namespace PlayerIOClient.Internal
 			{
 				// The request object is built from the current field values at call time. Later
 				// changes to the fields do not affect a request already sent.
-				return Convert(Channel.Call<identifier142.identifier722, identifier142.identifier737, PlayerIOError>(504, new identifier142.identifier722 {identifier723 = ClusterAccessKey, identifier724 = IsDevelopmentServer, identifier725 = Ports, identifier726 = MachineName, identifier727 = Version, identifier728 = MachineId, identifier729 = os, identifier730 = cpu, identifier731 = cpuCores, identifier732 = cpuLogicalCores, identifier733 = cpuAddressWidth, identifier734 = cpuMaxClockSpeed, identifier735 = ramMegabytes, identifier736 = ramSpeed}));
+				return Convert(Channel.Call<identifier142.JoinClusterArgs, identifier142.JoinClusterResult, PlayerIOError>(504, new identifier142.JoinClusterArgs {ClusterAccessKey = ClusterAccessKey, IsDevelopmentServer = IsDevelopmentServer, Ports = Ports, MachineName = MachineName, Version = Version, MachineId = MachineId, OS = os, CPU = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed}));
 			}
 			/// <summary>
 			/// Only one asynchronous call per instance. In this class, inUse is set here and never
@@ -530,14 +530,14 @@ namespace PlayerIOClient.Internal
 				// Stored before the call is issued, so the reply handler can find it even if
 				// Channel completes synchronously.
 				this.onSuccess = onSuccess;
-				Channel.Call<identifier142.identifier722, identifier142.identifier737, PlayerIOError>(504, new identifier142.identifier722 {identifier723 = ClusterAccessKey, identifier724 = IsDevelopmentServer, identifier725 = Ports, identifier726 = MachineName, identifier727 = Version, identifier728 = MachineId, identifier729 = os, identifier730 = cpu, identifier731 = cpuCores, identifier732 = cpuLogicalCores, identifier733 = cpuAddressWidth, identifier734 = cpuMaxClockSpeed, identifier735 = ramMegabytes, identifier736 = ramSpeed}, success, onError);
+				Channel.Call<identifier142.JoinClusterArgs, identifier142.JoinClusterResult, PlayerIOError>(504, new identifier142.JoinClusterArgs {ClusterAccessKey = ClusterAccessKey, IsDevelopmentServer = IsDevelopmentServer, Ports = Ports, MachineName = MachineName, Version = Version, MachineId = MachineId, OS = os, CPU = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed}, success, onError);
 			}
 			
 			/// <summary>
 			/// Convert runs even when no success callback was given. Any exception it throws comes
 			/// out on the thread that delivers the reply.
 			/// </summary>
-			void success(identifier142.identifier737 output)
+			void success(identifier142.JoinClusterResult output)
 			{
 				var result = Convert(output);
 				// A null callback is allowed. The converted result is then discarded.
@@ -554,7 +554,7 @@ namespace PlayerIOClient.Internal
 		public partial class ExternalSiteSelfNotify : IMessage
 		{
 			string serverId;
-			public string identifier757
+			public string ServerId
 			{
 				get {
 					return serverId;
@@ -565,7 +565,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			int appDomains;
-			public int identifier758
+			public int AppDomains
 			{
 				get {
 					return appDomains;
@@ -576,7 +576,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			int serverTypes;
-			public int identifier759
+			public int ServerTypes
 			{
 				get {
 					return serverTypes;
@@ -587,7 +587,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			int machineCpu;
-			public int identifier760
+			public int MachineCPU
 			{
 				get {
 					return machineCpu;
@@ -598,7 +598,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			int processCpu;
-			public int identifier761
+			public int ProcessCPU
 			{
 				get {
 					return processCpu;
@@ -609,7 +609,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			int memoryUsage;
-			public int identifier762
+			public int MemoryUsage
 			{
 				get {
 					return memoryUsage;
@@ -620,7 +620,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			int availableMemory;
-			public int identifier763
+			public int AvaliableMemory
 			{
 				get {
 					return availableMemory;
@@ -631,7 +631,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			int freeMemory;
-			public int identifier764
+			public int FreeMemory
 			{
 				get {
 					return freeMemory;
@@ -641,8 +641,8 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			List<identifier774> runningRooms;
-			public List<identifier774> identifier765
+			List<HeartbeatRunningRoom> runningRooms;
+			public List<HeartbeatRunningRoom> RunningRooms
 			{
 				get {
 					return runningRooms;
@@ -652,8 +652,8 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			List<identifier780> usedResources;
-			public List<identifier780> identifier766
+			List<HeartbeatResourceUsage> usedResources;
+			public List<HeartbeatResourceUsage> UsedResources
 			{
 				get {
 					return usedResources;
@@ -664,7 +664,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			uint apiRequests;
-			public uint identifier767
+			public uint APIRequests
 			{
 				get {
 					return apiRequests;
@@ -675,7 +675,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			uint apiRequestsError;
-			public uint identifier768
+			public uint APIRequestsError
 			{
 				get {
 					return apiRequestsError;
@@ -686,7 +686,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			uint apiRequestsFailed;
-			public uint identifier769
+			public uint APIRequestsFailed
 			{
 				get {
 					return apiRequestsFailed;
@@ -697,7 +697,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			uint apiRequestsExecuting;
-			public uint identifier770
+			public uint APIRequestsExecuting
 			{
 				get {
 					return apiRequestsExecuting;
@@ -708,7 +708,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			uint apiRequestsQueued;
-			public uint identifier771
+			public uint APIRequestsQueued
 			{
 				get {
 					return apiRequestsQueued;
@@ -719,7 +719,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			uint apiRequestsTime;
-			public uint identifier772
+			public uint APIRequestsTime
 			{
 				get {
 					return apiRequestsTime;
@@ -730,7 +730,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			long serverUnixTimeUtc;
-			public long identifier773
+			public long ServerUnixTimeUtc
 			{
 				get {
 					return serverUnixTimeUtc;
@@ -747,44 +747,44 @@ namespace PlayerIOClient.Internal
 			/// </summary>
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier757 != null) {
+				if (ServerId != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier757);
+					writer.WriteString(ServerId);
 				}
-				if (identifier758 != 0) {
+				if (AppDomains != 0) {
 					writer.WriteTag(3, WireType.Varint);
 					// The value is written as a signed 32-bit varint. Under the usual protobuf
 					// encoding a negative value is sign-extended and takes 10 bytes. GetInt32Size
 					// in CalculateSize must match this.
-					writer.WriteInt32(identifier758);
+					writer.WriteInt32(AppDomains);
 				}
-				if (identifier759 != 0) {
+				if (ServerTypes != 0) {
 					writer.WriteTag(4, WireType.Varint);
-					writer.WriteInt32(identifier759);
+					writer.WriteInt32(ServerTypes);
 				}
-				if (identifier760 != 0) {
+				if (MachineCPU != 0) {
 					writer.WriteTag(5, WireType.Varint);
-					writer.WriteInt32(identifier760);
+					writer.WriteInt32(MachineCPU);
 				}
-				if (identifier761 != 0) {
+				if (ProcessCPU != 0) {
 					writer.WriteTag(6, WireType.Varint);
-					writer.WriteInt32(identifier761);
+					writer.WriteInt32(ProcessCPU);
 				}
-				if (identifier762 != 0) {
+				if (MemoryUsage != 0) {
 					writer.WriteTag(7, WireType.Varint);
-					writer.WriteInt32(identifier762);
+					writer.WriteInt32(MemoryUsage);
 				}
-				if (identifier763 != 0) {
+				if (AvaliableMemory != 0) {
 					writer.WriteTag(8, WireType.Varint);
-					writer.WriteInt32(identifier763);
+					writer.WriteInt32(AvaliableMemory);
 				}
-				if (identifier764 != 0) {
+				if (FreeMemory != 0) {
 					writer.WriteTag(9, WireType.Varint);
-					writer.WriteInt32(identifier764);
+					writer.WriteInt32(FreeMemory);
 				}
-				if (identifier765 != null && identifier765.Count > 0)
+				if (RunningRooms != null && RunningRooms.Count > 0)
 				{
-					foreach (identifier774 room in identifier765)
+					foreach (HeartbeatRunningRoom room in RunningRooms)
 					{
 						if (room != null) {
 							writer.WriteTag(11, WireType.LengthDelimited);
@@ -792,9 +792,9 @@ namespace PlayerIOClient.Internal
 						}
 					}
 				}
-				if (identifier766 != null && identifier766.Count > 0)
+				if (UsedResources != null && UsedResources.Count > 0)
 				{
-					foreach (identifier780 resource in identifier766)
+					foreach (HeartbeatResourceUsage resource in UsedResources)
 					{
 						if (resource != null) {
 							writer.WriteTag(12, WireType.LengthDelimited);
@@ -802,35 +802,35 @@ namespace PlayerIOClient.Internal
 						}
 					}
 				}
-				if (identifier767 != 0) {
+				if (APIRequests != 0) {
 					writer.WriteTag(13, WireType.Varint);
-					writer.WriteUInt32(identifier767);
+					writer.WriteUInt32(APIRequests);
 				}
-				if (identifier768 != 0) {
+				if (APIRequestsError != 0) {
 					writer.WriteTag(14, WireType.Varint);
-					writer.WriteUInt32(identifier768);
+					writer.WriteUInt32(APIRequestsError);
 				}
-				if (identifier769 != 0) {
+				if (APIRequestsFailed != 0) {
 					writer.WriteTag(15, WireType.Varint);
-					writer.WriteUInt32(identifier769);
+					writer.WriteUInt32(APIRequestsFailed);
 				}
-				if (identifier770 != 0) {
+				if (APIRequestsExecuting != 0) {
 					writer.WriteTag(16, WireType.Varint);
-					writer.WriteUInt32(identifier770);
+					writer.WriteUInt32(APIRequestsExecuting);
 				}
-				if (identifier771 != 0) {
+				if (APIRequestsQueued != 0) {
 					writer.WriteTag(17, WireType.Varint);
-					writer.WriteUInt32(identifier771);
+					writer.WriteUInt32(APIRequestsQueued);
 				}
-				if (identifier772 != 0) {
+				if (APIRequestsTime != 0) {
 					writer.WriteTag(18, WireType.Varint);
-					writer.WriteUInt32(identifier772);
+					writer.WriteUInt32(APIRequestsTime);
 				}
-				if (identifier773 != 0) {
+				if (ServerUnixTimeUtc != 0) {
 					writer.WriteTag(19, WireType.Varint);
 					// The time is written only when it is non-zero, so a server clock reading of
 					// exactly 0 looks the same on the wire as "not sent".
-					writer.WriteInt64(identifier773);
+					writer.WriteInt64(ServerUnixTimeUtc);
 				}
 			}
 			/// <summary>
@@ -856,7 +856,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									identifier757 = reader.ReadString();
+									ServerId = reader.ReadString();
 								}
 								else
 								{
@@ -868,7 +868,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier758 = reader.ReadInt32();
+									AppDomains = reader.ReadInt32();
 								}
 								else
 								{
@@ -880,7 +880,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier759 = reader.ReadInt32();
+									ServerTypes = reader.ReadInt32();
 								}
 								else
 								{
@@ -892,7 +892,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier760 = reader.ReadInt32();
+									MachineCPU = reader.ReadInt32();
 								}
 								else
 								{
@@ -904,7 +904,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier761 = reader.ReadInt32();
+									ProcessCPU = reader.ReadInt32();
 								}
 								else
 								{
@@ -916,7 +916,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier762 = reader.ReadInt32();
+									MemoryUsage = reader.ReadInt32();
 								}
 								else
 								{
@@ -928,7 +928,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier763 = reader.ReadInt32();
+									AvaliableMemory = reader.ReadInt32();
 								}
 								else
 								{
@@ -940,7 +940,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier764 = reader.ReadInt32();
+									FreeMemory = reader.ReadInt32();
 								}
 								else
 								{
@@ -952,12 +952,12 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									#region identifier774
+									#region HeartbeatRunningRoom
 									// The list is allocated only when the first room record
 									// arrives. Callers must handle null when no rooms were sent.
-									if (identifier765 == null)
-										identifier765 = new List<identifier774>();
-									identifier765.Add(reader.ReadMessage(new identifier774()));
+									if (RunningRooms == null)
+										RunningRooms = new List<HeartbeatRunningRoom>();
+									RunningRooms.Add(reader.ReadMessage(new HeartbeatRunningRoom()));
 									#endregion
 								}
 								else
@@ -970,12 +970,12 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.LengthDelimited)
 								{
-									#region identifier780
+									#region HeartbeatResourceUsage
 									// Same lazy allocation as the room list. Entries from an
 									// earlier Deserialize call into this instance are kept.
-									if (identifier766 == null)
-										identifier766 = new List<identifier780>();
-									identifier766.Add(reader.ReadMessage(new identifier780()));
+									if (UsedResources == null)
+										UsedResources = new List<HeartbeatResourceUsage>();
+									UsedResources.Add(reader.ReadMessage(new HeartbeatResourceUsage()));
 									#endregion
 								}
 								else
@@ -988,7 +988,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier767 = reader.ReadUInt32();
+									APIRequests = reader.ReadUInt32();
 								}
 								else
 								{
@@ -1000,7 +1000,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier768 = reader.ReadUInt32();
+									APIRequestsError = reader.ReadUInt32();
 								}
 								else
 								{
@@ -1012,7 +1012,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier769 = reader.ReadUInt32();
+									APIRequestsFailed = reader.ReadUInt32();
 								}
 								else
 								{
@@ -1024,7 +1024,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier770 = reader.ReadUInt32();
+									APIRequestsExecuting = reader.ReadUInt32();
 								}
 								else
 								{
@@ -1036,7 +1036,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier771 = reader.ReadUInt32();
+									APIRequestsQueued = reader.ReadUInt32();
 								}
 								else
 								{
@@ -1048,7 +1048,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier772 = reader.ReadUInt32();
+									APIRequestsTime = reader.ReadUInt32();
 								}
 								else
 								{
@@ -1060,7 +1060,7 @@ namespace PlayerIOClient.Internal
 							{
 								if (wireType == WireType.Varint)
 								{
-									identifier773 = reader.ReadInt64();
+									ServerUnixTimeUtc = reader.ReadInt64();
 								}
 								else
 								{
@@ -1091,43 +1091,43 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int result = 0;
-				if (identifier757 != null) {
+				if (ServerId != null) {
 					result += SizeCalculator.GetTagSize(2);
-					result += SizeCalculator.GetStringSize(identifier757);
+					result += SizeCalculator.GetStringSize(ServerId);
 				}
-				if (identifier758 != 0) {
+				if (AppDomains != 0) {
 					result += SizeCalculator.GetTagSize(3);
-					result += SizeCalculator.GetInt32Size(identifier758);
+					result += SizeCalculator.GetInt32Size(AppDomains);
 				}
-				if (identifier759 != 0) {
+				if (ServerTypes != 0) {
 					result += SizeCalculator.GetTagSize(4);
-					result += SizeCalculator.GetInt32Size(identifier759);
+					result += SizeCalculator.GetInt32Size(ServerTypes);
 				}
-				if (identifier760 != 0) {
+				if (MachineCPU != 0) {
 					result += SizeCalculator.GetTagSize(5);
-					result += SizeCalculator.GetInt32Size(identifier760);
+					result += SizeCalculator.GetInt32Size(MachineCPU);
 				}
-				if (identifier761 != 0) {
+				if (ProcessCPU != 0) {
 					result += SizeCalculator.GetTagSize(6);
-					result += SizeCalculator.GetInt32Size(identifier761);
+					result += SizeCalculator.GetInt32Size(ProcessCPU);
 				}
-				if (identifier762 != 0) {
+				if (MemoryUsage != 0) {
 					result += SizeCalculator.GetTagSize(7);
-					result += SizeCalculator.GetInt32Size(identifier762);
+					result += SizeCalculator.GetInt32Size(MemoryUsage);
 				}
-				if (identifier763 != 0) {
+				if (AvaliableMemory != 0) {
 					result += SizeCalculator.GetTagSize(8);
-					result += SizeCalculator.GetInt32Size(identifier763);
+					result += SizeCalculator.GetInt32Size(AvaliableMemory);
 				}
-				if (identifier764 != 0) {
+				if (FreeMemory != 0) {
 					result += SizeCalculator.GetTagSize(9);
-					result += SizeCalculator.GetInt32Size(identifier764);
+					result += SizeCalculator.GetInt32Size(FreeMemory);
 				}
 				// A null room is skipped here, just as in Serialize, so the computed size matches
 				// the bytes written.
-				if (identifier765 != null && identifier765.Count > 0)
+				if (RunningRooms != null && RunningRooms.Count > 0)
 				{
-					foreach (identifier774 room in identifier765)
+					foreach (HeartbeatRunningRoom room in RunningRooms)
 					{
 						if (room != null) {
 							result += SizeCalculator.GetTagSize(11);
@@ -1137,9 +1137,9 @@ namespace PlayerIOClient.Internal
 						}
 					}
 				}
-				if (identifier766 != null && identifier766.Count > 0)
+				if (UsedResources != null && UsedResources.Count > 0)
 				{
-					foreach (identifier780 resource in identifier766)
+					foreach (HeartbeatResourceUsage resource in UsedResources)
 					{
 						if (resource != null) {
 							result += SizeCalculator.GetTagSize(12);
@@ -1147,33 +1147,33 @@ namespace PlayerIOClient.Internal
 						}
 					}
 				}
-				if (identifier767 != 0) {
+				if (APIRequests != 0) {
 					result += SizeCalculator.GetTagSize(13);
-					result += SizeCalculator.GetUInt32Size(identifier767);
+					result += SizeCalculator.GetUInt32Size(APIRequests);
 				}
-				if (identifier768 != 0) {
+				if (APIRequestsError != 0) {
 					result += SizeCalculator.GetTagSize(14);
-					result += SizeCalculator.GetUInt32Size(identifier768);
+					result += SizeCalculator.GetUInt32Size(APIRequestsError);
 				}
-				if (identifier769 != 0) {
+				if (APIRequestsFailed != 0) {
 					result += SizeCalculator.GetTagSize(15);
-					result += SizeCalculator.GetUInt32Size(identifier769);
+					result += SizeCalculator.GetUInt32Size(APIRequestsFailed);
 				}
-				if (identifier770 != 0) {
+				if (APIRequestsExecuting != 0) {
 					result += SizeCalculator.GetTagSize(16);
-					result += SizeCalculator.GetUInt32Size(identifier770);
+					result += SizeCalculator.GetUInt32Size(APIRequestsExecuting);
 				}
-				if (identifier771 != 0) {
+				if (APIRequestsQueued != 0) {
 					result += SizeCalculator.GetTagSize(17);
-					result += SizeCalculator.GetUInt32Size(identifier771);
+					result += SizeCalculator.GetUInt32Size(APIRequestsQueued);
 				}
-				if (identifier772 != 0) {
+				if (APIRequestsTime != 0) {
 					result += SizeCalculator.GetTagSize(18);
-					result += SizeCalculator.GetUInt32Size(identifier772);
+					result += SizeCalculator.GetUInt32Size(APIRequestsTime);
 				}
-				if (identifier773 != 0) {
+				if (ServerUnixTimeUtc != 0) {
 					result += SizeCalculator.GetTagSize(19);
-					result += SizeCalculator.GetInt64Size(identifier773);
+					result += SizeCalculator.GetInt64Size(ServerUnixTimeUtc);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = result;
@@ -1192,7 +1192,7 @@ namespace PlayerIOClient.Internal
 			int cachedSize;
 
 			string textValue;
-			public string identifier775
+			public string ExtendedRoomId
 			{
 				get {
 					return textValue;
@@ -1203,7 +1203,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			int numberValue;
-			public int identifier776
+			public int OnlineCount
 			{
 				get {
 					return numberValue;
@@ -1214,7 +1214,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			List<KeyValuePair> messageItems;
-			public List<KeyValuePair> identifier777
+			public List<KeyValuePair> RoomData
 			{
 				get {
 					return messageItems;
@@ -1225,7 +1225,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			List<uint> numberItems;
-			public List<uint> identifier778
+			public List<uint> OnlineUserIds
 			{
 				get {
 					return numberItems;
@@ -1236,7 +1236,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			List<string> textItems;
-			public List<string> identifier779
+			public List<string> OnlinePlayerTokens
 			{
 				get {
 					return textItems;
@@ -1252,17 +1252,17 @@ namespace PlayerIOClient.Internal
 			/// </summary>
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier775 != null) {
+				if (ExtendedRoomId != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier775);
+					writer.WriteString(ExtendedRoomId);
 				}
-				if (identifier776 != 0) {
+				if (OnlineCount != 0) {
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteInt32(identifier776);
+					writer.WriteInt32(OnlineCount);
 				}
-				if (identifier777 != null && identifier777.Count > 0)
+				if (RoomData != null && RoomData.Count > 0)
 				{
-					foreach (KeyValuePair item in identifier777)
+					foreach (KeyValuePair item in RoomData)
 					{
 						// Null entries are skipped, so the receiver sees a shorter list. Positions
 						// are not kept.
@@ -1272,12 +1272,12 @@ namespace PlayerIOClient.Internal
 						}
 					}
 				}
-				if (identifier778 != null && identifier778.Count > 0)
+				if (OnlineUserIds != null && OnlineUserIds.Count > 0)
 				{
 					// Each number gets its own tag 4 varint rather than one packed
 					// length-delimited block. Unlike the message and string lists beside it, there
 					// is no null check, because the items are value types.
-					foreach (uint number in identifier778)
+					foreach (uint number in OnlineUserIds)
 					{
 						{
 							writer.WriteTag(4, WireType.Varint);
@@ -1285,9 +1285,9 @@ namespace PlayerIOClient.Internal
 						}
 					}
 				}
-				if (identifier779 != null && identifier779.Count > 0)
+				if (OnlinePlayerTokens != null && OnlinePlayerTokens.Count > 0)
 				{
-					foreach (string text in identifier779)
+					foreach (string text in OnlinePlayerTokens)
 					{
 						if (text != null) {
 							writer.WriteTag(5, WireType.LengthDelimited);

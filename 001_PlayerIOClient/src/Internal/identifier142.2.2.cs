@@ -4,45 +4,45 @@ namespace PlayerIOClient.Internal {
         /// Response message with six optional fields numbered 1 to 6; null strings and a false flag
         /// are left off the wire entirely.
         /// </summary>
-        public class identifier709: IMessage {
+        public class SteamConnectResult: IMessage {
             private string token;
 
-            public string identifier710 {
+            public string Token {
                 get {return token;}
                 set {token = value;}
             }
 
             private string userId;
 
-            public string identifier711 {
+            public string UserId {
                 get {return userId;}
                 set {userId = value;}
             }
 
             private bool showBranding;
 
-            public bool identifier712 {
+            public bool ShowBranding {
                 get {return showBranding;}
                 set {showBranding = value;}
             }
 
             private string gameFSRedirectMap;
 
-            public string identifier713 {
+            public string GameFSRedirectMap {
                 get {return gameFSRedirectMap;}
                 set {gameFSRedirectMap = value;}
             }
 
             private string partnerId;
 
-            public string identifier714 {
+            public string PartnerId {
                 get {return partnerId;}
                 set {partnerId = value;}
             }
 
             private identifier142.PlayerInsightState playerInsightState;
 
-            public identifier142.PlayerInsightState identifier715 {
+            public identifier142.PlayerInsightState PlayerInsightState {
                 get {return playerInsightState;}
                 set {playerInsightState = value;}
             }
@@ -52,33 +52,33 @@ namespace PlayerIOClient.Internal {
             /// computed for this message will disagree with the bytes written.
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
-                if(this.identifier710 != null) {
+                if(this.Token != null) {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier710);
+                    writer.WriteString(this.Token);
                 }
-                if(this.identifier711 != null) {
+                if(this.UserId != null) {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier711);
+                    writer.WriteString(this.UserId);
                 }
                 // A false flag is never written, so a reader cannot tell false apart from absent;
                 // both come back as the default false.
-                if(this.identifier712) {
+                if(this.ShowBranding) {
                     writer.WriteTag(3, WireType.Varint);
-                    writer.WriteBool(this.identifier712);
+                    writer.WriteBool(this.ShowBranding);
                 }
-                if(this.identifier713 != null) {
+                if(this.GameFSRedirectMap != null) {
                     writer.WriteTag(4, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier713);
+                    writer.WriteString(this.GameFSRedirectMap);
                 }
-                if(this.identifier714 != null) {
+                if(this.PartnerId != null) {
                     writer.WriteTag(5, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier714);
+                    writer.WriteString(this.PartnerId);
                 }
                 // The nested message is written with the same token as its parent, so the length
                 // prefix reuses the size cached by CalculateSize in the same pass.
-                if(this.identifier715 != null) {
+                if(this.PlayerInsightState != null) {
                     writer.WriteTag(6, WireType.LengthDelimited);
-                    writer.WriteMessage(this.identifier715, sizeCacheId);
+                    writer.WriteMessage(this.PlayerInsightState, sizeCacheId);
                 }
             }
 
@@ -96,31 +96,31 @@ namespace PlayerIOClient.Internal {
                         if(wireType != WireType.LengthDelimited) {
                             throw new MessageParseException(1, "Token");
                         }
-                        this.identifier710 = reader.ReadString();
+                        this.Token = reader.ReadString();
                         break;
                     case 2:
                         if(wireType != WireType.LengthDelimited) {
                             throw new MessageParseException(2, "UserId");
                         }
-                        this.identifier711 = reader.ReadString();
+                        this.UserId = reader.ReadString();
                         break;
                     case 3:
                         if(wireType != WireType.Varint) {
                             throw new MessageParseException(3, "ShowBranding");
                         }
-                        this.identifier712 = reader.ReadBool();
+                        this.ShowBranding = reader.ReadBool();
                         break;
                     case 4:
                         if(wireType != WireType.LengthDelimited) {
                             throw new MessageParseException(4, "GameFSRedirectMap");
                         }
-                        this.identifier713 = reader.ReadString();
+                        this.GameFSRedirectMap = reader.ReadString();
                         break;
                     case 5:
                         if(wireType != WireType.LengthDelimited) {
                             throw new MessageParseException(5, "PartnerId");
                         }
-                        this.identifier714 = reader.ReadString();
+                        this.PartnerId = reader.ReadString();
                         break;
                     case 6:
                         if(wireType != WireType.LengthDelimited) {
@@ -128,7 +128,7 @@ namespace PlayerIOClient.Internal {
                         }
                         // A fresh instance is filled on each occurrence, so a second field 6
                         // replaces rather than merges.
-                        this.identifier715 = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
+                        this.PlayerInsightState = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
                         break;
                     default:
                         reader.Skip(fieldNumber, wireType);
@@ -148,24 +148,24 @@ namespace PlayerIOClient.Internal {
                     return this.cachedSize;
                 }
                 int tot = 0;
-                if(this.identifier710 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier710);
+                if(this.Token != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.Token);
                 }
-                if(this.identifier711 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier711);
+                if(this.UserId != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.UserId);
                 }
                 // Mirrors Serialize: false adds nothing, true adds the tag plus one varint byte.
-                if(this.identifier712) {
-                    tot += 1 + SizeCalculator.GetBoolSize(this.identifier712);
+                if(this.ShowBranding) {
+                    tot += 1 + SizeCalculator.GetBoolSize(this.ShowBranding);
                 }
-                if(this.identifier713 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier713);
+                if(this.GameFSRedirectMap != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.GameFSRedirectMap);
                 }
-                if(this.identifier714 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier714);
+                if(this.PartnerId != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.PartnerId);
                 }
-                if(this.identifier715 != null) {
-                    tot += 1 + SizeCalculator.GetMessageSize(this.identifier715, sizeCacheId);
+                if(this.PlayerInsightState != null) {
+                    tot += 1 + SizeCalculator.GetMessageSize(this.PlayerInsightState, sizeCacheId);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = tot;

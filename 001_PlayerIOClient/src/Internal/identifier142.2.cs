@@ -2,20 +2,20 @@ using System;
 
 namespace PlayerIOClient.Internal {
 	public abstract partial class identifier142 {
-		public partial class identifier368 : IMessage {
+		public partial class PayVaultRefreshArgs : IMessage {
 			/// <summary>
 			/// A null field is left out entirely, so the receiver cannot tell a null from a field
 			/// that was never set. Tag 1 is written before tag 2, in the same order CalculateSize
 			/// counts them.
 			/// </summary>
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if(this.identifier369 != null) {
+				if(this.LastVersion != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(this.identifier369);
+					writer.WriteString(this.LastVersion);
 				}
-				if(this.identifier370 != null) {
+				if(this.TargetUserId != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(this.identifier370);
+					writer.WriteString(this.TargetUserId);
 				}
 			}
 			/// <summary>
@@ -31,11 +31,11 @@ namespace PlayerIOClient.Internal {
 						default: reader.Skip(tag, wireType); break;
 						case 1:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "LastVersion");
-							this.identifier369 = reader.ReadString();
+							this.LastVersion = reader.ReadString();
 							break;
 						case 2:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(2, "TargetUserId");
-							this.identifier370 = reader.ReadString();
+							this.TargetUserId = reader.ReadString();
 							break;
 					}
 				}
@@ -51,13 +51,13 @@ namespace PlayerIOClient.Internal {
 				// use a fresh id whenever the message may have been edited.
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
-				if(this.identifier369 != null) {
+				if(this.LastVersion != null) {
 					size += SizeCalculator.GetTagSize(1);
-					size += SizeCalculator.GetStringSize(this.identifier369);
+					size += SizeCalculator.GetStringSize(this.LastVersion);
 				}
-				if(this.identifier370 != null) {
+				if(this.TargetUserId != null) {
 					size += SizeCalculator.GetTagSize(2);
-					size += SizeCalculator.GetStringSize(this.identifier370);
+					size += SizeCalculator.GetStringSize(this.TargetUserId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -68,11 +68,11 @@ namespace PlayerIOClient.Internal {
 		/// Response that carries only the vault contents as a nested message under tag 1. If the
 		/// nested message is null, the encoded response is empty.
 		/// </summary>
-		public class identifier371 : IMessage {
+		public class PayVaultRefreshOutput : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.identifier373 vaultContents;
-			public identifier142.identifier373 identifier372 {
+			private identifier142.PayVaultContents vaultContents;
+			public identifier142.PayVaultContents VaultContents {
 				get {
 					return this.vaultContents;
 				}
@@ -81,11 +81,11 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if(this.identifier372 != null) {
+				if(this.VaultContents != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
 					// The same sizeCacheId is passed down, so the nested message reuses the size
 					// computed for it during this encoding.
-					writer.WriteMessage(this.identifier372, sizeCacheId);
+					writer.WriteMessage(this.VaultContents, sizeCacheId);
 				}
 			}
 			public void Deserialize(MessageReader reader) {
@@ -99,7 +99,7 @@ namespace PlayerIOClient.Internal {
 							// A fresh nested instance is created for each occurrence. If tag 1
 							// appears twice, the later one replaces the earlier one rather than
 							// merging with it.
-							this.identifier372 = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
+							this.VaultContents = reader.ReadMessage<identifier142.PayVaultContents>(new identifier142.PayVaultContents());
 							break;
 					}
 				}
@@ -107,11 +107,11 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
-				if(this.identifier372 != null) {
+				if(this.VaultContents != null) {
 					size += SizeCalculator.GetTagSize(1);
 					// The sizeCacheId is forwarded so the nested size is computed once and then
 					// reused by WriteMessage.
-					size += SizeCalculator.GetMessageSize(this.identifier372, sizeCacheId);
+					size += SizeCalculator.GetMessageSize(this.VaultContents, sizeCacheId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -122,22 +122,22 @@ namespace PlayerIOClient.Internal {
 		/// Caller for remote method 163. Set Channel, then fill LastVersion and TargetUserId before
 		/// calling. A null value for either field leaves it off the request.
 		/// </summary>
-		public abstract class identifier382<T> {
+		public abstract class PayVaultRefreshCaller<T> {
 			public identifier142 Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string LastVersion;
 			public string TargetUserId;
-			public abstract T Convert(identifier142.identifier371 output);
+			public abstract T Convert(identifier142.PayVaultRefreshOutput output);
 			/// <summary>
 			/// Blocking call. It does not check or set inUse, so it can be repeated on the same
 			/// instance and can run alongside an async call.
 			/// </summary>
 			public T Call() {
-				identifier142.identifier368 input = new identifier142.identifier368();
-				input.identifier369 = LastVersion;
-				input.identifier370 = TargetUserId;
-				identifier142.identifier371 output = Channel.Call<identifier142.identifier368, identifier142.identifier371, PlayerIOError>(163, input);
+				identifier142.PayVaultRefreshArgs input = new identifier142.PayVaultRefreshArgs();
+				input.LastVersion = LastVersion;
+				input.TargetUserId = TargetUserId;
+				identifier142.PayVaultRefreshOutput output = Channel.Call<identifier142.PayVaultRefreshArgs, identifier142.PayVaultRefreshOutput, PlayerIOError>(163, input);
 				return Convert(output);
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
@@ -148,16 +148,16 @@ namespace PlayerIOClient.Internal {
 				// The callback is stored before the request is sent, so it is already in place
 				// when success runs.
 				this.onSuccess = onSuccess;
-				identifier142.identifier368 input = new identifier142.identifier368();
-				input.identifier369 = LastVersion;
-				input.identifier370 = TargetUserId;
-				Channel.Call<identifier142.identifier368, identifier142.identifier371, PlayerIOError>(163, input, success, onError);
+				identifier142.PayVaultRefreshArgs input = new identifier142.PayVaultRefreshArgs();
+				input.LastVersion = LastVersion;
+				input.TargetUserId = TargetUserId;
+				Channel.Call<identifier142.PayVaultRefreshArgs, identifier142.PayVaultRefreshOutput, PlayerIOError>(163, input, success, onError);
 			}
 			/// <summary>
 			/// Convert runs even when onSuccess is null, so any side effects of Convert still
 			/// happen. onError is handed straight to Channel and is not routed through this class.
 			/// </summary>
-			private void success(identifier142.identifier371 output) {
+			private void success(identifier142.PayVaultRefreshOutput output) {
 				T converted = this.Convert(output);
 				if(onSuccess != null) onSuccess.Invoke(converted);
 			}
@@ -166,12 +166,12 @@ namespace PlayerIOClient.Internal {
 		/// Request holding a list of ids plus an optional target user. Each id is sent as its own
 		/// tag 1 entry.
 		/// </summary>
-		public class identifier383 : IMessage {
+		public class PayVaultConsumeArgs : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private System.Collections.Generic.List<string> ids;
 			private string targetUserId;
-			public System.Collections.Generic.List<string> identifier384 {
+			public System.Collections.Generic.List<string> Ids {
 				get {
 					return this.ids;
 				}
@@ -179,7 +179,7 @@ namespace PlayerIOClient.Internal {
 					this.ids = value;
 				}
 			}
-			public string identifier385 {
+			public string TargetUserId {
 				get {
 					return this.targetUserId;
 				}
@@ -190,8 +190,8 @@ namespace PlayerIOClient.Internal {
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				// When the list is null or empty, no tag 1 is written, so an empty list and a null
 				// list encode identically.
-				if(this.identifier384 != null && this.identifier384.Count > 0) {
-					foreach(string val in this.identifier384) {
+				if(this.Ids != null && this.Ids.Count > 0) {
+					foreach(string val in this.Ids) {
 						// A null entry is dropped silently, so the receiver sees one fewer id than
 						// the list holds. CalculateSize drops the same entries, which keeps the
 						// two counts equal.
@@ -200,9 +200,9 @@ namespace PlayerIOClient.Internal {
 						writer.WriteString(val);
 					}
 				}
-				if(this.identifier385 != null) {
+				if(this.TargetUserId != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(this.identifier385);
+					writer.WriteString(this.TargetUserId);
 				}
 			}
 			public void Deserialize(MessageReader reader) {
@@ -216,12 +216,12 @@ namespace PlayerIOClient.Internal {
 							// The list is created on first use and every tag 1 appends to it. If
 							// the list was already filled before deserializing, the values read
 							// are added after the existing ones.
-							if(this.identifier384 == null) this.identifier384 = new System.Collections.Generic.List<string>();
-							this.identifier384.Add(reader.ReadString());
+							if(this.Ids == null) this.Ids = new System.Collections.Generic.List<string>();
+							this.Ids.Add(reader.ReadString());
 							break;
 						case 2:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(2, "TargetUserId");
-							this.identifier385 = reader.ReadString();
+							this.TargetUserId = reader.ReadString();
 							break;
 					}
 				}
@@ -229,8 +229,8 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
-				if(this.identifier384 != null && this.identifier384.Count > 0) {
-					foreach(string val in this.identifier384) {
+				if(this.Ids != null && this.Ids.Count > 0) {
+					foreach(string val in this.Ids) {
 						// Must skip exactly the same null entries that Serialize skips. Otherwise
 						// the announced size and the bytes written would differ.
 						if(val == null) continue;
@@ -238,20 +238,20 @@ namespace PlayerIOClient.Internal {
 						size += SizeCalculator.GetStringSize(val);
 					}
 				}
-				if(this.identifier385 != null) {
+				if(this.TargetUserId != null) {
 					size += SizeCalculator.GetTagSize(2);
-					size += SizeCalculator.GetStringSize(this.identifier385);
+					size += SizeCalculator.GetStringSize(this.TargetUserId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
 				return size;
 			}
 		}
-		public class identifier386 : IMessage {
+		public class PayVaultConsumeOutput : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.identifier373 vaultContents;
-			public identifier142.identifier373 identifier387 {
+			private identifier142.PayVaultContents vaultContents;
+			public identifier142.PayVaultContents VaultContents {
 				get {
 					return this.vaultContents;
 				}
@@ -260,9 +260,9 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if(this.identifier387 != null) {
+				if(this.VaultContents != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(this.identifier387, sizeCacheId);
+					writer.WriteMessage(this.VaultContents, sizeCacheId);
 				}
 			}
 			public void Deserialize(MessageReader reader) {
@@ -273,7 +273,7 @@ namespace PlayerIOClient.Internal {
 						default: reader.Skip(tag, wireType); break;
 						case 1:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
-							this.identifier387 = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
+							this.VaultContents = reader.ReadMessage<identifier142.PayVaultContents>(new identifier142.PayVaultContents());
 							break;
 					}
 				}
@@ -281,9 +281,9 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
-				if(this.identifier387 != null) {
+				if(this.VaultContents != null) {
 					size += SizeCalculator.GetTagSize(1);
-					size += SizeCalculator.GetMessageSize(this.identifier387, sizeCacheId);
+					size += SizeCalculator.GetMessageSize(this.VaultContents, sizeCacheId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -294,18 +294,18 @@ namespace PlayerIOClient.Internal {
 		/// Caller for remote method 166. Ids is assigned by reference, not copied, so changing the
 		/// list before the request is encoded changes what is sent.
 		/// </summary>
-		public abstract class identifier388<T> {
+		public abstract class PayVaultConsumeCaller<T> {
 			public identifier142 Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public System.Collections.Generic.List<string> Ids;
 			public string TargetUserId;
-			public abstract T Convert(identifier142.identifier386 output);
+			public abstract T Convert(identifier142.PayVaultConsumeOutput output);
 			public T Call() {
-				identifier142.identifier383 input = new identifier142.identifier383();
-				input.identifier384 = Ids;
-				input.identifier385 = TargetUserId;
-				identifier142.identifier386 output = Channel.Call<identifier142.identifier383, identifier142.identifier386, PlayerIOError>(166, input);
+				identifier142.PayVaultConsumeArgs input = new identifier142.PayVaultConsumeArgs();
+				input.Ids = Ids;
+				input.TargetUserId = TargetUserId;
+				identifier142.PayVaultConsumeOutput output = Channel.Call<identifier142.PayVaultConsumeArgs, identifier142.PayVaultConsumeOutput, PlayerIOError>(166, input);
 				return Convert(output);
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
@@ -314,12 +314,12 @@ namespace PlayerIOClient.Internal {
 				if(inUse) throw new Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				identifier142.identifier383 input = new identifier142.identifier383();
-				input.identifier384 = Ids;
-				input.identifier385 = TargetUserId;
-				Channel.Call<identifier142.identifier383, identifier142.identifier386, PlayerIOError>(166, input, success, onError);
+				identifier142.PayVaultConsumeArgs input = new identifier142.PayVaultConsumeArgs();
+				input.Ids = Ids;
+				input.TargetUserId = TargetUserId;
+				Channel.Call<identifier142.PayVaultConsumeArgs, identifier142.PayVaultConsumeOutput, PlayerIOError>(166, input, success, onError);
 			}
-			private void success(identifier142.identifier386 output) {
+			private void success(identifier142.PayVaultConsumeOutput output) {
 				T converted = this.Convert(output);
 				if(onSuccess != null) onSuccess.Invoke(converted);
 			}
@@ -328,13 +328,13 @@ namespace PlayerIOClient.Internal {
 		/// Request with an amount, a reason and a target user. The amount is a uint, so negative
 		/// values cannot be expressed.
 		/// </summary>
-		public class identifier389 : IMessage {
+		public class PayVaultCreditArgs : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private uint amount;
 			private string reason;
 			private string targetUserId;
-			public uint identifier390 {
+			public uint Amount {
 				get {
 					return this.amount;
 				}
@@ -342,7 +342,7 @@ namespace PlayerIOClient.Internal {
 					this.amount = value;
 				}
 			}
-			public string identifier391 {
+			public string Reason {
 				get {
 					return this.reason;
 				}
@@ -350,7 +350,7 @@ namespace PlayerIOClient.Internal {
 					this.reason = value;
 				}
 			}
-			public string identifier392 {
+			public string TargetUserId {
 				get {
 					return this.targetUserId;
 				}
@@ -361,17 +361,17 @@ namespace PlayerIOClient.Internal {
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				// An amount of zero is never written. The receiver therefore gets no tag 1 and
 				// cannot tell zero from an amount that was left unset.
-				if(this.identifier390 != 0) {
+				if(this.Amount != 0) {
 					writer.WriteTag(1, WireType.Varint);
-					writer.WriteUInt32(this.identifier390);
+					writer.WriteUInt32(this.Amount);
 				}
-				if(this.identifier391 != null) {
+				if(this.Reason != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(this.identifier391);
+					writer.WriteString(this.Reason);
 				}
-				if(this.identifier392 != null) {
+				if(this.TargetUserId != null) {
 					writer.WriteTag(3, WireType.LengthDelimited);
-					writer.WriteString(this.identifier392);
+					writer.WriteString(this.TargetUserId);
 				}
 			}
 			public void Deserialize(MessageReader reader) {
@@ -384,15 +384,15 @@ namespace PlayerIOClient.Internal {
 							// Amount must arrive as a varint. Any other wire type throws, with the
 							// error naming "Amount".
 							if(wireType != WireType.Varint) throw new MessageParseException(1, "Amount");
-							this.identifier390 = reader.ReadUInt32();
+							this.Amount = reader.ReadUInt32();
 							break;
 						case 2:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(2, "Reason");
-							this.identifier391 = reader.ReadString();
+							this.Reason = reader.ReadString();
 							break;
 						case 3:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(3, "TargetUserId");
-							this.identifier392 = reader.ReadString();
+							this.TargetUserId = reader.ReadString();
 							break;
 					}
 				}
@@ -400,30 +400,30 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
-				if(this.identifier390 != 0) {
+				if(this.Amount != 0) {
 					size += SizeCalculator.GetTagSize(1);
 					// A varint's size grows with its value. For example, amount 100 takes 1 byte
 					// and amount 300 takes 2 bytes, each plus a 1-byte tag.
-					size += SizeCalculator.GetUInt32Size(this.identifier390);
+					size += SizeCalculator.GetUInt32Size(this.Amount);
 				}
-				if(this.identifier391 != null) {
+				if(this.Reason != null) {
 					size += SizeCalculator.GetTagSize(2);
-					size += SizeCalculator.GetStringSize(this.identifier391);
+					size += SizeCalculator.GetStringSize(this.Reason);
 				}
-				if(this.identifier392 != null) {
+				if(this.TargetUserId != null) {
 					size += SizeCalculator.GetTagSize(3);
-					size += SizeCalculator.GetStringSize(this.identifier392);
+					size += SizeCalculator.GetStringSize(this.TargetUserId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
 				return size;
 			}
 		}
-		public class identifier393 : IMessage {
+		public class PayVaultCreditOutput : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.identifier373 vaultContents;
-			public identifier142.identifier373 identifier394 {
+			private identifier142.PayVaultContents vaultContents;
+			public identifier142.PayVaultContents VaultContents {
 				get {
 					return this.vaultContents;
 				}
@@ -432,9 +432,9 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if(this.identifier394 != null) {
+				if(this.VaultContents != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(this.identifier394, sizeCacheId);
+					writer.WriteMessage(this.VaultContents, sizeCacheId);
 				}
 			}
 			public void Deserialize(MessageReader reader) {
@@ -445,7 +445,7 @@ namespace PlayerIOClient.Internal {
 						default: reader.Skip(tag, wireType); break;
 						case 1:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
-							this.identifier394 = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
+							this.VaultContents = reader.ReadMessage<identifier142.PayVaultContents>(new identifier142.PayVaultContents());
 							break;
 					}
 				}
@@ -453,9 +453,9 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
-				if(this.identifier394 != null) {
+				if(this.VaultContents != null) {
 					size += SizeCalculator.GetTagSize(1);
-					size += SizeCalculator.GetMessageSize(this.identifier394, sizeCacheId);
+					size += SizeCalculator.GetMessageSize(this.VaultContents, sizeCacheId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -467,23 +467,23 @@ namespace PlayerIOClient.Internal {
 		/// request on every call, so changing them afterwards does not affect a request already
 		/// built.
 		/// </summary>
-		public abstract class identifier395<T> {
+		public abstract class PayVaultCreditCaller<T> {
 			public identifier142 Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public uint Amount;
 			public string Reason;
 			public string TargetUserId;
-			public abstract T Convert(identifier142.identifier393 output);
+			public abstract T Convert(identifier142.PayVaultCreditOutput output);
 			/// <summary>
 			/// Blocking call. Errors come from Channel.Call, which is typed with PlayerIOError.
 			/// </summary>
 			public T Call() {
-				identifier142.identifier389 input = new identifier142.identifier389();
-				input.identifier390 = Amount;
-				input.identifier391 = Reason;
-				input.identifier392 = TargetUserId;
-				identifier142.identifier393 output = Channel.Call<identifier142.identifier389, identifier142.identifier393, PlayerIOError>(169, input);
+				identifier142.PayVaultCreditArgs input = new identifier142.PayVaultCreditArgs();
+				input.Amount = Amount;
+				input.Reason = Reason;
+				input.TargetUserId = TargetUserId;
+				identifier142.PayVaultCreditOutput output = Channel.Call<identifier142.PayVaultCreditArgs, identifier142.PayVaultCreditOutput, PlayerIOError>(169, input);
 				return Convert(output);
 			}
 			/// <summary>
@@ -493,13 +493,13 @@ namespace PlayerIOClient.Internal {
 				if(inUse) throw new Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				identifier142.identifier389 input = new identifier142.identifier389();
-				input.identifier390 = Amount;
-				input.identifier391 = Reason;
-				input.identifier392 = TargetUserId;
-				Channel.Call<identifier142.identifier389, identifier142.identifier393, PlayerIOError>(169, input, success, onError);
+				identifier142.PayVaultCreditArgs input = new identifier142.PayVaultCreditArgs();
+				input.Amount = Amount;
+				input.Reason = Reason;
+				input.TargetUserId = TargetUserId;
+				Channel.Call<identifier142.PayVaultCreditArgs, identifier142.PayVaultCreditOutput, PlayerIOError>(169, input, success, onError);
 			}
-			private void success(identifier142.identifier393 output) {
+			private void success(identifier142.PayVaultCreditOutput output) {
 				T converted = this.Convert(output);
 				if(onSuccess != null) onSuccess.Invoke(converted);
 			}
@@ -508,13 +508,13 @@ namespace PlayerIOClient.Internal {
 		/// Same shape and tags as the request for method 169 (amount, reason, target user), but
 		/// used by method 172.
 		/// </summary>
-		public class identifier396 : IMessage {
+		public class PayVaultDebitArgs : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
 			private uint amount;
 			private string reason;
 			private string targetUserId;
-			public uint identifier397 {
+			public uint Amount {
 				get {
 					return this.amount;
 				}
@@ -522,7 +522,7 @@ namespace PlayerIOClient.Internal {
 					this.amount = value;
 				}
 			}
-			public string identifier398 {
+			public string Reason {
 				get {
 					return this.reason;
 				}
@@ -530,7 +530,7 @@ namespace PlayerIOClient.Internal {
 					this.reason = value;
 				}
 			}
-			public string identifier399 {
+			public string TargetUserId {
 				get {
 					return this.targetUserId;
 				}
@@ -540,17 +540,17 @@ namespace PlayerIOClient.Internal {
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				// A zero amount is omitted, exactly as in the request for method 169.
-				if(this.identifier397 != 0) {
+				if(this.Amount != 0) {
 					writer.WriteTag(1, WireType.Varint);
-					writer.WriteUInt32(this.identifier397);
+					writer.WriteUInt32(this.Amount);
 				}
-				if(this.identifier398 != null) {
+				if(this.Reason != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(this.identifier398);
+					writer.WriteString(this.Reason);
 				}
-				if(this.identifier399 != null) {
+				if(this.TargetUserId != null) {
 					writer.WriteTag(3, WireType.LengthDelimited);
-					writer.WriteString(this.identifier399);
+					writer.WriteString(this.TargetUserId);
 				}
 			}
 			public void Deserialize(MessageReader reader) {
@@ -561,15 +561,15 @@ namespace PlayerIOClient.Internal {
 						default: reader.Skip(tag, wireType); break;
 						case 1:
 							if(wireType != WireType.Varint) throw new MessageParseException(1, "Amount");
-							this.identifier397 = reader.ReadUInt32();
+							this.Amount = reader.ReadUInt32();
 							break;
 						case 2:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(2, "Reason");
-							this.identifier398 = reader.ReadString();
+							this.Reason = reader.ReadString();
 							break;
 						case 3:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(3, "TargetUserId");
-							this.identifier399 = reader.ReadString();
+							this.TargetUserId = reader.ReadString();
 							break;
 					}
 				}
@@ -577,28 +577,28 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
-				if(this.identifier397 != 0) {
+				if(this.Amount != 0) {
 					size += SizeCalculator.GetTagSize(1);
-					size += SizeCalculator.GetUInt32Size(this.identifier397);
+					size += SizeCalculator.GetUInt32Size(this.Amount);
 				}
-				if(this.identifier398 != null) {
+				if(this.Reason != null) {
 					size += SizeCalculator.GetTagSize(2);
-					size += SizeCalculator.GetStringSize(this.identifier398);
+					size += SizeCalculator.GetStringSize(this.Reason);
 				}
-				if(this.identifier399 != null) {
+				if(this.TargetUserId != null) {
 					size += SizeCalculator.GetTagSize(3);
-					size += SizeCalculator.GetStringSize(this.identifier399);
+					size += SizeCalculator.GetStringSize(this.TargetUserId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
 				return size;
 			}
 		}
-		public class identifier400 : IMessage {
+		public class PayVaultDebitOutput : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.identifier373 vaultContents;
-			public identifier142.identifier373 identifier401 {
+			private identifier142.PayVaultContents vaultContents;
+			public identifier142.PayVaultContents VaultContents {
 				get {
 					return this.vaultContents;
 				}
@@ -607,9 +607,9 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if(this.identifier401 != null) {
+				if(this.VaultContents != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(this.identifier401, sizeCacheId);
+					writer.WriteMessage(this.VaultContents, sizeCacheId);
 				}
 			}
 			public void Deserialize(MessageReader reader) {
@@ -620,7 +620,7 @@ namespace PlayerIOClient.Internal {
 						default: reader.Skip(tag, wireType); break;
 						case 1:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
-							this.identifier401 = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
+							this.VaultContents = reader.ReadMessage<identifier142.PayVaultContents>(new identifier142.PayVaultContents());
 							break;
 					}
 				}
@@ -628,9 +628,9 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
-				if(this.identifier401 != null) {
+				if(this.VaultContents != null) {
 					size += SizeCalculator.GetTagSize(1);
-					size += SizeCalculator.GetMessageSize(this.identifier401, sizeCacheId);
+					size += SizeCalculator.GetMessageSize(this.VaultContents, sizeCacheId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -641,20 +641,20 @@ namespace PlayerIOClient.Internal {
 		/// Caller for remote method 172. It follows the same single-use async rule as the other
 		/// callers in this file.
 		/// </summary>
-		public abstract class identifier402<T> {
+		public abstract class PayVaultDebitCaller<T> {
 			public identifier142 Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public uint Amount;
 			public string Reason;
 			public string TargetUserId;
-			public abstract T Convert(identifier142.identifier400 output);
+			public abstract T Convert(identifier142.PayVaultDebitOutput output);
 			public T Call() {
-				identifier142.identifier396 input = new identifier142.identifier396();
-				input.identifier397 = Amount;
-				input.identifier398 = Reason;
-				input.identifier399 = TargetUserId;
-				identifier142.identifier400 output = Channel.Call<identifier142.identifier396, identifier142.identifier400, PlayerIOError>(172, input);
+				identifier142.PayVaultDebitArgs input = new identifier142.PayVaultDebitArgs();
+				input.Amount = Amount;
+				input.Reason = Reason;
+				input.TargetUserId = TargetUserId;
+				identifier142.PayVaultDebitOutput output = Channel.Call<identifier142.PayVaultDebitArgs, identifier142.PayVaultDebitOutput, PlayerIOError>(172, input);
 				return Convert(output);
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
@@ -662,13 +662,13 @@ namespace PlayerIOClient.Internal {
 				if(inUse) throw new Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				identifier142.identifier396 input = new identifier142.identifier396();
-				input.identifier397 = Amount;
-				input.identifier398 = Reason;
-				input.identifier399 = TargetUserId;
-				Channel.Call<identifier142.identifier396, identifier142.identifier400, PlayerIOError>(172, input, success, onError);
+				identifier142.PayVaultDebitArgs input = new identifier142.PayVaultDebitArgs();
+				input.Amount = Amount;
+				input.Reason = Reason;
+				input.TargetUserId = TargetUserId;
+				Channel.Call<identifier142.PayVaultDebitArgs, identifier142.PayVaultDebitOutput, PlayerIOError>(172, input, success, onError);
 			}
-			private void success(identifier142.identifier400 output) {
+			private void success(identifier142.PayVaultDebitOutput output) {
 				T converted = this.Convert(output);
 				if(onSuccess != null) onSuccess.Invoke(converted);
 			}
@@ -677,13 +677,13 @@ namespace PlayerIOClient.Internal {
 		/// Request with a list of item messages, a flag and a target user. The items under tag 1
 		/// are nested messages, not strings.
 		/// </summary>
-		public class identifier403 : IMessage {
+		public class PayVaultBuyArgs : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private System.Collections.Generic.List<identifier142.identifier407> items;
+			private System.Collections.Generic.List<identifier142.PayVaultItemPurchase> items;
 			private bool storeItems;
 			private string targetUserId;
-			public System.Collections.Generic.List<identifier142.identifier407> identifier404 {
+			public System.Collections.Generic.List<identifier142.PayVaultItemPurchase> Items {
 				get {
 					return this.items;
 				}
@@ -691,7 +691,7 @@ namespace PlayerIOClient.Internal {
 					this.items = value;
 				}
 			}
-			public bool identifier405 {
+			public bool StoreItems {
 				get {
 					return this.storeItems;
 				}
@@ -699,7 +699,7 @@ namespace PlayerIOClient.Internal {
 					this.storeItems = value;
 				}
 			}
-			public string identifier406 {
+			public string TargetUserId {
 				get {
 					return this.targetUserId;
 				}
@@ -708,8 +708,8 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if(this.identifier404 != null && this.identifier404.Count > 0) {
-					foreach(identifier142.identifier407 val in this.identifier404) {
+				if(this.Items != null && this.Items.Count > 0) {
+					foreach(identifier142.PayVaultItemPurchase val in this.Items) {
 						// Null items are skipped both here and in CalculateSize, so neither the
 						// written bytes nor the announced size include them.
 						if(val == null) continue;
@@ -720,13 +720,13 @@ namespace PlayerIOClient.Internal {
 					}
 				}
 				// The flag is written only when it is true. False is encoded by leaving tag 2 out.
-				if(this.identifier405 != false) {
+				if(this.StoreItems != false) {
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteBool(this.identifier405);
+					writer.WriteBool(this.StoreItems);
 				}
-				if(this.identifier406 != null) {
+				if(this.TargetUserId != null) {
 					writer.WriteTag(3, WireType.LengthDelimited);
-					writer.WriteString(this.identifier406);
+					writer.WriteString(this.TargetUserId);
 				}
 			}
 			public void Deserialize(MessageReader reader) {
@@ -739,16 +739,16 @@ namespace PlayerIOClient.Internal {
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "Items");
 							// Every tag 1 appends a newly read item. A list that was set before
 							// deserializing keeps its old entries at the front.
-							if(this.identifier404 == null) this.identifier404 = new System.Collections.Generic.List<identifier142.identifier407>();
-							this.identifier404.Add(reader.ReadMessage<identifier142.identifier407>(new identifier142.identifier407()));
+							if(this.Items == null) this.Items = new System.Collections.Generic.List<identifier142.PayVaultItemPurchase>();
+							this.Items.Add(reader.ReadMessage<identifier142.PayVaultItemPurchase>(new identifier142.PayVaultItemPurchase()));
 							break;
 						case 2:
 							if(wireType != WireType.Varint) throw new MessageParseException(2, "StoreItems");
-							this.identifier405 = reader.ReadBool();
+							this.StoreItems = reader.ReadBool();
 							break;
 						case 3:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(3, "TargetUserId");
-							this.identifier406 = reader.ReadString();
+							this.TargetUserId = reader.ReadString();
 							break;
 					}
 				}
@@ -756,8 +756,8 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
-				if(this.identifier404 != null && this.identifier404.Count > 0) {
-					foreach(identifier142.identifier407 val in this.identifier404) {
+				if(this.Items != null && this.Items.Count > 0) {
+					foreach(identifier142.PayVaultItemPurchase val in this.Items) {
 						if(val == null) continue;
 						size += SizeCalculator.GetTagSize(1);
 						// Each item's size is cached under the same id. An item shared between two
@@ -765,15 +765,15 @@ namespace PlayerIOClient.Internal {
 						size += SizeCalculator.GetMessageSize(val, sizeCacheId);
 					}
 				}
-				if(this.identifier405 != false) {
+				if(this.StoreItems != false) {
 					size += SizeCalculator.GetTagSize(2);
 					// A bool is encoded as a one-byte varint, so tag 2 adds 2 bytes in total when
 					// the flag is true.
-					size += SizeCalculator.GetBoolSize(this.identifier405);
+					size += SizeCalculator.GetBoolSize(this.StoreItems);
 				}
-				if(this.identifier406 != null) {
+				if(this.TargetUserId != null) {
 					size += SizeCalculator.GetTagSize(3);
-					size += SizeCalculator.GetStringSize(this.identifier406);
+					size += SizeCalculator.GetStringSize(this.TargetUserId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -783,11 +783,11 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Response carrying only the vault contents for method 175.
 		/// </summary>
-		public class identifier410 : IMessage {
+		public class PayVaultBuyOutput : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.identifier373 vaultContents;
-			public identifier142.identifier373 identifier411 {
+			private identifier142.PayVaultContents vaultContents;
+			public identifier142.PayVaultContents VaultContents {
 				get {
 					return this.vaultContents;
 				}
@@ -796,9 +796,9 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if(this.identifier411 != null) {
+				if(this.VaultContents != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(this.identifier411, sizeCacheId);
+					writer.WriteMessage(this.VaultContents, sizeCacheId);
 				}
 			}
 			public void Deserialize(MessageReader reader) {
@@ -809,7 +809,7 @@ namespace PlayerIOClient.Internal {
 						default: reader.Skip(tag, wireType); break;
 						case 1:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
-							this.identifier411 = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
+							this.VaultContents = reader.ReadMessage<identifier142.PayVaultContents>(new identifier142.PayVaultContents());
 							break;
 					}
 				}
@@ -817,9 +817,9 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
-				if(this.identifier411 != null) {
+				if(this.VaultContents != null) {
 					size += SizeCalculator.GetTagSize(1);
-					size += SizeCalculator.GetMessageSize(this.identifier411, sizeCacheId);
+					size += SizeCalculator.GetMessageSize(this.VaultContents, sizeCacheId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -830,24 +830,24 @@ namespace PlayerIOClient.Internal {
 		/// Caller for remote method 175. Items is passed by reference, and if StoreItems is false
 		/// it is not sent at all.
 		/// </summary>
-		public abstract class identifier412<T> {
+		public abstract class PayVaultBuyCaller<T> {
 			public identifier142 Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
-			public System.Collections.Generic.List<identifier142.identifier407> Items;
+			public System.Collections.Generic.List<identifier142.PayVaultItemPurchase> Items;
 			public bool StoreItems;
 			public string TargetUserId;
-			public abstract T Convert(identifier142.identifier410 output);
+			public abstract T Convert(identifier142.PayVaultBuyOutput output);
 			/// <summary>
 			/// Builds a fresh request on every call, so repeated blocking calls each use the field
 			/// values current at that moment.
 			/// </summary>
 			public T Call() {
-				identifier142.identifier403 input = new identifier142.identifier403();
-				input.identifier404 = Items;
-				input.identifier405 = StoreItems;
-				input.identifier406 = TargetUserId;
-				identifier142.identifier410 output = Channel.Call<identifier142.identifier403, identifier142.identifier410, PlayerIOError>(175, input);
+				identifier142.PayVaultBuyArgs input = new identifier142.PayVaultBuyArgs();
+				input.Items = Items;
+				input.StoreItems = StoreItems;
+				input.TargetUserId = TargetUserId;
+				identifier142.PayVaultBuyOutput output = Channel.Call<identifier142.PayVaultBuyArgs, identifier142.PayVaultBuyOutput, PlayerIOError>(175, input);
 				return Convert(output);
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
@@ -855,17 +855,17 @@ namespace PlayerIOClient.Internal {
 				if(inUse) throw new Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				identifier142.identifier403 input = new identifier142.identifier403();
-				input.identifier404 = Items;
-				input.identifier405 = StoreItems;
-				input.identifier406 = TargetUserId;
-				Channel.Call<identifier142.identifier403, identifier142.identifier410, PlayerIOError>(175, input, success, onError);
+				identifier142.PayVaultBuyArgs input = new identifier142.PayVaultBuyArgs();
+				input.Items = Items;
+				input.StoreItems = StoreItems;
+				input.TargetUserId = TargetUserId;
+				Channel.Call<identifier142.PayVaultBuyArgs, identifier142.PayVaultBuyOutput, PlayerIOError>(175, input, success, onError);
 			}
 			/// <summary>
 			/// The response's vault contents are turned into T by Convert before the callback sees
 			/// them.
 			/// </summary>
-			private void success(identifier142.identifier410 output) {
+			private void success(identifier142.PayVaultBuyOutput output) {
 				T converted = this.Convert(output);
 				if(onSuccess != null) onSuccess.Invoke(converted);
 			}
@@ -874,12 +874,12 @@ namespace PlayerIOClient.Internal {
 		/// Request with a list of item messages and a target user, with no flag. Null items are
 		/// skipped when writing and when sizing.
 		/// </summary>
-		public class identifier413 : IMessage {
+		public class PayVaultGiveArgs : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private System.Collections.Generic.List<identifier142.identifier407> items;
+			private System.Collections.Generic.List<identifier142.PayVaultItemPurchase> items;
 			private string targetUserId;
-			public System.Collections.Generic.List<identifier142.identifier407> identifier414 {
+			public System.Collections.Generic.List<identifier142.PayVaultItemPurchase> Items {
 				get {
 					return this.items;
 				}
@@ -887,7 +887,7 @@ namespace PlayerIOClient.Internal {
 					this.items = value;
 				}
 			}
-			public string identifier415 {
+			public string TargetUserId {
 				get {
 					return this.targetUserId;
 				}
@@ -898,16 +898,16 @@ namespace PlayerIOClient.Internal {
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				// When the list is null or empty, no tag 1 is written, so the two cases encode the
 				// same.
-				if(this.identifier414 != null && this.identifier414.Count > 0) {
-					foreach(identifier142.identifier407 val in this.identifier414) {
+				if(this.Items != null && this.Items.Count > 0) {
+					foreach(identifier142.PayVaultItemPurchase val in this.Items) {
 						if(val == null) continue;
 						writer.WriteTag(1, WireType.LengthDelimited);
 						writer.WriteMessage(val, sizeCacheId);
 					}
 				}
-				if(this.identifier415 != null) {
+				if(this.TargetUserId != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(this.identifier415);
+					writer.WriteString(this.TargetUserId);
 				}
 			}
 			public void Deserialize(MessageReader reader) {
@@ -920,12 +920,12 @@ namespace PlayerIOClient.Internal {
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "Items");
 							// The list is created lazily and every tag 1 adds one item. Repeated
 							// tags accumulate rather than replace earlier ones.
-							if(this.identifier414 == null) this.identifier414 = new System.Collections.Generic.List<identifier142.identifier407>();
-							this.identifier414.Add(reader.ReadMessage<identifier142.identifier407>(new identifier142.identifier407()));
+							if(this.Items == null) this.Items = new System.Collections.Generic.List<identifier142.PayVaultItemPurchase>();
+							this.Items.Add(reader.ReadMessage<identifier142.PayVaultItemPurchase>(new identifier142.PayVaultItemPurchase()));
 							break;
 						case 2:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(2, "TargetUserId");
-							this.identifier415 = reader.ReadString();
+							this.TargetUserId = reader.ReadString();
 							break;
 					}
 				}
@@ -935,30 +935,30 @@ namespace PlayerIOClient.Internal {
 				int size = 0;
 				// Must mirror Serialize exactly, including skipping null items, or the length
 				// prefix written by the enclosing message would be wrong.
-				if(this.identifier414 != null && this.identifier414.Count > 0) {
-					foreach(identifier142.identifier407 val in this.identifier414) {
+				if(this.Items != null && this.Items.Count > 0) {
+					foreach(identifier142.PayVaultItemPurchase val in this.Items) {
 						if(val == null) continue;
 						size += SizeCalculator.GetTagSize(1);
 						size += SizeCalculator.GetMessageSize(val, sizeCacheId);
 					}
 				}
-				if(this.identifier415 != null) {
+				if(this.TargetUserId != null) {
 					size += SizeCalculator.GetTagSize(2);
-					size += SizeCalculator.GetStringSize(this.identifier415);
+					size += SizeCalculator.GetStringSize(this.TargetUserId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
 				return size;
 			}
 		}
-		public partial class identifier416 : IMessage {
+		public partial class PayVaultGiveOutput : IMessage {
 			/// <summary>
 			/// The same per-id size cache as the other messages. The cache is valid only while its
 			/// fields stay unchanged for that sizeCacheId.
 			/// </summary>
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.identifier373 vaultContents;
+			private identifier142.PayVaultContents vaultContents;
 		}
 	}
 }

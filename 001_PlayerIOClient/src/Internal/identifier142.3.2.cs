@@ -4,21 +4,21 @@ namespace PlayerIOClient.Internal {
         /// Caller for request 421. Subclasses supply Convert to turn the reply into T; the public
         /// fields below fill the request when a call is made, not when they are set.
         /// </summary>
-        public abstract class identifier716<T> {
+        public abstract class SteamConnectCaller<T> {
             public identifier142 Channel;
-            public abstract T Convert(identifier142.identifier709 output);
+            public abstract T Convert(identifier142.SteamConnectResult output);
 
             /// <summary>
             /// Blocking variant; it does not touch inUse, so it can run any number of times.
             /// </summary>
             public T Call() {
-                return Convert(Channel.Call<identifier142.identifier702, identifier142.identifier709, PlayerIOError>(421, new identifier142.identifier702 {
-                    identifier703 = GameId,
-                    identifier704 = SteamAppId,
-                    identifier705 = SteamSessionTicket,
-                    identifier706 = PlayerInsightSegments,
-                    identifier707 = ClientAPI,
-                    identifier708 = Converter.Convert(ClientInfo)
+                return Convert(Channel.Call<identifier142.SteamConnectArguments, identifier142.SteamConnectResult, PlayerIOError>(421, new identifier142.SteamConnectArguments {
+                    GameId = GameId,
+                    SteamAppId = SteamAppId,
+                    SteamSessionTicket = SteamSessionTicket,
+                    PlayerInsightSegments = PlayerInsightSegments,
+                    ClientAPI = ClientAPI,
+                    ClientInfo = Converter.Convert(ClientInfo)
                 }));
             }
 
@@ -33,20 +33,20 @@ namespace PlayerIOClient.Internal {
                 if(inUse)throw new System.Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier142.identifier702, identifier142.identifier709, PlayerIOError>(421, new identifier142.identifier702 {
-                    identifier703 = GameId,
-                    identifier704 = SteamAppId,
-                    identifier705 = SteamSessionTicket,
-                    identifier706 = PlayerInsightSegments,
-                    identifier707 = ClientAPI,
-                    identifier708 = Converter.Convert(ClientInfo)
+                Channel.Call<identifier142.SteamConnectArguments, identifier142.SteamConnectResult, PlayerIOError>(421, new identifier142.SteamConnectArguments {
+                    GameId = GameId,
+                    SteamAppId = SteamAppId,
+                    SteamSessionTicket = SteamSessionTicket,
+                    PlayerInsightSegments = PlayerInsightSegments,
+                    ClientAPI = ClientAPI,
+                    ClientInfo = Converter.Convert(ClientInfo)
                 }, success, onError);
             }
 
             /// <summary>
             /// Runs on the reply; a null onSuccess still runs Convert but discards the result.
             /// </summary>
-            private void success(identifier142.identifier709 output) {
+            private void success(identifier142.SteamConnectResult output) {
                 T result = Convert(output);
                 if(onSuccess != null) onSuccess(result);
             }

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
 	//Server-Endpoint
     public abstract partial class identifier142 {
-		public partial class identifier416 : IMessage
+		public partial class PayVaultGiveOutput : IMessage
 		{
-			public identifier142.identifier373 identifier417 { get { return this.vaultContents; }set { this.vaultContents = value; } }
+			public identifier142.PayVaultContents VaultContents { get { return this.vaultContents; }set { this.vaultContents = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -19,9 +19,9 @@ namespace PlayerIOClient.Internal {
 				// A null value writes nothing at all, so the receiver sees field 1 as absent
 				// rather than empty. CalculateSize applies the same null test, which keeps the
 				// sizes in step with the bytes written.
-				if (this.identifier417 != null) {
+				if (this.VaultContents != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(this.identifier417, sizeCacheId);
+					writer.WriteMessage(this.VaultContents, sizeCacheId);
 				}
 			}
 
@@ -45,7 +45,7 @@ namespace PlayerIOClient.Internal {
 								// A field that appears more than once replaces the earlier value.
 								// Each occurrence is read into a fresh instance; the two are not
 								// merged.
-								this.identifier417 = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
+								this.VaultContents = reader.ReadMessage<identifier142.PayVaultContents>(new identifier142.PayVaultContents());
 							}
 							else {
 								// A known field number with the wrong wire type is treated as
@@ -78,8 +78,8 @@ namespace PlayerIOClient.Internal {
 				// fields after sizing must pass a new id, or the stale size is returned.
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
-				if (this.identifier417 != null) {
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(this.identifier417, sizeCacheId);
+				if (this.VaultContents != null) {
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(this.VaultContents, sizeCacheId);
 				}
 				// The size is stored only after it is fully summed, so an exception partway
 				// through leaves the previous cache entry untouched.
@@ -92,14 +92,14 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// The base request class.
   		/// </summary>
-		public abstract class identifier418<T>
+		public abstract class PayVaultGiveCaller<T>
 			
 		{
 			/// <summary>
 			/// Subclasses supply Convert. This constructor is protected, so a request object can
 			/// only be built through a subclass.
 			/// </summary>
-			protected identifier418() { }
+			protected PayVaultGiveCaller() { }
 
 			/// <summary>
 			/// Reference to the channel to use this request.
@@ -107,13 +107,13 @@ namespace PlayerIOClient.Internal {
 			public identifier142 Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
-			public List<identifier142.identifier407> Items;
+			public List<identifier142.PayVaultItemPurchase> Items;
 			public string TargetUserId;
 			
 			/// <summary>
 			/// The method needs to be overriden in order to transform the outcoming data to a easier pattern..
 			/// </summary>
-			public abstract T Convert(identifier142.identifier416 output);
+			public abstract T Convert(identifier142.PayVaultGiveOutput output);
 
 			/// <summary>
 			/// This is the blocking form. Any error comes from Channel.Call rather than through a
@@ -123,7 +123,7 @@ namespace PlayerIOClient.Internal {
 			{
 				// 178 is the request type number the channel sends with this message pair. It must
 				// match the server's expectations and differs for each request class in this file.
-				return Convert(Channel.Call<identifier142.identifier413, identifier142.identifier416, PlayerIOError>(178, new identifier142.identifier413{identifier414=Items, identifier415=TargetUserId}));
+				return Convert(Channel.Call<identifier142.PayVaultGiveArgs, identifier142.PayVaultGiveOutput, PlayerIOError>(178, new identifier142.PayVaultGiveArgs{Items=Items, TargetUserId=TargetUserId}));
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -144,7 +144,7 @@ namespace PlayerIOClient.Internal {
 					// onSuccess is stored on the instance because the private success handler
 					// below reads it when the response arrives.
 					this.onSuccess = onSuccess;
-					this.Channel.Call<identifier142.identifier413,identifier142.identifier416, PlayerIOError>(178, new identifier142.identifier413{identifier414=Items, identifier415=TargetUserId}, success, onError);
+					this.Channel.Call<identifier142.PayVaultGiveArgs,identifier142.PayVaultGiveOutput, PlayerIOError>(178, new identifier142.PayVaultGiveArgs{Items=Items, TargetUserId=TargetUserId}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
@@ -155,7 +155,7 @@ namespace PlayerIOClient.Internal {
 			/// Convert runs before the null check, so a subclass conversion still executes and can
 			/// throw even when the caller passed no success callback.
 			/// </summary>
-			private void success(identifier142.identifier416 output)
+			private void success(identifier142.PayVaultGiveOutput output)
 			{
 				//We will sanitize the data befor forwareding it to the user.
 				T pretyoutput = Convert(output);
@@ -169,16 +169,16 @@ namespace PlayerIOClient.Internal {
 		/// items as 3. Each list entry is written as its own length-delimited field that shares the
 		/// same number.
 		/// </summary>
-		public class identifier419 : IMessage
+		public class PayVaultPaymentInfoArgs : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private string provider;
 			private List<identifier142.KeyValuePair> purchaseArguments;
-			private List<identifier142.identifier407> items;
-			public string identifier420 { get { return this.provider; }set { this.provider = value; } }
-			public List<identifier142.KeyValuePair> identifier421 { get { return this.purchaseArguments; }set { this.purchaseArguments = value; } }
-			public List<identifier142.identifier407> identifier422 { get { return this.items; }set { this.items = value; } }
+			private List<identifier142.PayVaultItemPurchase> items;
+			public string Provider { get { return this.provider; }set { this.provider = value; } }
+			public List<identifier142.KeyValuePair> PurchaseArguments { get { return this.purchaseArguments; }set { this.purchaseArguments = value; } }
+			public List<identifier142.PayVaultItemPurchase> Items { get { return this.items; }set { this.items = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -188,22 +188,22 @@ namespace PlayerIOClient.Internal {
 			/// </param>
 			/// <seealso cref="MessageWriter"/>
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if (this.identifier420 != null) {
+				if (this.Provider != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(this.identifier420);
+					writer.WriteString(this.Provider);
 				}
 				// Null list entries are skipped both here and in CalculateSize. A list holding
 				// only nulls therefore serializes to no bytes for that field.
-				if (this.identifier421 != null && this.identifier421.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.identifier421) {
+				if (this.PurchaseArguments != null && this.PurchaseArguments.Count > 0) {
+					foreach(identifier142.KeyValuePair argument in this.PurchaseArguments) {
 						if (argument != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
 						}
 					}
 				}
-				if (this.identifier422 != null && this.identifier422.Count > 0) {
-					foreach(identifier142.identifier407 item in this.identifier422) {
+				if (this.Items != null && this.Items.Count > 0) {
+					foreach(identifier142.PayVaultItemPurchase item in this.Items) {
 						if (item != null) {
 							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(item, sizeCacheId);
@@ -226,7 +226,7 @@ namespace PlayerIOClient.Internal {
 					switch (field) {
 						case 1: {
 							if (tag == WireType.LengthDelimited) {
-								this.identifier420 = reader.ReadString();
+								this.Provider = reader.ReadString();
 							}
 							else {
 								throw new MessageParseException(1, "Provider");
@@ -239,8 +239,8 @@ namespace PlayerIOClient.Internal {
 								// appended to for each repeated occurrence. Because it is never
 								// cleared, deserializing into an object that already holds entries
 								// appends to them.
-								if (this.identifier421 == null) this.identifier421 = new List<identifier142.KeyValuePair> ();
-								this.identifier421.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+								if (this.PurchaseArguments == null) this.PurchaseArguments = new List<identifier142.KeyValuePair> ();
+								this.PurchaseArguments.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
 							}
 							else {
 								throw new MessageParseException(2, "PurchaseArguments");
@@ -249,8 +249,8 @@ namespace PlayerIOClient.Internal {
 						}
 						case 3: {
 							if (tag == WireType.LengthDelimited) {
-								if (this.identifier422 == null) this.identifier422 = new List<identifier142.identifier407> ();
-								this.identifier422.Add(reader.ReadMessage<identifier142.identifier407>(new identifier142.identifier407()));
+								if (this.Items == null) this.Items = new List<identifier142.PayVaultItemPurchase> ();
+								this.Items.Add(reader.ReadMessage<identifier142.PayVaultItemPurchase>(new identifier142.PayVaultItemPurchase()));
 							}
 							else {
 								throw new MessageParseException(3, "Items");
@@ -277,18 +277,18 @@ namespace PlayerIOClient.Internal {
 				// tree.
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
-				if (this.identifier420 != null) {
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier420);
+				if (this.Provider != null) {
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.Provider);
 				}
-				if (this.identifier421 != null && this.identifier421.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.identifier421) {
+				if (this.PurchaseArguments != null && this.PurchaseArguments.Count > 0) {
+					foreach(identifier142.KeyValuePair argument in this.PurchaseArguments) {
 						if (argument != null) {
 							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(argument, sizeCacheId);
 						}
 					}
 				}
-				if (this.identifier422 != null && this.identifier422.Count > 0) {
-					foreach(identifier142.identifier407 item in this.identifier422) {
+				if (this.Items != null && this.Items.Count > 0) {
+					foreach(identifier142.PayVaultItemPurchase item in this.Items) {
 						if (item != null) {
 							size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(item, sizeCacheId);
 						}
@@ -304,12 +304,12 @@ namespace PlayerIOClient.Internal {
 		/// This message has a single repeated field, 1, of argument messages. When the list is null
 		/// or empty it serializes to zero bytes.
 		/// </summary>
-		public class identifier423 : IMessage
+		public class KeyValuePairsGroup : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private List<identifier142.KeyValuePair> providerArguments;
-			public List<identifier142.KeyValuePair> identifier424 { get { return this.providerArguments; }set { this.providerArguments = value; } }
+			public List<identifier142.KeyValuePair> ProviderArguments { get { return this.providerArguments; }set { this.providerArguments = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -319,8 +319,8 @@ namespace PlayerIOClient.Internal {
 			/// </param>
 			/// <seealso cref="MessageWriter"/>
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if (this.identifier424 != null && this.identifier424.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.identifier424) {
+				if (this.ProviderArguments != null && this.ProviderArguments.Count > 0) {
+					foreach(identifier142.KeyValuePair argument in this.ProviderArguments) {
 						if (argument != null) {
 							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
@@ -343,8 +343,8 @@ namespace PlayerIOClient.Internal {
 					switch (field) {
 						case 1: {
 							if (tag == WireType.LengthDelimited) {
-								if (this.identifier424 == null) this.identifier424 = new List<identifier142.KeyValuePair> ();
-								this.identifier424.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+								if (this.ProviderArguments == null) this.ProviderArguments = new List<identifier142.KeyValuePair> ();
+								this.ProviderArguments.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
 							}
 							else {
 								throw new MessageParseException(1, "ProviderArguments");
@@ -368,8 +368,8 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
-				if (this.identifier424 != null && this.identifier424.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.identifier424) {
+				if (this.ProviderArguments != null && this.ProviderArguments.Count > 0) {
+					foreach(identifier142.KeyValuePair argument in this.ProviderArguments) {
 						if (argument != null) {
 							size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(argument, sizeCacheId);
 						}
@@ -385,10 +385,10 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// The base request class.
   		/// </summary>
-		public abstract class identifier425<T>
+		public abstract class PayVaultPaymentInfoCaller<T>
 			
 		{
-			protected identifier425() { }
+			protected PayVaultPaymentInfoCaller() { }
 
 			/// <summary>
 			/// Reference to the channel to use this request.
@@ -398,19 +398,19 @@ namespace PlayerIOClient.Internal {
 			private Callback<T> onSuccess;
 			public string Provider;
 			public Dictionary<string, string> PurchaseArguments;
-			public List<identifier142.identifier407> Items;
+			public List<identifier142.PayVaultItemPurchase> Items;
 			
 			/// <summary>
 			/// The method needs to be overriden in order to transform the outcoming data to a easier pattern..
 			/// </summary>
-			public abstract T Convert(identifier142.identifier423 output);
+			public abstract T Convert(identifier142.KeyValuePairsGroup output);
 
 			public T Call()
 			{
 				// The dictionary is converted into the list of argument messages that field 2
 				// carries. Request type 181 is used by both Call and CallAsync, and the two must
 				// stay equal.
-				return Convert(Channel.Call<identifier142.identifier419, identifier142.identifier423, PlayerIOError>(181, new identifier142.identifier419{identifier420=Provider, identifier421=Converter.Convert(PurchaseArguments), identifier422=Items}));
+				return Convert(Channel.Call<identifier142.PayVaultPaymentInfoArgs, identifier142.KeyValuePairsGroup, PlayerIOError>(181, new identifier142.PayVaultPaymentInfoArgs{Provider=Provider, PurchaseArguments=Converter.Convert(PurchaseArguments), Items=Items}));
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -429,14 +429,14 @@ namespace PlayerIOClient.Internal {
 					// The request message is built at call time from the public fields. Changing
 					// Provider, PurchaseArguments or Items after this line does not affect the
 					// request already sent.
-					this.Channel.Call<identifier142.identifier419,identifier142.identifier423, PlayerIOError>(181, new identifier142.identifier419{identifier420=Provider, identifier421=Converter.Convert(PurchaseArguments), identifier422=Items}, success, onError);
+					this.Channel.Call<identifier142.PayVaultPaymentInfoArgs,identifier142.KeyValuePairsGroup, PlayerIOError>(181, new identifier142.PayVaultPaymentInfoArgs{Provider=Provider, PurchaseArguments=Converter.Convert(PurchaseArguments), Items=Items}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
 			}
 
 
-			private void success(identifier142.identifier423 output)
+			private void success(identifier142.KeyValuePairsGroup output)
 			{
 				//We will sanitize the data befor forwareding it to the user.
 				T pretyoutput = Convert(output);
@@ -448,14 +448,14 @@ namespace PlayerIOClient.Internal {
 		/// This message has the same layout as the purchase message without items: provider is
 		/// field 1 and provider arguments are field 2.
 		/// </summary>
-		public class identifier426 : IMessage
+		public class PayVaultUsePaymentInfoArgs : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private string provider;
 			private List<identifier142.KeyValuePair> providerArguments;
-			public string identifier427 { get { return this.provider; }set { this.provider = value; } }
-			public List<identifier142.KeyValuePair> identifier428 { get { return this.providerArguments; }set { this.providerArguments = value; } }
+			public string Provider { get { return this.provider; }set { this.provider = value; } }
+			public List<identifier142.KeyValuePair> ProviderArguments { get { return this.providerArguments; }set { this.providerArguments = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -465,12 +465,12 @@ namespace PlayerIOClient.Internal {
 			/// </param>
 			/// <seealso cref="MessageWriter"/>
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if (this.identifier427 != null) {
+				if (this.Provider != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(this.identifier427);
+					writer.WriteString(this.Provider);
 				}
-				if (this.identifier428 != null && this.identifier428.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.identifier428) {
+				if (this.ProviderArguments != null && this.ProviderArguments.Count > 0) {
+					foreach(identifier142.KeyValuePair argument in this.ProviderArguments) {
 						if (argument != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
@@ -493,7 +493,7 @@ namespace PlayerIOClient.Internal {
 					switch (field) {
 						case 1: {
 							if (tag == WireType.LengthDelimited) {
-								this.identifier427 = reader.ReadString();
+								this.Provider = reader.ReadString();
 							}
 							else {
 								throw new MessageParseException(1, "Provider");
@@ -502,8 +502,8 @@ namespace PlayerIOClient.Internal {
 						}
 						case 2: {
 							if (tag == WireType.LengthDelimited) {
-								if (this.identifier428 == null) this.identifier428 = new List<identifier142.KeyValuePair> ();
-								this.identifier428.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+								if (this.ProviderArguments == null) this.ProviderArguments = new List<identifier142.KeyValuePair> ();
+								this.ProviderArguments.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
 							}
 							else {
 								throw new MessageParseException(2, "ProviderArguments");
@@ -527,11 +527,11 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
-				if (this.identifier427 != null) {
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier427);
+				if (this.Provider != null) {
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.Provider);
 				}
-				if (this.identifier428 != null && this.identifier428.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.identifier428) {
+				if (this.ProviderArguments != null && this.ProviderArguments.Count > 0) {
+					foreach(identifier142.KeyValuePair argument in this.ProviderArguments) {
 						if (argument != null) {
 							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(argument, sizeCacheId);
 						}
@@ -546,10 +546,10 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// The base request class.
   		/// </summary>
-		public abstract class identifier432<T>
+		public abstract class PayVaultUsePaymentInfoCaller<T>
 			
 		{
-			protected identifier432() { }
+			protected PayVaultUsePaymentInfoCaller() { }
 
 			/// <summary>
 			/// Reference to the channel to use this request.
@@ -563,13 +563,13 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// The method needs to be overriden in order to transform the outcoming data to a easier pattern..
 			/// </summary>
-			public abstract T Convert(identifier142.identifier429 output);
+			public abstract T Convert(identifier142.PayVaultUsePaymentInfoOutput output);
 
 			public T Call()
 			{
 				// Request type 184 pairs this request message with the response type handed to
 				// Convert. Call and CallAsync must use the same number.
-				return Convert(Channel.Call<identifier142.identifier426, identifier142.identifier429, PlayerIOError>(184, new identifier142.identifier426{identifier427=Provider, identifier428=Converter.Convert(ProviderArguments)}));
+				return Convert(Channel.Call<identifier142.PayVaultUsePaymentInfoArgs, identifier142.PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new identifier142.PayVaultUsePaymentInfoArgs{Provider=Provider, ProviderArguments=Converter.Convert(ProviderArguments)}));
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -585,14 +585,14 @@ namespace PlayerIOClient.Internal {
 				if (!this.inUse) {
 					this.inUse = true;
 					this.onSuccess = onSuccess;
-					this.Channel.Call<identifier142.identifier426,identifier142.identifier429, PlayerIOError>(184, new identifier142.identifier426{identifier427=Provider, identifier428=Converter.Convert(ProviderArguments)}, success, onError);
+					this.Channel.Call<identifier142.PayVaultUsePaymentInfoArgs,identifier142.PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new identifier142.PayVaultUsePaymentInfoArgs{Provider=Provider, ProviderArguments=Converter.Convert(ProviderArguments)}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
 			}
 
 
-			private void success(identifier142.identifier429 output)
+			private void success(identifier142.PayVaultUsePaymentInfoOutput output)
 			{
 				//We will sanitize the data befor forwareding it to the user.
 				T pretyoutput = Convert(output);
@@ -603,14 +603,14 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Key is a length-delimited string as field 1. Count is an unsigned varint as field 2.
 		/// </summary>
-		public class identifier433 : IMessage
+		public class PartnerPayTriggerArgs : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			internal string key;
 			internal uint count;
-			public string identifier434 { get { return this.key; }set { this.key = value; } }
-			public uint identifier435 { get { return this.count; }set { this.count = value; } }
+			public string Key { get { return this.key; }set { this.key = value; } }
+			public uint Count { get { return this.count; }set { this.count = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -620,17 +620,17 @@ namespace PlayerIOClient.Internal {
 			/// </param>
 			/// <seealso cref="MessageWriter"/>
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if (this.identifier434 != null) {
+				if (this.Key != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(this.identifier434);
+					writer.WriteString(this.Key);
 				}
 				// A count of zero is omitted. The reader then leaves the property at its default
 				// of 0, so zero and "not sent" cannot be told apart. For example, with standard
 				// protobuf encoding a count of 300 costs one tag byte plus two varint bytes, which
 				// is 3 bytes.
-				if (this.identifier435 != 0) {
+				if (this.Count != 0) {
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteUInt32(this.identifier435);
+					writer.WriteUInt32(this.Count);
 				}
 			}
 
@@ -648,7 +648,7 @@ namespace PlayerIOClient.Internal {
 					switch (field) {
 						case 1: {
 							if (tag == WireType.LengthDelimited) {
-								this.identifier434 = reader.ReadString();
+								this.Key = reader.ReadString();
 							}
 							else {
 								throw new MessageParseException(1, "Key");
@@ -657,7 +657,7 @@ namespace PlayerIOClient.Internal {
 						}
 						case 2: {
 							if (tag == WireType.Varint) {
-								this.identifier435 = reader.ReadUInt32();
+								this.Count = reader.ReadUInt32();
 							}
 							else {
 								throw new MessageParseException(2, "Count");
@@ -681,13 +681,13 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
-				if (this.identifier434 != null) {
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier434);
+				if (this.Key != null) {
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.Key);
 				}
 				// This condition must stay identical to the one in Serialize, or the computed size
 				// will disagree with the bytes written.
-				if (this.identifier435 != 0) {
-					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetUInt32Size(this.identifier435);
+				if (this.Count != 0) {
+					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetUInt32Size(this.Count);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -699,7 +699,7 @@ namespace PlayerIOClient.Internal {
 		/// This is an empty response message. It writes nothing and sizes to 0, and on read it
 		/// skips every field it is given.
 		/// </summary>
-		public class identifier436 : IMessage
+		public class PartnerPayTriggerOutput : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -754,7 +754,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// The base request class.
   		/// </summary>
-		public class identifier437
+		public class PartnerPayTriggerCaller
 			
 		{
 
@@ -773,7 +773,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			public void Call()
 			{
-				Channel.Call<identifier142.identifier433, identifier142.identifier436, PlayerIOError>(200, new identifier142.identifier433{identifier434=Key, identifier435=Count});
+				Channel.Call<identifier142.PartnerPayTriggerArgs, identifier142.PartnerPayTriggerOutput, PlayerIOError>(200, new identifier142.PartnerPayTriggerArgs{Key=Key, Count=Count});
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -789,7 +789,7 @@ namespace PlayerIOClient.Internal {
 				if (!this.inUse) {
 					this.inUse = true;
 					this.onSuccess = onSuccess;
-					this.Channel.Call<identifier142.identifier433,identifier142.identifier436, PlayerIOError>(200, new identifier142.identifier433{identifier434=Key, identifier435=Count}, success, onError);
+					this.Channel.Call<identifier142.PartnerPayTriggerArgs,identifier142.PartnerPayTriggerOutput, PlayerIOError>(200, new identifier142.PartnerPayTriggerArgs{Key=Key, Count=Count}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
@@ -800,7 +800,7 @@ namespace PlayerIOClient.Internal {
 			/// The empty response carries no data, so it is ignored and the callback receives no
 			/// arguments.
 			/// </summary>
-			private void success(identifier142.identifier436 output)
+			private void success(identifier142.PartnerPayTriggerOutput output)
 			{
 				if(onSuccess!=null)
 					this.onSuccess();
@@ -809,12 +809,12 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// PartnerId is the only field, written as field 1 when it is not null.
 		/// </summary>
-		public class identifier438 : IMessage
+		public class PartnerPaySetTagArguments : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			internal string partnerId;
-			public string identifier439 { get { return this.partnerId; }set { this.partnerId = value; } }
+			public string PartnerId { get { return this.partnerId; }set { this.partnerId = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -824,9 +824,9 @@ namespace PlayerIOClient.Internal {
 			/// </param>
 			/// <seealso cref="MessageWriter"/>
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if (this.identifier439 != null) {
+				if (this.PartnerId != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(this.identifier439);
+					writer.WriteString(this.PartnerId);
 				}
 			}
 
@@ -844,7 +844,7 @@ namespace PlayerIOClient.Internal {
 					switch (field) {
 						case 1: {
 							if (tag == WireType.LengthDelimited) {
-								this.identifier439 = reader.ReadString();
+								this.PartnerId = reader.ReadString();
 							}
 							else {
 								throw new MessageParseException(1, "PartnerId");
@@ -868,8 +868,8 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
-				if (this.identifier439 != null) {
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier439);
+				if (this.PartnerId != null) {
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.PartnerId);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -877,7 +877,7 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 		}
-		public class identifier440 : IMessage
+		public class PartnerPaySetTagResult : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -930,7 +930,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// The base request class.
   		/// </summary>
-		public class identifier441
+		public class PartnerPaySetTagCaller
 			
 		{
 
@@ -946,7 +946,7 @@ namespace PlayerIOClient.Internal {
 			{
 				// Request type 203 is shared with CallAsync. The response type is the empty
 				// message, so there is nothing to convert.
-				Channel.Call<identifier142.identifier438, identifier142.identifier440, PlayerIOError>(203, new identifier142.identifier438{identifier439=PartnerId});
+				Channel.Call<identifier142.PartnerPaySetTagArguments, identifier142.PartnerPaySetTagResult, PlayerIOError>(203, new identifier142.PartnerPaySetTagArguments{PartnerId=PartnerId});
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -962,14 +962,14 @@ namespace PlayerIOClient.Internal {
 				if (!this.inUse) {
 					this.inUse = true;
 					this.onSuccess = onSuccess;
-					this.Channel.Call<identifier142.identifier438,identifier142.identifier440, PlayerIOError>(203, new identifier142.identifier438{identifier439=PartnerId}, success, onError);
+					this.Channel.Call<identifier142.PartnerPaySetTagArguments,identifier142.PartnerPaySetTagResult, PlayerIOError>(203, new identifier142.PartnerPaySetTagArguments{PartnerId=PartnerId}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
 			}
 
 
-			private void success(identifier142.identifier440 output)
+			private void success(identifier142.PartnerPaySetTagResult output)
 			{
 				if(onSuccess!=null)
 					this.onSuccess();
@@ -978,12 +978,12 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// LastVersion is sent as field 1. When it is null the field is omitted entirely.
 		/// </summary>
-		public class identifier442 : IMessage
+		public class NotificationsRefreshArguments : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			internal string lastVersion;
-			public string identifier443 { get { return this.lastVersion; }set { this.lastVersion = value; } }
+			public string LastVersion { get { return this.lastVersion; }set { this.lastVersion = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -993,9 +993,9 @@ namespace PlayerIOClient.Internal {
 			/// </param>
 			/// <seealso cref="MessageWriter"/>
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if (this.identifier443 != null) {
+				if (this.LastVersion != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(this.identifier443);
+					writer.WriteString(this.LastVersion);
 				}
 			}
 
@@ -1013,7 +1013,7 @@ namespace PlayerIOClient.Internal {
 					switch (field) {
 						case 1: {
 							if (tag == WireType.LengthDelimited) {
-								this.identifier443 = reader.ReadString();
+								this.LastVersion = reader.ReadString();
 							}
 							else {
 								throw new MessageParseException(1, "LastVersion");
@@ -1037,8 +1037,8 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
-				if (this.identifier443 != null) {
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier443);
+				if (this.LastVersion != null) {
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.LastVersion);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -1050,14 +1050,14 @@ namespace PlayerIOClient.Internal {
 		/// Version is field 1. Endpoints are a repeated field 2, where each entry is a nested
 		/// message.
 		/// </summary>
-		public class identifier444 : IMessage
+		public class NotificationsRefreshResult : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private string version;
-			private List<identifier142.identifier447> endpoints;
-			public string identifier445 { get { return this.version; }set { this.version = value; } }
-			public List<identifier142.identifier447> identifier446 { get { return this.endpoints; }set { this.endpoints = value; } }
+			private List<identifier142.NotificationsEndpoint> endpoints;
+			public string Version { get { return this.version; }set { this.version = value; } }
+			public List<identifier142.NotificationsEndpoint> Endpoints { get { return this.endpoints; }set { this.endpoints = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -1067,12 +1067,12 @@ namespace PlayerIOClient.Internal {
 			/// </param>
 			/// <seealso cref="MessageWriter"/>
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if (this.identifier445 != null) {
+				if (this.Version != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(this.identifier445);
+					writer.WriteString(this.Version);
 				}
-				if (this.identifier446 != null && this.identifier446.Count > 0) {
-					foreach(identifier142.identifier447 endpoint in this.identifier446) {
+				if (this.Endpoints != null && this.Endpoints.Count > 0) {
+					foreach(identifier142.NotificationsEndpoint endpoint in this.Endpoints) {
 						if (endpoint != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(endpoint, sizeCacheId);
@@ -1095,7 +1095,7 @@ namespace PlayerIOClient.Internal {
 					switch (field) {
 						case 1: {
 							if (tag == WireType.LengthDelimited) {
-								this.identifier445 = reader.ReadString();
+								this.Version = reader.ReadString();
 							}
 							else {
 								throw new MessageParseException(1, "Version");
@@ -1106,8 +1106,8 @@ namespace PlayerIOClient.Internal {
 							if (tag == WireType.LengthDelimited) {
 								// Endpoints accumulate across repeated field 2 entries in the
 								// order they arrive on the wire.
-								if (this.identifier446 == null) this.identifier446 = new List<identifier142.identifier447> ();
-								this.identifier446.Add(reader.ReadMessage<identifier142.identifier447>(new identifier142.identifier447()));
+								if (this.Endpoints == null) this.Endpoints = new List<identifier142.NotificationsEndpoint> ();
+								this.Endpoints.Add(reader.ReadMessage<identifier142.NotificationsEndpoint>(new identifier142.NotificationsEndpoint()));
 							}
 							else {
 								throw new MessageParseException(2, "Endpoints");
@@ -1131,11 +1131,11 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
-				if (this.identifier445 != null) {
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier445);
+				if (this.Version != null) {
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.Version);
 				}
-				if (this.identifier446 != null && this.identifier446.Count > 0) {
-					foreach(identifier142.identifier447 endpoint in this.identifier446) {
+				if (this.Endpoints != null && this.Endpoints.Count > 0) {
+					foreach(identifier142.NotificationsEndpoint endpoint in this.Endpoints) {
 						if (endpoint != null) {
 							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(endpoint, sizeCacheId);
 						}
@@ -1147,7 +1147,7 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 		}
-		public class identifier447 : IMessage
+		public class NotificationsEndpoint : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1155,10 +1155,10 @@ namespace PlayerIOClient.Internal {
 			private string identifier;
 			private List<identifier142.KeyValuePair> configuration;
 			private bool enabled;
-			public string identifier448 { get { return this.type; }set { this.type = value; } }
-			public string identifier449 { get { return this.identifier; }set { this.identifier = value; } }
-			public List<identifier142.KeyValuePair> identifier450 { get { return this.configuration; }set { this.configuration = value; } }
-			public bool identifier451 { get { return this.enabled; }set { this.enabled = value; } }
+			public string Type { get { return this.type; }set { this.type = value; } }
+			public string Identifier { get { return this.identifier; }set { this.identifier = value; } }
+			public List<identifier142.KeyValuePair> Configuration { get { return this.configuration; }set { this.configuration = value; } }
+			public bool Enabled { get { return this.enabled; }set { this.enabled = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -1168,16 +1168,16 @@ namespace PlayerIOClient.Internal {
 			/// </param>
 			/// <seealso cref="MessageWriter"/>
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
-				if (this.identifier448 != null) {
+				if (this.Type != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(this.identifier448);
+					writer.WriteString(this.Type);
 				}
-				if (this.identifier449 != null) {
+				if (this.Identifier != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(this.identifier449);
+					writer.WriteString(this.Identifier);
 				}
-				if (this.identifier450 != null && this.identifier450.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.identifier450) {
+				if (this.Configuration != null && this.Configuration.Count > 0) {
+					foreach(identifier142.KeyValuePair argument in this.Configuration) {
 						if (argument != null) {
 							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
@@ -1187,9 +1187,9 @@ namespace PlayerIOClient.Internal {
 				// false is never written, so a false value and an absent field decode the same
 				// way. When true, it costs one tag byte plus one byte for the boolean, which is 2
 				// bytes in standard protobuf encoding.
-				if (this.identifier451) {
+				if (this.Enabled) {
 					writer.WriteTag(4, WireType.Varint);
-					writer.WriteBool(this.identifier451);
+					writer.WriteBool(this.Enabled);
 				}
 			}
 
@@ -1207,7 +1207,7 @@ namespace PlayerIOClient.Internal {
 					switch (field) {
 						case 1: {
 							if (tag == WireType.LengthDelimited) {
-								this.identifier448 = reader.ReadString();
+								this.Type = reader.ReadString();
 							}
 							else {
 								throw new MessageParseException(1, "Type");
@@ -1216,7 +1216,7 @@ namespace PlayerIOClient.Internal {
 						}
 						case 2: {
 							if (tag == WireType.LengthDelimited) {
-								this.identifier449 = reader.ReadString();
+								this.Identifier = reader.ReadString();
 							}
 							else {
 								throw new MessageParseException(2, "Identifier");
@@ -1225,8 +1225,8 @@ namespace PlayerIOClient.Internal {
 						}
 						case 3: {
 							if (tag == WireType.LengthDelimited) {
-								if (this.identifier450 == null) this.identifier450 = new List<identifier142.KeyValuePair> ();
-								this.identifier450.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+								if (this.Configuration == null) this.Configuration = new List<identifier142.KeyValuePair> ();
+								this.Configuration.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
 							}
 							else {
 								throw new MessageParseException(3, "Configuration");
@@ -1236,7 +1236,7 @@ namespace PlayerIOClient.Internal {
 						case 4: {
 							if (tag == WireType.Varint) {
 								// A later occurrence of field 4 overwrites an earlier one.
-								this.identifier451 = reader.ReadBool();
+								this.Enabled = reader.ReadBool();
 							}
 							else {
 								throw new MessageParseException(4, "Enabled");
@@ -1260,21 +1260,21 @@ namespace PlayerIOClient.Internal {
 			public int CalculateSize(object sizeCacheId) {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
-				if (this.identifier448 != null) {
-					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.identifier448);
+				if (this.Type != null) {
+					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.Type);
 				}
-				if (this.identifier449 != null) {
-					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(this.identifier449);
+				if (this.Identifier != null) {
+					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(this.Identifier);
 				}
-				if (this.identifier450 != null && this.identifier450.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.identifier450) {
+				if (this.Configuration != null && this.Configuration.Count > 0) {
+					foreach(identifier142.KeyValuePair argument in this.Configuration) {
 						if (argument != null) {
 							size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(argument, sizeCacheId);
 						}
 					}
 				}
-				if (this.identifier451) {
-					size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetBoolSize(this.identifier451);
+				if (this.Enabled) {
+					size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetBoolSize(this.Enabled);
 				}
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -1285,10 +1285,10 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// The base request class.
   		/// </summary>
-		public abstract class identifier452<T>
+		public abstract class NotificationsRefreshCaller<T>
 			
 		{
-			protected identifier452() { }
+			protected NotificationsRefreshCaller() { }
 
 			/// <summary>
 			/// Reference to the channel to use this request.
@@ -1301,13 +1301,13 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// The method needs to be overriden in order to transform the outcoming data to a easier pattern..
 			/// </summary>
-			public abstract T Convert(identifier142.identifier444 output);
+			public abstract T Convert(identifier142.NotificationsRefreshResult output);
 
 			public T Call()
 			{
 				// Request type 213 sends the client's LastVersion. The reply carries a version
 				// string and the endpoint list, which Convert receives.
-				return Convert(Channel.Call<identifier142.identifier442, identifier142.identifier444, PlayerIOError>(213, new identifier142.identifier442{identifier443=LastVersion}));
+				return Convert(Channel.Call<identifier142.NotificationsRefreshArguments, identifier142.NotificationsRefreshResult, PlayerIOError>(213, new identifier142.NotificationsRefreshArguments{LastVersion=LastVersion}));
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -1325,14 +1325,14 @@ namespace PlayerIOClient.Internal {
 					this.onSuccess = onSuccess;
 					// This uses the same request type and the same message construction as Call.
 					// Keep the two in sync.
-					this.Channel.Call<identifier142.identifier442,identifier142.identifier444, PlayerIOError>(213, new identifier142.identifier442{identifier443=LastVersion}, success, onError);
+					this.Channel.Call<identifier142.NotificationsRefreshArguments,identifier142.NotificationsRefreshResult, PlayerIOError>(213, new identifier142.NotificationsRefreshArguments{LastVersion=LastVersion}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
 			}
 
 
-			private void success(identifier142.identifier444 output)
+			private void success(identifier142.NotificationsRefreshResult output)
 			{
 				//We will sanitize the data befor forwareding it to the user.
 				T pretyoutput = Convert(output);

@@ -3,7 +3,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request with no fields; it serializes to zero bytes, and anything received is skipped.
         /// </summary>
-        public class identifier717: IMessage {
+        public class SimpleUserSecureLoginInfoArgs: IMessage {
             public void Serialize(MessageWriter writer, object sizeCacheId) {
                 ;
             }

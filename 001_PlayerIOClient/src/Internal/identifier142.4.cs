@@ -4,12 +4,12 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
             internal string lastVersion;
-            internal System.Collections.Generic.List<identifier142.identifier447> endpoints;
+            internal System.Collections.Generic.List<identifier142.NotificationsEndpoint> endpoints;
             public string LastVersion {
                 get { return lastVersion; }
                 set { lastVersion = value; }
             }
-            public System.Collections.Generic.List<identifier142.identifier447> Endpoints {
+            public System.Collections.Generic.List<identifier142.NotificationsEndpoint> Endpoints {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
@@ -58,8 +58,8 @@ namespace PlayerIOClient.Internal {
                             // The list is created lazily, so after reading a message with no
                             // field-2 records Endpoints stays null rather than empty; callers must
                             // check for null.
-                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.identifier447>();
-                            Endpoints.Add(reader.ReadMessage(new identifier142.identifier447()));
+                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.NotificationsEndpoint>();
+                            Endpoints.Add(reader.ReadMessage(new identifier142.NotificationsEndpoint()));
                             continue;
                         }
                         throw new MessageParseException(2, "Endpoints");
@@ -111,12 +111,12 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
             private string version;
-            private System.Collections.Generic.List<identifier142.identifier447> endpoints;
+            private System.Collections.Generic.List<identifier142.NotificationsEndpoint> endpoints;
             public string Version {
                 get { return version; }
                 set { version = value; }
             }
-            public System.Collections.Generic.List<identifier142.identifier447> Endpoints {
+            public System.Collections.Generic.List<identifier142.NotificationsEndpoint> Endpoints {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
@@ -148,8 +148,8 @@ namespace PlayerIOClient.Internal {
                         throw new MessageParseException(1, "Version");
                     case 2:
                         if(wire==WireType.LengthDelimited) {
-                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.identifier447>();
-                            Endpoints.Add(reader.ReadMessage(new identifier142.identifier447()));
+                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.NotificationsEndpoint>();
+                            Endpoints.Add(reader.ReadMessage(new identifier142.NotificationsEndpoint()));
                             continue;
                         }
                         throw new MessageParseException(2, "Endpoints");
@@ -187,13 +187,13 @@ namespace PlayerIOClient.Internal {
             private bool inUse;
             private Callback<T> onSuccess;
             public string LastVersion;
-            public System.Collections.Generic.List<identifier142.identifier447> Endpoints;
+            public System.Collections.Generic.List<identifier142.NotificationsEndpoint> Endpoints;
             public abstract T Convert(identifier142.RegisterEndpointsOutput output);
             public T Call() {
                 // The request object is built fresh from the public fields at call time, so the
                 // Endpoints list is shared by reference, not copied, and edits to it before
                 // sending change what is sent.
-                var output=Channel.Call<identifier142.RegisterEndpointsArgs, identifier142.RegisterEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.identifier76.identifier361.identifier363, new identifier142.RegisterEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints });
+                var output=Channel.Call<identifier142.RegisterEndpointsArgs, identifier142.RegisterEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.MethodIds.NotificationMethod.RegisterEndpoints, new identifier142.RegisterEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints });
                 return Convert(output);
             }
             /// <summary>
@@ -206,7 +206,7 @@ namespace PlayerIOClient.Internal {
                 this.onSuccess=onSuccess;
                 // Convert runs inside the success path, so an exception thrown by Convert surfaces
                 // there rather than through onError.
-                Channel.Call<identifier142.RegisterEndpointsArgs, identifier142.RegisterEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.identifier76.identifier361.identifier363, new identifier142.RegisterEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints }, success, onError);
+                Channel.Call<identifier142.RegisterEndpointsArgs, identifier142.RegisterEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.MethodIds.NotificationMethod.RegisterEndpoints, new identifier142.RegisterEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints }, success, onError);
             }
             private void success(identifier142.RegisterEndpointsOutput output) {
                 var success=Convert(output);
@@ -283,7 +283,7 @@ namespace PlayerIOClient.Internal {
             private string recipient;
             private string endpointType;
             private System.Collections.Generic.List<identifier142.KeyValuePair> oldKeyValueData;
-            private System.Collections.Generic.List<identifier142.identifier271> data;
+            private System.Collections.Generic.List<identifier142.DatabaseProperty> data;
             public string Recipient {
                 get { return recipient; }
                 set { recipient = value; }
@@ -296,7 +296,7 @@ namespace PlayerIOClient.Internal {
                 get { return oldKeyValueData; }
                 set { oldKeyValueData = value; }
             }
-            public System.Collections.Generic.List<identifier142.identifier271> Data {
+            public System.Collections.Generic.List<identifier142.DatabaseProperty> Data {
                 get { return data; }
                 set { data = value; }
             }
@@ -355,8 +355,8 @@ namespace PlayerIOClient.Internal {
                         throw new MessageParseException(3, "OldKeyValueData");
                     case 4:
                         if(wire==WireType.LengthDelimited) {
-                            if(Data==null) Data=new System.Collections.Generic.List<identifier142.identifier271>();
-                            Data.Add(reader.ReadMessage(new identifier142.identifier271()));
+                            if(Data==null) Data=new System.Collections.Generic.List<identifier142.DatabaseProperty>();
+                            Data.Add(reader.ReadMessage(new identifier142.DatabaseProperty()));
                             continue;
                         }
                         throw new MessageParseException(4, "Data");
@@ -440,7 +440,7 @@ namespace PlayerIOClient.Internal {
             private Callback onSuccess;
             public System.Collections.Generic.List<identifier142.Notification> Notifications;
             public void Call() {
-                Channel.Call<identifier142.SendNotificationsArgs, identifier142.SendNotificationsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.identifier76.identifier361.identifier364, new identifier142.SendNotificationsArgs { Notifications=Notifications });
+                Channel.Call<identifier142.SendNotificationsArgs, identifier142.SendNotificationsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.MethodIds.NotificationMethod.Send, new identifier142.SendNotificationsArgs { Notifications=Notifications });
             }
             /// <summary>
             /// Single-use like the other callers: inUse is never reset, so a second CallAsync
@@ -450,7 +450,7 @@ namespace PlayerIOClient.Internal {
                 if(inUse) throw new System.Exception("Caller already in use");
                 inUse=true;
                 this.onSuccess=onSuccess;
-                Channel.Call<identifier142.SendNotificationsArgs, identifier142.SendNotificationsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.identifier76.identifier361.identifier364, new identifier142.SendNotificationsArgs { Notifications=Notifications }, success, onError);
+                Channel.Call<identifier142.SendNotificationsArgs, identifier142.SendNotificationsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.MethodIds.NotificationMethod.Send, new identifier142.SendNotificationsArgs { Notifications=Notifications }, success, onError);
             }
             private void success(identifier142.SendNotificationsOutput output) {
                 if(onSuccess!=null) onSuccess();
@@ -625,12 +625,12 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
             private string version;
-            private System.Collections.Generic.List<identifier142.identifier447> endpoints;
+            private System.Collections.Generic.List<identifier142.NotificationsEndpoint> endpoints;
             public string Version {
                 get { return version; }
                 set { version = value; }
             }
-            public System.Collections.Generic.List<identifier142.identifier447> Endpoints {
+            public System.Collections.Generic.List<identifier142.NotificationsEndpoint> Endpoints {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
@@ -662,8 +662,8 @@ namespace PlayerIOClient.Internal {
                         throw new MessageParseException(1, "Version");
                     case 2:
                         if(wire==WireType.LengthDelimited) {
-                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.identifier447>();
-                            Endpoints.Add(reader.ReadMessage(new identifier142.identifier447()));
+                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.NotificationsEndpoint>();
+                            Endpoints.Add(reader.ReadMessage(new identifier142.NotificationsEndpoint()));
                             continue;
                         }
                         throw new MessageParseException(2, "Endpoints");
@@ -706,7 +706,7 @@ namespace PlayerIOClient.Internal {
             public T Call() {
                 // Each Call builds a new request from the current public field values; nothing
                 // from a previous call is reused.
-                var output=Channel.Call<identifier142.ToggleEndpointsArgs, identifier142.ToggleEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.identifier76.identifier361.identifier365, new identifier142.ToggleEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints, Enabled=Enabled });
+                var output=Channel.Call<identifier142.ToggleEndpointsArgs, identifier142.ToggleEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.MethodIds.NotificationMethod.ToggleEndpoints, new identifier142.ToggleEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints, Enabled=Enabled });
                 return Convert(output);
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
@@ -715,7 +715,7 @@ namespace PlayerIOClient.Internal {
                 if(inUse) throw new System.Exception("Caller already in use");
                 inUse=true;
                 this.onSuccess=onSuccess;
-                Channel.Call<identifier142.ToggleEndpointsArgs, identifier142.ToggleEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.identifier76.identifier361.identifier365, new identifier142.ToggleEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints, Enabled=Enabled }, success, onError);
+                Channel.Call<identifier142.ToggleEndpointsArgs, identifier142.ToggleEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.MethodIds.NotificationMethod.ToggleEndpoints, new identifier142.ToggleEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints, Enabled=Enabled }, success, onError);
             }
             private void success(identifier142.ToggleEndpointsOutput output) {
                 var success=Convert(output);
@@ -804,12 +804,12 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
             private string version;
-            private System.Collections.Generic.List<identifier142.identifier447> endpoints;
+            private System.Collections.Generic.List<identifier142.NotificationsEndpoint> endpoints;
             public string Version {
                 get { return version; }
                 set { version = value; }
             }
-            public System.Collections.Generic.List<identifier142.identifier447> Endpoints {
+            public System.Collections.Generic.List<identifier142.NotificationsEndpoint> Endpoints {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
@@ -841,8 +841,8 @@ namespace PlayerIOClient.Internal {
                         throw new MessageParseException(1, "Version");
                     case 2:
                         if(wire==WireType.LengthDelimited) {
-                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.identifier447>();
-                            Endpoints.Add(reader.ReadMessage(new identifier142.identifier447()));
+                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.NotificationsEndpoint>();
+                            Endpoints.Add(reader.ReadMessage(new identifier142.NotificationsEndpoint()));
                             continue;
                         }
                         throw new MessageParseException(2, "Endpoints");

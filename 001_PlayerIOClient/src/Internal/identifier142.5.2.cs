@@ -4,31 +4,31 @@ namespace PlayerIOClient.Internal {
         /// Reply carrying a public key as raw bytes in field 1 and a nonce string in field 2; null
         /// fields are omitted.
         /// </summary>
-        public class identifier718: IMessage {
+        public class SimpleUserSecureLoginInfo: IMessage {
             private byte[] publicKey;
 
-            public byte[] identifier719 {
+            public byte[] PublicKey {
                 get {return publicKey;}
                 set {publicKey = value;}
             }
 
             private string nonce;
 
-            public string identifier720 {
+            public string Nonce {
                 get {return nonce;}
                 set {nonce = value;}
             }
 
             public void Serialize(MessageWriter writer, object sizeCacheId) {
-                if(this.identifier719 != null) {
+                if(this.PublicKey != null) {
                     writer.WriteTag(1, WireType.LengthDelimited);
                     // Bytes are length-prefixed like strings, so an empty array still writes a tag
                     // and a zero length, unlike null.
-                    writer.WriteBytes(this.identifier719);
+                    writer.WriteBytes(this.PublicKey);
                 }
-                if(this.identifier720 != null) {
+                if(this.Nonce != null) {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier720);
+                    writer.WriteString(this.Nonce);
                 }
             }
 
@@ -45,13 +45,13 @@ namespace PlayerIOClient.Internal {
                         if(wireType != WireType.LengthDelimited) {
                             throw new MessageParseException(1, "PublicKey");
                         }
-                        this.identifier719 = reader.ReadBytes();
+                        this.PublicKey = reader.ReadBytes();
                         break;
                     case 2:
                         if(wireType != WireType.LengthDelimited) {
                             throw new MessageParseException(2, "Nonce");
                         }
-                        this.identifier720 = reader.ReadString();
+                        this.Nonce = reader.ReadString();
                         break;
                     default:
                         reader.Skip(fieldNumber, wireType);
@@ -71,11 +71,11 @@ namespace PlayerIOClient.Internal {
                     return this.cachedSize;
                 }
                 int tot = 0;
-                if(this.identifier719 != null) {
-                    tot += 1 + SizeCalculator.GetBytesSize(this.identifier719);
+                if(this.PublicKey != null) {
+                    tot += 1 + SizeCalculator.GetBytesSize(this.PublicKey);
                 }
-                if(this.identifier720 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier720);
+                if(this.Nonce != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.Nonce);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = tot;

@@ -130,76 +130,76 @@ namespace PlayerIOClient.Internal
             }
             
         }
-        public class identifier644 : IMessage
+        public class SimpleRegisterOutput : IMessage
         {
             private string rm;
-            public string identifier645 {
+            public string Token {
                 get { return rm; }
                 set { rm = value; }
             }
             
             private string rn;
-            public string identifier646 {
+            public string UserId {
                 get { return rn; }
                 set { rn = value; }
             }
             
             private bool ro;
-            public bool identifier647 {
+            public bool ShowBranding {
                 get { return ro; }
                 set { ro = value; }
             }
             
             private string rp;
-            public string identifier648 {
+            public string GameFSRedirectMap {
                 get { return rp; }
                 set { rp = value; }
             }
             
             private string rq;
-            public string identifier649 {
+            public string PartnerId {
                 get { return rq; }
                 set { rq = value; }
             }
             
             private identifier142.PlayerInsightState rr;
-            public identifier142.PlayerInsightState identifier650 {
+            public identifier142.PlayerInsightState PlayerInsightState {
                 get { return rr; }
                 set { rr = value; }
             }
             
             public void Serialize(MessageWriter writer, object sizeCacheId)
             {
-                if(identifier645 != null)
+                if(Token != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(identifier645);
+                    writer.WriteString(Token);
                 }
-                if(identifier646 != null)
+                if(UserId != null)
                 {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(identifier646);
+                    writer.WriteString(UserId);
                 }
                 
-                if(identifier647 != false)
+                if(ShowBranding != false)
                 {
                     writer.WriteTag(3, WireType.Varint);
-                    writer.WriteBool(identifier647);
+                    writer.WriteBool(ShowBranding);
                 }
-                if(identifier648 != null)
+                if(GameFSRedirectMap != null)
                 {
                     writer.WriteTag(4, WireType.LengthDelimited);
-                    writer.WriteString(identifier648);
+                    writer.WriteString(GameFSRedirectMap);
                 }
-                if(identifier649 != null)
+                if(PartnerId != null)
                 {
                     writer.WriteTag(5, WireType.LengthDelimited);
-                    writer.WriteString(identifier649);
+                    writer.WriteString(PartnerId);
                 }
-                if(identifier650 != null)
+                if(PlayerInsightState != null)
                 {
                     writer.WriteTag(6, WireType.LengthDelimited);
-                    writer.WriteMessage(identifier650, sizeCacheId);
+                    writer.WriteMessage(PlayerInsightState, sizeCacheId);
                 }
                 
             }
@@ -212,37 +212,37 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                identifier645 = reader.ReadString();
+                                Token = reader.ReadString();
                             else
                                 throw new MessageParseException(1, "Token");
                             break;
                         case 2:
                             if (wireType == WireType.LengthDelimited)
-                                identifier646 = reader.ReadString();
+                                UserId = reader.ReadString();
                             else
                                 throw new MessageParseException(2, "UserId");
                             break;
                         case 3:
                             if (wireType == WireType.Varint)
-                                identifier647 = reader.ReadBool();
+                                ShowBranding = reader.ReadBool();
                             else
                                 throw new MessageParseException(3, "ShowBranding");
                             break;
                         case 4:
                             if (wireType == WireType.LengthDelimited)
-                                identifier648 = reader.ReadString();
+                                GameFSRedirectMap = reader.ReadString();
                             else
                                 throw new MessageParseException(4, "GameFSRedirectMap");
                             break;
                         case 5:
                             if (wireType == WireType.LengthDelimited)
-                                identifier649 = reader.ReadString();
+                                PartnerId = reader.ReadString();
                             else
                                 throw new MessageParseException(5, "PartnerId");
                             break;
                         case 6:
                             if (wireType == WireType.LengthDelimited)
-                                identifier650 = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
+                                PlayerInsightState = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
                             else
                                 throw new MessageParseException(6, "PlayerInsightState");
                             break;
@@ -256,92 +256,92 @@ namespace PlayerIOClient.Internal
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 
-                if(identifier645 != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier645);
+                if(Token != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Token);
                 
-                if(identifier646 != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier646);
+                if(UserId != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
                 
                 
-                if(identifier647 != false) size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier647);
+                if(ShowBranding != false) size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(ShowBranding);
                 
-                if(identifier648 != null) size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier648);
+                if(GameFSRedirectMap != null) size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(GameFSRedirectMap);
                 
-                if(identifier649 != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier649);
+                if(PartnerId != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(PartnerId);
                 
-                if(identifier650 != null) size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(identifier650, sizeCacheId);
+                if(PlayerInsightState != null) size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(PlayerInsightState, sizeCacheId);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;
             }
             
         }
-        public class identifier651 : IMessage
+        public class RegistrationErrorOutput : IMessage
         {
             private int rs;
-            public int identifier652 {
+            public int ErrorCode {
                 get { return rs; }
                 set { rs = value; }
             }
             
             private string rt;
-            public string identifier653 {
+            public string Message {
                 get { return rt; }
                 set { rt = value; }
             }
             
             private string ru;
-            public string identifier654 {
+            public string UsernameError {
                 get { return ru; }
                 set { ru = value; }
             }
             
             private string rv;
-            public string identifier655 {
+            public string PasswordError {
                 get { return rv; }
                 set { rv = value; }
             }
             
             private string rw;
-            public string identifier656 {
+            public string EmailError {
                 get { return rw; }
                 set { rw = value; }
             }
             
             private string rx;
-            public string identifier657 {
+            public string CaptchaError {
                 get { return rx; }
                 set { rx = value; }
             }
             
             public void Serialize(MessageWriter writer, object sizeCacheId)
             {
-                if(identifier652 != 0)
+                if(ErrorCode != 0)
                 {
                     writer.WriteTag(1, WireType.Varint);
-                    writer.WriteInt32(identifier652);
+                    writer.WriteInt32(ErrorCode);
                 }
-                if(identifier653 != null)
+                if(Message != null)
                 {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(identifier653);
+                    writer.WriteString(Message);
                 }
-                if(identifier654 != null)
+                if(UsernameError != null)
                 {
                     writer.WriteTag(3, WireType.LengthDelimited);
-                    writer.WriteString(identifier654);
+                    writer.WriteString(UsernameError);
                 }
-                if(identifier655 != null)
+                if(PasswordError != null)
                 {
                     writer.WriteTag(4, WireType.LengthDelimited);
-                    writer.WriteString(identifier655);
+                    writer.WriteString(PasswordError);
                 }
-                if(identifier656 != null)
+                if(EmailError != null)
                 {
                     writer.WriteTag(5, WireType.LengthDelimited);
-                    writer.WriteString(identifier656);
+                    writer.WriteString(EmailError);
                 }
-                if(identifier657 != null)
+                if(CaptchaError != null)
                 {
                     writer.WriteTag(6, WireType.LengthDelimited);
-                    writer.WriteString(identifier657);
+                    writer.WriteString(CaptchaError);
                 }
                 
             }
@@ -354,37 +354,37 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.Varint)
-                                identifier652 = reader.ReadInt32();
+                                ErrorCode = reader.ReadInt32();
                             else
                                 throw new MessageParseException(1, "ErrorCode");
                             break;
                         case 2:
                             if (wireType == WireType.LengthDelimited)
-                                identifier653 = reader.ReadString();
+                                Message = reader.ReadString();
                             else
                                 throw new MessageParseException(2, "Message");
                             break;
                         case 3:
                             if (wireType == WireType.LengthDelimited)
-                                identifier654 = reader.ReadString();
+                                UsernameError = reader.ReadString();
                             else
                                 throw new MessageParseException(3, "UsernameError");
                             break;
                         case 4:
                             if (wireType == WireType.LengthDelimited)
-                                identifier655 = reader.ReadString();
+                                PasswordError = reader.ReadString();
                             else
                                 throw new MessageParseException(4, "PasswordError");
                             break;
                         case 5:
                             if (wireType == WireType.LengthDelimited)
-                                identifier656 = reader.ReadString();
+                                EmailError = reader.ReadString();
                             else
                                 throw new MessageParseException(5, "EmailError");
                             break;
                         case 6:
                             if (wireType == WireType.LengthDelimited)
-                                identifier657 = reader.ReadString();
+                                CaptchaError = reader.ReadString();
                             else
                                 throw new MessageParseException(6, "CaptchaError");
                             break;
@@ -398,24 +398,24 @@ namespace PlayerIOClient.Internal
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 
-                if(identifier652 != 0) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(identifier652);
+                if(ErrorCode != 0) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(ErrorCode);
                 
-                if(identifier653 != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier653);
+                if(Message != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Message);
                 
-                if(identifier654 != null) size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier654);
+                if(UsernameError != null) size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(UsernameError);
                 
-                if(identifier655 != null) size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(identifier655);
+                if(PasswordError != null) size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(PasswordError);
                 
-                if(identifier656 != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier656);
+                if(EmailError != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(EmailError);
                 
-                if(identifier657 != null) size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(identifier657);
+                if(CaptchaError != null) size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(CaptchaError);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;
             }
             
         }
 
-        public abstract class identifier658<T>
+        public abstract class SimpleRegisterCaller<T>
         {
 
             /// <summary>
@@ -483,7 +483,7 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// Intended to parse the reply message in the derived class.
             /// </summary>
-            public abstract T Convert(identifier142.identifier644 output);
+            public abstract T Convert(identifier142.SimpleRegisterOutput output);
 
             /// <summary>
             /// Registers a new account and returns the converted reply.
@@ -491,7 +491,7 @@ namespace PlayerIOClient.Internal
             public T Call()
             {
 
-                return Convert(Channel.Call<identifier142.RegisterInput, identifier142.identifier644, PlayerIORegistrationError>(403, new identifier142.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = Converter.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = Converter.Convert(ClientInfo)}));
+                return Convert(Channel.Call<identifier142.RegisterInput, identifier142.SimpleRegisterOutput, PlayerIORegistrationError>(403, new identifier142.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = Converter.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = Converter.Convert(ClientInfo)}));
             }
 
             /// <summary>
@@ -504,10 +504,10 @@ namespace PlayerIOClient.Internal
                     throw new Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier142.RegisterInput, identifier142.identifier644, PlayerIORegistrationError>(403, new identifier142.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = Converter.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = Converter.Convert(ClientInfo)}, new Callback<identifier142.identifier644>(success), onError);
+                Channel.Call<identifier142.RegisterInput, identifier142.SimpleRegisterOutput, PlayerIORegistrationError>(403, new identifier142.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = Converter.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = Converter.Convert(ClientInfo)}, new Callback<identifier142.SimpleRegisterOutput>(success), onError);
             }
 
-            private void success(identifier142.identifier644 output)
+            private void success(identifier142.SimpleRegisterOutput output)
             {
                    T value = Convert(output);
                    if (onSuccess != null)
@@ -516,31 +516,31 @@ namespace PlayerIOClient.Internal
                    }
             }
         }
-        public class identifier659 : IMessage
+        public class SimpleRecoverPasswordArguments : IMessage
         {
             private string ry;
-            public string identifier660 {
+            public string GameId {
                 get { return ry; }
                 set { ry = value; }
             }
             
             private string rz;
-            public string identifier661 {
+            public string UsernameOrEmail {
                 get { return rz; }
                 set { rz = value; }
             }
             
             public void Serialize(MessageWriter writer, object sizeCacheId)
             {
-                if(identifier660 != null)
+                if(GameId != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(identifier660);
+                    writer.WriteString(GameId);
                 }
-                if(identifier661 != null)
+                if(UsernameOrEmail != null)
                 {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(identifier661);
+                    writer.WriteString(UsernameOrEmail);
                 }
                 
             }
@@ -553,13 +553,13 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                identifier660 = reader.ReadString();
+                                GameId = reader.ReadString();
                             else
                                 throw new MessageParseException(1, "GameId");
                             break;
                         case 2:
                             if (wireType == WireType.LengthDelimited)
-                                identifier661 = reader.ReadString();
+                                UsernameOrEmail = reader.ReadString();
                             else
                                 throw new MessageParseException(2, "UsernameOrEmail");
                             break;
@@ -573,15 +573,15 @@ namespace PlayerIOClient.Internal
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 
-                if(identifier660 != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier660);
+                if(GameId != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
                 
-                if(identifier661 != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier661);
+                if(UsernameOrEmail != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UsernameOrEmail);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;
             }
             
         }
-        public class identifier662 : IMessage
+        public class SimpleRecoverPasswordResult : IMessage
         {
             public void Serialize(MessageWriter writer, object sizeCacheId)
             {
@@ -604,7 +604,7 @@ namespace PlayerIOClient.Internal
             
         }
 
-        public class identifier663
+        public class SimpleRecoverPasswordCaller
         {
 
             /// <summary>
@@ -630,7 +630,7 @@ namespace PlayerIOClient.Internal
             public void Call()
             {
 
-                Channel.Call<identifier142.identifier659, identifier142.identifier662, PlayerIOError>(406, new identifier142.identifier659(){identifier660 = GameId,identifier661 = UsernameOrEmail});
+                Channel.Call<identifier142.SimpleRecoverPasswordArguments, identifier142.SimpleRecoverPasswordResult, PlayerIOError>(406, new identifier142.SimpleRecoverPasswordArguments(){GameId = GameId,UsernameOrEmail = UsernameOrEmail});
             }
 
             /// <summary>
@@ -643,71 +643,71 @@ namespace PlayerIOClient.Internal
                     throw new Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier142.identifier659, identifier142.identifier662, PlayerIOError>(406, new identifier142.identifier659(){identifier660 = GameId,identifier661 = UsernameOrEmail}, new Callback<identifier142.identifier662>(success), onError);
+                Channel.Call<identifier142.SimpleRecoverPasswordArguments, identifier142.SimpleRecoverPasswordResult, PlayerIOError>(406, new identifier142.SimpleRecoverPasswordArguments(){GameId = GameId,UsernameOrEmail = UsernameOrEmail}, new Callback<identifier142.SimpleRecoverPasswordResult>(success), onError);
             }
 
-            private void success(identifier142.identifier662 output)
+            private void success(identifier142.SimpleRecoverPasswordResult output)
             {
                 if (onSuccess != null) { onSuccess(); }
             }
         }
-        public class identifier664 : IMessage
+        public class GameAuthConnectArgs : IMessage
         {
             private string sa;
-            public string identifier665 {
+            public string GameId {
                 get { return sa; }
                 set { sa = value; }
             }
             
             private string sc;
-            public string identifier666 {
+            public string UserId {
                 get { return sc; }
                 set { sc = value; }
             }
             
             private string sd;
-            public string identifier667 {
+            public string GameAuthToken {
                 get { return sd; }
                 set { sd = value; }
             }
             
             private global::System.Collections.Generic.List<string> se;
-            public global::System.Collections.Generic.List<string> identifier668 {
+            public global::System.Collections.Generic.List<string> PlayerInsightSegments {
                 get { return se; }
                 set { se = value; }
             }
             
             private string sf;
-            public string identifier669 {
+            public string ClientAPI {
                 get { return sf; }
                 set { sf = value; }
             }
             
             private global::System.Collections.Generic.List<identifier142.KeyValuePair> sg;
-            public global::System.Collections.Generic.List<identifier142.KeyValuePair> identifier670 {
+            public global::System.Collections.Generic.List<identifier142.KeyValuePair> ClientInfo {
                 get { return sg; }
                 set { sg = value; }
             }
             
             public void Serialize(MessageWriter writer, object sizeCacheId)
             {
-                if(identifier665 != null)
+                if(GameId != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(identifier665);
+                    writer.WriteString(GameId);
                 }
-                if(identifier666 != null)
+                if(UserId != null)
                 {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(identifier666);
+                    writer.WriteString(UserId);
                 }
-                if(identifier667 != null)
+                if(GameAuthToken != null)
                 {
                     writer.WriteTag(3, WireType.LengthDelimited);
-                    writer.WriteString(identifier667);
+                    writer.WriteString(GameAuthToken);
                 }
-                if(identifier668 != null)
-                    foreach (string value in identifier668)
+                if(PlayerInsightSegments != null)
+                    foreach (string value in PlayerInsightSegments)
                     {
                         if (value != null)
                         {
@@ -715,13 +715,13 @@ namespace PlayerIOClient.Internal
                             writer.WriteString(value);
                         }
                     }
-                if(identifier669 != null)
+                if(ClientAPI != null)
                 {
                     writer.WriteTag(5, WireType.LengthDelimited);
-                    writer.WriteString(identifier669);
+                    writer.WriteString(ClientAPI);
                 }
-                if(identifier670 != null)
-                    foreach (identifier142.KeyValuePair value in identifier670)
+                if(ClientInfo != null)
+                    foreach (identifier142.KeyValuePair value in ClientInfo)
                     {
                         if (value != null)
                         {
@@ -740,42 +740,42 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                identifier665 = reader.ReadString();
+                                GameId = reader.ReadString();
                             else
                                 throw new MessageParseException(1, "GameId");
                             break;
                         case 2:
                             if (wireType == WireType.LengthDelimited)
-                                identifier666 = reader.ReadString();
+                                UserId = reader.ReadString();
                             else
                                 throw new MessageParseException(2, "UserId");
                             break;
                         case 3:
                             if (wireType == WireType.LengthDelimited)
-                                identifier667 = reader.ReadString();
+                                GameAuthToken = reader.ReadString();
                             else
                                 throw new MessageParseException(3, "GameAuthToken");
                             break;
                         case 4:
                             if (wireType == WireType.LengthDelimited)
                                 {
-                                    if (identifier668 == null) identifier668 = new global::System.Collections.Generic.List<string>();
-                                    identifier668.Add(reader.ReadString());
+                                    if (PlayerInsightSegments == null) PlayerInsightSegments = new global::System.Collections.Generic.List<string>();
+                                    PlayerInsightSegments.Add(reader.ReadString());
                                 }
                             else
                                 throw new MessageParseException(4, "PlayerInsightSegments");
                             break;
                         case 5:
                             if (wireType == WireType.LengthDelimited)
-                                identifier669 = reader.ReadString();
+                                ClientAPI = reader.ReadString();
                             else
                                 throw new MessageParseException(5, "ClientAPI");
                             break;
                         case 6:
                             if (wireType == WireType.LengthDelimited)
                                 {
-                                    if (identifier670 == null) identifier670 = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
-                                    identifier670.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+                                    if (ClientInfo == null) ClientInfo = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
+                                    ClientInfo.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
                                 }
                             else
                                 throw new MessageParseException(6, "ClientInfo");
@@ -790,18 +790,18 @@ namespace PlayerIOClient.Internal
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
                 
-                if(identifier665 != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier665);
+                if(GameId != null) size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(GameId);
                 
-                if(identifier666 != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier666);
+                if(UserId != null) size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(UserId);
                 
-                if(identifier667 != null) size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier667);
+                if(GameAuthToken != null) size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(GameAuthToken);
                 
-                if(identifier668 != null && identifier668.Count > 0)foreach (string value in identifier668)
+                if(PlayerInsightSegments != null && PlayerInsightSegments.Count > 0)foreach (string value in PlayerInsightSegments)
                     if (value != null) size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetStringSize(value);
                 
-                if(identifier669 != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(identifier669);
+                if(ClientAPI != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(ClientAPI);
                 
-                if(identifier670 != null && identifier670.Count > 0)foreach (identifier142.KeyValuePair value in identifier670)
+                if(ClientInfo != null && ClientInfo.Count > 0)foreach (identifier142.KeyValuePair value in ClientInfo)
                     if (value != null) size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(value, sizeCacheId);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;

@@ -5,169 +5,169 @@ namespace PlayerIOClient.Internal {
         /// fall to Skip when read. Zero uints, false and null are never written, so they read back
         /// as defaults.
         /// </summary>
-        public partial class identifier722: IMessage {
+        public partial class JoinClusterArgs: IMessage {
             private string clusterAccessKey;
 
-            public string identifier723 {
+            public string ClusterAccessKey {
                 get {return clusterAccessKey;}
                 set {clusterAccessKey = value;}
             }
 
             private bool isDevelopmentServer;
 
-            public bool identifier724 {
+            public bool IsDevelopmentServer {
                 get {return isDevelopmentServer;}
                 set {isDevelopmentServer = value;}
             }
 
             private System.Collections.Generic.List<int> ports;
 
-            public System.Collections.Generic.List<int> identifier725 {
+            public System.Collections.Generic.List<int> Ports {
                 get {return ports;}
                 set {ports = value;}
             }
 
             private string machineName;
 
-            public string identifier726 {
+            public string MachineName {
                 get {return machineName;}
                 set {machineName = value;}
             }
 
             private string version;
 
-            public string identifier727 {
+            public string Version {
                 get {return version;}
                 set {version = value;}
             }
 
             private string machineId;
 
-            public string identifier728 {
+            public string MachineId {
                 get {return machineId;}
                 set {machineId = value;}
             }
 
             private string os;
 
-            public string identifier729 {
+            public string OS {
                 get {return os;}
                 set {os = value;}
             }
 
             private string cpu;
 
-            public string identifier730 {
+            public string CPU {
                 get {return cpu;}
                 set {cpu = value;}
             }
 
             private uint cpuCores;
 
-            public uint identifier731 {
+            public uint CpuCores {
                 get {return cpuCores;}
                 set {cpuCores = value;}
             }
 
             private uint cpuLogicalCores;
 
-            public uint identifier732 {
+            public uint CpuLogicalCores {
                 get {return cpuLogicalCores;}
                 set {cpuLogicalCores = value;}
             }
 
             private uint cpuAddressWidth;
 
-            public uint identifier733 {
+            public uint CpuAddressWidth {
                 get {return cpuAddressWidth;}
                 set {cpuAddressWidth = value;}
             }
 
             private uint cpuMaxClockSpeed;
 
-            public uint identifier734 {
+            public uint CpuMaxClockSpeed {
                 get {return cpuMaxClockSpeed;}
                 set {cpuMaxClockSpeed = value;}
             }
 
             private uint ramMegabytes;
 
-            public uint identifier735 {
+            public uint RamMegabytes {
                 get {return ramMegabytes;}
                 set {ramMegabytes = value;}
             }
 
             private uint ramSpeed;
 
-            public uint identifier736 {
+            public uint RamSpeed {
                 get {return ramSpeed;}
                 set {ramSpeed = value;}
             }
 
             public void Serialize(MessageWriter writer, object sizeCacheId) {
-                if(this.identifier723 != null) {
+                if(this.ClusterAccessKey != null) {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier723);
+                    writer.WriteString(this.ClusterAccessKey);
                 }
                 // False is dropped, so an absent flag and false look the same to the reader.
-                if(this.identifier724) {
+                if(this.IsDevelopmentServer) {
                     writer.WriteTag(2, WireType.Varint);
-                    writer.WriteBool(this.identifier724);
+                    writer.WriteBool(this.IsDevelopmentServer);
                 }
                 // Ports go out unpacked: one tag per element, so three ports write three
                 // tag-varint pairs.
-                if(this.identifier725 != null && this.identifier725.Count > 0) {
-                    foreach(int element in this.identifier725) {
+                if(this.Ports != null && this.Ports.Count > 0) {
+                    foreach(int element in this.Ports) {
                         writer.WriteTag(3, WireType.Varint);
                         // Negative ints encode as ten-byte varints under standard protobuf int32
                         // rules, which GetInt32Size must match.
                         writer.WriteInt32(element);
                     }
                 }
-                if(this.identifier726 != null) {
+                if(this.MachineName != null) {
                     writer.WriteTag(4, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier726);
+                    writer.WriteString(this.MachineName);
                 }
-                if(this.identifier727 != null) {
+                if(this.Version != null) {
                     writer.WriteTag(5, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier727);
+                    writer.WriteString(this.Version);
                 }
-                if(this.identifier728 != null) {
+                if(this.MachineId != null) {
                     writer.WriteTag(10, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier728);
+                    writer.WriteString(this.MachineId);
                 }
-                if(this.identifier729 != null) {
+                if(this.OS != null) {
                     writer.WriteTag(11, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier729);
+                    writer.WriteString(this.OS);
                 }
-                if(this.identifier730 != null) {
+                if(this.CPU != null) {
                     writer.WriteTag(12, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier730);
+                    writer.WriteString(this.CPU);
                 }
                 // Zero is treated as not set; a real zero count cannot be told apart from absence.
-                if(this.identifier731 != 0U) {
+                if(this.CpuCores != 0U) {
                     writer.WriteTag(13, WireType.Varint);
-                    writer.WriteUInt32(this.identifier731);
+                    writer.WriteUInt32(this.CpuCores);
                 }
-                if(this.identifier732 != 0U) {
+                if(this.CpuLogicalCores != 0U) {
                     writer.WriteTag(14, WireType.Varint);
-                    writer.WriteUInt32(this.identifier732);
+                    writer.WriteUInt32(this.CpuLogicalCores);
                 }
-                if(this.identifier733 != 0U) {
+                if(this.CpuAddressWidth != 0U) {
                     writer.WriteTag(15, WireType.Varint);
-                    writer.WriteUInt32(this.identifier733);
+                    writer.WriteUInt32(this.CpuAddressWidth);
                 }
-                if(this.identifier734 != 0U) {
+                if(this.CpuMaxClockSpeed != 0U) {
                     writer.WriteTag(16, WireType.Varint);
-                    writer.WriteUInt32(this.identifier734);
+                    writer.WriteUInt32(this.CpuMaxClockSpeed);
                 }
-                if(this.identifier735 != 0U) {
+                if(this.RamMegabytes != 0U) {
                     writer.WriteTag(17, WireType.Varint);
-                    writer.WriteUInt32(this.identifier735);
+                    writer.WriteUInt32(this.RamMegabytes);
                 }
-                if(this.identifier736 != 0U) {
+                if(this.RamSpeed != 0U) {
                     writer.WriteTag(18, WireType.Varint);
-                    writer.WriteUInt32(this.identifier736);
+                    writer.WriteUInt32(this.RamSpeed);
                 }
             }
 
@@ -181,13 +181,13 @@ namespace PlayerIOClient.Internal {
                         if(wireType != WireType.LengthDelimited) {
                             throw new MessageParseException(1, "ClusterAccessKey");
                         }
-                        this.identifier723 = reader.ReadString();
+                        this.ClusterAccessKey = reader.ReadString();
                         break;
                     case 2:
                         if(wireType != WireType.Varint) {
                             throw new MessageParseException(2, "IsDevelopmentServer");
                         }
-                        this.identifier724 = reader.ReadBool();
+                        this.IsDevelopmentServer = reader.ReadBool();
                         break;
                     // Only unpacked form is accepted; a packed list arrives length-delimited and
                     // throws here.
@@ -197,74 +197,74 @@ namespace PlayerIOClient.Internal {
                         }
                         // The list is created lazily, so it stays null when no port was sent, and
                         // each entry is appended in arrival order.
-                        if(this.identifier725 == null) this.identifier725 = new System.Collections.Generic.List<int>();
-                        this.identifier725.Add(reader.ReadInt32());
+                        if(this.Ports == null) this.Ports = new System.Collections.Generic.List<int>();
+                        this.Ports.Add(reader.ReadInt32());
                         break;
                     case 4:
                         if(wireType != WireType.LengthDelimited) {
                             throw new MessageParseException(4, "MachineName");
                         }
-                        this.identifier726 = reader.ReadString();
+                        this.MachineName = reader.ReadString();
                         break;
                     case 5:
                         if(wireType != WireType.LengthDelimited) {
                             throw new MessageParseException(5, "Version");
                         }
-                        this.identifier727 = reader.ReadString();
+                        this.Version = reader.ReadString();
                         break;
                     case 10:
                         if(wireType != WireType.LengthDelimited) {
                             throw new MessageParseException(10, "MachineId");
                         }
-                        this.identifier728 = reader.ReadString();
+                        this.MachineId = reader.ReadString();
                         break;
                     case 11:
                         if(wireType != WireType.LengthDelimited) {
                             throw new MessageParseException(11, "os");
                         }
-                        this.identifier729 = reader.ReadString();
+                        this.OS = reader.ReadString();
                         break;
                     case 12:
                         if(wireType != WireType.LengthDelimited) {
                             throw new MessageParseException(12, "cpu");
                         }
-                        this.identifier730 = reader.ReadString();
+                        this.CPU = reader.ReadString();
                         break;
                     case 13:
                         if(wireType != WireType.Varint) {
                             throw new MessageParseException(13, "cpuCores");
                         }
-                        this.identifier731 = reader.ReadUInt32();
+                        this.CpuCores = reader.ReadUInt32();
                         break;
                     case 14:
                         if(wireType != WireType.Varint) {
                             throw new MessageParseException(14, "cpuLogicalCores");
                         }
-                        this.identifier732 = reader.ReadUInt32();
+                        this.CpuLogicalCores = reader.ReadUInt32();
                         break;
                     case 15:
                         if(wireType != WireType.Varint) {
                             throw new MessageParseException(15, "cpuAddressWidth");
                         }
-                        this.identifier733 = reader.ReadUInt32();
+                        this.CpuAddressWidth = reader.ReadUInt32();
                         break;
                     case 16:
                         if(wireType != WireType.Varint) {
                             throw new MessageParseException(16, "cpuMaxClockSpeed");
                         }
-                        this.identifier734 = reader.ReadUInt32();
+                        this.CpuMaxClockSpeed = reader.ReadUInt32();
                         break;
                     case 17:
                         if(wireType != WireType.Varint) {
                             throw new MessageParseException(17, "ramMegabytes");
                         }
-                        this.identifier735 = reader.ReadUInt32();
+                        this.RamMegabytes = reader.ReadUInt32();
                         break;
                     case 18:
                         if(wireType != WireType.Varint) {
                             throw new MessageParseException(18, "ramSpeed");
                         }
-                        this.identifier736 = reader.ReadUInt32();
+                        this.RamSpeed = reader.ReadUInt32();
                         break;
                     default:
                         reader.Skip(fieldNumber, wireType);
@@ -284,54 +284,54 @@ namespace PlayerIOClient.Internal {
                     return this.cachedSize;
                 }
                 int tot = 0;
-                if(this.identifier723 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier723);
+                if(this.ClusterAccessKey != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.ClusterAccessKey);
                 }
-                if(this.identifier724) {
-                    tot += 1 + SizeCalculator.GetBoolSize(this.identifier724);
+                if(this.IsDevelopmentServer) {
+                    tot += 1 + SizeCalculator.GetBoolSize(this.IsDevelopmentServer);
                 }
                 // Each port costs one tag byte plus its varint; for example port 8080 needs two
                 // varint bytes, adding 3 to the total.
-                if(this.identifier725 != null && this.identifier725.Count > 0) {
-                    foreach(int element in this.identifier725) {
+                if(this.Ports != null && this.Ports.Count > 0) {
+                    foreach(int element in this.Ports) {
                         tot += 1 + SizeCalculator.GetInt32Size(element);
                     }
                 }
-                if(this.identifier726 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier726);
+                if(this.MachineName != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.MachineName);
                 }
-                if(this.identifier727 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier727);
+                if(this.Version != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.Version);
                 }
-                if(this.identifier728 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier728);
+                if(this.MachineId != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.MachineId);
                 }
-                if(this.identifier729 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier729);
+                if(this.OS != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.OS);
                 }
-                if(this.identifier730 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier730);
+                if(this.CPU != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.CPU);
                 }
                 // Field numbers up to 15 take one tag byte, so the fixed 1 is exact for 13 to 15.
-                if(this.identifier731 != 0U) {
-                    tot += 1 + SizeCalculator.GetUInt32Size(this.identifier731);
+                if(this.CpuCores != 0U) {
+                    tot += 1 + SizeCalculator.GetUInt32Size(this.CpuCores);
                 }
-                if(this.identifier732 != 0U) {
-                    tot += 1 + SizeCalculator.GetUInt32Size(this.identifier732);
+                if(this.CpuLogicalCores != 0U) {
+                    tot += 1 + SizeCalculator.GetUInt32Size(this.CpuLogicalCores);
                 }
-                if(this.identifier733 != 0U) {
-                    tot += 1 + SizeCalculator.GetUInt32Size(this.identifier733);
+                if(this.CpuAddressWidth != 0U) {
+                    tot += 1 + SizeCalculator.GetUInt32Size(this.CpuAddressWidth);
                 }
                 // From field 16 the tag varint grows to two bytes: (16 << 3) is 128, which no
                 // longer fits in seven bits, hence GetTagSize instead of 1.
-                if(this.identifier734 != 0U) {
-                    tot += SizeCalculator.GetTagSize(16) + SizeCalculator.GetUInt32Size(this.identifier734);
+                if(this.CpuMaxClockSpeed != 0U) {
+                    tot += SizeCalculator.GetTagSize(16) + SizeCalculator.GetUInt32Size(this.CpuMaxClockSpeed);
                 }
-                if(this.identifier735 != 0U) {
-                    tot += SizeCalculator.GetTagSize(17) + SizeCalculator.GetUInt32Size(this.identifier735);
+                if(this.RamMegabytes != 0U) {
+                    tot += SizeCalculator.GetTagSize(17) + SizeCalculator.GetUInt32Size(this.RamMegabytes);
                 }
-                if(this.identifier736 != 0U) {
-                    tot += SizeCalculator.GetTagSize(18) + SizeCalculator.GetUInt32Size(this.identifier736);
+                if(this.RamSpeed != 0U) {
+                    tot += SizeCalculator.GetTagSize(18) + SizeCalculator.GetUInt32Size(this.RamSpeed);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = tot;

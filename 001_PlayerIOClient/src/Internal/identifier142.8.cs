@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal {
     public abstract partial class identifier142 {
-        public partial class identifier737: IMessage {
+        public partial class JoinClusterResult: IMessage {
 #pragma warning disable
             /// <summary>
             /// Size cache fields for the same token scheme used by the other messages in this
@@ -11,49 +11,49 @@ namespace PlayerIOClient.Internal {
 
             private string value738;
 
-            public string identifier738 {
+            public string InstanceId {
                 get {return value738;}
                 set {value738 = value;}
             }
 
             private string value739;
 
-            public string identifier739 {
+            public string JoinedClusterName {
                 get {return value739;}
                 set {value739 = value;}
             }
 
             private uint value740;
 
-            public uint identifier740 {
+            public uint MaxPlayersPerRoom {
                 get {return value740;}
                 set {value740 = value;}
             }
 
             private uint value741;
 
-            public uint identifier741 {
+            public uint MaxCPUWatchTime {
                 get {return value741;}
                 set {value741 = value;}
             }
 
             private uint value742;
 
-            public uint identifier742 {
+            public uint MaxRoomMB {
                 get {return value742;}
                 set {value742 = value;}
             }
 
             private bool value743;
 
-            public bool identifier743 {
+            public bool CodescanGameCode {
                 get {return value743;}
                 set {value743 = value;}
             }
 
             private byte[] value744;
 
-            public byte[] identifier744 {
+            public byte[] EncryptionKey {
                 get {return value744;}
                 set {value744 = value;}
             }
@@ -61,37 +61,37 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Repeated nested messages; the list may be null, and null stands for no entries.
             /// </summary>
-            private System.Collections.Generic.List<identifier142.identifier214> value745;
+            private System.Collections.Generic.List<identifier142.HostEndpoint> value745;
 
-            public System.Collections.Generic.List<identifier142.identifier214> identifier745 {
+            public System.Collections.Generic.List<identifier142.HostEndpoint> ValidEndpoints {
                 get {return value745;}
                 set {value745 = value;}
             }
 
             private string value746;
 
-            public string identifier746 {
+            public string DevelopmentServerRequiredVersion {
                 get {return value746;}
                 set {value746 = value;}
             }
 
             private string value747;
 
-            public string identifier747 {
+            public string DevelopmentServerLatestVersion {
                 get {return value747;}
                 set {value747 = value;}
             }
 
             private string value748;
 
-            public string identifier748 {
+            public string DevelopmentServerDownloadUrl {
                 get {return value748;}
                 set {value748 = value;}
             }
 
             private string value749;
 
-            public string identifier749 {
+            public string DevelopmentServerReleaseNotes {
                 get {return value749;}
                 set {value749 = value;}
             }
@@ -101,35 +101,35 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             private System.Collections.Generic.List<string> value750;
 
-            public System.Collections.Generic.List<string> identifier750 {
+            public System.Collections.Generic.List<string> APIEndpoints {
                 get {return value750;}
                 set {value750 = value;}
             }
 
             private uint value751;
 
-            public uint identifier751 {
+            public uint MaxRoomCloseAPIRequests {
                 get {return value751;}
                 set {value751 = value;}
             }
 
             private string value752;
 
-            public string identifier752 {
+            public string ApiServerName {
                 get {return value752;}
                 set {value752 = value;}
             }
 
             private string value753;
 
-            public string identifier753 {
+            public string ApiServerVersion {
                 get {return value753;}
                 set {value753 = value;}
             }
 
             private string value754;
 
-            public string identifier754 {
+            public string ActivityLog {
                 get {return value754;}
                 set {value754 = value;}
             }

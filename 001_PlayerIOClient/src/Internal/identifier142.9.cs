@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal {
     public abstract partial class identifier142 {
-        public partial class identifier702: IMessage {
+        public partial class SteamConnectArguments: IMessage {
             /// <summary>
             /// Caches by reference identity of sizeCacheId: a call with the same token returns the
             /// stored total even if fields changed since, so a fresh token is needed after any
@@ -11,29 +11,29 @@ namespace PlayerIOClient.Internal {
                     return this.cachedSize;
                 }
                 int tot = 0;
-                if(this.identifier703 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier703);
+                if(this.GameId != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.GameId);
                 }
-                if(this.identifier704 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier704);
+                if(this.SteamAppId != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.SteamAppId);
                 }
-                if(this.identifier705 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier705);
+                if(this.SteamSessionTicket != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.SteamSessionTicket);
                 }
                 // Null list elements are skipped here, so the size counts only the strings that
                 // are actually present.
-                if(this.identifier706 != null && this.identifier706.Count > 0) {
-                    foreach(string element in this.identifier706) {
+                if(this.PlayerInsightSegments != null && this.PlayerInsightSegments.Count > 0) {
+                    foreach(string element in this.PlayerInsightSegments) {
                         if(element != null) {
                             tot += 1 + SizeCalculator.GetStringSize(element);
                         }
                     }
                 }
-                if(this.identifier707 != null) {
-                    tot += 1 + SizeCalculator.GetStringSize(this.identifier707);
+                if(this.ClientAPI != null) {
+                    tot += 1 + SizeCalculator.GetStringSize(this.ClientAPI);
                 }
-                if(this.identifier708 != null && this.identifier708.Count > 0) {
-                    foreach(identifier142.KeyValuePair element in this.identifier708) {
+                if(this.ClientInfo != null && this.ClientInfo.Count > 0) {
+                    foreach(identifier142.KeyValuePair element in this.ClientInfo) {
                         if(element != null) {
                             // Nested messages get the same token, so each element reuses its own
                             // cached size within one pass.

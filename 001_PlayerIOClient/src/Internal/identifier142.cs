@@ -2,7 +2,7 @@ namespace PlayerIOClient.Internal {
     using System;
     using System.Collections.Generic;
     public abstract partial class identifier142 {
-        public partial class identifier307 : IMessage {
+        public partial class SaveObjectChangesArgs : IMessage {
             /// <summary>
             /// Reads fields until the reader reports no further header. Fields may come in any
             /// order, and a tag that appears again overwrites a scalar or appends to a list.
@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal {
                             if (wireType == WireType.Varint) {
                                 // The enum is read as a plain Int32 and cast without a range
                                 // check, so a number with no named member is stored as it is.
-                                identifier308 = ((identifier142.identifier319) (reader.ReadInt32()));
+                                LockType = ((identifier142.LockType) (reader.ReadInt32()));
                             }
                             else {
                                 // A known tag with the wrong wire type is rejected rather than
@@ -32,10 +32,10 @@ namespace PlayerIOClient.Internal {
                                 // The list is only created when missing. Deserializing into an
                                 // instance that already holds changesets appends to them instead
                                 // of replacing them.
-                                if (identifier309 == null) {
-                                    identifier309 = new global::System.Collections.Generic.List<identifier142.identifier311>();
+                                if (Changesets == null) {
+                                    Changesets = new global::System.Collections.Generic.List<identifier142.Changeset>();
                                 }
-                                identifier309.Add(reader.ReadMessage<identifier142.identifier311>(new identifier142.identifier311()));
+                                Changesets.Add(reader.ReadMessage<identifier142.Changeset>(new identifier142.Changeset()));
                             }
                             else {
                                 throw new MessageParseException(2, "Changesets");
@@ -43,7 +43,7 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 3:
                             if (wireType == WireType.Varint) {
-                                identifier310 = reader.ReadBool();
+                                CreateIfMissing = reader.ReadBool();
                             }
                             else {
                                 throw new MessageParseException(3, "CreateIfMissing");
@@ -70,11 +70,11 @@ namespace PlayerIOClient.Internal {
                 // A zero lock type adds nothing to the size, so zero must also be left out when
                 // the message is written. The size and the written bytes have to agree field by
                 // field.
-                if (identifier308 != 0) {
-                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(((int) identifier308));
+                if (LockType != 0) {
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(((int) LockType));
                 }
-                if ((identifier309 != null) && (identifier309.Count > 0)) {
-                    foreach (identifier142.identifier311 changeset in identifier309) {
+                if ((Changesets != null) && (Changesets.Count > 0)) {
+                    foreach (identifier142.Changeset changeset in Changesets) {
                         // Null entries add nothing here, and the writer has to skip the same
                         // entries, or the length prefix will not match the body.
                         if (changeset != null) {
@@ -85,8 +85,8 @@ namespace PlayerIOClient.Internal {
                     }
                 }
                 // A false flag is left out, so the receiver cannot tell false from absent.
-                if (identifier310 != default(bool)) {
-                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(identifier310);
+                if (CreateIfMissing != default(bool)) {
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetBoolSize(CreateIfMissing);
                 }
                 // The key and the size are stored together only after the full sum, so a throw
                 // part way through leaves the previous cache unchanged.
@@ -98,12 +98,12 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Reply that carries a repeated string field under tag 1.
         /// </summary>
-        public class identifier317 : IMessage {
+        public class SaveObjectChangesOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private global::System.Collections.Generic.List<string> versions;
 
-            public global::System.Collections.Generic.List<string> identifier318 {
+            public global::System.Collections.Generic.List<string> Versions {
                 get {
                     return this.versions;
                 }
@@ -117,8 +117,8 @@ namespace PlayerIOClient.Internal {
             /// CalculateSize.
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
-                if ((identifier318 != null) && (identifier318.Count > 0)) {
-                    foreach (string version in identifier318) {
+                if ((Versions != null) && (Versions.Count > 0)) {
+                    foreach (string version in Versions) {
                         // A null element is dropped silently, so the decoded list can be shorter
                         // than the list that was sent.
                         if (version != null) {
@@ -141,10 +141,10 @@ namespace PlayerIOClient.Internal {
                             if (wireType == WireType.LengthDelimited) {
                                 // The list stays null when the reply has no entries, so readers
                                 // must handle null as well as an empty list.
-                                if (identifier318 == null) {
-                                    identifier318 = new global::System.Collections.Generic.List<string>();
+                                if (Versions == null) {
+                                    Versions = new global::System.Collections.Generic.List<string>();
                                 }
-                                identifier318.Add(reader.ReadString());
+                                Versions.Add(reader.ReadString());
                             }
                             else {
                                 throw new MessageParseException(1, "Versions");
@@ -165,8 +165,8 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 }
                 int size = 0;
-                if ((identifier318 != null) && (identifier318.Count > 0)) {
-                    foreach (string version in identifier318) {
+                if ((Versions != null) && (Versions.Count > 0)) {
+                    foreach (string version in Versions) {
                         if (version != null) {
                             size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(version);
                         }
@@ -181,17 +181,17 @@ namespace PlayerIOClient.Internal {
         /// Wraps request 88 for blocking or callback use. Subclasses turn the raw reply into T
         /// through Convert.
         /// </summary>
-        public abstract class identifier320<T> {
+        public abstract class SaveObjectChangesCaller<T> {
             public identifier142 Channel;
             private bool inUse;
             private Callback<T> onSuccess;
-            public identifier142.identifier319 LockType;
-            public global::System.Collections.Generic.List<identifier142.identifier311> Changesets;
+            public identifier142.LockType LockType;
+            public global::System.Collections.Generic.List<identifier142.Changeset> Changesets;
             public bool CreateIfMissing;
             /// <summary>
             /// Convert runs on every successful reply, in both Call and the callback path.
             /// </summary>
-            public abstract T Convert(global::PlayerIOClient.Internal.identifier142.identifier317 output);
+            public abstract T Convert(global::PlayerIOClient.Internal.identifier142.SaveObjectChangesOutput output);
             /// <summary>
             /// The request is built from the public fields at the moment of the call, so changes
             /// made afterwards do not affect a call already made.
@@ -199,7 +199,7 @@ namespace PlayerIOClient.Internal {
             public T Call() {
                 // Method number 88 and the request and reply types must match what the server
                 // expects for this call.
-                return Convert(Channel.Call<identifier142.identifier307, identifier142.identifier317, PlayerIOError>(88, new identifier142.identifier307() {identifier308 = LockType, identifier309 = Changesets, identifier310 = CreateIfMissing}));
+                return Convert(Channel.Call<identifier142.SaveObjectChangesArgs, identifier142.SaveObjectChangesOutput, PlayerIOError>(88, new identifier142.SaveObjectChangesArgs() {LockType = LockType, Changesets = Changesets, CreateIfMissing = CreateIfMissing}));
             }
             /// <summary>
             /// Only one CallAsync is allowed per instance. inUse is set and never cleared in the
@@ -214,7 +214,7 @@ namespace PlayerIOClient.Internal {
                     // onSuccess is saved on the instance because success receives only the reply.
                     this.onSuccess = onSuccess;
                     // onError is handed straight to the channel, so errors skip Convert.
-                    Channel.Call<identifier142.identifier307, identifier142.identifier317, PlayerIOError>(88, new identifier142.identifier307() {identifier308 = LockType, identifier309 = Changesets, identifier310 = CreateIfMissing}, success, onError);
+                    Channel.Call<identifier142.SaveObjectChangesArgs, identifier142.SaveObjectChangesOutput, PlayerIOError>(88, new identifier142.SaveObjectChangesArgs() {LockType = LockType, Changesets = Changesets, CreateIfMissing = CreateIfMissing}, success, onError);
                 }
                 else
                     throw new Exception("Caller already in use");
@@ -223,7 +223,7 @@ namespace PlayerIOClient.Internal {
             /// Convert runs even when no success callback was given, so any side effects of Convert
             /// still happen.
             /// </summary>
-            void success(global::PlayerIOClient.Internal.identifier142.identifier317 output) {
+            void success(global::PlayerIOClient.Internal.identifier142.SaveObjectChangesOutput output) {
                 var ret = Convert(output);
                 if(onSuccess != null)
                     onSuccess(ret);
@@ -232,12 +232,12 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Request holding a repeated list of nested id messages under tag 1.
         /// </summary>
-        public class identifier321 : IMessage {
+        public class DeleteObjectsArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
-            private global::System.Collections.Generic.List<identifier142.identifier301> objectIds;
+            private global::System.Collections.Generic.List<identifier142.DatabaseObjectId> objectIds;
 
-            public global::System.Collections.Generic.List<identifier142.identifier301> identifier322 {
+            public global::System.Collections.Generic.List<identifier142.DatabaseObjectId> ObjectIds {
                 get {
                     return this.objectIds;
                 }
@@ -251,8 +251,8 @@ namespace PlayerIOClient.Internal {
             /// is passed down so nested sizes match the prefixes.
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
-                if ((identifier322 != null) && (identifier322.Count > 0)) {
-                    foreach (identifier142.identifier301 objectId in identifier322) {
+                if ((ObjectIds != null) && (ObjectIds.Count > 0)) {
+                    foreach (identifier142.DatabaseObjectId objectId in ObjectIds) {
                         // Null ids are dropped, and CalculateSize must skip exactly the same ones.
                         if (objectId != null) {
                             writer.WriteTag(1, WireType.LengthDelimited);
@@ -270,10 +270,10 @@ namespace PlayerIOClient.Internal {
                         case 1:
                             if (wireType == WireType.LengthDelimited) {
                                 // Created lazily, so a request with no ids decodes to a null list.
-                                if (identifier322 == null) {
-                                    identifier322 = new global::System.Collections.Generic.List<identifier142.identifier301>();
+                                if (ObjectIds == null) {
+                                    ObjectIds = new global::System.Collections.Generic.List<identifier142.DatabaseObjectId>();
                                 }
-                                identifier322.Add(reader.ReadMessage<identifier142.identifier301>(new identifier142.identifier301()));
+                                ObjectIds.Add(reader.ReadMessage<identifier142.DatabaseObjectId>(new identifier142.DatabaseObjectId()));
                             }
                             else {
                                 throw new MessageParseException(1, "ObjectIds");
@@ -295,8 +295,8 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 }
                 int size = 0;
-                if ((identifier322 != null) && (identifier322.Count > 0)) {
-                    foreach (identifier142.identifier301 objectId in identifier322) {
+                if ((ObjectIds != null) && (ObjectIds.Count > 0)) {
+                    foreach (identifier142.DatabaseObjectId objectId in ObjectIds) {
                         if (objectId != null) {
                             size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(objectId, sizeCacheId);
                         }
@@ -310,7 +310,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Message with no fields. It writes nothing and has a size of zero.
         /// </summary>
-        public class identifier323 : IMessage {
+        public class DeleteObjectsOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             public void Serialize(MessageWriter writer, object sizeCacheId) {
@@ -343,18 +343,18 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Query by index value: table, index, a list of values, and a limit.
         /// </summary>
-        public partial class identifier325 : IMessage {
+        public partial class LoadMatchingObjectsArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string table;
             private string index;
-            private global::System.Collections.Generic.List<identifier142.identifier274> indexValues;
+            private global::System.Collections.Generic.List<identifier142.DatabaseValue> indexValues;
             /// <summary>
             /// Zero is never written, so a limit of zero reads the same as no limit given.
             /// </summary>
             private int limit;
 
-            public string identifier326 {
+            public string Table {
                 get {
                     return this.table;
                 }
@@ -363,7 +363,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public string identifier327 {
+            public string Index {
                 get {
                     return this.index;
                 }
@@ -372,7 +372,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public global::System.Collections.Generic.List<identifier142.identifier274> identifier328 {
+            public global::System.Collections.Generic.List<identifier142.DatabaseValue> IndexValue {
                 get {
                     return this.indexValues;
                 }
@@ -381,7 +381,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public int identifier329 {
+            public int Limit {
                 get {
                     return this.limit;
                 }
@@ -396,18 +396,18 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
                 // Only null is skipped for strings.
-                if (identifier326 != default(string)) {
+                if (Table != default(string)) {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(identifier326);
+                    writer.WriteString(Table);
                 }
-                if (identifier327 != default(string)) {
+                if (Index != default(string)) {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(identifier327);
+                    writer.WriteString(Index);
                 }
                 // Each value is a separate tag-3 entry, and their order in the list is the order
                 // on the wire.
-                if ((identifier328 != null) && (identifier328.Count > 0)) {
-                    foreach (identifier142.identifier274 indexValue in identifier328) {
+                if ((IndexValue != null) && (IndexValue.Count > 0)) {
+                    foreach (identifier142.DatabaseValue indexValue in IndexValue) {
                         if (indexValue != null) {
                             writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
@@ -415,9 +415,9 @@ namespace PlayerIOClient.Internal {
                     }
                 }
                 // Negative limits are not zero, so they are written as they are.
-                if (identifier329 != default(int)) {
+                if (Limit != default(int)) {
                     writer.WriteTag(4, WireType.Varint);
-                    writer.WriteInt32(identifier329);
+                    writer.WriteInt32(Limit);
                 }
             }
 
@@ -431,7 +431,7 @@ namespace PlayerIOClient.Internal {
                     switch (tag) {
                         case 1:
                             if (wireType == WireType.LengthDelimited) {
-                                identifier326 = reader.ReadString();
+                                Table = reader.ReadString();
                             }
                             else {
                                 throw new MessageParseException(1, "Table");
@@ -439,7 +439,7 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 2:
                             if (wireType == WireType.LengthDelimited) {
-                                identifier327 = reader.ReadString();
+                                Index = reader.ReadString();
                             }
                             else {
                                 throw new MessageParseException(2, "Index");
@@ -449,10 +449,10 @@ namespace PlayerIOClient.Internal {
                             if (wireType == WireType.LengthDelimited) {
                                 // The list is created lazily, so it stays null when no tag-3 field
                                 // arrives.
-                                if (identifier328 == null) {
-                                    identifier328 = new global::System.Collections.Generic.List<identifier142.identifier274>();
+                                if (IndexValue == null) {
+                                    IndexValue = new global::System.Collections.Generic.List<identifier142.DatabaseValue>();
                                 }
-                                identifier328.Add(reader.ReadMessage<identifier142.identifier274>(new identifier142.identifier274()));
+                                IndexValue.Add(reader.ReadMessage<identifier142.DatabaseValue>(new identifier142.DatabaseValue()));
                             }
                             else {
                                 throw new MessageParseException(3, "IndexValue");
@@ -460,7 +460,7 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 4:
                             if (wireType == WireType.Varint) {
-                                identifier329 = reader.ReadInt32();
+                                Limit = reader.ReadInt32();
                             }
                             else {
                                 throw new MessageParseException(4, "Limit");
@@ -481,21 +481,21 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 }
                 int size = 0;
-                if (identifier326 != default(string)) {
-                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier326);
+                if (Table != default(string)) {
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Table);
                 }
-                if (identifier327 != default(string)) {
-                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier327);
+                if (Index != default(string)) {
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Index);
                 }
-                if ((identifier328 != null) && (identifier328.Count > 0)) {
-                    foreach (identifier142.identifier274 indexValue in identifier328) {
+                if ((IndexValue != null) && (IndexValue.Count > 0)) {
+                    foreach (identifier142.DatabaseValue indexValue in IndexValue) {
                         if (indexValue != null) {
                             size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
                     }
                 }
-                if (identifier329 != default(int)) {
-                    size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt32Size(identifier329);
+                if (Limit != default(int)) {
+                    size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt32Size(Limit);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -506,16 +506,16 @@ namespace PlayerIOClient.Internal {
         /// Range query over an index. Start values use tag 3, stop values use tag 4, and the limit
         /// uses tag 5.
         /// </summary>
-        public class identifier333 : IMessage {
+        public class LoadIndexRangeArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string table;
             private string index;
-            private global::System.Collections.Generic.List<identifier142.identifier274> startIndexValues;
-            private global::System.Collections.Generic.List<identifier142.identifier274> stopIndexValues;
+            private global::System.Collections.Generic.List<identifier142.DatabaseValue> startIndexValues;
+            private global::System.Collections.Generic.List<identifier142.DatabaseValue> stopIndexValues;
             private int limit;
 
-            public string identifier334 {
+            public string Table {
                 get {
                     return this.table;
                 }
@@ -524,7 +524,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public string identifier335 {
+            public string Index {
                 get {
                     return this.index;
                 }
@@ -533,7 +533,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public global::System.Collections.Generic.List<identifier142.identifier274> identifier336 {
+            public global::System.Collections.Generic.List<identifier142.DatabaseValue> StartIndexValue {
                 get {
                     return this.startIndexValues;
                 }
@@ -542,7 +542,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public global::System.Collections.Generic.List<identifier142.identifier274> identifier337 {
+            public global::System.Collections.Generic.List<identifier142.DatabaseValue> StopIndexValue {
                 get {
                     return this.stopIndexValues;
                 }
@@ -551,7 +551,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public int identifier338 {
+            public int Limit {
                 get {
                     return this.limit;
                 }
@@ -565,16 +565,16 @@ namespace PlayerIOClient.Internal {
             /// bounds of the range.
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
-                if (identifier334 != default(string)) {
+                if (Table != default(string)) {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(identifier334);
+                    writer.WriteString(Table);
                 }
-                if (identifier335 != default(string)) {
+                if (Index != default(string)) {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(identifier335);
+                    writer.WriteString(Index);
                 }
-                if ((identifier336 != null) && (identifier336.Count > 0)) {
-                    foreach (identifier142.identifier274 indexValue in identifier336) {
+                if ((StartIndexValue != null) && (StartIndexValue.Count > 0)) {
+                    foreach (identifier142.DatabaseValue indexValue in StartIndexValue) {
                         if (indexValue != null) {
                             writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
@@ -583,8 +583,8 @@ namespace PlayerIOClient.Internal {
                 }
                 // An empty or null stop list writes nothing, so the receiver sees no upper bound
                 // values at all.
-                if ((identifier337 != null) && (identifier337.Count > 0)) {
-                    foreach (identifier142.identifier274 indexValue in identifier337) {
+                if ((StopIndexValue != null) && (StopIndexValue.Count > 0)) {
+                    foreach (identifier142.DatabaseValue indexValue in StopIndexValue) {
                         if (indexValue != null) {
                             writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
@@ -592,9 +592,9 @@ namespace PlayerIOClient.Internal {
                     }
                 }
                 // A zero limit is left out, as in the equality query.
-                if (identifier338 != default(int)) {
+                if (Limit != default(int)) {
                     writer.WriteTag(5, WireType.Varint);
-                    writer.WriteInt32(identifier338);
+                    writer.WriteInt32(Limit);
                 }
             }
 
@@ -609,7 +609,7 @@ namespace PlayerIOClient.Internal {
                     switch (tag) {
                         case 1:
                             if (wireType == WireType.LengthDelimited) {
-                                identifier334 = reader.ReadString();
+                                Table = reader.ReadString();
                             }
                             else {
                                 throw new MessageParseException(1, "Table");
@@ -617,7 +617,7 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 2:
                             if (wireType == WireType.LengthDelimited) {
-                                identifier335 = reader.ReadString();
+                                Index = reader.ReadString();
                             }
                             else {
                                 throw new MessageParseException(2, "Index");
@@ -625,10 +625,10 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 3:
                             if (wireType == WireType.LengthDelimited) {
-                                if (identifier336 == null) {
-                                    identifier336 = new global::System.Collections.Generic.List<identifier142.identifier274>();
+                                if (StartIndexValue == null) {
+                                    StartIndexValue = new global::System.Collections.Generic.List<identifier142.DatabaseValue>();
                                 }
-                                identifier336.Add(reader.ReadMessage<identifier142.identifier274>(new identifier142.identifier274()));
+                                StartIndexValue.Add(reader.ReadMessage<identifier142.DatabaseValue>(new identifier142.DatabaseValue()));
                             }
                             else {
                                 throw new MessageParseException(3, "StartIndexValue");
@@ -636,10 +636,10 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 4:
                             if (wireType == WireType.LengthDelimited) {
-                                if (identifier337 == null) {
-                                    identifier337 = new global::System.Collections.Generic.List<identifier142.identifier274>();
+                                if (StopIndexValue == null) {
+                                    StopIndexValue = new global::System.Collections.Generic.List<identifier142.DatabaseValue>();
                                 }
-                                identifier337.Add(reader.ReadMessage<identifier142.identifier274>(new identifier142.identifier274()));
+                                StopIndexValue.Add(reader.ReadMessage<identifier142.DatabaseValue>(new identifier142.DatabaseValue()));
                             }
                             else {
                                 throw new MessageParseException(4, "StopIndexValue");
@@ -647,7 +647,7 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 5:
                             if (wireType == WireType.Varint) {
-                                identifier338 = reader.ReadInt32();
+                                Limit = reader.ReadInt32();
                             }
                             else {
                                 throw new MessageParseException(5, "Limit");
@@ -669,28 +669,28 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 }
                 int size = 0;
-                if (identifier334 != default(string)) {
-                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier334);
+                if (Table != default(string)) {
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Table);
                 }
-                if (identifier335 != default(string)) {
-                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier335);
+                if (Index != default(string)) {
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Index);
                 }
-                if ((identifier336 != null) && (identifier336.Count > 0)) {
-                    foreach (identifier142.identifier274 indexValue in identifier336) {
+                if ((StartIndexValue != null) && (StartIndexValue.Count > 0)) {
+                    foreach (identifier142.DatabaseValue indexValue in StartIndexValue) {
                         if (indexValue != null) {
                             size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
                     }
                 }
-                if ((identifier337 != null) && (identifier337.Count > 0)) {
-                    foreach (identifier142.identifier274 indexValue in identifier337) {
+                if ((StopIndexValue != null) && (StopIndexValue.Count > 0)) {
+                    foreach (identifier142.DatabaseValue indexValue in StopIndexValue) {
                         if (indexValue != null) {
                             size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
                     }
                 }
-                if (identifier338 != default(int)) {
-                    size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetInt32Size(identifier338);
+                if (Limit != default(int)) {
+                    size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetInt32Size(Limit);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -700,15 +700,15 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Same range layout as the query with a limit, but without one: tags 1 to 4 only.
         /// </summary>
-        public class identifier342 : IMessage {
+        public class DeleteIndexRangeArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string table;
             private string index;
-            private global::System.Collections.Generic.List<identifier142.identifier274> startIndexValues;
-            private global::System.Collections.Generic.List<identifier142.identifier274> stopIndexValues;
+            private global::System.Collections.Generic.List<identifier142.DatabaseValue> startIndexValues;
+            private global::System.Collections.Generic.List<identifier142.DatabaseValue> stopIndexValues;
 
-            public string identifier343 {
+            public string Table {
                 get {
                     return this.table;
                 }
@@ -717,7 +717,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public string identifier344 {
+            public string Index {
                 get {
                     return this.index;
                 }
@@ -726,7 +726,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public global::System.Collections.Generic.List<identifier142.identifier274> identifier345 {
+            public global::System.Collections.Generic.List<identifier142.DatabaseValue> StartIndexValue {
                 get {
                     return this.startIndexValues;
                 }
@@ -735,7 +735,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public global::System.Collections.Generic.List<identifier142.identifier274> identifier346 {
+            public global::System.Collections.Generic.List<identifier142.DatabaseValue> StopIndexValue {
                 get {
                     return this.stopIndexValues;
                 }
@@ -748,24 +748,24 @@ namespace PlayerIOClient.Internal {
             /// Tags 1 to 4, with null strings, null lists and null entries all left out.
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
-                if (identifier343 != default(string)) {
+                if (Table != default(string)) {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(identifier343);
+                    writer.WriteString(Table);
                 }
-                if (identifier344 != default(string)) {
+                if (Index != default(string)) {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(identifier344);
+                    writer.WriteString(Index);
                 }
-                if ((identifier345 != null) && (identifier345.Count > 0)) {
-                    foreach (identifier142.identifier274 indexValue in identifier345) {
+                if ((StartIndexValue != null) && (StartIndexValue.Count > 0)) {
+                    foreach (identifier142.DatabaseValue indexValue in StartIndexValue) {
                         if (indexValue != null) {
                             writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
                         }
                     }
                 }
-                if ((identifier346 != null) && (identifier346.Count > 0)) {
-                    foreach (identifier142.identifier274 indexValue in identifier346) {
+                if ((StopIndexValue != null) && (StopIndexValue.Count > 0)) {
+                    foreach (identifier142.DatabaseValue indexValue in StopIndexValue) {
                         if (indexValue != null) {
                             writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
@@ -785,7 +785,7 @@ namespace PlayerIOClient.Internal {
                     switch (tag) {
                         case 1:
                             if (wireType == WireType.LengthDelimited) {
-                                identifier343 = reader.ReadString();
+                                Table = reader.ReadString();
                             }
                             else {
                                 throw new MessageParseException(1, "Table");
@@ -793,7 +793,7 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 2:
                             if (wireType == WireType.LengthDelimited) {
-                                identifier344 = reader.ReadString();
+                                Index = reader.ReadString();
                             }
                             else {
                                 throw new MessageParseException(2, "Index");
@@ -801,10 +801,10 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 3:
                             if (wireType == WireType.LengthDelimited) {
-                                if (identifier345 == null) {
-                                    identifier345 = new global::System.Collections.Generic.List<identifier142.identifier274>();
+                                if (StartIndexValue == null) {
+                                    StartIndexValue = new global::System.Collections.Generic.List<identifier142.DatabaseValue>();
                                 }
-                                identifier345.Add(reader.ReadMessage<identifier142.identifier274>(new identifier142.identifier274()));
+                                StartIndexValue.Add(reader.ReadMessage<identifier142.DatabaseValue>(new identifier142.DatabaseValue()));
                             }
                             else {
                                 throw new MessageParseException(3, "StartIndexValue");
@@ -812,10 +812,10 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 4:
                             if (wireType == WireType.LengthDelimited) {
-                                if (identifier346 == null) {
-                                    identifier346 = new global::System.Collections.Generic.List<identifier142.identifier274>();
+                                if (StopIndexValue == null) {
+                                    StopIndexValue = new global::System.Collections.Generic.List<identifier142.DatabaseValue>();
                                 }
-                                identifier346.Add(reader.ReadMessage<identifier142.identifier274>(new identifier142.identifier274()));
+                                StopIndexValue.Add(reader.ReadMessage<identifier142.DatabaseValue>(new identifier142.DatabaseValue()));
                             }
                             else {
                                 throw new MessageParseException(4, "StopIndexValue");
@@ -836,21 +836,21 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 }
                 int size = 0;
-                if (identifier343 != default(string)) {
-                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(identifier343);
+                if (Table != default(string)) {
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Table);
                 }
-                if (identifier344 != default(string)) {
-                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(identifier344);
+                if (Index != default(string)) {
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Index);
                 }
-                if ((identifier345 != null) && (identifier345.Count > 0)) {
-                    foreach (identifier142.identifier274 indexValue in identifier345) {
+                if ((StartIndexValue != null) && (StartIndexValue.Count > 0)) {
+                    foreach (identifier142.DatabaseValue indexValue in StartIndexValue) {
                         if (indexValue != null) {
                             size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
                     }
                 }
-                if ((identifier346 != null) && (identifier346.Count > 0)) {
-                    foreach (identifier142.identifier274 indexValue in identifier346) {
+                if ((StopIndexValue != null) && (StopIndexValue.Count > 0)) {
+                    foreach (identifier142.DatabaseValue indexValue in StopIndexValue) {
                         if (indexValue != null) {
                             size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
@@ -864,7 +864,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Message with no fields. It writes nothing and skips everything it reads.
         /// </summary>
-        public class identifier347 : IMessage {
+        public class DeleteIndexRangeOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             public void Serialize(MessageWriter writer, object sizeCacheId) {
@@ -891,7 +891,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Message with no fields, the same as the one above.
         /// </summary>
-        public class identifier349 : IMessage {
+        public class LoadMyPlayerObjectArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             public void Serialize(MessageWriter writer, object sizeCacheId) {
@@ -918,7 +918,7 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Paging request. Page and size are unsigned, and zero values are not sent.
         /// </summary>
-        public class identifier353 : IMessage {
+        public class PayVaultReadHistoryArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             /// <summary>
@@ -929,7 +929,7 @@ namespace PlayerIOClient.Internal {
             private uint pageSize;
             private string targetUserId;
 
-            public uint identifier354 {
+            public uint Page {
                 get {
                     return this.page;
                 }
@@ -938,7 +938,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public uint identifier355 {
+            public uint PageSize {
                 get {
                     return this.pageSize;
                 }
@@ -947,7 +947,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public string identifier356 {
+            public string TargetUserId {
                 get {
                     return this.targetUserId;
                 }
@@ -961,18 +961,18 @@ namespace PlayerIOClient.Internal {
             /// how large values are encoded.
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
-                if (identifier354 != default(uint)) {
+                if (Page != default(uint)) {
                     writer.WriteTag(1, WireType.Varint);
-                    writer.WriteUInt32(identifier354);
+                    writer.WriteUInt32(Page);
                 }
-                if (identifier355 != default(uint)) {
+                if (PageSize != default(uint)) {
                     writer.WriteTag(2, WireType.Varint);
-                    writer.WriteUInt32(identifier355);
+                    writer.WriteUInt32(PageSize);
                 }
                 // A null user id is omitted.
-                if (identifier356 != default(string)) {
+                if (TargetUserId != default(string)) {
                     writer.WriteTag(3, WireType.LengthDelimited);
-                    writer.WriteString(identifier356);
+                    writer.WriteString(TargetUserId);
                 }
             }
 
@@ -986,7 +986,7 @@ namespace PlayerIOClient.Internal {
                     switch (tag) {
                         case 1:
                             if (wireType == WireType.Varint) {
-                                identifier354 = reader.ReadUInt32();
+                                Page = reader.ReadUInt32();
                             }
                             else {
                                 throw new MessageParseException(1, "Page");
@@ -994,7 +994,7 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 2:
                             if (wireType == WireType.Varint) {
-                                identifier355 = reader.ReadUInt32();
+                                PageSize = reader.ReadUInt32();
                             }
                             else {
                                 throw new MessageParseException(2, "PageSize");
@@ -1002,7 +1002,7 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 3:
                             if (wireType == WireType.LengthDelimited) {
-                                identifier356 = reader.ReadString();
+                                TargetUserId = reader.ReadString();
                             }
                             else {
                                 throw new MessageParseException(3, "TargetUserId");
@@ -1024,14 +1024,14 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 }
                 int size = 0;
-                if (identifier354 != default(uint)) {
-                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetUInt32Size(identifier354);
+                if (Page != default(uint)) {
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetUInt32Size(Page);
                 }
-                if (identifier355 != default(uint)) {
-                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetUInt32Size(identifier355);
+                if (PageSize != default(uint)) {
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetUInt32Size(PageSize);
                 }
-                if (identifier356 != default(string)) {
-                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(identifier356);
+                if (TargetUserId != default(string)) {
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(TargetUserId);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
@@ -1041,12 +1041,12 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Reply holding a repeated list of entries under tag 1.
         /// </summary>
-        public class identifier357 : IMessage {
+        public class PayVaultCommands : IMessage {
             private object cachedSizeId;
             private int cachedSize;
-            private global::System.Collections.Generic.List<identifier142.identifier359> entries;
+            private global::System.Collections.Generic.List<identifier142.PayVaultCommand> entries;
 
-            public global::System.Collections.Generic.List<identifier142.identifier359> identifier358 {
+            public global::System.Collections.Generic.List<identifier142.PayVaultCommand> Entries {
                 get {
                     return this.entries;
                 }
@@ -1059,8 +1059,8 @@ namespace PlayerIOClient.Internal {
             /// Null entries are dropped, matching CalculateSize.
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
-                if ((identifier358 != null) && (identifier358.Count > 0)) {
-                    foreach (identifier142.identifier359 entry in identifier358) {
+                if ((Entries != null) && (Entries.Count > 0)) {
+                    foreach (identifier142.PayVaultCommand entry in Entries) {
                         if (entry != null) {
                             writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(entry, sizeCacheId);
@@ -1078,10 +1078,10 @@ namespace PlayerIOClient.Internal {
                             if (wireType == WireType.LengthDelimited) {
                                 // Null when the reply has no entries, and appended to when the
                                 // instance is reused.
-                                if (identifier358 == null) {
-                                    identifier358 = new global::System.Collections.Generic.List<identifier142.identifier359>();
+                                if (Entries == null) {
+                                    Entries = new global::System.Collections.Generic.List<identifier142.PayVaultCommand>();
                                 }
-                                identifier358.Add(reader.ReadMessage<identifier142.identifier359>(new identifier142.identifier359()));
+                                Entries.Add(reader.ReadMessage<identifier142.PayVaultCommand>(new identifier142.PayVaultCommand()));
                             }
                             else {
                                 throw new MessageParseException(1, "Entries");
@@ -1102,8 +1102,8 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 }
                 int size = 0;
-                if ((identifier358 != null) && (identifier358.Count > 0)) {
-                    foreach (identifier142.identifier359 entry in identifier358) {
+                if ((Entries != null) && (Entries.Count > 0)) {
+                    foreach (identifier142.PayVaultCommand entry in Entries) {
                         if (entry != null) {
                             size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(entry, sizeCacheId);
                         }
@@ -1118,19 +1118,19 @@ namespace PlayerIOClient.Internal {
         /// Wraps request 160 for paging, with the same single-use rule for CallAsync as the wrapper
         /// for request 88.
         /// </summary>
-        public abstract class identifier367<T> {
+        public abstract class PayVaultReadHistoryCaller<T> {
             public identifier142 Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public uint Page;
             public uint PageSize;
             public string TargetUserId;
-            public abstract T Convert(global::PlayerIOClient.Internal.identifier142.identifier357 output);
+            public abstract T Convert(global::PlayerIOClient.Internal.identifier142.PayVaultCommands output);
             /// <summary>
             /// Page, PageSize and TargetUserId are copied into a new request on every call.
             /// </summary>
             public T Call() {
-                return Convert(Channel.Call<identifier142.identifier353, identifier142.identifier357, PlayerIOError>(160, new identifier142.identifier353() {identifier354 = Page, identifier355 = PageSize, identifier356 = TargetUserId}));
+                return Convert(Channel.Call<identifier142.PayVaultReadHistoryArgs, identifier142.PayVaultCommands, PlayerIOError>(160, new identifier142.PayVaultReadHistoryArgs() {Page = Page, PageSize = PageSize, TargetUserId = TargetUserId}));
             }
             /// <summary>
             /// A second CallAsync on the same instance throws, because inUse is never cleared here.
@@ -1139,7 +1139,7 @@ namespace PlayerIOClient.Internal {
                 if(!inUse) {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier142.identifier353, identifier142.identifier357, PlayerIOError>(160, new identifier142.identifier353() {identifier354 = Page, identifier355 = PageSize, identifier356 = TargetUserId}, success, onError);
+                    Channel.Call<identifier142.PayVaultReadHistoryArgs, identifier142.PayVaultCommands, PlayerIOError>(160, new identifier142.PayVaultReadHistoryArgs() {Page = Page, PageSize = PageSize, TargetUserId = TargetUserId}, success, onError);
                 }
                 else
                     throw new Exception("Caller already in use");
@@ -1147,13 +1147,13 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Convert runs before the optional callback, even when no callback was given.
             /// </summary>
-            void success(global::PlayerIOClient.Internal.identifier142.identifier357 output) {
+            void success(global::PlayerIOClient.Internal.identifier142.PayVaultCommands output) {
                 var ret = Convert(output);
                 if(onSuccess != null)
                     onSuccess(ret);
             }
         }
-        public partial class identifier368 : IMessage {
+        public partial class PayVaultRefreshArgs : IMessage {
             /// <summary>
             /// Only the fields are shown here. The methods that read and write them belong to the
             /// rest of this partial class.
@@ -1163,7 +1163,7 @@ namespace PlayerIOClient.Internal {
             private string firstValue;
             private string secondValue;
 
-            public string identifier369 {
+            public string LastVersion {
                 get {
                     return this.firstValue;
                 }
@@ -1172,7 +1172,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public string identifier370 {
+            public string TargetUserId {
                 get {
                     return this.secondValue;
                 }

@@ -6,9 +6,9 @@ namespace PlayerIOClient.Internal
     /// A DatabaseObject built from what the server sent: its core holds the properties. Without an
     /// owner it is a nested object, held by its parent and saved through the root that holds it.
     /// </summary>
-    class identifier916 : DatabaseObject
+    class ServerDatabaseObject : DatabaseObject
     {
-        public identifier916(BigDB owner, string table, string key, string version, List<identifier142.identifier271> properties, bool createIfMissingSave)
+        public ServerDatabaseObject(BigDB owner, string table, string key, string version, List<identifier142.DatabaseProperty> properties, bool createIfMissingSave)
             : base(owner, table, key, version, new DatabaseObjectCore(properties, owner == null), createIfMissingSave)
         {
         }
