@@ -117,7 +117,7 @@ namespace Tests
 			log.WriteError("pv-errorlog-a", "Boom", "while saving", "at Save()", new Dictionary<string, string> { { "level", "3" } });
 			Await((ok, err) => log.WriteError("pv-errorlog-b", "Bang", null, null, null, ok, err));
 
-			identifier142.Message_LogRequest first = backend.Api.ErrorsWritten.Find(e => e.Source == "pv-errorlog-a");
+			PlayerIOChannel.Message_LogRequest first = backend.Api.ErrorsWritten.Find(e => e.Source == "pv-errorlog-a");
 			Assert.Equal("Boom", first.Error);
 			Assert.Equal("while saving", first.Details);
 			Assert.Equal("at Save()", first.Stacktrace);

@@ -101,13 +101,13 @@ namespace Backend
 		}
 
 		/// <summary>The visible rooms of the type whose data holds every pair of the criteria, from offset on, at most limit of them (all for 0).</summary>
-		internal List<identifier142.Message_RoomInfo> ListRooms(string type, Dictionary<string, string> criteria, int limit, int offset)
+		internal List<PlayerIOChannel.Message_RoomInfo> ListRooms(string type, Dictionary<string, string> criteria, int limit, int offset)
 		{
 			lock (rooms)
 			{
 				IEnumerable<Room> found = rooms.Values.Where(r => r.Visible && r.Type == type && criteria.All(c => r.Data.ContainsKey(c.Key) && r.Data[c.Key] == c.Value)).Skip(offset);
 				if (limit > 0) found = found.Take(limit);
-				return found.Select(r => new identifier142.Message_RoomInfo { Id = r.Id, RoomType = r.Type, OnlineUsers = r.Players.Count, RoomData = Converter.Convert(r.Data) }).ToList();
+				return found.Select(r => new PlayerIOChannel.Message_RoomInfo { Id = r.Id, RoomType = r.Type, OnlineUsers = r.Players.Count, RoomData = Converter.Convert(r.Data) }).ToList();
 			}
 		}
 

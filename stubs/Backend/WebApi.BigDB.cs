@@ -9,11 +9,11 @@ using System;
 using System.Collections.Generic;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Kind = PlayerIOClient.Internal.identifier142.DbValueType;
-using Stored = PlayerIOClient.Internal.identifier142.PlayerObject;
-using Value = PlayerIOClient.Internal.identifier142.DatabaseValue;
-using Property = PlayerIOClient.Internal.identifier142.DatabaseProperty;
-using Item = PlayerIOClient.Internal.identifier142.DataArray;
+using Kind = PlayerIOClient.Internal.PlayerIOChannel.DbValueType;
+using Stored = PlayerIOClient.Internal.PlayerIOChannel.PlayerObject;
+using Value = PlayerIOClient.Internal.PlayerIOChannel.DatabaseValue;
+using Property = PlayerIOClient.Internal.PlayerIOChannel.DatabaseProperty;
+using Item = PlayerIOClient.Internal.PlayerIOChannel.DataArray;
 
 namespace Backend
 {
@@ -35,10 +35,10 @@ namespace Backend
 		}
 
 		[Call(82)]
-		private identifier142.CreateObjectsOutput CreateObjects(identifier142.Message_LoadJSONResponse args)
+		private PlayerIOChannel.CreateObjectsOutput CreateObjects(PlayerIOChannel.Message_LoadJSONResponse args)
 		{
-			identifier142.CreateObjectsOutput output = new identifier142.CreateObjectsOutput { Objects = new List<Stored>() };
-			foreach (identifier142.NewDatabaseObject o in args.Objects ?? new List<identifier142.NewDatabaseObject>())
+			PlayerIOChannel.CreateObjectsOutput output = new PlayerIOChannel.CreateObjectsOutput { Objects = new List<Stored>() };
+			foreach (PlayerIOChannel.NewDatabaseObject o in args.Objects ?? new List<PlayerIOChannel.NewDatabaseObject>())
 			{
 				if (String.IsNullOrEmpty(o.Key)) throw new ApiError(ErrorCode.GeneralError, "An object needs a key");
 				Stored existing;
@@ -50,10 +50,10 @@ namespace Backend
 		}
 
 		[Call(85)]
-		private identifier142.LoadObjectsOutput LoadObjects(identifier142.Message_LoadJSONRequest args)
+		private PlayerIOChannel.LoadObjectsOutput LoadObjects(PlayerIOChannel.Message_LoadJSONRequest args)
 		{
-			identifier142.LoadObjectsOutput output = new identifier142.LoadObjectsOutput { Objects = new List<Stored>() };
-			foreach (identifier142.DatabaseObjectId ids in args.ObjectIds ?? new List<identifier142.DatabaseObjectId>())
+			PlayerIOChannel.LoadObjectsOutput output = new PlayerIOChannel.LoadObjectsOutput { Objects = new List<Stored>() };
+			foreach (PlayerIOChannel.DatabaseObjectId ids in args.ObjectIds ?? new List<PlayerIOChannel.DatabaseObjectId>())
 				foreach (string key in ids.Keys ?? new List<string>())
 				{
 					Stored o;
@@ -66,17 +66,17 @@ namespace Backend
 		/// Every changeset is checked before any is applied, so a refused save changes nothing.
 		/// </summary>
 		[Call(88)]
-		private identifier142.SaveObjectChangesOutput SaveObjectChanges(identifier142.SaveObjectChangesArgs args)
+		private PlayerIOChannel.SaveObjectChangesOutput SaveObjectChanges(PlayerIOChannel.SaveObjectChangesArgs args)
 		{
-			List<identifier142.Changeset> changesets = args.Changesets ?? new List<identifier142.Changeset>();
-			foreach (identifier142.Changeset c in changesets)
+			List<PlayerIOChannel.Changeset> changesets = args.Changesets ?? new List<PlayerIOChannel.Changeset>();
+			foreach (PlayerIOChannel.Changeset c in changesets)
 			{
 				Stored o;
 				if (!Table(c.Table).TryGetValue(c.Key, out o) && !args.CreateIfMissing) throw new ApiError(ErrorCode.GeneralError, "No object " + c.Key + " in " + c.Table);
 				if (o != null && c.OnlyIfVersion != null && c.OnlyIfVersion != o.Version) throw new ApiError(ErrorCode.GeneralError, "The object " + c.Key + " in " + c.Table + " was changed since version " + c.OnlyIfVersion);
 			}
-			identifier142.SaveObjectChangesOutput output = new identifier142.SaveObjectChangesOutput { Versions = new List<string>() };
-			foreach (identifier142.Changeset c in changesets)
+			PlayerIOChannel.SaveObjectChangesOutput output = new PlayerIOChannel.SaveObjectChangesOutput { Versions = new List<string>() };
+			foreach (PlayerIOChannel.Changeset c in changesets)
 			{
 				Stored o;
 				if (!Table(c.Table).TryGetValue(c.Key, out o)) Table(c.Table)[c.Key] = o = new Stored { Key = c.Key, Properties = new List<Property>() };
@@ -88,32 +88,32 @@ namespace Backend
 		}
 
 		[Call(91)]
-		private identifier142.DeleteObjectsOutput DeleteObjects(identifier142.DeleteObjectsArgs args)
+		private PlayerIOChannel.DeleteObjectsOutput DeleteObjects(PlayerIOChannel.DeleteObjectsArgs args)
 		{
-			foreach (identifier142.DatabaseObjectId ids in args.ObjectIds ?? new List<identifier142.DatabaseObjectId>())
+			foreach (PlayerIOChannel.DatabaseObjectId ids in args.ObjectIds ?? new List<PlayerIOChannel.DatabaseObjectId>())
 				foreach (string key in ids.Keys ?? new List<string>())
 					Table(ids.Table).Remove(key);
-			return new identifier142.DeleteObjectsOutput();
+			return new PlayerIOChannel.DeleteObjectsOutput();
 		}
 
 		[Call(94)]
-		private identifier142.LoadMatchingObjectsOutput LoadMatchingObjects(identifier142.LoadMatchingObjectsArgs args)
+		private PlayerIOChannel.LoadMatchingObjectsOutput LoadMatchingObjects(PlayerIOChannel.LoadMatchingObjectsArgs args)
 		{
-			return new identifier142.LoadMatchingObjectsOutput { Objects = InRange(args.Table, args.Index, args.IndexValue, args.IndexValue, args.Limit) };
+			return new PlayerIOChannel.LoadMatchingObjectsOutput { Objects = InRange(args.Table, args.Index, args.IndexValue, args.IndexValue, args.Limit) };
 		}
 
 		[Call(97)]
-		private identifier142.LoadIndexRangeOutput LoadIndexRange(identifier142.LoadIndexRangeArgs args)
+		private PlayerIOChannel.LoadIndexRangeOutput LoadIndexRange(PlayerIOChannel.LoadIndexRangeArgs args)
 		{
-			return new identifier142.LoadIndexRangeOutput { Objects = InRange(args.Table, args.Index, args.StartIndexValue, args.StopIndexValue, args.Limit) };
+			return new PlayerIOChannel.LoadIndexRangeOutput { Objects = InRange(args.Table, args.Index, args.StartIndexValue, args.StopIndexValue, args.Limit) };
 		}
 
 		[Call(100)]
-		private identifier142.DeleteIndexRangeOutput DeleteIndexRange(identifier142.DeleteIndexRangeArgs args)
+		private PlayerIOChannel.DeleteIndexRangeOutput DeleteIndexRange(PlayerIOChannel.DeleteIndexRangeArgs args)
 		{
 			foreach (Stored o in InRange(args.Table, args.Index, args.StartIndexValue, args.StopIndexValue, int.MaxValue))
 				Table(args.Table).Remove(o.Key);
-			return new identifier142.DeleteIndexRangeOutput();
+			return new PlayerIOChannel.DeleteIndexRangeOutput();
 		}
 
 		/// <summary>
@@ -121,11 +121,11 @@ namespace Backend
 		/// creates it.
 		/// </summary>
 		[Call(103)]
-		private identifier142.LoadMyPlayerObjectOutput LoadMyPlayerObject(identifier142.LoadMyPlayerObjectArgs args)
+		private PlayerIOChannel.LoadMyPlayerObjectOutput LoadMyPlayerObject(PlayerIOChannel.LoadMyPlayerObjectArgs args)
 		{
 			Stored o;
 			if (!Table("PlayerObjects").TryGetValue(Caller, out o)) o = new Stored { Key = Caller };
-			return new identifier142.LoadMyPlayerObjectOutput { PlayerObject = o };
+			return new PlayerIOChannel.LoadMyPlayerObjectOutput { PlayerObject = o };
 		}
 
 		private static void Apply(List<Property> stored, List<Property> changes)

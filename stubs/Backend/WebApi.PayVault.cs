@@ -13,13 +13,13 @@ namespace Backend
 		private class Vault
 		{
 			public int Version, Coins;
-			public List<identifier142.VaultItem> Items = new List<identifier142.VaultItem>();
+			public List<PlayerIOChannel.VaultItem> Items = new List<PlayerIOChannel.VaultItem>();
 			/// <summary>Newest first.</summary>
-			public List<identifier142.PayVaultCommand> History = new List<identifier142.PayVaultCommand>();
+			public List<PlayerIOChannel.PayVaultCommand> History = new List<PlayerIOChannel.PayVaultCommand>();
 		}
 
 		private readonly Dictionary<string, Vault> vaults = new Dictionary<string, Vault>();
-		private readonly List<identifier142.Message_LogRequest> errorsWritten = new List<identifier142.Message_LogRequest>();
+		private readonly List<PlayerIOChannel.Message_LogRequest> errorsWritten = new List<PlayerIOChannel.Message_LogRequest>();
 		private int nextItemId;
 		private bool purchasesPaid;
 
@@ -34,9 +34,9 @@ namespace Backend
 		}
 
 		/// <summary>The error reports written (call 50), oldest first.</summary>
-		public List<identifier142.Message_LogRequest> ErrorsWritten
+		public List<PlayerIOChannel.Message_LogRequest> ErrorsWritten
 		{
-			get { lock (sync) return new List<identifier142.Message_LogRequest>(errorsWritten); }
+			get { lock (sync) return new List<PlayerIOChannel.Message_LogRequest>(errorsWritten); }
 		}
 
 		/// <summary>The caller's vault; another user's vault is not the caller's to use.</summary>
@@ -46,24 +46,24 @@ namespace Backend
 			return ForUser(vaults, Caller);
 		}
 
-		private static identifier142.PayVaultContents Contents(Vault vault)
+		private static PlayerIOChannel.PayVaultContents Contents(Vault vault)
 		{
-			return new identifier142.PayVaultContents { Version = vault.Version.ToString(), Coins = vault.Coins, Items = new List<identifier142.VaultItem>(vault.Items) };
+			return new PlayerIOChannel.PayVaultContents { Version = vault.Version.ToString(), Coins = vault.Coins, Items = new List<PlayerIOChannel.VaultItem>(vault.Items) };
 		}
 
 		/// <summary>Records a change in the history and gives the vault a new version.</summary>
-		private static identifier142.PayVaultContents Changed(Vault vault, string type, int amount, List<string> itemKeys, string reason)
+		private static PlayerIOChannel.PayVaultContents Changed(Vault vault, string type, int amount, List<string> itemKeys, string reason)
 		{
 			vault.Version++;
-			vault.History.Insert(0, new identifier142.PayVaultCommand { Type = type, Amount = amount, Timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), ItemKeys = itemKeys, Reason = reason });
+			vault.History.Insert(0, new PlayerIOChannel.PayVaultCommand { Type = type, Amount = amount, Timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), ItemKeys = itemKeys, Reason = reason });
 			return Contents(vault);
 		}
 
-		private void Add(Vault vault, List<identifier142.PayVaultItemPurchase> items, List<string> keys)
+		private void Add(Vault vault, List<PlayerIOChannel.PayVaultItemPurchase> items, List<string> keys)
 		{
-			foreach (identifier142.PayVaultItemPurchase item in items ?? new List<identifier142.PayVaultItemPurchase>())
+			foreach (PlayerIOChannel.PayVaultItemPurchase item in items ?? new List<PlayerIOChannel.PayVaultItemPurchase>())
 			{
-				vault.Items.Add(new identifier142.VaultItem { Id = "vi" + (++nextItemId), ItemKey = item.ItemKey, PurchaseDate = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), Properties = item.Payload });
+				vault.Items.Add(new PlayerIOChannel.VaultItem { Id = "vi" + (++nextItemId), ItemKey = item.ItemKey, PurchaseDate = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), Properties = item.Payload });
 				keys.Add(item.ItemKey);
 			}
 		}
@@ -74,100 +74,100 @@ namespace Backend
 		}
 
 		[Call(50)]
-		private identifier142.Message_LogResponse WriteError(identifier142.Message_LogRequest args)
+		private PlayerIOChannel.Message_LogResponse WriteError(PlayerIOChannel.Message_LogRequest args)
 		{
 			errorsWritten.Add(args);
-			return new identifier142.Message_LogResponse();
+			return new PlayerIOChannel.Message_LogResponse();
 		}
 
 		[Call(160)]
-		private identifier142.PayVaultCommands PayVaultReadHistory(identifier142.PayVaultReadHistoryArgs args)
+		private PlayerIOChannel.PayVaultCommands PayVaultReadHistory(PlayerIOChannel.PayVaultReadHistoryArgs args)
 		{
 			Vault vault = VaultOf(args.TargetUserId);
 			long start = (long)args.Page * args.PageSize;
 			int count = (int)Math.Max(0, Math.Min(args.PageSize, vault.History.Count - start));
-			return new identifier142.PayVaultCommands { Entries = vault.History.GetRange((int)Math.Min(start, vault.History.Count), count) };
+			return new PlayerIOChannel.PayVaultCommands { Entries = vault.History.GetRange((int)Math.Min(start, vault.History.Count), count) };
 		}
 
 		[Call(163)]
-		private identifier142.PayVaultRefreshOutput PayVaultRefresh(identifier142.PayVaultRefreshArgs args)
+		private PlayerIOChannel.PayVaultRefreshOutput PayVaultRefresh(PlayerIOChannel.PayVaultRefreshArgs args)
 		{
-			return new identifier142.PayVaultRefreshOutput { VaultContents = Contents(VaultOf(args.TargetUserId)) };
+			return new PlayerIOChannel.PayVaultRefreshOutput { VaultContents = Contents(VaultOf(args.TargetUserId)) };
 		}
 
 		[Call(166)]
-		private identifier142.PayVaultConsumeOutput PayVaultConsume(identifier142.PayVaultConsumeArgs args)
+		private PlayerIOChannel.PayVaultConsumeOutput PayVaultConsume(PlayerIOChannel.PayVaultConsumeArgs args)
 		{
 			Vault vault = VaultOf(args.TargetUserId);
-			List<identifier142.VaultItem> left = new List<identifier142.VaultItem>(vault.Items);
+			List<PlayerIOChannel.VaultItem> left = new List<PlayerIOChannel.VaultItem>(vault.Items);
 			List<string> keys = new List<string>();
 			foreach (string id in args.Ids ?? new List<string>())
 			{
-				identifier142.VaultItem item = left.Find(i => i.Id == id);
+				PlayerIOChannel.VaultItem item = left.Find(i => i.Id == id);
 				if (item == null) throw new ApiError(ErrorCode.GeneralError, "No item " + id + " in the vault");
 				left.Remove(item);
 				keys.Add(item.ItemKey);
 			}
 			vault.Items = left;
-			return new identifier142.PayVaultConsumeOutput { VaultContents = Changed(vault, "consume", 0, keys, null) };
+			return new PlayerIOChannel.PayVaultConsumeOutput { VaultContents = Changed(vault, "consume", 0, keys, null) };
 		}
 
 		[Call(169)]
-		private identifier142.PayVaultCreditOutput PayVaultCredit(identifier142.PayVaultCreditArgs args)
+		private PlayerIOChannel.PayVaultCreditOutput PayVaultCredit(PlayerIOChannel.PayVaultCreditArgs args)
 		{
 			Vault vault = VaultOf(args.TargetUserId);
 			vault.Coins += (int)args.Amount;
-			return new identifier142.PayVaultCreditOutput { VaultContents = Changed(vault, "credit", (int)args.Amount, null, args.Reason) };
+			return new PlayerIOChannel.PayVaultCreditOutput { VaultContents = Changed(vault, "credit", (int)args.Amount, null, args.Reason) };
 		}
 
 		[Call(172)]
-		private identifier142.PayVaultDebitOutput PayVaultDebit(identifier142.PayVaultDebitArgs args)
+		private PlayerIOChannel.PayVaultDebitOutput PayVaultDebit(PlayerIOChannel.PayVaultDebitArgs args)
 		{
 			Vault vault = VaultOf(args.TargetUserId);
 			if (args.Amount > vault.Coins) throw new ApiError(ErrorCode.GeneralError, "The vault holds only " + vault.Coins + " coins");
 			vault.Coins -= (int)args.Amount;
-			return new identifier142.PayVaultDebitOutput { VaultContents = Changed(vault, "debit", (int)args.Amount, null, args.Reason) };
+			return new PlayerIOChannel.PayVaultDebitOutput { VaultContents = Changed(vault, "debit", (int)args.Amount, null, args.Reason) };
 		}
 
 		[Call(175)]
-		private identifier142.PayVaultBuyOutput PayVaultBuy(identifier142.PayVaultBuyArgs args)
+		private PlayerIOChannel.PayVaultBuyOutput PayVaultBuy(PlayerIOChannel.PayVaultBuyArgs args)
 		{
 			Vault vault = VaultOf(args.TargetUserId);
 			RequirePaid();
 			List<string> keys = new List<string>();
 			if (args.StoreItems) Add(vault, args.Items, keys);
-			else foreach (identifier142.PayVaultItemPurchase item in args.Items ?? new List<identifier142.PayVaultItemPurchase>()) keys.Add(item.ItemKey);
-			return new identifier142.PayVaultBuyOutput { VaultContents = Changed(vault, "buy", 0, keys, null) };
+			else foreach (PlayerIOChannel.PayVaultItemPurchase item in args.Items ?? new List<PlayerIOChannel.PayVaultItemPurchase>()) keys.Add(item.ItemKey);
+			return new PlayerIOChannel.PayVaultBuyOutput { VaultContents = Changed(vault, "buy", 0, keys, null) };
 		}
 
 		[Call(178)]
-		private identifier142.PayVaultGiveOutput PayVaultGive(identifier142.PayVaultGiveArgs args)
+		private PlayerIOChannel.PayVaultGiveOutput PayVaultGive(PlayerIOChannel.PayVaultGiveArgs args)
 		{
 			Vault vault = VaultOf(args.TargetUserId);
 			List<string> keys = new List<string>();
 			Add(vault, args.Items, keys);
-			return new identifier142.PayVaultGiveOutput { VaultContents = Changed(vault, "give", 0, keys, null) };
+			return new PlayerIOChannel.PayVaultGiveOutput { VaultContents = Changed(vault, "give", 0, keys, null) };
 		}
 
 		/// <summary>A paid purchase's payment info: the purchase arguments, the provider and the item keys.</summary>
 		[Call(181)]
-		private identifier142.KeyValuePairsGroup PayVaultPaymentInfo(identifier142.PayVaultPaymentInfoArgs args)
+		private PlayerIOChannel.KeyValuePairsGroup PayVaultPaymentInfo(PlayerIOChannel.PayVaultPaymentInfoArgs args)
 		{
 			VaultOf(null);
 			RequirePaid();
-			List<identifier142.KeyValuePair> info = new List<identifier142.KeyValuePair>(args.PurchaseArguments ?? new List<identifier142.KeyValuePair>());
-			info.Add(new identifier142.KeyValuePair { Key = "provider", Value = args.Provider });
-			if (args.Items != null) info.Add(new identifier142.KeyValuePair { Key = "items", Value = String.Join(",", args.Items.ConvertAll(i => i.ItemKey)) });
-			return new identifier142.KeyValuePairsGroup { ProviderArguments = info };
+			List<PlayerIOChannel.KeyValuePair> info = new List<PlayerIOChannel.KeyValuePair>(args.PurchaseArguments ?? new List<PlayerIOChannel.KeyValuePair>());
+			info.Add(new PlayerIOChannel.KeyValuePair { Key = "provider", Value = args.Provider });
+			if (args.Items != null) info.Add(new PlayerIOChannel.KeyValuePair { Key = "items", Value = String.Join(",", args.Items.ConvertAll(i => i.ItemKey)) });
+			return new PlayerIOChannel.KeyValuePairsGroup { ProviderArguments = info };
 		}
 
 		/// <summary>A paid payment: the provider's arguments come back as its results, with the vault contents.</summary>
 		[Call(184)]
-		private identifier142.PayVaultUsePaymentInfoOutput PayVaultUsePaymentInfo(identifier142.PayVaultUsePaymentInfoArgs args)
+		private PlayerIOChannel.PayVaultUsePaymentInfoOutput PayVaultUsePaymentInfo(PlayerIOChannel.PayVaultUsePaymentInfoArgs args)
 		{
 			Vault vault = VaultOf(null);
 			RequirePaid();
-			return new identifier142.PayVaultUsePaymentInfoOutput { ProviderResults = args.ProviderArguments, VaultContents = Contents(vault) };
+			return new PlayerIOChannel.PayVaultUsePaymentInfoOutput { ProviderResults = args.ProviderArguments, VaultContents = Contents(vault) };
 		}
 	}
 }

@@ -26,7 +26,7 @@ namespace Backend
 		}
 
 		/// <summary>Registers the room under its id, or a new id if none is given, and returns the id.</summary>
-		private string NewRoom(string roomId, string roomType, bool visible, List<identifier142.KeyValuePair> roomData)
+		private string NewRoom(string roomId, string roomType, bool visible, List<PlayerIOChannel.KeyValuePair> roomData)
 		{
 			string id = String.IsNullOrEmpty(roomId) ? Guid.NewGuid().ToString("N") : roomId;
 			if (!Rooms.AddRoom(id, roomType, visible, Converter.Convert(roomData))) throw new ApiError(ErrorCode.GeneralError, "The room " + id + " exists already");
@@ -40,34 +40,34 @@ namespace Backend
 			return key;
 		}
 
-		private List<identifier142.HostEndpoint> Endpoints()
+		private List<PlayerIOChannel.HostEndpoint> Endpoints()
 		{
-			return new List<identifier142.HostEndpoint> { new identifier142.HostEndpoint { Address = "127.0.0.1", Port = Rooms.Port } };
+			return new List<PlayerIOChannel.HostEndpoint> { new PlayerIOChannel.HostEndpoint { Address = "127.0.0.1", Port = Rooms.Port } };
 		}
 
 		[Call(21)]
-		private identifier142.CreateRoomOutput CreateRoom(identifier142.CreateRoomMessage args)
+		private PlayerIOChannel.CreateRoomOutput CreateRoom(PlayerIOChannel.CreateRoomMessage args)
 		{
-			return new identifier142.CreateRoomOutput { RoomId = NewRoom(args.RoomId, args.RoomType, args.Visible, args.RoomData) };
+			return new PlayerIOChannel.CreateRoomOutput { RoomId = NewRoom(args.RoomId, args.RoomType, args.Visible, args.RoomData) };
 		}
 
 		[Call(24)]
-		private identifier142.JoinRoomOutput JoinRoom(identifier142.JoinRoomMessage args)
+		private PlayerIOChannel.JoinRoomOutput JoinRoom(PlayerIOChannel.JoinRoomMessage args)
 		{
-			return new identifier142.JoinRoomOutput { JoinKey = JoinKey(args.RoomId), Endpoints = Endpoints() };
+			return new PlayerIOChannel.JoinRoomOutput { JoinKey = JoinKey(args.RoomId), Endpoints = Endpoints() };
 		}
 
 		[Call(27)]
-		private identifier142.CreateJoinRoomOutput CreateJoinRoom(identifier142.CreateJoinRoomMessage args)
+		private PlayerIOChannel.CreateJoinRoomOutput CreateJoinRoom(PlayerIOChannel.CreateJoinRoomMessage args)
 		{
 			string roomId = !String.IsNullOrEmpty(args.RoomId) && Rooms.HasRoom(args.RoomId) ? args.RoomId : NewRoom(args.RoomId, args.RoomType, args.Visible, args.RoomData);
-			return new identifier142.CreateJoinRoomOutput { RoomId = roomId, JoinKey = JoinKey(roomId), Endpoints = Endpoints() };
+			return new PlayerIOChannel.CreateJoinRoomOutput { RoomId = roomId, JoinKey = JoinKey(roomId), Endpoints = Endpoints() };
 		}
 
 		[Call(30)]
-		private identifier142.Message_SearchResponse ListRooms(identifier142.Message_SearchRequest args)
+		private PlayerIOChannel.Message_SearchResponse ListRooms(PlayerIOChannel.Message_SearchRequest args)
 		{
-			return new identifier142.Message_SearchResponse { Rooms = Rooms.ListRooms(args.RoomType, Converter.Convert(args.SearchCriteria), args.ResultLimit, args.ResultOffset) };
+			return new PlayerIOChannel.Message_SearchResponse { Rooms = Rooms.ListRooms(args.RoomType, Converter.Convert(args.SearchCriteria), args.ResultLimit, args.ResultOffset) };
 		}
 	}
 }

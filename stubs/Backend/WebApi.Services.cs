@@ -19,10 +19,10 @@ namespace Backend
 		private readonly HashSet<string> playersOnlineDenied = new HashSet<string>();
 		private readonly Dictionary<string, Dictionary<string, string>> segments = new Dictionary<string, Dictionary<string, string>>();
 		private readonly Dictionary<string, List<string>> tracked = new Dictionary<string, List<string>>();
-		private readonly Dictionary<string, List<identifier142.Request>> requests = new Dictionary<string, List<identifier142.Request>>();
+		private readonly Dictionary<string, List<PlayerIOChannel.Request>> requests = new Dictionary<string, List<PlayerIOChannel.Request>>();
 		private int requestCount;
-		private List<identifier142.Achievement> achievements;
-		private readonly Dictionary<string, Dictionary<string, identifier142.Achievement>> progress = new Dictionary<string, Dictionary<string, identifier142.Achievement>>();
+		private List<PlayerIOChannel.Achievement> achievements;
+		private readonly Dictionary<string, Dictionary<string, PlayerIOChannel.Achievement>> progress = new Dictionary<string, Dictionary<string, PlayerIOChannel.Achievement>>();
 		private readonly Dictionary<string, int> scores = new Dictionary<string, int>();
 
 		/// <summary>From now on the server withholds the players-online count from this user (-1).</summary>
@@ -46,7 +46,7 @@ namespace Backend
 
 		#region PlayerInsight
 		/// <summary>The insight state of a signed-in user; sign-in first applies the segments the call names.</summary>
-		private identifier142.PlayerInsightState SignedInInsight(string userId, List<string> playerInsightSegments)
+		private PlayerIOChannel.PlayerInsightState SignedInInsight(string userId, List<string> playerInsightSegments)
 		{
 			SetSegments(userId, playerInsightSegments);
 			return Insight(userId);
@@ -63,199 +63,199 @@ namespace Backend
 			}
 		}
 
-		private identifier142.PlayerInsightState Insight(string userId)
+		private PlayerIOChannel.PlayerInsightState Insight(string userId)
 		{
-			identifier142.PlayerInsightState state = new identifier142.PlayerInsightState { PlayersOnline = playersOnlineDenied.Contains(userId) ? -1 : new HashSet<string>(tokens.Values).Count, Segments = new List<identifier142.KeyValuePair>() };
-			foreach (KeyValuePair<string, string> s in ForUser(segments, userId)) state.Segments.Add(new identifier142.KeyValuePair { Key = s.Key, Value = s.Value });
+			PlayerIOChannel.PlayerInsightState state = new PlayerIOChannel.PlayerInsightState { PlayersOnline = playersOnlineDenied.Contains(userId) ? -1 : new HashSet<string>(tokens.Values).Count, Segments = new List<PlayerIOChannel.KeyValuePair>() };
+			foreach (KeyValuePair<string, string> s in ForUser(segments, userId)) state.Segments.Add(new PlayerIOChannel.KeyValuePair { Key = s.Key, Value = s.Value });
 			return state;
 		}
 
 		[Call(301)]
-		private identifier142.InsightRefreshOutput PlayerInsightRefresh(identifier142.InsightRefreshArgs args)
+		private PlayerIOChannel.InsightRefreshOutput PlayerInsightRefresh(PlayerIOChannel.InsightRefreshArgs args)
 		{
-			return new identifier142.InsightRefreshOutput { State = Insight(Caller) };
+			return new PlayerIOChannel.InsightRefreshOutput { State = Insight(Caller) };
 		}
 
 		[Call(304)]
-		private identifier142.SetSegmentsOutput PlayerInsightSetSegments(identifier142.SetSegmentsArgs args)
+		private PlayerIOChannel.SetSegmentsOutput PlayerInsightSetSegments(PlayerIOChannel.SetSegmentsArgs args)
 		{
 			SetSegments(Caller, args.Segments);
-			return new identifier142.SetSegmentsOutput { State = Insight(Caller) };
+			return new PlayerIOChannel.SetSegmentsOutput { State = Insight(Caller) };
 		}
 
 		/// <summary>Only the first invitation of a user is kept; later ones are ignored.</summary>
 		[Call(307)]
-		private identifier142.SetInvitedByOutput PlayerInsightTrackInvitedBy(identifier142.SetInvitedByArgs args)
+		private PlayerIOChannel.SetInvitedByOutput PlayerInsightTrackInvitedBy(PlayerIOChannel.SetInvitedByArgs args)
 		{
 			List<string> list = ForUser(tracked, Caller);
 			if (!list.Exists(t => t.StartsWith("invitedby "))) list.Add("invitedby " + args.InvitingUserId + " " + args.InvitationChannel);
-			return new identifier142.SetInvitedByOutput();
+			return new PlayerIOChannel.SetInvitedByOutput();
 		}
 
 		[Call(311)]
-		private identifier142.TrackEventsOutput PlayerInsightTrackEvents(identifier142.TrackEventsArgs args)
+		private PlayerIOChannel.TrackEventsOutput PlayerInsightTrackEvents(PlayerIOChannel.TrackEventsArgs args)
 		{
 			if (args.Events != null)
-				foreach (identifier142.PlayerInsightEvent e in args.Events) ForUser(tracked, Caller).Add("event " + e.EventType + " " + e.Value);
-			return new identifier142.TrackEventsOutput();
+				foreach (PlayerIOChannel.PlayerInsightEvent e in args.Events) ForUser(tracked, Caller).Add("event " + e.EventType + " " + e.Value);
+			return new PlayerIOChannel.TrackEventsOutput();
 		}
 
 		[Call(314)]
-		private identifier142.TrackPaymentOutput PlayerInsightTrackExternalPayment(identifier142.TrackPaymentArgs args)
+		private PlayerIOChannel.TrackPaymentOutput PlayerInsightTrackExternalPayment(PlayerIOChannel.TrackPaymentArgs args)
 		{
 			ForUser(tracked, Caller).Add("payment " + args.Currency + " " + args.Amount);
-			return new identifier142.TrackPaymentOutput();
+			return new PlayerIOChannel.TrackPaymentOutput();
 		}
 		#endregion
 
 		#region GameRequests
 		[Call(241)]
-		private identifier142.PushMessageOutput GameRequestsSend(identifier142.PushMessageInput args)
+		private PlayerIOChannel.PushMessageOutput GameRequestsSend(PlayerIOChannel.PushMessageInput args)
 		{
 			if (args.RequestRecipients != null)
 				foreach (string recipient in args.RequestRecipients)
-					ForUser(requests, recipient).Add(new identifier142.Request { Id = "r" + (++requestCount), Type = args.RequestType, SenderUserId = Caller, Created = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), Data = args.RequestData });
-			return new identifier142.PushMessageOutput();
+					ForUser(requests, recipient).Add(new PlayerIOChannel.Request { Id = "r" + (++requestCount), Type = args.RequestType, SenderUserId = Caller, Created = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), Data = args.RequestData });
+			return new PlayerIOChannel.PushMessageOutput();
 		}
 
 		[Call(244)]
-		private identifier142.WaitingRequests GameRequestsRefresh(identifier142.GetAchievementProgressForUsersInput args)
+		private PlayerIOChannel.WaitingRequests GameRequestsRefresh(PlayerIOChannel.GetAchievementProgressForUsersInput args)
 		{
-			return new identifier142.WaitingRequests { Requests = new List<identifier142.Request>(ForUser(requests, Caller)), MoreRequestsWaiting = false, NewPlayCodes = new List<string>() };
+			return new PlayerIOChannel.WaitingRequests { Requests = new List<PlayerIOChannel.Request>(ForUser(requests, Caller)), MoreRequestsWaiting = false, NewPlayCodes = new List<string>() };
 		}
 
 		[Call(247)]
-		private identifier142.InboxResponse GameRequestsDelete(identifier142.GetAchievementProgressByRequestIdInput args)
+		private PlayerIOChannel.InboxResponse GameRequestsDelete(PlayerIOChannel.GetAchievementProgressByRequestIdInput args)
 		{
-			List<identifier142.Request> mine = ForUser(requests, Caller);
+			List<PlayerIOChannel.Request> mine = ForUser(requests, Caller);
 			if (args.RequestIds != null) mine.RemoveAll(r => args.RequestIds.Contains(r.Id));
-			return new identifier142.InboxResponse { Requests = new List<identifier142.Request>(mine), MoreRequestsWaiting = false };
+			return new PlayerIOChannel.InboxResponse { Requests = new List<PlayerIOChannel.Request>(mine), MoreRequestsWaiting = false };
 		}
 		#endregion
 
 		#region Achievements
 		/// <summary>The user's achievements with their progress, in the order of the data file.</summary>
-		private List<identifier142.Achievement> AchievementsOf(string userId)
+		private List<PlayerIOChannel.Achievement> AchievementsOf(string userId)
 		{
 			if (achievements == null)
 			{
-				achievements = new List<identifier142.Achievement>();
+				achievements = new List<PlayerIOChannel.Achievement>();
 				foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "achievements.txt")))
 				{
 					if (line.Trim().Length == 0 || line.StartsWith("#")) continue;
 					string[] f = line.Split('|');
-					achievements.Add(new identifier142.Achievement { Identifier = f[0], Title = f[1], Description = f[2], ImageUrl = f[3], ProgressGoal = uint.Parse(f[4]) });
+					achievements.Add(new PlayerIOChannel.Achievement { Identifier = f[0], Title = f[1], Description = f[2], ImageUrl = f[3], ProgressGoal = uint.Parse(f[4]) });
 				}
 			}
-			Dictionary<string, identifier142.Achievement> mine = ForUser(progress, userId);
+			Dictionary<string, PlayerIOChannel.Achievement> mine = ForUser(progress, userId);
 			return achievements.ConvertAll(a => mine.ContainsKey(a.Identifier) ? mine[a.Identifier] : a);
 		}
 
 		/// <summary>Version of the user's achievements: it changes whenever their progress does.</summary>
-		private static string VersionOf(List<identifier142.Achievement> list)
+		private static string VersionOf(List<PlayerIOChannel.Achievement> list)
 		{
 			return String.Join(",", list.ConvertAll(a => a.Identifier + "=" + a.Progress));
 		}
 
 		/// <summary>Sets the caller's progress (kept within 0..goal) and tells whether this call completed the achievement.</summary>
-		private T AchievementProgress<T>(string achievementId, Func<long, long> change, Func<identifier142.Achievement, bool, T> reply)
+		private T AchievementProgress<T>(string achievementId, Func<long, long> change, Func<PlayerIOChannel.Achievement, bool, T> reply)
 		{
-			identifier142.Achievement current = AchievementsOf(Caller).Find(a => a.Identifier == achievementId);
+			PlayerIOChannel.Achievement current = AchievementsOf(Caller).Find(a => a.Identifier == achievementId);
 			if (current == null) throw new ApiError(ErrorCode.GeneralError, "Unknown achievement " + achievementId);
 			long next = Math.Max(0, Math.Min(current.ProgressGoal, change(current.Progress)));
-			identifier142.Achievement updated = new identifier142.Achievement { Identifier = current.Identifier, Title = current.Title, Description = current.Description, ImageUrl = current.ImageUrl, ProgressGoal = current.ProgressGoal, Progress = (uint)next, LastUpdated = DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+			PlayerIOChannel.Achievement updated = new PlayerIOChannel.Achievement { Identifier = current.Identifier, Title = current.Title, Description = current.Description, ImageUrl = current.ImageUrl, ProgressGoal = current.ProgressGoal, Progress = (uint)next, LastUpdated = DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
 			ForUser(progress, Caller)[achievementId] = updated;
 			return reply(updated, current.Progress < current.ProgressGoal && next == current.ProgressGoal);
 		}
 
 		[Call(271)]
-		private identifier142.LoadGamePlayers AchievementsRefresh(identifier142.GetAchievementProgressInput args)
+		private PlayerIOChannel.LoadGamePlayers AchievementsRefresh(PlayerIOChannel.GetAchievementProgressInput args)
 		{
-			List<identifier142.Achievement> mine = AchievementsOf(Caller);
+			List<PlayerIOChannel.Achievement> mine = AchievementsOf(Caller);
 			string version = VersionOf(mine);
-			return new identifier142.LoadGamePlayers { Version = version, Achievements = args.LastVersion == version ? null : mine };
+			return new PlayerIOChannel.LoadGamePlayers { Version = version, Achievements = args.LastVersion == version ? null : mine };
 		}
 
 		[Call(274)]
-		private identifier142.GetAchievementProgressForUsersByCodeOutput AchievementsLoad(identifier142.GetAchievementProgressForUsersByCodeInput args)
+		private PlayerIOChannel.GetAchievementProgressForUsersByCodeOutput AchievementsLoad(PlayerIOChannel.GetAchievementProgressForUsersByCodeInput args)
 		{
-			List<identifier142.LoadPlayerAchievements> list = new List<identifier142.LoadPlayerAchievements>();
+			List<PlayerIOChannel.LoadPlayerAchievements> list = new List<PlayerIOChannel.LoadPlayerAchievements>();
 			if (args.UserIds != null)
-				foreach (string userId in args.UserIds) list.Add(new identifier142.LoadPlayerAchievements { UserId = userId, Achievements = AchievementsOf(userId) });
-			return new identifier142.GetAchievementProgressForUsersByCodeOutput { UserAchievements = list };
+				foreach (string userId in args.UserIds) list.Add(new PlayerIOChannel.LoadPlayerAchievements { UserId = userId, Achievements = AchievementsOf(userId) });
+			return new PlayerIOChannel.GetAchievementProgressForUsersByCodeOutput { UserAchievements = list };
 		}
 
 		[Call(277)]
-		private identifier142.UpdateAchievementProgress AchievementsProgressSet(identifier142.ReportAchievementProgressInput args)
+		private PlayerIOChannel.UpdateAchievementProgress AchievementsProgressSet(PlayerIOChannel.ReportAchievementProgressInput args)
 		{
-			return AchievementProgress(args.AchievementId, p => args.Progress, (a, now) => new identifier142.UpdateAchievementProgress { Achievement = a, CompletedNow = now });
+			return AchievementProgress(args.AchievementId, p => args.Progress, (a, now) => new PlayerIOChannel.UpdateAchievementProgress { Achievement = a, CompletedNow = now });
 		}
 
 		[Call(280)]
-		private identifier142.IncrementAchievementProgress AchievementsProgressAdd(identifier142.ReportAchievementProgressDeltaInput args)
+		private PlayerIOChannel.IncrementAchievementProgress AchievementsProgressAdd(PlayerIOChannel.ReportAchievementProgressDeltaInput args)
 		{
-			return AchievementProgress(args.AchievementId, p => p + args.ProgressDelta, (a, now) => new identifier142.IncrementAchievementProgress { Achievement = a, CompletedNow = now });
+			return AchievementProgress(args.AchievementId, p => p + args.ProgressDelta, (a, now) => new PlayerIOChannel.IncrementAchievementProgress { Achievement = a, CompletedNow = now });
 		}
 
 		[Call(283)]
-		private identifier142.ResetAchievement AchievementsProgressMax(identifier142.UnlockAchievementInput args)
+		private PlayerIOChannel.ResetAchievement AchievementsProgressMax(PlayerIOChannel.UnlockAchievementInput args)
 		{
-			return AchievementProgress(args.AchievementId, p => Math.Max(p, args.Progress), (a, now) => new identifier142.ResetAchievement { Achievement = a, CompletedNow = now });
+			return AchievementProgress(args.AchievementId, p => Math.Max(p, args.Progress), (a, now) => new PlayerIOChannel.ResetAchievement { Achievement = a, CompletedNow = now });
 		}
 
 		[Call(286)]
-		private identifier142.CompleteAchievement AchievementsProgressComplete(identifier142.AchievementArgs args)
+		private PlayerIOChannel.CompleteAchievement AchievementsProgressComplete(PlayerIOChannel.AchievementArgs args)
 		{
-			return AchievementProgress(args.AchievementId, p => long.MaxValue, (a, now) => new identifier142.CompleteAchievement { Achievement = a, CompletedNow = now });
+			return AchievementProgress(args.AchievementId, p => long.MaxValue, (a, now) => new PlayerIOChannel.CompleteAchievement { Achievement = a, CompletedNow = now });
 		}
 		#endregion
 
 		#region OneScore
 		/// <summary>The user's score with its percentile and top rank among all stored scores; zeros for a user without one.</summary>
-		private identifier142.OneScore ScoreOf(string userId)
+		private PlayerIOChannel.OneScore ScoreOf(string userId)
 		{
 			int score;
-			if (!scores.TryGetValue(userId, out score)) return new identifier142.OneScore { UserId = userId };
+			if (!scores.TryGetValue(userId, out score)) return new PlayerIOChannel.OneScore { UserId = userId };
 			int below = 0, above = 0;
 			foreach (int other in scores.Values)
 			{
 				if (other < score) below++;
 				if (other > score) above++;
 			}
-			return new identifier142.OneScore { UserId = userId, Score = score, Percentile = 100f * below / scores.Count, TopRank = above + 1 };
+			return new PlayerIOChannel.OneScore { UserId = userId, Score = score, Percentile = 100f * below / scores.Count, TopRank = above + 1 };
 		}
 
 		/// <summary>Only users with a stored score are in the reply, in the order asked.</summary>
 		[Call(351)]
-		private identifier142.OneScoreLoadOutput OneScoreLoad(identifier142.OneScoreLoadArgs args)
+		private PlayerIOChannel.OneScoreLoadOutput OneScoreLoad(PlayerIOChannel.OneScoreLoadArgs args)
 		{
-			List<identifier142.OneScore> list = new List<identifier142.OneScore>();
+			List<PlayerIOChannel.OneScore> list = new List<PlayerIOChannel.OneScore>();
 			if (args.UserIds != null)
 				foreach (string userId in args.UserIds)
 					if (scores.ContainsKey(userId)) list.Add(ScoreOf(userId));
-			return new identifier142.OneScoreLoadOutput { OneScores = list };
+			return new PlayerIOChannel.OneScoreLoadOutput { OneScores = list };
 		}
 
 		[Call(354)]
-		private identifier142.SubmitScoreOutput OneScoreSet(identifier142.SubmitScoreInput args)
+		private PlayerIOChannel.SubmitScoreOutput OneScoreSet(PlayerIOChannel.SubmitScoreInput args)
 		{
 			scores[Caller] = args.Score;
-			return new identifier142.SubmitScoreOutput { OneScore = ScoreOf(Caller) };
+			return new PlayerIOChannel.SubmitScoreOutput { OneScore = ScoreOf(Caller) };
 		}
 
 		[Call(357)]
-		private identifier142.AddScoreOutput OneScoreAdd(identifier142.AddScoreInput args)
+		private PlayerIOChannel.AddScoreOutput OneScoreAdd(PlayerIOChannel.AddScoreInput args)
 		{
 			int score;
 			scores.TryGetValue(Caller, out score);
 			scores[Caller] = score + args.Score;
-			return new identifier142.AddScoreOutput { OneScore = ScoreOf(Caller) };
+			return new PlayerIOChannel.AddScoreOutput { OneScore = ScoreOf(Caller) };
 		}
 
 		[Call(360)]
-		private identifier142.GetMyScoreOutput OneScoreRefresh(identifier142.GetMyScoreInput args)
+		private PlayerIOChannel.GetMyScoreOutput OneScoreRefresh(PlayerIOChannel.GetMyScoreInput args)
 		{
-			return new identifier142.GetMyScoreOutput { OneScore = ScoreOf(Caller) };
+			return new PlayerIOChannel.GetMyScoreOutput { OneScore = ScoreOf(Caller) };
 		}
 		#endregion
 	}

@@ -45,13 +45,13 @@ namespace Backend
 			return null;
 		}
 
-		private identifier142.LoginOutput Connected(string userId, List<string> playerInsightSegments)
+		private PlayerIOChannel.LoginOutput Connected(string userId, List<string> playerInsightSegments)
 		{
-			return new identifier142.LoginOutput { Token = SignIn(userId), UserId = userId, ShowBranding = true, PlayerInsightState = SignedInInsight(userId, playerInsightSegments) };
+			return new PlayerIOChannel.LoginOutput { Token = SignIn(userId), UserId = userId, ShowBranding = true, PlayerInsightState = SignedInInsight(userId, playerInsightSegments) };
 		}
 
 		[Call(400)]
-		private identifier142.LoginOutput SimpleConnect(identifier142.LoginInput args)
+		private PlayerIOChannel.LoginOutput SimpleConnect(PlayerIOChannel.LoginInput args)
 		{
 			User user = Find(args.UsernameOrEmail);
 			if (user != null && user.Password != args.Password) throw new ApiError(ErrorCode.AccessDenied, "Invalid password for " + args.UsernameOrEmail);
@@ -59,7 +59,7 @@ namespace Backend
 		}
 
 		[Call(403)]
-		private identifier142.LoginOutput SimpleRegister(identifier142.RegisterInput args)
+		private PlayerIOChannel.LoginOutput SimpleRegister(PlayerIOChannel.RegisterInput args)
 		{
 			if (String.IsNullOrEmpty(args.Username)) throw new RegistrationError("Invalid registration") { UsernameError = "A username is needed" };
 			if (users.ContainsKey(args.Username)) throw new RegistrationError("Invalid registration") { UsernameError = "The username is taken" };
@@ -69,31 +69,31 @@ namespace Backend
 		}
 
 		[Call(406)]
-		private identifier142.SimpleRecoverPasswordResult SimpleRecoverPassword(identifier142.SimpleRecoverPasswordArguments args)
+		private PlayerIOChannel.SimpleRecoverPasswordResult SimpleRecoverPassword(PlayerIOChannel.SimpleRecoverPasswordArguments args)
 		{
 			if (Find(args.UsernameOrEmail) == null) throw new ApiError(ErrorCode.GeneralError, "No user " + args.UsernameOrEmail);
-			return new identifier142.SimpleRecoverPasswordResult();
+			return new PlayerIOChannel.SimpleRecoverPasswordResult();
 		}
 
 		[Call(412)]
-		private identifier142.GameAuthConnectOutput KongregateConnect(identifier142.GameAuthConnectArgs args)
+		private PlayerIOChannel.GameAuthConnectOutput KongregateConnect(PlayerIOChannel.GameAuthConnectArgs args)
 		{
-			return new identifier142.GameAuthConnectOutput { Token = SignIn(args.UserId), UserId = args.UserId, ShowBranding = true, PlayerInsightState = SignedInInsight(args.UserId, args.PlayerInsightSegments) };
+			return new PlayerIOChannel.GameAuthConnectOutput { Token = SignIn(args.UserId), UserId = args.UserId, ShowBranding = true, PlayerInsightState = SignedInInsight(args.UserId, args.PlayerInsightSegments) };
 		}
 
 		[Call(415)]
-		private identifier142.CreateCaptchaOutput SimpleGetCaptcha(identifier142.CreateCaptchaArgs args)
+		private PlayerIOChannel.CreateCaptchaOutput SimpleGetCaptcha(PlayerIOChannel.CreateCaptchaArgs args)
 		{
 			string key = Guid.NewGuid().ToString("N");
 			captchaKeys.Add(key);
-			return new identifier142.CreateCaptchaOutput { CaptchaKey = key, CaptchaImageUrl = Url + "/captcha/" + key + "?w=" + args.Width + "&h=" + args.Height };
+			return new PlayerIOChannel.CreateCaptchaOutput { CaptchaKey = key, CaptchaImageUrl = Url + "/captcha/" + key + "?w=" + args.Width + "&h=" + args.Height };
 		}
 
 		[Call(418)]
-		private identifier142.FacebookOAuthConnectOutput FacebookOAuthConnect(identifier142.FacebookOAuthConnectArgs args)
+		private PlayerIOChannel.FacebookOAuthConnectOutput FacebookOAuthConnect(PlayerIOChannel.FacebookOAuthConnectArgs args)
 		{
 			string userId = "fb" + args.AccessToken;
-			return new identifier142.FacebookOAuthConnectOutput { Token = SignIn(userId), UserId = userId, FacebookUserId = args.AccessToken, ShowBranding = true, PartnerId = args.PartnerId, PlayerInsightState = SignedInInsight(userId, args.PlayerInsightSegments) };
+			return new PlayerIOChannel.FacebookOAuthConnectOutput { Token = SignIn(userId), UserId = userId, FacebookUserId = args.AccessToken, ShowBranding = true, PartnerId = args.PartnerId, PlayerInsightState = SignedInInsight(userId, args.PlayerInsightSegments) };
 		}
 	}
 }

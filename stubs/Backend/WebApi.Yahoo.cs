@@ -34,21 +34,21 @@ namespace Backend
 		}
 
 		/// <summary>The profile of a user who signed in, with the user token only for the user's own; null for others.</summary>
-		private identifier142.UserProfile Profile(string userId, bool own)
+		private PlayerIOChannel.UserProfile Profile(string userId, bool own)
 		{
 			if (!users.ContainsKey(userId) && !tokens.ContainsValue(userId)) return null;
 			string token = null;
 			if (own && !userTokens.TryGetValue(userId, out token)) userTokens[userId] = token = Guid.NewGuid().ToString("N");
-			return new identifier142.UserProfile { UserId = userId, DisplayName = users.ContainsKey(userId) ? users[userId].Username : userId, UserToken = token };
+			return new PlayerIOChannel.UserProfile { UserId = userId, DisplayName = users.ContainsKey(userId) ? users[userId].Username : userId, UserToken = token };
 		}
 
 		[Call(601)]
-		private identifier142.SocialResponse SocialRefresh(Channel.Method601Args args)
+		private PlayerIOChannel.SocialResponse SocialRefresh(Channel.Method601Args args)
 		{
-			identifier142.SocialResponse response = new identifier142.SocialResponse { MyProfile = Profile(Caller, true), Friends = new List<identifier142.UserProfile>(), Blocked = Related(Caller, "blocks") };
+			PlayerIOChannel.SocialResponse response = new PlayerIOChannel.SocialResponse { MyProfile = Profile(Caller, true), Friends = new List<PlayerIOChannel.UserProfile>(), Blocked = Related(Caller, "blocks") };
 			foreach (string friend in Related(Caller, "friends"))
 			{
-				identifier142.UserProfile profile = Profile(friend, false);
+				PlayerIOChannel.UserProfile profile = Profile(friend, false);
 				if (profile != null) response.Friends.Add(profile);
 			}
 			return response;
@@ -58,10 +58,10 @@ namespace Backend
 		private Channel.GetUsersLevelOutput SocialLoadProfiles(Channel.GetUsersLevelArgs args)
 		{
 			_ = Caller; // the call needs a session
-			Channel.GetUsersLevelOutput output = new Channel.GetUsersLevelOutput { Profiles = new List<identifier142.UserProfile>() };
+			Channel.GetUsersLevelOutput output = new Channel.GetUsersLevelOutput { Profiles = new List<PlayerIOChannel.UserProfile>() };
 			foreach (string userId in args.UserIds ?? new List<string>())
 			{
-				identifier142.UserProfile profile = Profile(userId, false);
+				PlayerIOChannel.UserProfile profile = Profile(userId, false);
 				if (profile != null) output.Profiles.Add(profile);
 			}
 			return output;

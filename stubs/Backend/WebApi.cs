@@ -115,11 +115,11 @@ namespace Backend
 				if (error is RegistrationError)
 				{
 					RegistrationError refused = (RegistrationError)error;
-					Serializer.Serialize(reply, new identifier142.RegistrationErrorOutput { ErrorCode = (int)refused.Code, Message = refused.Message, UsernameError = refused.UsernameError, PasswordError = refused.PasswordError, EmailError = refused.EmailError, CaptchaError = refused.CaptchaError });
+					Serializer.Serialize(reply, new PlayerIOChannel.RegistrationErrorOutput { ErrorCode = (int)refused.Code, Message = refused.Message, UsernameError = refused.UsernameError, PasswordError = refused.PasswordError, EmailError = refused.EmailError, CaptchaError = refused.CaptchaError });
 				}
 				else
 				{
-					Serializer.Serialize(reply, new identifier142.GeneralError { ErrorCode = (int)(error != null ? error.Code : ErrorCode.InternalError), Message = (error ?? e.InnerException ?? e).Message });
+					Serializer.Serialize(reply, new PlayerIOChannel.GeneralError { ErrorCode = (int)(error != null ? error.Code : ErrorCode.InternalError), Message = (error ?? e.InnerException ?? e).Message });
 				}
 			}
 			context.Response.StatusCode = 200;

@@ -1,13 +1,13 @@
 #pragma warning disable 1591
 
 namespace PlayerIOClient.Internal {
-  public abstract partial class identifier142 {
+  public abstract partial class PlayerIOChannel {
     /// <summary>
     /// This is a generic caller. Subclasses supply Convert to turn the raw output into the caller's
     /// own result type.
     /// </summary>
     public abstract class OutgoingCall<ReturnType> {
-      public API Channel;
+      public PlayerIOChannel Channel;
 
       private bool inUse = false;
       private Callback<ReturnType> onSuccess;
@@ -201,7 +201,7 @@ namespace PlayerIOClient.Internal {
     // Channel calls
 
     public class PushMessageCaller {
-      public API Channel;
+      public PlayerIOChannel Channel;
 
       private bool inUse = false;
       /// <summary>
@@ -303,7 +303,7 @@ namespace PlayerIOClient.Internal {
     // Channel calls
 
     public abstract class BaseGetAchievementProgressForUsersCaller<ReturnType> {
-      public API Channel;
+      public PlayerIOChannel Channel;
 
       private bool inUse = false;
       private Callback<ReturnType> onSuccess;
@@ -395,7 +395,7 @@ namespace PlayerIOClient.Internal {
     // Channel calls
 
     public abstract class BaseGetAchievementProgressByRequestIdCaller<ReturnType> {
-      public API Channel;
+      public PlayerIOChannel Channel;
 
       private bool inUse = false;
       private Callback<ReturnType> onSuccess;
@@ -472,7 +472,7 @@ namespace PlayerIOClient.Internal {
     // Channel calls
 
     public abstract class BaseGetAchievementProgressCaller<ReturnType> {
-      public API Channel;
+      public PlayerIOChannel Channel;
 
       private bool inUse = false;
       private Callback<ReturnType> onSuccess;
@@ -619,7 +619,7 @@ namespace PlayerIOClient.Internal {
     // Channel calls
 
     public abstract class BaseGetAchievementProgressForUsersByCodeCaller<ReturnType> {
-      public API Channel;
+      public PlayerIOChannel Channel;
 
       private bool inUse = false;
       private Callback<ReturnType> onSuccess;
@@ -714,7 +714,7 @@ namespace PlayerIOClient.Internal {
     // Channel calls
 
     public abstract class BaseReportAchievementProgressCaller<ReturnType> {
-      public API Channel;
+      public PlayerIOChannel Channel;
 
       private bool inUse = false;
       private Callback<ReturnType> onSuccess;
@@ -807,7 +807,7 @@ namespace PlayerIOClient.Internal {
     // Channel calls
 
     public abstract class BaseReportAchievementProgressDeltaCaller<ReturnType> {
-      public API Channel;
+      public PlayerIOChannel Channel;
 
       private bool inUse = false;
       private Callback<ReturnType> onSuccess;
@@ -899,7 +899,7 @@ namespace PlayerIOClient.Internal {
     // Channel calls
 
     public abstract class BaseUnlockAchievementCaller<ReturnType> {
-      public API Channel;
+      public PlayerIOChannel Channel;
 
       private bool inUse = false;
       private Callback<ReturnType> onSuccess;

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 namespace PlayerIOClient.Internal
 {
 	// DatabaseObject in this file is the stored-object message, not the public class.
-	using DatabaseObject = identifier142.PlayerObject;
+	using DatabaseObject = PlayerIOChannel.PlayerObject;
 
-	public abstract partial class identifier142
+	public abstract partial class PlayerIOChannel
 	{
 		public partial class LoadMatchingObjectsOutput : IMessage
 		{
@@ -72,7 +72,7 @@ namespace PlayerIOClient.Internal
 
 		public abstract class LoadIndexRangeCaller<T>
 		{
-			public API Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 			public string Table;
@@ -466,7 +466,7 @@ namespace PlayerIOClient.Internal
 
 		public class DeleteObjectsCaller
 		{
-			public API Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback onSuccess;
 			public List<ObjectId> ObjectIds;
@@ -504,7 +504,7 @@ namespace PlayerIOClient.Internal
 
 		public class DeleteIndexRangeCaller
 		{
-			public API Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback onSuccess;
 			public string Table;

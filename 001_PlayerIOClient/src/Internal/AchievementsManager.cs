@@ -7,12 +7,12 @@ namespace PlayerIOClient.Internal {
 	/// and raises OnComplete when a progress call reports that an achievement was just completed.
 	/// </summary>
 	internal class AchievementsManager : Achievements {
-		private identifier142 channel;
+		private PlayerIOChannel channel;
 		private string version;
 		private Achievement[] myAchievements;
 		private AchievementCompletedEventHandler onComplete;
 
-		public AchievementsManager(identifier142 channel) {
+		public AchievementsManager(PlayerIOChannel channel) {
 			this.channel = channel;
 		}
 		
@@ -64,7 +64,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			private static DateTime fromUnixTime(long unixtime) { return epoch.AddSeconds(unixtime); }
 			
-			public AchievementEntry(identifier142.Achievement achievement) {
+			public AchievementEntry(PlayerIOChannel.Achievement achievement) {
 				Read(achievement);
 			}
 
@@ -72,7 +72,7 @@ namespace PlayerIOClient.Internal {
 			/// Also used to overwrite a cached entry in place, so callers holding that object see
 			/// the update.
 			/// </summary>
-			public void Read(identifier142.Achievement achievement) {
+			public void Read(PlayerIOChannel.Achievement achievement) {
 				id = achievement.Identifier; //Id;	
 				title = achievement.Title; //Title;
 				description = achievement.Description; //Description;
@@ -101,21 +101,21 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.AchievementsRefresh(version, delegate(identifier142.LoadGamePlayers output) {
+			channel.AchievementsRefresh(version, delegate(PlayerIOChannel.LoadGamePlayers output) {
 				refreshed(output);
 				if (successCallback != null)
 					successCallback();
 			}, errorCallback);
 		}
 		
-		private void refreshed(identifier142.LoadGamePlayers output) {
+		private void refreshed(PlayerIOChannel.LoadGamePlayers output) {
 			// The array is rebuilt only when the version changed; an unchanged version keeps the
 			// cached entries and their identities.
 			if (version != output.Version) {
 				version = output.Version;
 				// A missing list from the server becomes an empty array, which marks achievements
 				// as loaded.
-				myAchievements = (output.Achievements ?? new System.Collections.Generic.List<identifier142.Achievement>()).ConvertAll(ach => new AchievementEntry(ach)).ToArray();
+				myAchievements = (output.Achievements ?? new System.Collections.Generic.List<PlayerIOChannel.Achievement>()).ConvertAll(ach => new AchievementEntry(ach)).ToArray();
 			}
 		}
 		
@@ -124,7 +124,7 @@ namespace PlayerIOClient.Internal {
 		/// empty array.
 		/// </summary>
 		public override Dictionary<string, Achievement[]> Load(string[] userIds) {
-			List<identifier142.LoadPlayerAchievements> list = channel.AchievementsLoad(new List<string>(userIds));
+			List<PlayerIOChannel.LoadPlayerAchievements> list = channel.AchievementsLoad(new List<string>(userIds));
 			Dictionary<string, Achievement[]> result = new Dictionary<string, Achievement[]>();
 			if (list != null)
 				foreach (var item in list) {
@@ -138,7 +138,7 @@ namespace PlayerIOClient.Internal {
 			// With no success callback the request is never sent, so errorCallback is never called
 			// either.
 			if (successCallback != null)
-				channel.AchievementsLoad(new List<string>(userIds), delegate(List<identifier142.LoadPlayerAchievements> userAchievements) {
+				channel.AchievementsLoad(new List<string>(userIds), delegate(List<PlayerIOChannel.LoadPlayerAchievements> userAchievements) {
 					Dictionary<string, Achievement[]> result = new Dictionary<string, Achievement[]>();
 					if (userAchievements != null)
 						foreach (var item in userAchievements) {
@@ -155,7 +155,7 @@ namespace PlayerIOClient.Internal {
 		}
 		
 		public override void ProgressSet(string achievementId, int progress, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.AchievementsProgressSet(achievementId, progress, delegate(identifier142.UpdateAchievementProgress r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);
+			channel.AchievementsProgressSet(achievementId, progress, delegate(PlayerIOChannel.UpdateAchievementProgress r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);
 		}
 		
 		public override Achievement ProgressAdd(string achievementId, int progressDelta) {
@@ -164,7 +164,7 @@ namespace PlayerIOClient.Internal {
 		}
 		
 		public override void ProgressAdd(string achievementId, int progressDelta, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.AchievementsProgressAdd(achievementId, progressDelta, delegate(identifier142.IncrementAchievementProgress r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);
+			channel.AchievementsProgressAdd(achievementId, progressDelta, delegate(PlayerIOChannel.IncrementAchievementProgress r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);
 		}
 		
 		public override Achievement ProgressMax(string achievementId, int progress) {
@@ -173,7 +173,7 @@ namespace PlayerIOClient.Internal {
 		}
 		
 		public override void ProgressMax(string achievementId, int progress, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.AchievementsProgressMax(achievementId, progress, delegate(identifier142.ResetAchievement r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);  
+			channel.AchievementsProgressMax(achievementId, progress, delegate(PlayerIOChannel.ResetAchievement r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);  
 		}
 		
 		public override Achievement ProgressComplete(string achievementId) {
@@ -182,10 +182,10 @@ namespace PlayerIOClient.Internal {
 		}
 		
 		public override void ProgressComplete(string achievementId, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.AchievementsProgressComplete(achievementId, delegate(identifier142.CompleteAchievement r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);
+			channel.AchievementsProgressComplete(achievementId, delegate(PlayerIOChannel.CompleteAchievement r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);
 		}
 		
-		private void done(identifier142.Achievement achievement, bool completedNow, Callback<Achievement> successCallback) {
+		private void done(PlayerIOChannel.Achievement achievement, bool completedNow, Callback<Achievement> successCallback) {
 			Achievement achievement2 = done(achievement, completedNow); 
 			if (successCallback != null)
 				successCallback(achievement2);
@@ -196,7 +196,7 @@ namespace PlayerIOClient.Internal {
 		/// returns that entry. Before the first refresh the cache stays null and a detached entry
 		/// is returned.
 		/// </summary>
-		private Achievement done(identifier142.Achievement achievement, bool completedNow) {
+		private Achievement done(PlayerIOChannel.Achievement achievement, bool completedNow) {
 			AchievementEntry found = null;
 			if (myAchievements != null) {
 				for (int i = 0; i != myAchievements.Length; i++)

@@ -2,7 +2,7 @@ using System;
 
 namespace PlayerIOClient.Internal {
 	#pragma warning disable 1591
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 
 		/// <summary>
 		/// The explicit values 0 to 2 make the enum's numeric form stable. Changing them would

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 #pragma warning disable 1591
 
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142
+	public abstract partial class PlayerIOChannel
 	{
 		#region PlayerPayService
 		/// <summary>Tracks that this player came to the game from a partner. Only the first call for each user is sent to PlayerIO and any subsequent calls are ignored.</summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier142
+    public abstract partial class PlayerIOChannel
     {
         public partial class UserInformation : IMessage
         {
@@ -132,7 +132,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class CreateUserCaller<T>
         {
-            public ApiServer Channel;
+            public PlayerIOChannel Channel;
 
             bool inUse = false;
             Callback<T> onSuccess;
@@ -217,7 +217,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class CreateUserSecureCaller<T>
         {
-            public ApiServer Channel;
+            public PlayerIOChannel Channel;
 
             bool inUse = false;
             Callback<T> onSuccess;

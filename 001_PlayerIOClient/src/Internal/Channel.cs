@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		/// <summary>
 		/// Request body for creating a room. Tags 1 to 5 identify the fields on the wire;
 		/// renumbering a tag breaks compatibility with the other side, while renaming a property

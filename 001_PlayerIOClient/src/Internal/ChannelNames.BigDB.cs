@@ -1,64 +1,64 @@
 // Joins the names BigDB's calls 82-103, their messages and the property bag go by to the classes that hold them.
-global using DbValueType = PlayerIOClient.Internal.identifier142.DbValueType;
-global using DataValueType = PlayerIOClient.Internal.identifier142.DbValueType;
+global using DbValueType = PlayerIOClient.Internal.PlayerIOChannel.DbValueType;
+global using DataValueType = PlayerIOClient.Internal.PlayerIOChannel.DbValueType;
 global using PropertyBagValue = PlayerIOClient.Internal.DbValue;
-global using LockType = PlayerIOClient.Internal.identifier142.LockType;
-global using Message_LockType = PlayerIOClient.Internal.identifier142.LockType;
-global using NewDatabaseObject = PlayerIOClient.Internal.identifier142.NewDatabaseObject;
-global using NewObject = PlayerIOClient.Internal.identifier142.NewDatabaseObject;
-global using Message_LoadJSONResponse_ObjectInfo = PlayerIOClient.Internal.identifier142.NewDatabaseObject;
-global using Property = PlayerIOClient.Internal.identifier142.DatabaseProperty;
-global using DatabaseProperty = PlayerIOClient.Internal.identifier142.DatabaseProperty;
-global using DataObjectDictionary = PlayerIOClient.Internal.identifier142.DatabaseProperty;
-global using Value = PlayerIOClient.Internal.identifier142.DatabaseValue;
-global using ValueObject = PlayerIOClient.Internal.identifier142.DatabaseValue;
-global using DatabaseValue = PlayerIOClient.Internal.identifier142.DatabaseValue;
-global using DataObject = PlayerIOClient.Internal.identifier142.DatabaseValue;
-global using DataArray = PlayerIOClient.Internal.identifier142.DataArray;
-global using CreateObjectsArgs = PlayerIOClient.Internal.identifier142.Message_LoadJSONResponse;
-global using CreateObjectsInput = PlayerIOClient.Internal.identifier142.Message_LoadJSONResponse;
-global using CreateObjectsOutput = PlayerIOClient.Internal.identifier142.CreateObjectsOutput;
-global using PlayerObject = PlayerIOClient.Internal.identifier142.PlayerObject;
-global using LoadObjectsArgs = PlayerIOClient.Internal.identifier142.Message_LoadJSONRequest;
-global using LoadObjectsInput = PlayerIOClient.Internal.identifier142.Message_LoadJSONRequest;
-global using DatabaseObjectId = PlayerIOClient.Internal.identifier142.DatabaseObjectId;
-global using ObjectId = PlayerIOClient.Internal.identifier142.DatabaseObjectId;
-global using Message_ObjectId = PlayerIOClient.Internal.identifier142.DatabaseObjectId;
-global using LoadObjectsMethodInputObjectId = PlayerIOClient.Internal.identifier142.DatabaseObjectId;
-global using LoadObjectsOutput = PlayerIOClient.Internal.identifier142.LoadObjectsOutput;
-global using SaveObjectChangesArgs = PlayerIOClient.Internal.identifier142.SaveObjectChangesArgs;
-global using Changeset = PlayerIOClient.Internal.identifier142.Changeset;
-global using Message_ChangeSet = PlayerIOClient.Internal.identifier142.Changeset;
-global using SaveObjectChangesOutput = PlayerIOClient.Internal.identifier142.SaveObjectChangesOutput;
-global using DeleteObjectsArgs = PlayerIOClient.Internal.identifier142.DeleteObjectsArgs;
-global using MessageObjectIdArray = PlayerIOClient.Internal.identifier142.DeleteObjectsArgs;
-global using DeleteObjectsOutput = PlayerIOClient.Internal.identifier142.DeleteObjectsOutput;
-global using MessageOK = PlayerIOClient.Internal.identifier142.DeleteObjectsOutput;
-global using LoadMatchingObjectsArgs = PlayerIOClient.Internal.identifier142.LoadMatchingObjectsArgs;
-global using LoadRangeInput = PlayerIOClient.Internal.identifier142.LoadMatchingObjectsArgs;
-global using LoadMatchingObjectsOutput = PlayerIOClient.Internal.identifier142.LoadMatchingObjectsOutput;
-global using LoadRangeOutput = PlayerIOClient.Internal.identifier142.LoadMatchingObjectsOutput;
-global using LoadIndexRangeArgs = PlayerIOClient.Internal.identifier142.LoadIndexRangeArgs;
-global using MessageNothing = PlayerIOClient.Internal.identifier142.LoadIndexRangeArgs;
-global using LoadIndexRangeOutput = PlayerIOClient.Internal.identifier142.LoadIndexRangeOutput;
-global using MessageObjects = PlayerIOClient.Internal.identifier142.LoadIndexRangeOutput;
-global using DeleteIndexRangeArgs = PlayerIOClient.Internal.identifier142.DeleteIndexRangeArgs;
-global using MessageSaveSingle2 = PlayerIOClient.Internal.identifier142.DeleteIndexRangeArgs;
-global using DeleteIndexRangeOutput = PlayerIOClient.Internal.identifier142.DeleteIndexRangeOutput;
-global using MessageDeleteIndexRangeOutput = PlayerIOClient.Internal.identifier142.DeleteIndexRangeOutput;
-global using LoadMyPlayerObjectArgs = PlayerIOClient.Internal.identifier142.LoadMyPlayerObjectArgs;
-global using LoadMyPlayerObjectInput = PlayerIOClient.Internal.identifier142.LoadMyPlayerObjectArgs;
-global using LoadMyPlayerObjectOutput = PlayerIOClient.Internal.identifier142.LoadMyPlayerObjectOutput;
+global using LockType = PlayerIOClient.Internal.PlayerIOChannel.LockType;
+global using Message_LockType = PlayerIOClient.Internal.PlayerIOChannel.LockType;
+global using NewDatabaseObject = PlayerIOClient.Internal.PlayerIOChannel.NewDatabaseObject;
+global using NewObject = PlayerIOClient.Internal.PlayerIOChannel.NewDatabaseObject;
+global using Message_LoadJSONResponse_ObjectInfo = PlayerIOClient.Internal.PlayerIOChannel.NewDatabaseObject;
+global using Property = PlayerIOClient.Internal.PlayerIOChannel.DatabaseProperty;
+global using DatabaseProperty = PlayerIOClient.Internal.PlayerIOChannel.DatabaseProperty;
+global using DataObjectDictionary = PlayerIOClient.Internal.PlayerIOChannel.DatabaseProperty;
+global using Value = PlayerIOClient.Internal.PlayerIOChannel.DatabaseValue;
+global using ValueObject = PlayerIOClient.Internal.PlayerIOChannel.DatabaseValue;
+global using DatabaseValue = PlayerIOClient.Internal.PlayerIOChannel.DatabaseValue;
+global using DataObject = PlayerIOClient.Internal.PlayerIOChannel.DatabaseValue;
+global using DataArray = PlayerIOClient.Internal.PlayerIOChannel.DataArray;
+global using CreateObjectsArgs = PlayerIOClient.Internal.PlayerIOChannel.Message_LoadJSONResponse;
+global using CreateObjectsInput = PlayerIOClient.Internal.PlayerIOChannel.Message_LoadJSONResponse;
+global using CreateObjectsOutput = PlayerIOClient.Internal.PlayerIOChannel.CreateObjectsOutput;
+global using PlayerObject = PlayerIOClient.Internal.PlayerIOChannel.PlayerObject;
+global using LoadObjectsArgs = PlayerIOClient.Internal.PlayerIOChannel.Message_LoadJSONRequest;
+global using LoadObjectsInput = PlayerIOClient.Internal.PlayerIOChannel.Message_LoadJSONRequest;
+global using DatabaseObjectId = PlayerIOClient.Internal.PlayerIOChannel.DatabaseObjectId;
+global using ObjectId = PlayerIOClient.Internal.PlayerIOChannel.DatabaseObjectId;
+global using Message_ObjectId = PlayerIOClient.Internal.PlayerIOChannel.DatabaseObjectId;
+global using LoadObjectsMethodInputObjectId = PlayerIOClient.Internal.PlayerIOChannel.DatabaseObjectId;
+global using LoadObjectsOutput = PlayerIOClient.Internal.PlayerIOChannel.LoadObjectsOutput;
+global using SaveObjectChangesArgs = PlayerIOClient.Internal.PlayerIOChannel.SaveObjectChangesArgs;
+global using Changeset = PlayerIOClient.Internal.PlayerIOChannel.Changeset;
+global using Message_ChangeSet = PlayerIOClient.Internal.PlayerIOChannel.Changeset;
+global using SaveObjectChangesOutput = PlayerIOClient.Internal.PlayerIOChannel.SaveObjectChangesOutput;
+global using DeleteObjectsArgs = PlayerIOClient.Internal.PlayerIOChannel.DeleteObjectsArgs;
+global using MessageObjectIdArray = PlayerIOClient.Internal.PlayerIOChannel.DeleteObjectsArgs;
+global using DeleteObjectsOutput = PlayerIOClient.Internal.PlayerIOChannel.DeleteObjectsOutput;
+global using MessageOK = PlayerIOClient.Internal.PlayerIOChannel.DeleteObjectsOutput;
+global using LoadMatchingObjectsArgs = PlayerIOClient.Internal.PlayerIOChannel.LoadMatchingObjectsArgs;
+global using LoadRangeInput = PlayerIOClient.Internal.PlayerIOChannel.LoadMatchingObjectsArgs;
+global using LoadMatchingObjectsOutput = PlayerIOClient.Internal.PlayerIOChannel.LoadMatchingObjectsOutput;
+global using LoadRangeOutput = PlayerIOClient.Internal.PlayerIOChannel.LoadMatchingObjectsOutput;
+global using LoadIndexRangeArgs = PlayerIOClient.Internal.PlayerIOChannel.LoadIndexRangeArgs;
+global using MessageNothing = PlayerIOClient.Internal.PlayerIOChannel.LoadIndexRangeArgs;
+global using LoadIndexRangeOutput = PlayerIOClient.Internal.PlayerIOChannel.LoadIndexRangeOutput;
+global using MessageObjects = PlayerIOClient.Internal.PlayerIOChannel.LoadIndexRangeOutput;
+global using DeleteIndexRangeArgs = PlayerIOClient.Internal.PlayerIOChannel.DeleteIndexRangeArgs;
+global using MessageSaveSingle2 = PlayerIOClient.Internal.PlayerIOChannel.DeleteIndexRangeArgs;
+global using DeleteIndexRangeOutput = PlayerIOClient.Internal.PlayerIOChannel.DeleteIndexRangeOutput;
+global using MessageDeleteIndexRangeOutput = PlayerIOClient.Internal.PlayerIOChannel.DeleteIndexRangeOutput;
+global using LoadMyPlayerObjectArgs = PlayerIOClient.Internal.PlayerIOChannel.LoadMyPlayerObjectArgs;
+global using LoadMyPlayerObjectInput = PlayerIOClient.Internal.PlayerIOChannel.LoadMyPlayerObjectArgs;
+global using LoadMyPlayerObjectOutput = PlayerIOClient.Internal.PlayerIOChannel.LoadMyPlayerObjectOutput;
 
 using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
 	/// <summary>
-	/// The BigDB messages' fields under the names BigDBImpl, identifier142.cs and
+	/// The BigDB messages' fields under the names BigDBImpl, PlayerIOChannel.cs and
 	/// Protocol.LoadRangeMethod read them by.
 	/// </summary>
-	public abstract partial class identifier142
+	public abstract partial class PlayerIOChannel
 	{
 		public partial class NewDatabaseObject
 		{

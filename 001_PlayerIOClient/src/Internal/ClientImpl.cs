@@ -11,9 +11,9 @@ namespace PlayerIOClient.Internal
 		private readonly string userId;
 		private readonly bool showBranding;
 		private readonly string gameFSRedirectMap;
-		private readonly identifier142.PlayerInsightState playerInsightState;
+		private readonly PlayerIOChannel.PlayerInsightState playerInsightState;
 
-		public ClientImpl(Channel channel, string gameId, string userId, bool showBranding, string gameFSRedirectMap, string partnerId, identifier142.PlayerInsightState playerInsightState)
+		public ClientImpl(Channel channel, string gameId, string userId, bool showBranding, string gameFSRedirectMap, string partnerId, PlayerIOChannel.PlayerInsightState playerInsightState)
 		{
 			this.channel = channel;
 			this.channel.PartnerId = partnerId;

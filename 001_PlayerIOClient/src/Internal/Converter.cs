@@ -16,9 +16,9 @@ namespace PlayerIOClient.Internal
         /// </summary>
         /// <param name="dict">The dictionary that we are converting to Key Value pairs</param>
         /// <returns>The converted Key-Value pairs in a KeyValuePair list</returns>
-        public static List<identifier142.DatabaseProperty> GetObjectProperties(Dictionary<string, string> dict)
+        public static List<PlayerIOChannel.DatabaseProperty> GetObjectProperties(Dictionary<string, string> dict)
         {
-            var res = new List<identifier142.DatabaseProperty>();
+            var res = new List<PlayerIOChannel.DatabaseProperty>();
             // A null dictionary gives an empty list rather than null, so callers can always
             // enumerate the result.
             if (dict != null)
@@ -27,10 +27,10 @@ namespace PlayerIOClient.Internal
                 {
                     // Every value is tagged as the String type; no other value type is produced
                     // here.
-                    res.Add(new identifier142.DatabaseProperty {
+                    res.Add(new PlayerIOChannel.DatabaseProperty {
                     Name=pair.Key,
-                        Value = new identifier142.DatabaseValue {
-                            ValueType = identifier142.DbValueType.String,
+                        Value = new PlayerIOChannel.DatabaseValue {
+                            ValueType = PlayerIOChannel.DbValueType.String,
                             String=pair.Value
                         }
                     });
@@ -44,15 +44,15 @@ namespace PlayerIOClient.Internal
         /// </summary>
         /// <param name="dict">Dictionary to convert</param>
         /// <returns>Coverted Key-Value pairs in a KeyValuePair list</returns>
-        public static List<identifier142.KeyValuePair> Convert(Dictionary<string, string> dict)
+        public static List<PlayerIOChannel.KeyValuePair> Convert(Dictionary<string, string> dict)
         {
-            var res = new List<identifier142.KeyValuePair>();
+            var res = new List<PlayerIOChannel.KeyValuePair>();
             // Null input gives an empty list, as in GetObjectProperties.
             if (dict != null)
             {
                 foreach (var pair in dict)
                 {
-                    res.Add(new identifier142.KeyValuePair
+                    res.Add(new PlayerIOChannel.KeyValuePair
                                 {
                                     Key=pair.Key,
                                     Value=pair.Value
@@ -68,7 +68,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         /// <param name="kvs">Key-Value pairs</param>
         /// <returns>A dictionary object of string, string</returns>
-        public static Dictionary<string, string> Convert(List<identifier142.KeyValuePair> kvs)
+        public static Dictionary<string, string> Convert(List<PlayerIOChannel.KeyValuePair> kvs)
         {
             var res = new Dictionary<string, string>();
             if (kvs != null)
@@ -86,17 +86,17 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// No null check here, so a null endpoint throws NullReferenceException.
         /// </summary>
-        internal static ServerEndpoint Convert(identifier142.HostEndpoint serverEndpoint)
+        internal static ServerEndpoint Convert(PlayerIOChannel.HostEndpoint serverEndpoint)
         {
             return new ServerEndpoint(serverEndpoint.Address, serverEndpoint.Port);
         }
 
-        internal static RoomInfo[] Convert(List<identifier142.Message_RoomInfo> roomInfo)
+        internal static RoomInfo[] Convert(List<PlayerIOChannel.Message_RoomInfo> roomInfo)
         {
             // A null list yields an empty array, never null, and each room's pair list goes
             // through the list-to-dictionary overload, so rooms with no pairs get an empty
             // dictionary.
-            return roomInfo == null ? new RoomInfo[0] : IArrayExtensions.ConvertToArray<identifier142.Message_RoomInfo, RoomInfo>(roomInfo, r => new RoomInfo(r.Id, r.RoomType, r.OnlineUsers, Convert(r.RoomData)));
+            return roomInfo == null ? new RoomInfo[0] : IArrayExtensions.ConvertToArray<PlayerIOChannel.Message_RoomInfo, RoomInfo>(roomInfo, r => new RoomInfo(r.Id, r.RoomType, r.OnlineUsers, Convert(r.RoomData)));
         }
     }
 }

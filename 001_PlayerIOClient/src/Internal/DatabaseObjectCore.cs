@@ -29,7 +29,7 @@ namespace PlayerIOClient.Internal
     /// </summary>
     internal class DatabaseObjectCore : DatabaseCore<string>
     {
-        private readonly List<identifier142.DatabaseProperty> properties;
+        private readonly List<PlayerIOChannel.DatabaseProperty> properties;
 
         public DatabaseObjectCore()
         {
@@ -38,7 +38,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// inObjectGraph is true for a nested object, which its parent already holds.
         /// </summary>
-        public DatabaseObjectCore(List<identifier142.DatabaseProperty> properties, bool inObjectGraph)
+        public DatabaseObjectCore(List<PlayerIOChannel.DatabaseProperty> properties, bool inObjectGraph)
         {
             this.properties = properties;
             ServerState = properties;
@@ -66,13 +66,13 @@ namespace PlayerIOClient.Internal
     /// </summary>
     internal class DatabaseArrayCore : DatabaseCore<int>
     {
-        private readonly List<identifier142.DataArray> items;
+        private readonly List<PlayerIOChannel.DataArray> items;
 
         public DatabaseArrayCore()
         {
         }
 
-        public DatabaseArrayCore(List<identifier142.DataArray> items)
+        public DatabaseArrayCore(List<PlayerIOChannel.DataArray> items)
         {
             this.items = items;
             InObjectGraph = true;
@@ -99,11 +99,11 @@ namespace PlayerIOClient.Internal
     /// </summary>
     internal class PropertyBagValueDirect : DbValue
     {
-        private readonly identifier142.DatabaseValue value;
+        private readonly PlayerIOChannel.DatabaseValue value;
         private readonly DatabaseObject obj;
         private readonly DatabaseArray arr;
 
-        public PropertyBagValueDirect(identifier142.DatabaseValue value)
+        public PropertyBagValueDirect(PlayerIOChannel.DatabaseValue value)
         {
             this.value = value;
             if (Kind == DbValueType.Obj)

@@ -5,9 +5,9 @@ namespace PlayerIOClient.Internal {
 	/// Hands each report to the session's channel (call 50).
 	/// </summary>
 	internal class ErrorLogImpl : ErrorLog {
-		private identifier142 channel;
+		private PlayerIOChannel channel;
 
-		public ErrorLogImpl(identifier142 channel) {
+		public ErrorLogImpl(PlayerIOChannel channel) {
 			this.channel = channel;
 		}
 

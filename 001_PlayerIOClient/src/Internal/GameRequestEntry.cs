@@ -7,7 +7,7 @@ namespace PlayerIOClient.Internal {
 	partial class GameRequestEntry {
 		public readonly string Id;
 		
-		public GameRequestEntry(identifier142.Request request) {
+		public GameRequestEntry(PlayerIOChannel.Request request) {
 			Id = request.Id;
 			type = request.Type;
 			senderUserId = request.SenderUserId;

@@ -6,9 +6,9 @@ namespace PlayerIOClient.Internal {
 	/// replaces the whole list.
 	/// </summary>
 	internal class GameRequestsManager : GameRequests {
-		internal identifier142 Channel;
+		internal PlayerIOChannel Channel;
 		private GameRequest[] waitingRequests;
-		public GameRequestsManager(identifier142 channel) {
+		public GameRequestsManager(PlayerIOChannel channel) {
 			Channel = channel;
 		}
 
@@ -57,7 +57,7 @@ namespace PlayerIOClient.Internal {
 			read(output.Requests, output.MoreRequestsWaiting);
 		}
 		public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
-			Channel.GameRequestsRefresh(PlayCodeStore.GetPlayCodes(), delegate(identifier142.WaitingRequests output) {
+			Channel.GameRequestsRefresh(PlayCodeStore.GetPlayCodes(), delegate(PlayerIOChannel.WaitingRequests output) {
 				read(output.Requests, output.MoreRequestsWaiting);
 				PlayCodeStore.SetPlayCodes(output.NewPlayCodes);
 				if (successCallback != null)
@@ -73,7 +73,7 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override void Delete(GameRequest[] requests, Callback successCallback, Callback<PlayerIOError> errorCallback) {
-			Channel.GameRequestsDelete(convert(requests), delegate(identifier142.InboxResponse output) {
+			Channel.GameRequestsDelete(convert(requests), delegate(PlayerIOChannel.InboxResponse output) {
 				read(output.Requests, output.MoreRequestsWaiting);
 				if (successCallback != null)
 					successCallback();
@@ -94,13 +94,13 @@ namespace PlayerIOClient.Internal {
 		/// Replaces the cache with the new list and returns true if any request is new compared to
 		/// the previous cache. The first load returns false. The moreWaiting flag is not read.
 		/// </summary>
-		private bool read(List<identifier142.Request> list, bool moreWaiting) {
+		private bool read(List<PlayerIOChannel.Request> list, bool moreWaiting) {
 			bool furtherWaiting = false;
 			
 			GameRequest[] newWaitingRequests = new GameRequest[list == null ? 0 : list.Count];
 			if (list != null)
 				for (int i = 0; i != list.Count; i++) {
-					identifier142.Request item = list[i];
+					PlayerIOChannel.Request item = list[i];
 					newWaitingRequests[i] = new GameRequestEntry(item);
 				
 					if (waitingRequests != null && !furtherWaiting && IArrayExtensions.Find(waitingRequests, wr => ((GameRequestEntry)wr).Id == item.Id) == null)

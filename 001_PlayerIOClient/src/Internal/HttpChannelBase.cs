@@ -8,9 +8,9 @@ using PlayerIOClient;
 namespace PlayerIOClient.Internal
 {
     // DatabaseObject in this file is the stored-object message, not the public class.
-    using DatabaseObject = identifier142.PlayerObject;
+    using DatabaseObject = PlayerIOChannel.PlayerObject;
 
-    public abstract partial class identifier142
+    public abstract partial class PlayerIOChannel
     {
         string partnerId;
         /// <summary>

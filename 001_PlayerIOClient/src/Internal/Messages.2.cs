@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier142
+    public abstract partial class PlayerIOChannel
     {
         public partial class ExternalSiteRunningRooms : IMessage
         {
@@ -392,7 +392,7 @@ namespace PlayerIOClient.Internal
         /// StatusReportOutput reply into T through Convert.
         /// </summary>
         public abstract class ExternalSiteCaller<T> {
-            public Messages Channel;
+            public PlayerIOChannel Channel;
             /// <summary>
             /// Guards against a second CallAsync on the same instance, since onSuccess is stored in
             /// a single field and would be overwritten.
@@ -422,14 +422,14 @@ namespace PlayerIOClient.Internal
             public uint APIRequestsTime;
             public long ServerUnixTimeUtc;
             
-            abstract public T Convert (Messages.StatusReportOutput output);
+            abstract public T Convert (PlayerIOChannel.StatusReportOutput output);
             
             /// <summary>
             /// The blocking form does not touch inUse, so it can be called repeatedly and alongside
             /// an async call.
             /// </summary>
             public T Call () {
-                return Convert (Channel.Call<Messages.ExternalSiteSelfNotify, Messages.StatusReportOutput, PlayerIOError> (510, new Messages.ExternalSiteSelfNotify {
+                return Convert (Channel.Call<PlayerIOChannel.ExternalSiteSelfNotify, PlayerIOChannel.StatusReportOutput, PlayerIOError> (510, new PlayerIOChannel.ExternalSiteSelfNotify {
                     ServerId = ServerId,
                     AppDomains = AppDomains,
                     ServerTypes = ServerTypes,
@@ -462,7 +462,7 @@ namespace PlayerIOClient.Internal
                 inUse = true;
                 
                 this.onSuccess = onSuccess;
-                Channel.Call<Messages.ExternalSiteSelfNotify, Messages.StatusReportOutput, PlayerIOError> (510, new Messages.ExternalSiteSelfNotify {
+                Channel.Call<PlayerIOChannel.ExternalSiteSelfNotify, PlayerIOChannel.StatusReportOutput, PlayerIOError> (510, new PlayerIOChannel.ExternalSiteSelfNotify {
                     ServerId = ServerId,
                     AppDomains = AppDomains,
                     ServerTypes = ServerTypes,
@@ -487,7 +487,7 @@ namespace PlayerIOClient.Internal
             /// Convert runs before the null check, so it is called even when no success callback
             /// was given; an exception from Convert propagates to the channel.
             /// </summary>
-            void success (Messages.StatusReportOutput output)
+            void success (PlayerIOChannel.StatusReportOutput output)
             {
                 T converted = Convert (output);
                 if (onSuccess != null)
@@ -643,17 +643,17 @@ namespace PlayerIOClient.Internal
         /// the status caller.
         /// </summary>
         public abstract class ExternalSiteGetClusterRoutingCaller<T> {
-            public Messages Channel;
+            public PlayerIOChannel Channel;
             private bool inUse = false;
             Callback<T> onSuccess;
             public string ClusterAccessKey;
             public string GameCodeId;
             public string MachineId;
             
-            abstract public T Convert (Messages.ExternalSiteGetClusterRoutingResult output);
+            abstract public T Convert (PlayerIOChannel.ExternalSiteGetClusterRoutingResult output);
             
             public T Call () {
-                return Convert (Channel.Call<Messages.ExternalSiteGetClusterRoutingRequest, Messages.ExternalSiteGetClusterRoutingResult, PlayerIOError> (513, new Messages.ExternalSiteGetClusterRoutingRequest {
+                return Convert (Channel.Call<PlayerIOChannel.ExternalSiteGetClusterRoutingRequest, PlayerIOChannel.ExternalSiteGetClusterRoutingResult, PlayerIOError> (513, new PlayerIOChannel.ExternalSiteGetClusterRoutingRequest {
                     ClusterAccessKey = ClusterAccessKey,
                     GameCodeId = GameCodeId,
                     MachineId = MachineId
@@ -670,7 +670,7 @@ namespace PlayerIOClient.Internal
                 inUse = true;
                 
                 this.onSuccess = onSuccess;
-                Channel.Call<Messages.ExternalSiteGetClusterRoutingRequest, Messages.ExternalSiteGetClusterRoutingResult, PlayerIOError> (513, new Messages.ExternalSiteGetClusterRoutingRequest {
+                Channel.Call<PlayerIOChannel.ExternalSiteGetClusterRoutingRequest, PlayerIOChannel.ExternalSiteGetClusterRoutingResult, PlayerIOError> (513, new PlayerIOChannel.ExternalSiteGetClusterRoutingRequest {
                     ClusterAccessKey = ClusterAccessKey,
                     GameCodeId = GameCodeId,
                     MachineId = MachineId
@@ -680,7 +680,7 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// Convert always runs on the reply, even when onSuccess is null.
             /// </summary>
-            void success (Messages.ExternalSiteGetClusterRoutingResult output)
+            void success (PlayerIOChannel.ExternalSiteGetClusterRoutingResult output)
             {
                 T converted = Convert (output);
                 if (onSuccess != null)

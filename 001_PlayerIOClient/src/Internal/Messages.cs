@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier142
+    public abstract partial class PlayerIOChannel
     {
         /// <summary>
         /// Status reply carrying a state string and a repeated list of endpoint strings; tag 1 is

@@ -11,10 +11,10 @@ using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal {
 	internal class Multiplayer : PlayerIOClient.Multiplayer {
-		private API_MPApi channel;
+		private PlayerIOChannel channel;
 		private Action<string> debugChannel;
 
-		public Multiplayer(API_MPApi channel) {
+		public Multiplayer(PlayerIOChannel channel) {
 			this.channel = channel;
 		}
 
@@ -41,7 +41,7 @@ namespace PlayerIOClient.Internal {
 		public override void JoinRoom(string roomId, Dictionary<string, string> joinData, Callback<Connection> successCallback, Callback<PlayerIOError> errorCallback)
 		{
 			channel.JoinRoom(roomId, joinData, DevelopmentServer != null,
-							 delegate(API_MPApi.JoinRoomOutput result)
+							 delegate(PlayerIOChannel.JoinRoomOutput result)
 								{ 
 									if (successCallback != null) {
 										connect(convertToIPEndpoints(filterEndpoints(result.Endpoints)), result.JoinKey, new Dictionary<string,bool>(), joinData, successCallback, errorCallback);
@@ -77,7 +77,7 @@ namespace PlayerIOClient.Internal {
 		public override void CreateJoinRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData, Dictionary<string, string> joinData, Callback<Connection> successCallback, Callback<PlayerIOError> errorCallback)
 		{
 			channel.CreateJoinRoom(roomId, roomType, visible, roomData, joinData, DevelopmentServer != null,
-								   delegate(API_MPApi.CreateJoinRoomOutput result) {
+								   delegate(PlayerIOChannel.CreateJoinRoomOutput result) {
 									   if (debugChannel != null) debugChannel("got join room response from api server");
 									   if (successCallback != null) {
 										   connect(convertToIPEndpoints(filterEndpoints(result.Endpoints)), result.JoinKey, new Dictionary<string,bool>(), joinData, successCallback, errorCallback);

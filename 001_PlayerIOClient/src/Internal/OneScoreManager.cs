@@ -2,9 +2,9 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
 	internal class OneScoreManager : OneScore {
-		internal identifier142 Channel;
+		internal PlayerIOChannel Channel;
 		private OneScoreValueEntry value;
-		public OneScoreManager(identifier142 channel) {
+		public OneScoreManager(PlayerIOChannel channel) {
 			Channel = channel;
 		}
 
@@ -44,7 +44,7 @@ namespace PlayerIOClient.Internal {
 		/// previous result in place.
 		/// </summary>
 		public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
-			Channel.OneScoreRefresh(delegate (identifier142.OneScore item) {
+			Channel.OneScoreRefresh(delegate (PlayerIOChannel.OneScore item) {
 				value = new OneScoreValueEntry(item);
 				if (successCallback != null)
 					successCallback();
@@ -52,13 +52,13 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override void Set(int score) {
-			identifier142.OneScore item = Channel.OneScoreSet(score);
+			PlayerIOChannel.OneScore item = Channel.OneScoreSet(score);
 			// Set and Add reply with the new score, so no extra Refresh call is needed.
 			value = new OneScoreValueEntry(item); //set the result, so one score can give us updated data for free
 		}
 
 		public override void Set(int score, Callback<OneScoreValue> successCallback, Callback<PlayerIOError> errorCallback) {
-			Channel.OneScoreSet(score, delegate (identifier142.OneScore item) {
+			Channel.OneScoreSet(score, delegate (PlayerIOChannel.OneScore item) {
 				OneScoreValueEntry result = new OneScoreValueEntry(item);
 				value = result;
 				if (successCallback != null)
@@ -67,12 +67,12 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override void Add(int score) {
-			identifier142.OneScore item = Channel.OneScoreAdd(score);
+			PlayerIOChannel.OneScore item = Channel.OneScoreAdd(score);
 			value = new OneScoreValueEntry(item); //set the result, so one score can give us updated data for free
 		}
 
 		public override void Add(int score, Callback<OneScoreValue> successCallback, Callback<PlayerIOError> errorCallback) {
-			Channel.OneScoreAdd(score, delegate (identifier142.OneScore item) {
+			Channel.OneScoreAdd(score, delegate (PlayerIOChannel.OneScore item) {
 				OneScoreValueEntry result = new OneScoreValueEntry(item);
 				value = result; //set the result, so one score can give us updated data for free
 				if (successCallback != null)
@@ -81,7 +81,7 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override OneScoreValue[] Load(string[] userIds) {
-			List<identifier142.OneScore> items = Channel.OneScoreLoad(new List<string>(userIds));
+			List<PlayerIOChannel.OneScore> items = Channel.OneScoreLoad(new List<string>(userIds));
 			return loadOneScoreArray(userIds, items);
 		}
 
@@ -89,7 +89,7 @@ namespace PlayerIOClient.Internal {
 		/// A null success callback still sends the request; only the result goes unused.
 		/// </summary>
 		public override void Load(string[] userIds, Callback<OneScoreValue[]> successCallback, Callback<PlayerIOError> errorCallback) {
-			Channel.OneScoreLoad(new List<string>(userIds), delegate(List<identifier142.OneScore> items) {
+			Channel.OneScoreLoad(new List<string>(userIds), delegate(List<PlayerIOChannel.OneScore> items) {
 				if (successCallback != null)
 					successCallback(loadOneScoreArray(userIds, items));
 			}, errorCallback);
@@ -100,7 +100,7 @@ namespace PlayerIOClient.Internal {
 		/// the user ids, leaving out ids it has no score for. An id with no match gives a null
 		/// slot. For ids [a,b,c] and items [a,c], the slots are a, null and c.
 		/// </summary>
-		private OneScoreValue[] loadOneScoreArray(string[] userIds, List<identifier142.OneScore> items) {
+		private OneScoreValue[] loadOneScoreArray(string[] userIds, List<PlayerIOChannel.OneScore> items) {
 			OneScoreValue[] result = new OneScoreValue[userIds.Length];
 			int j = 0;
 			for (int i = 0; i < userIds.Length; i++)

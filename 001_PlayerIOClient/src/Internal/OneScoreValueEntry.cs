@@ -11,7 +11,7 @@ namespace PlayerIOClient.Internal {
 		public override float Percentile { get { return percentile; } }
 		public override int TopRank { get { return topRank; } }
 		
-		public OneScoreValueEntry(identifier142.OneScore item) {
+		public OneScoreValueEntry(PlayerIOChannel.OneScore item) {
 			// A null item gives score 0, percentile 0 and top rank 0, not an exception.
 			if (item != null) {
 				score = item.Score; //item.Score;

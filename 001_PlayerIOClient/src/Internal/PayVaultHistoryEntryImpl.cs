@@ -3,7 +3,7 @@ using PlayerIOClient.Internal;
 namespace PlayerIOClient.Internal {
 	using PlayerIOClient;
 	using System;
-	using Msgs = Messages;
+	using Msgs = PlayerIOChannel;
 
 	/// <summary>
 	/// Wraps one server history entry. Every property reads straight from the message, so no other

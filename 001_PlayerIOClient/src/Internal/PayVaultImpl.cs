@@ -6,12 +6,12 @@ namespace PlayerIOClient.Internal {
 	/// and keeps the vault contents of the last reply that carried them.
 	/// </summary>
 	internal class PayVaultImpl : PayVault {
-		private identifier142 channel;
+		private PlayerIOChannel channel;
 		private string version;
 		private int coins;
 		private VaultItem[] items = new VaultItem[0];
 
-		public PayVaultImpl(identifier142 channel) {
+		public PayVaultImpl(PlayerIOChannel channel) {
 			this.channel = channel;
 		}
 
@@ -31,7 +31,7 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override void ReadHistory(uint page, uint pageSize, Callback<PayVaultHistoryEntry[]> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.PayVaultReadHistory(page, pageSize, null, delegate(List<identifier142.PayVaultCommand> entries) {
+			channel.PayVaultReadHistory(page, pageSize, null, delegate(List<PlayerIOChannel.PayVaultCommand> entries) {
 				if (successCallback != null)
 					successCallback(history(entries));
 			}, errorCallback);
@@ -93,20 +93,20 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override void UsePaymentInfo(string provider, Dictionary<string, string> providerArguments, Callback<Dictionary<string, string>> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.PayVaultUsePaymentInfo(provider, providerArguments, delegate(identifier142.PayVaultUsePaymentInfoOutput output) {
+			channel.PayVaultUsePaymentInfo(provider, providerArguments, delegate(PlayerIOChannel.PayVaultUsePaymentInfoOutput output) {
 				Dictionary<string, string> results = used(output);
 				if (successCallback != null)
 					successCallback(results);
 			}, errorCallback);
 		}
 
-		private Dictionary<string, string> used(identifier142.PayVaultUsePaymentInfoOutput output) {
+		private Dictionary<string, string> used(PlayerIOChannel.PayVaultUsePaymentInfoOutput output) {
 			refreshed(output.VaultContents);
 			return Converter.Convert(output.ProviderResults);
 		}
 
-		private Callback<identifier142.PayVaultContents> changed(Callback successCallback) {
-			return delegate(identifier142.PayVaultContents contents) {
+		private Callback<PlayerIOChannel.PayVaultContents> changed(Callback successCallback) {
+			return delegate(PlayerIOChannel.PayVaultContents contents) {
 				refreshed(contents);
 				if (successCallback != null)
 					successCallback();
@@ -117,16 +117,16 @@ namespace PlayerIOClient.Internal {
 		/// Coins and items are rebuilt only when the version differs from the one held, since
 		/// Refresh sends the held version for the server to compare.
 		/// </summary>
-		private void refreshed(identifier142.PayVaultContents contents) {
+		private void refreshed(PlayerIOChannel.PayVaultContents contents) {
 			if (contents != null && contents.Version != version) {
 				version = contents.Version;
 				coins = contents.Coins;
-				items = IArrayExtensions.ConvertToArray<identifier142.VaultItem, VaultItem>(contents.Items, item => new VaultItemImpl(item.Id, item.ItemKey, Util.fromMilliUnixTime(item.PurchaseDate), new VaultItemPropertyBagImpl(item.Properties)));
+				items = IArrayExtensions.ConvertToArray<PlayerIOChannel.VaultItem, VaultItem>(contents.Items, item => new VaultItemImpl(item.Id, item.ItemKey, Util.fromMilliUnixTime(item.PurchaseDate), new VaultItemPropertyBagImpl(item.Properties)));
 			}
 		}
 
-		private static PayVaultHistoryEntry[] history(List<identifier142.PayVaultCommand> entries) {
-			return IArrayExtensions.ConvertToArray<identifier142.PayVaultCommand, PayVaultHistoryEntry>(entries, entry => new PayVaultHistoryEntryImpl(entry));
+		private static PayVaultHistoryEntry[] history(List<PlayerIOChannel.PayVaultCommand> entries) {
+			return IArrayExtensions.ConvertToArray<PlayerIOChannel.PayVaultCommand, PayVaultHistoryEntry>(entries, entry => new PayVaultHistoryEntryImpl(entry));
 		}
 
 		private static List<string> ids(VaultItem[] items) {
@@ -136,8 +136,8 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Each item goes with its key and its properties; the price is the server's to decide.
 		/// </summary>
-		private static List<identifier142.PayVaultItemPurchase> purchases(BuyItemInfo[] items) {
-			return IArrayExtensions.ConvertAll(items, item => new identifier142.PayVaultItemPurchase { ItemKey = item.ItemKey, Payload = BigDBImpl.GetProperties(item) });
+		private static List<PlayerIOChannel.PayVaultItemPurchase> purchases(BuyItemInfo[] items) {
+			return IArrayExtensions.ConvertAll(items, item => new PlayerIOChannel.PayVaultItemPurchase { ItemKey = item.ItemKey, Payload = BigDBImpl.GetProperties(item) });
 		}
 	}
 }

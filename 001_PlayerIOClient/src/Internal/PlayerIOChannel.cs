@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 
 		public partial class GameAuthConnectOutput : IMessage {
 		    /// <summary>

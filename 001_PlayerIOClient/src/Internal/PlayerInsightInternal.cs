@@ -10,8 +10,8 @@ namespace PlayerIOClient.Internal
 	/// </summary>
 	internal class PlayerInsightInternal : PlayerInsight
 	{
-		internal RealtimeChannel Channel;
-		RealtimeChannel.PlayerInsightState state;
+		internal PlayerIOChannel Channel;
+		PlayerIOChannel.PlayerInsightState state;
 
 		/// <summary>
 		/// A null array maps to null rather than an empty list, so the channel can tell "no
@@ -22,7 +22,7 @@ namespace PlayerIOClient.Internal
 			return playerInsightSegments != null ? new List<string>(playerInsightSegments) : null;
 		}
 
-		public PlayerInsightInternal(RealtimeChannel channel, RealtimeChannel.PlayerInsightState state)
+		public PlayerInsightInternal(PlayerIOChannel channel, PlayerIOChannel.PlayerInsightState state)
 		{
 			Channel = channel;
 			this.state = state;
@@ -51,7 +51,7 @@ namespace PlayerIOClient.Internal
 			// unmatched group. The first segment whose group matches wins.
 			if (state.Segments != null)
 			{
-				foreach (RealtimeChannel.KeyValuePair s in state.Segments)
+				foreach (PlayerIOChannel.KeyValuePair s in state.Segments)
 				{
 					if (s.Key == segmentGroup) return s.Value;
 				}
@@ -78,7 +78,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			Channel.PlayerInsightRefresh(delegate(RealtimeChannel.PlayerInsightState state)
+			Channel.PlayerInsightRefresh(delegate(PlayerIOChannel.PlayerInsightState state)
 			{
 				// The state is stored before the success callback runs, so the callback already
 				// sees the refreshed values through this object. On error the old state is kept.
@@ -96,7 +96,7 @@ namespace PlayerIOClient.Internal
 
 		public override void SetSegments(string[] playerInsightSegments, Callback successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			Channel.PlayerInsightSetSegments(GetSegments(playerInsightSegments), delegate(RealtimeChannel.PlayerInsightState state)
+			Channel.PlayerInsightSetSegments(GetSegments(playerInsightSegments), delegate(PlayerIOChannel.PlayerInsightState state)
 			{
 				// The server's returned state replaces the cache before the caller is told,
 				// matching the refresh path.
@@ -119,12 +119,12 @@ namespace PlayerIOClient.Internal
 		{
 			// The channel takes a list of events, so a single event is wrapped in a one-element
 			// batch.
-			Channel.PlayerInsightTrackEvents(new List<RealtimeChannel.PlayerInsightEvent> { new RealtimeChannel.PlayerInsightEvent { EventType = eventType, Value = value } });
+			Channel.PlayerInsightTrackEvents(new List<PlayerIOChannel.PlayerInsightEvent> { new PlayerIOChannel.PlayerInsightEvent { EventType = eventType, Value = value } });
 		}
 
 		public override void TrackEvent(string eventType, int value, Callback successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			Channel.PlayerInsightTrackEvents(new List<RealtimeChannel.PlayerInsightEvent> { new RealtimeChannel.PlayerInsightEvent { EventType = eventType, Value = value } }, successCallback, errorCallback);
+			Channel.PlayerInsightTrackEvents(new List<PlayerIOChannel.PlayerInsightEvent> { new PlayerIOChannel.PlayerInsightEvent { EventType = eventType, Value = value } }, successCallback, errorCallback);
 		}
 
 		public override void TrackExternalPayment(string currency, int amount)

@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier142 {
+    public abstract partial class PlayerIOChannel {
         public partial class PayVaultCommand : IMessage {
             /// <summary>
             /// Field 3, written as an Int64 varint. A value of 0 is not sent and reads back as 0.
@@ -467,7 +467,7 @@ namespace PlayerIOClient.Internal {
         /// output into the caller's type.
         /// </summary>
         public abstract class CreateObjectsCaller<T> {
-            public Protocol Channel;
+            public PlayerIOChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             /// <summary>
@@ -742,7 +742,7 @@ namespace PlayerIOClient.Internal {
         /// fields, and the player comes from the channel's session.
         /// </summary>
         public abstract class LoadMyPlayerObjectCaller<T> {
-            public Protocol Channel;
+            public PlayerIOChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public abstract T Convert(LoadMyPlayerObjectOutput output);
@@ -831,7 +831,7 @@ namespace PlayerIOClient.Internal {
         /// into the request.
         /// </summary>
         public abstract class LoadObjectsCaller<T> {
-            public Protocol Channel;
+            public PlayerIOChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public System.Collections.Generic.List<LoadObjectsMethodInputObjectId> ObjectIds;
@@ -1034,7 +1034,7 @@ namespace PlayerIOClient.Internal {
         /// Limit are copied into the request when the call is made.
         /// </summary>
         public abstract class LoadMatchingObjectsCaller<T> {
-            public Protocol Channel;
+            public PlayerIOChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string Table;

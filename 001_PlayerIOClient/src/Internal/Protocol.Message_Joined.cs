@@ -1,11 +1,11 @@
 using System;
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		/// <summary>
 		/// Sends method 40 with the room's new player count and closed flag.
 		/// </summary>
 		public class Message_Joined {
-			public Protocol Channel;
+			public PlayerIOChannel Channel;
 			bool inUse;
 			Callback onSuccess;
 			public string ExtendedRoomId;

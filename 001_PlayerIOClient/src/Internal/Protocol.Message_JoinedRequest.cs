@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		/// <summary>
 		/// Reports a room's player count and closed state; fields equal to their default are not
 		/// sent.

@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		/// <summary>
 		/// The response carries no fields; any fields received are skipped.
 		/// </summary>

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		public class Message_LoadJSONRequest: IMessage {
 			/// <summary>
 			/// Each id is written as its own tag 1 submessage.

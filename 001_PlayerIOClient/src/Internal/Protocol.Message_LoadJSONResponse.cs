@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		/// <summary>
 		/// Objects go under tag 1 and LoadExisting under tag 2; the order of fields in the class
 		/// does not set the wire order.

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		/// <summary>
 		/// Sends method 50. ExtraData is converted from a dictionary into a list of pairs.
 		/// </summary>
 		public class Message_Log {
-			public Protocol Channel;
+			public PlayerIOChannel Channel;
 			bool inUse;
 			Callback onSuccess;
 			public string Source;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		/// <summary>
 		/// Error report sent to the service; each text field is sent only when not null.
 		/// </summary>

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		public partial class SaveObjectChangesArgs: IMessage {
 			object cachedSizeId;
 			int cachedSize;

@@ -1,12 +1,12 @@
 using System;
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		/// <summary>
 		/// Base for a search call: subclasses turn the raw response into T through Convert. An
 		/// instance serves one asynchronous call only.
 		/// </summary>
 		public abstract class Message_Search<T> {
-			public Protocol Channel;
+			public PlayerIOChannel Channel;
 			bool inUse;
 			public string RoomType;
 			public System.Collections.Generic.Dictionary<string, string> SearchCriteria;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		public partial class Message_SearchRequest: IMessage {
 
 			public void Deserialize(MessageReader reader) {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		public class Message_SearchResponse: IMessage {
 			public List<Message_RoomInfo> Rooms { get; set; }
 

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		/// <summary>
 		/// Sends method 53; RoomData passes through KeyValueConverter before sending.
 		/// </summary>
 		public class Message_UpdateRoomData {
-			public Protocol Channel;
+			public PlayerIOChannel Channel;
 			bool inUse;
 			Callback onSuccess;
 			public string ExtendedRoomId;

@@ -4,7 +4,7 @@ using scg = global::System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
   #region Messages
-  public abstract partial class identifier142 { 
+  public abstract partial class PlayerIOChannel { 
     #region Nested classes
     public partial class KeyValuePair : IMessage {
       
@@ -415,8 +415,8 @@ namespace PlayerIOClient.Internal {
         }
       }
 
-      private scg::List<global::PlayerIOClient.Internal.identifier142.Achievement> achievements_;
-      public scg::List<global::PlayerIOClient.Internal.identifier142.Achievement> Achievements {
+      private scg::List<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement> achievements_;
+      public scg::List<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement> Achievements {
         get {
           return achievements_;
         }
@@ -436,7 +436,7 @@ namespace PlayerIOClient.Internal {
         // Null elements in the list are skipped silently. A list like [a, null, b] is sent as two
         // entries and comes back as [a, b].
         if (Achievements != null && Achievements.Count > 0) {
-          foreach (global::PlayerIOClient.Internal.identifier142.Achievement element in Achievements) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.Achievement element in Achievements) {
             if (element != null) {
               writer.WriteTag(2, WireType.LengthDelimited);
               // The same sizeCacheId is passed down so that each nested achievement's length
@@ -465,11 +465,11 @@ namespace PlayerIOClient.Internal {
                 // The list is created lazily on the first element. A message with no achievements
                 // on the wire leaves Achievements null, not an empty list.
                 if (Achievements == null) {
-                  Achievements = new scg::List<global::PlayerIOClient.Internal.identifier142.Achievement>();
+                  Achievements = new scg::List<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>();
                 }
                 // Each occurrence of tag 2 appends one fresh Achievement, so repeated entries
                 // build up in wire order rather than replacing each other.
-                Achievements.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Achievement>(new global::PlayerIOClient.Internal.identifier142.Achievement()));
+                Achievements.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>(new global::PlayerIOClient.Internal.PlayerIOChannel.Achievement()));
               } else {
                 throw new MessageParseException(2, "Achievements");
               }
@@ -495,7 +495,7 @@ namespace PlayerIOClient.Internal {
           // The null and element checks here have to mirror Serialize exactly. Otherwise the
           // computed length would not match the bytes actually written.
           if (Achievements != null) {
-            foreach (global::PlayerIOClient.Internal.identifier142.Achievement element in Achievements) {
+            foreach (global::PlayerIOClient.Internal.PlayerIOChannel.Achievement element in Achievements) {
               if (element != null) {
                 tempResult__ += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
@@ -535,8 +535,8 @@ namespace PlayerIOClient.Internal {
         }
       }
 
-      private scg::List<global::PlayerIOClient.Internal.identifier142.Achievement> achievements_;
-      public scg::List<global::PlayerIOClient.Internal.identifier142.Achievement> Achievements {
+      private scg::List<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement> achievements_;
+      public scg::List<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement> Achievements {
         get {
           return achievements_;
         }
@@ -554,7 +554,7 @@ namespace PlayerIOClient.Internal {
           writer.WriteString(UserId);
         }
         if (Achievements != null && Achievements.Count > 0) {
-          foreach (global::PlayerIOClient.Internal.identifier142.Achievement element in Achievements) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.Achievement element in Achievements) {
             if (element != null) {
               writer.WriteTag(2, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -580,9 +580,9 @@ namespace PlayerIOClient.Internal {
                 // When nothing arrives under field 2, Achievements stays null after reading, so
                 // consumers must handle null as well as empty.
                 if (Achievements == null) {
-                  Achievements = new scg::List<global::PlayerIOClient.Internal.identifier142.Achievement>();
+                  Achievements = new scg::List<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>();
                 }
-                Achievements.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Achievement>(new global::PlayerIOClient.Internal.identifier142.Achievement()));
+                Achievements.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>(new global::PlayerIOClient.Internal.PlayerIOChannel.Achievement()));
               } else {
                 throw new MessageParseException(2, "Achievements");
               }
@@ -606,7 +606,7 @@ namespace PlayerIOClient.Internal {
         } // userId
         { // achievements
           if (Achievements != null) {
-            foreach (global::PlayerIOClient.Internal.identifier142.Achievement element in Achievements) {
+            foreach (global::PlayerIOClient.Internal.PlayerIOChannel.Achievement element in Achievements) {
               if (element != null) {
                 tempResult__ += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
@@ -636,8 +636,8 @@ namespace PlayerIOClient.Internal {
       private int cachedSize;
 
       #region Nested fields
-      private global::PlayerIOClient.Internal.identifier142.Achievement achievement_ = null;
-      public global::PlayerIOClient.Internal.identifier142.Achievement Achievement {
+      private global::PlayerIOClient.Internal.PlayerIOChannel.Achievement achievement_ = null;
+      public global::PlayerIOClient.Internal.PlayerIOChannel.Achievement Achievement {
         get {
           return achievement_;
         }
@@ -681,7 +681,7 @@ namespace PlayerIOClient.Internal {
               if (type == WireType.LengthDelimited) {
                 // A fresh Achievement is always constructed for each occurrence. A second field 1
                 // replaces the first rather than merging into it.
-                Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Achievement>(new global::PlayerIOClient.Internal.identifier142.Achievement());
+                Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>(new global::PlayerIOClient.Internal.PlayerIOChannel.Achievement());
               } else {
                 throw new MessageParseException(1, "Achievement");
               }
@@ -743,8 +743,8 @@ namespace PlayerIOClient.Internal {
       private int cachedSize;
 
       #region Nested fields
-      private global::PlayerIOClient.Internal.identifier142.Achievement achievement_ = null;
-      public global::PlayerIOClient.Internal.identifier142.Achievement Achievement {
+      private global::PlayerIOClient.Internal.PlayerIOChannel.Achievement achievement_ = null;
+      public global::PlayerIOClient.Internal.PlayerIOChannel.Achievement Achievement {
         get {
           return achievement_;
         }
@@ -784,7 +784,7 @@ namespace PlayerIOClient.Internal {
           switch (tag) {
             case 1: // Achievement
               if (type == WireType.LengthDelimited) {
-                Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Achievement>(new global::PlayerIOClient.Internal.identifier142.Achievement());
+                Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>(new global::PlayerIOClient.Internal.PlayerIOChannel.Achievement());
               } else {
                 throw new MessageParseException(1, "Achievement");
               }
@@ -841,8 +841,8 @@ namespace PlayerIOClient.Internal {
       private int cachedSize;
 
       #region Nested fields
-      private global::PlayerIOClient.Internal.identifier142.Achievement achievement_ = null;
-      public global::PlayerIOClient.Internal.identifier142.Achievement Achievement {
+      private global::PlayerIOClient.Internal.PlayerIOChannel.Achievement achievement_ = null;
+      public global::PlayerIOClient.Internal.PlayerIOChannel.Achievement Achievement {
         get {
           return achievement_;
         }
@@ -882,7 +882,7 @@ namespace PlayerIOClient.Internal {
           switch (tag) {
             case 1: // Achievement
               if (type == WireType.LengthDelimited) {
-                Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Achievement>(new global::PlayerIOClient.Internal.identifier142.Achievement());
+                Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>(new global::PlayerIOClient.Internal.PlayerIOChannel.Achievement());
               } else {
                 throw new MessageParseException(1, "Achievement");
               }
@@ -939,8 +939,8 @@ namespace PlayerIOClient.Internal {
       private int cachedSize;
 
       #region Nested fields
-      private global::PlayerIOClient.Internal.identifier142.Achievement achievement_ = null;
-      public global::PlayerIOClient.Internal.identifier142.Achievement Achievement {
+      private global::PlayerIOClient.Internal.PlayerIOChannel.Achievement achievement_ = null;
+      public global::PlayerIOClient.Internal.PlayerIOChannel.Achievement Achievement {
         get {
           return achievement_;
         }
@@ -980,7 +980,7 @@ namespace PlayerIOClient.Internal {
           switch (tag) {
             case 1: // Achievement
               if (type == WireType.LengthDelimited) {
-                Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Achievement>(new global::PlayerIOClient.Internal.identifier142.Achievement());
+                Achievement = reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Achievement>(new global::PlayerIOClient.Internal.PlayerIOChannel.Achievement());
               } else {
                 throw new MessageParseException(1, "Achievement");
               }
@@ -1037,8 +1037,8 @@ namespace PlayerIOClient.Internal {
       private int cachedSize;
 
       #region Nested fields
-      private scg::List<global::PlayerIOClient.Internal.identifier142.Request> requests_;
-      public scg::List<global::PlayerIOClient.Internal.identifier142.Request> Requests {
+      private scg::List<global::PlayerIOClient.Internal.PlayerIOChannel.Request> requests_;
+      public scg::List<global::PlayerIOClient.Internal.PlayerIOChannel.Request> Requests {
         get {
           return requests_;
         }
@@ -1074,7 +1074,7 @@ namespace PlayerIOClient.Internal {
         // The request list is written before the flag and the play codes, in field-number order.
         // Readers accept any order, but keeping this order holds the output stable.
         if (Requests != null && Requests.Count > 0) {
-          foreach (global::PlayerIOClient.Internal.identifier142.Request element in Requests) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.Request element in Requests) {
             if (element != null) {
               writer.WriteTag(1, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);
@@ -1107,9 +1107,9 @@ namespace PlayerIOClient.Internal {
                 // Both repeated fields are created only when their first element arrives, so
                 // either one can remain null after reading.
                 if (Requests == null) {
-                  Requests = new scg::List<global::PlayerIOClient.Internal.identifier142.Request>();
+                  Requests = new scg::List<global::PlayerIOClient.Internal.PlayerIOChannel.Request>();
                 }
-                Requests.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.Request>(new global::PlayerIOClient.Internal.identifier142.Request()));
+                Requests.Add(reader.ReadMessage<global::PlayerIOClient.Internal.PlayerIOChannel.Request>(new global::PlayerIOClient.Internal.PlayerIOChannel.Request()));
               } else {
                 throw new MessageParseException(1, "Requests");
               }
@@ -1149,7 +1149,7 @@ namespace PlayerIOClient.Internal {
         int tempResult__ = 0;
         { // requests
           if (Requests != null) {
-            foreach (global::PlayerIOClient.Internal.identifier142.Request element in Requests) {
+            foreach (global::PlayerIOClient.Internal.PlayerIOChannel.Request element in Requests) {
               if (element != null) {
                 tempResult__ += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(element, sizeCacheId);
               }
@@ -1233,8 +1233,8 @@ namespace PlayerIOClient.Internal {
       /// Key/value data attached to a request is stored as a list of pairs, not a dictionary, so
       /// duplicate keys are kept exactly as received.
       /// </summary>
-      private scg::List<global::PlayerIOClient.Internal.identifier142.KeyValuePair> data_;
-      public scg::List<global::PlayerIOClient.Internal.identifier142.KeyValuePair> Data {
+      private scg::List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> data_;
+      public scg::List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair> Data {
         get {
           return data_;
         }
@@ -1272,7 +1272,7 @@ namespace PlayerIOClient.Internal {
         // Each pair is written length-delimited using its cached size under sizeCacheId, so the
         // pair's CalculateSize must have run with the same token first.
         if (Data != null && Data.Count > 0) {
-          foreach (global::PlayerIOClient.Internal.identifier142.KeyValuePair element in Data) {
+          foreach (global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair element in Data) {
             if (element != null) {
               writer.WriteTag(5, WireType.LengthDelimited);
               writer.WriteMessage(element, sizeCacheId);

@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier142
+    public abstract partial class PlayerIOChannel
     {
         #region Messages
         public partial class SubmitScoreInput : IMessage

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 // These classes implement the serialization/deserialization of our own protocol buffer messages
 namespace PlayerIOClient.Internal
 {
-  public abstract partial class identifier142
+  public abstract partial class PlayerIOChannel
   {
     public partial class Request : IMessage
     {

@@ -3,7 +3,7 @@ namespace PlayerIOClient.Internal
 	using System;
 	using System.Collections.Generic;
 
-	public abstract partial class identifier142
+	public abstract partial class PlayerIOChannel
 	{
 		#region methods
 

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	using OneScoreValue = identifier142.OneScore;
-	public abstract partial class identifier142
+	using OneScoreValue = PlayerIOChannel.OneScore;
+	public abstract partial class PlayerIOChannel
 	{
 		public partial class AchievementArgs : IMessage
 		{
@@ -90,7 +90,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public abstract class AchievementCaller<T>
 		{
-			public ServiceChannel Channel;
+			public PlayerIOChannel Channel;
 
 			public string AchievementId;
 
@@ -259,7 +259,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public abstract class InsightRefreshCaller<T>
 		{
-			public ServiceChannel Channel;
+			public PlayerIOChannel Channel;
 
 			public abstract T Convert(InsightRefreshOutput output);
 
@@ -460,7 +460,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public abstract class SetSegmentsCaller<T>
 		{
-			public ServiceChannel Channel;
+			public PlayerIOChannel Channel;
 
 			public List<string> Segments;
 
@@ -647,7 +647,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public class SetInvitedByCaller
 		{
-			public ServiceChannel Channel;
+			public PlayerIOChannel Channel;
 
 			public string InvitingUserId;
 
@@ -823,7 +823,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public class TrackEventsCaller
 		{
-			public ServiceChannel Channel;
+			public PlayerIOChannel Channel;
 
 			public List<InsightEvent> Events;
 
@@ -1012,7 +1012,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public class TrackPaymentCaller
 		{
-			public ServiceChannel Channel;
+			public PlayerIOChannel Channel;
 
 			public string Currency;
 
@@ -1124,7 +1124,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public class Operation317Caller
 		{
-			public ServiceChannel Channel;
+			public PlayerIOChannel Channel;
 
 			public void Call()
 			{
@@ -1224,7 +1224,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public class Operation320Caller
 		{
-			public ServiceChannel Channel;
+			public PlayerIOChannel Channel;
 
 			public void Call()
 			{
@@ -1438,7 +1438,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public abstract class OneScoreLoadCaller<T>
 		{
-			public ServiceChannel Channel;
+			public PlayerIOChannel Channel;
 
 			public List<string> UserIds;
 

@@ -82,7 +82,7 @@ namespace PlayerIOClient.Internal
 						string notice = e.Message;
 
 
-						identifier142 channel = PlayerIO.GetChannel();
+						PlayerIOChannel channel = PlayerIO.GetChannel();
 						channel.WriteError(source, notice, Environment.MachineName, e.StackTrace, obj);
 					}
 					catch
@@ -123,7 +123,7 @@ namespace PlayerIOClient.Internal
 
 			this.socket.Blocking = true;
 			stream = new NetworkStream(this.socket);
-			identifier982.SetKeepAlive(socket);
+			NetworkFix.SetKeepAlive(socket);
 			socket.NoDelay = true;
 
 			if (useSecureConnection)

@@ -6,9 +6,9 @@ using PlayerIOClient.Internal;
 namespace PlayerIOClient.Internal {
 	class VaultItemPropertyBagImpl : DatabaseCore<string> {
 
-		private List<Messages.DatabaseProperty> properties;
+		private List<PlayerIOChannel.DatabaseProperty> properties;
 
-		public VaultItemPropertyBagImpl(List<Messages.DatabaseProperty> properties) {
+		public VaultItemPropertyBagImpl(List<PlayerIOChannel.DatabaseProperty> properties) {
 			InObjectGraph = true;
 
 			this.properties = properties;

@@ -7,7 +7,7 @@ namespace PlayerIOClient.Internal
 {
 	internal class YahooProfilesInternal : YahooProfiles
 	{
-		internal RealtimeChannel Channel;
+		internal PlayerIOChannel Channel;
 		YahooInternal yahoo;
 		YahooProfile myProfile;
 
@@ -26,7 +26,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public YahooProfilesInternal(RealtimeChannel channel, YahooInternal yahoo)
+		public YahooProfilesInternal(PlayerIOChannel channel, YahooInternal yahoo)
 		{
 			Channel = channel;
 			this.yahoo = yahoo;
@@ -70,7 +70,7 @@ namespace PlayerIOClient.Internal
 			// throws here.
 			if (userIds.Length > 0)
 			{
-				List<RealtimeChannel.UserProfile> profiles = Channel.SocialLoadProfiles(new List<string>(userIds));
+				List<PlayerIOChannel.UserProfile> profiles = Channel.SocialLoadProfiles(new List<string>(userIds));
 				return convertSocialProfilesToYahooProfiles(userIds, profiles);
 			}
 			else
@@ -98,7 +98,7 @@ namespace PlayerIOClient.Internal
 			{
 				if (userIds.Length > 0)
 				{
-					Channel.SocialLoadProfiles(new List<string>(userIds), delegate (List<RealtimeChannel.UserProfile> profiles)
+					Channel.SocialLoadProfiles(new List<string>(userIds), delegate (List<PlayerIOChannel.UserProfile> profiles)
 					{
 						YahooProfile[] yprofiles = convertSocialProfilesToYahooProfiles(userIds, profiles);
 						successCallback(yprofiles);
@@ -117,14 +117,14 @@ namespace PlayerIOClient.Internal
 		/// returned no matching profile or no list at all. For ids {"a","b"} with only "b" found,
 		/// the result is {null, profileB}.
 		/// </summary>
-		private YahooProfile[] convertSocialProfilesToYahooProfiles(string[] userIds, List<RealtimeChannel.UserProfile> profiles)
+		private YahooProfile[] convertSocialProfilesToYahooProfiles(string[] userIds, List<PlayerIOChannel.UserProfile> profiles)
 		{
 			YahooProfile[] results = new YahooProfile[userIds.Length];
 			for (int i = 0; i != userIds.Length; i++)
 			{
 				// Each id is a linear search of the returned list, so the work grows with ids
 				// times profiles. A duplicated id gets the same profile in both slots.
-				RealtimeChannel.UserProfile profile = profiles == null ? null : profiles.Find(p => p.UserId == userIds[i]);
+				PlayerIOChannel.UserProfile profile = profiles == null ? null : profiles.Find(p => p.UserId == userIds[i]);
 				if (profile != null)
 				{
 					results[i] = new YahooProfileInternal(profile);
@@ -136,23 +136,23 @@ namespace PlayerIOClient.Internal
 
 	internal class YahooRelationsInternal : YahooRelations
 	{
-		internal RealtimeChannel Channel;
+		internal PlayerIOChannel Channel;
 		YahooInternal yahoo;
 		YahooProfile[] friends;
 		Dictionary<string, bool> friendLookup;
 		Dictionary<string, bool> blockedLookup;
 
-		public YahooRelationsInternal(RealtimeChannel channel, YahooInternal yahoo)
+		public YahooRelationsInternal(PlayerIOChannel channel, YahooInternal yahoo)
 		{
 			Channel = channel;
 			this.yahoo = yahoo;
 		}
 
-		internal void Refreshed(RealtimeChannel.SocialResponse content)
+		internal void Refreshed(PlayerIOChannel.SocialResponse content)
 		{
 			// Both lookup tables are built fully in locals and assigned at the end, so readers
 			// never see a half-filled table.
-			friends = IArrayExtensions.ConvertToArray(content.Friends, (Converter<RealtimeChannel.UserProfile,YahooProfileInternal>)delegate (RealtimeChannel.UserProfile f) { return new YahooProfileInternal(f); });
+			friends = IArrayExtensions.ConvertToArray(content.Friends, (Converter<PlayerIOChannel.UserProfile,YahooProfileInternal>)delegate (PlayerIOChannel.UserProfile f) { return new YahooProfileInternal(f); });
 			Dictionary<string, bool> lookup = new Dictionary<string, bool>();
 
 			foreach (YahooProfile f in friends)
@@ -305,10 +305,10 @@ namespace PlayerIOClient.Internal
 
 	internal class YahooPaymentsInternal : YahooPayments
 	{
-		internal RealtimeChannel Channel;
+		internal PlayerIOChannel Channel;
 		YahooInternal yahoo;
 
-		public YahooPaymentsInternal(RealtimeChannel channel, YahooInternal yahoo)
+		public YahooPaymentsInternal(PlayerIOChannel channel, YahooInternal yahoo)
 		{
 			Channel = channel;
 			this.yahoo = yahoo;
@@ -366,13 +366,13 @@ namespace PlayerIOClient.Internal
 			}, errorCallback);
 		}
 
-		private List<RealtimeChannel.PayVaultItemPurchase> convert(BuyItemInfo[] items)
+		private List<PlayerIOChannel.PayVaultItemPurchase> convert(BuyItemInfo[] items)
 		{
 			// Each item's properties are gathered through PropertyHelper and sent next to its key,
 			// for the payment info request.
-			return IArrayExtensions.ConvertAll(items, (Converter<BuyItemInfo, RealtimeChannel.PayVaultItemPurchase>)(delegate(BuyItemInfo i)
+			return IArrayExtensions.ConvertAll(items, (Converter<BuyItemInfo, PlayerIOChannel.PayVaultItemPurchase>)(delegate(BuyItemInfo i)
 			{
-				return new RealtimeChannel.PayVaultItemPurchase
+				return new PlayerIOChannel.PayVaultItemPurchase
 				{
 					ItemKey = i.ItemKey,
 					Payload = PropertyHelper.GetProperties(i)
@@ -421,7 +421,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public override string CountryCode { get { return countryCode; } }
 
-		internal YahooProfileInternal(RealtimeChannel.UserProfile profile)
+		internal YahooProfileInternal(PlayerIOChannel.UserProfile profile)
 		{
 			userId = profile.UserId;
 			displayName = profile.DisplayName;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
 	internal class YahooManager : Yahoo {
-		internal identifier142 Channel;
+		internal PlayerIOChannel Channel;
 		private YahooProfilesInternal profiles;
 		private YahooRelationsInternal relations;
 		private string userToken;
@@ -13,7 +13,7 @@ namespace PlayerIOClient.Internal {
 		public override string UserToken { get { return userToken; } }
 		public override YahooPayments Payments { get { return payments; } }
 
-		public YahooManager(identifier142 channel) {
+		public YahooManager(PlayerIOChannel channel) {
 			Channel = channel;
 			profiles = new YahooProfilesInternal(Channel, this);
 			relations = new YahooRelationsInternal(Channel, this);
@@ -25,7 +25,7 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
-			Channel.SocialRefresh(delegate (identifier142.SocialResponse content) {
+			Channel.SocialRefresh(delegate (PlayerIOChannel.SocialResponse content) {
 				refreshed(content);
 				if (successCallback != null)
 					successCallback();
@@ -36,7 +36,7 @@ namespace PlayerIOClient.Internal {
 		/// The profile is refreshed before the relations, and the user token comes from the same
 		/// user info block in the reply.
 		/// </summary>
-		private void refreshed(identifier142.SocialResponse content) {
+		private void refreshed(PlayerIOChannel.SocialResponse content) {
 			profiles.Refreshed(new YahooProfileInternal(content.MyProfile)); //UserInfo
 			relations.Refreshed(content);
 			userToken = content.MyProfile.UserToken; //UserInfo.UserToken
@@ -47,7 +47,7 @@ namespace PlayerIOClient.Internal {
 		/// Always throws, whatever the arguments, so callers such as ShowSendDialog fail before
 		/// their callback runs.
 		/// </summary>
-		internal static void ShowDialog(string dialog, Dictionary<string, string> arguments, identifier142 channel, Callback<Dictionary<string, string>> callback) {
+		internal static void ShowDialog(string dialog, Dictionary<string, string> arguments, PlayerIOChannel channel, Callback<Dictionary<string, string>> callback) {
 			throw new PlayerIOError(ErrorCode.GeneralError, "Cannot show the '" + dialog + "' dialog. Dialogs aren't supported in the current runtime environment.");
 		}
 		#endregion

@@ -7,9 +7,9 @@ namespace PlayerIOClient.Internal
     class BigDBImpl : BigDB
     {
         LinkedList<SaveOperation> queuedSaves = new LinkedList<SaveOperation>();
-        identifier142 channel;
+        PlayerIOChannel channel;
 
-        public BigDBImpl(identifier142 channel)
+        public BigDBImpl(PlayerIOChannel channel)
         {
             this.channel = channel;
         }
@@ -26,16 +26,16 @@ namespace PlayerIOClient.Internal
 
         private CreateObjectsRequest createObjects(string table, string key, DatabaseObject obj)
         {
-            List<identifier142.DatabaseProperty> properties = getAllProperties(obj);
+            List<PlayerIOChannel.DatabaseProperty> properties = getAllProperties(obj);
             return new CreateObjectsRequest()
             {
                 Channel = this.channel,
                 Owner = this,
                 Table = table,
                 Properties = properties,
-                Objects = new List<identifier142.NewDatabaseObject>(1)
+                Objects = new List<PlayerIOChannel.NewDatabaseObject>(1)
                 {
-                    new identifier142.NewDatabaseObject()
+                    new PlayerIOChannel.NewDatabaseObject()
                     {
                         Table = table,
                         Key = key,
@@ -126,7 +126,7 @@ namespace PlayerIOClient.Internal
                 Channel = this.channel,
                 LoadExisting = true,
                 Table = table,
-                Objects = IArrayExtensions.ConvertAll<string, identifier142.NewDatabaseObject>(keys, k => new identifier142.NewDatabaseObject()
+                Objects = IArrayExtensions.ConvertAll<string, PlayerIOChannel.NewDatabaseObject>(keys, k => new PlayerIOChannel.NewDatabaseObject()
                 {
                     Key = k,
                     Table = table
@@ -204,7 +204,7 @@ namespace PlayerIOClient.Internal
             {
                 Owner = this,
                 Objects = new List<DatabaseObject>(objects.Length),
-                TargetState = new List<identifier142.Changeset>(objects.Length),
+                TargetState = new List<PlayerIOChannel.Changeset>(objects.Length),
                 FullOverwrite = fullOverwrite,
                 UseOptimisticLocks = useOptimisticLocks,
                 CreateIfMissing = createIfMissing,
@@ -223,7 +223,7 @@ namespace PlayerIOClient.Internal
                 saveOp.Objects.Add(obj);
                 // The target state is a snapshot of every property taken now. Edits made to the
                 // object after this call are not part of this save, even if the save starts later.
-                saveOp.TargetState.Add(new identifier142.Changeset()
+                saveOp.TargetState.Add(new PlayerIOChannel.Changeset()
                 {
                     Changes = getAllProperties(obj),
                     Key = obj.Key,
@@ -342,12 +342,12 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public override void DeleteKeys(string table, params string[] keys)
         {
-            new identifier142.DeleteObjectsCaller()
+            new PlayerIOChannel.DeleteObjectsCaller()
             {
                 Channel = channel,
-                ObjectIds = new List<identifier142.DatabaseObjectId>(1)
+                ObjectIds = new List<PlayerIOChannel.DatabaseObjectId>(1)
                 {
-                    new identifier142.DatabaseObjectId()
+                    new PlayerIOChannel.DatabaseObjectId()
                     {
                         Table = table,
                         Keys = new List<string>(keys)
@@ -358,12 +358,12 @@ namespace PlayerIOClient.Internal
 
         public override void DeleteKeys(string table, string[] keys, Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
-            new identifier142.DeleteObjectsCaller()
+            new PlayerIOChannel.DeleteObjectsCaller()
             {
                 Channel = channel,
-                ObjectIds = new List<identifier142.DatabaseObjectId>(1)
+                ObjectIds = new List<PlayerIOChannel.DatabaseObjectId>(1)
                 {
-                    new identifier142.DatabaseObjectId()
+                    new PlayerIOChannel.DatabaseObjectId()
                     {
                         Table = table,
                         Keys = new List<string>(keys)
@@ -377,7 +377,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public override void DeleteRange(string table, string index, object[] indexPath, object start, object stop)
         {
-            new identifier142.DeleteIndexRangeCaller()
+            new PlayerIOChannel.DeleteIndexRangeCaller()
             {
                 Channel = channel,
                 Table = table,
@@ -389,7 +389,7 @@ namespace PlayerIOClient.Internal
 
         public override void DeleteRange(string table, string index, object[] indexPath, object start, object stop, Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
-            new identifier142.DeleteIndexRangeCaller()
+            new PlayerIOChannel.DeleteIndexRangeCaller()
             {
                 Channel = channel,
                 Table = table,
@@ -404,7 +404,7 @@ namespace PlayerIOClient.Internal
         /// example, the path ["a", 2] with tail 5 gives ["a", 2, 5], and with a null tail it gives
         /// just ["a", 2]. A null path counts as empty.
         /// </summary>
-        private List<identifier142.DatabaseValue> makeRange(object[] indexPath, object tail)
+        private List<PlayerIOChannel.DatabaseValue> makeRange(object[] indexPath, object tail)
         {
             var array = new object[(indexPath == null ? 0 : indexPath.Length) + (tail == null ? 0 : 1)];
             if (indexPath != null)
@@ -418,27 +418,27 @@ namespace PlayerIOClient.Internal
         /// Types are matched exactly, so each value must be non-null and of one of the listed
         /// types. Other types, short or decimal for example, throw PlayerIOError.
         /// </summary>
-        private List<identifier142.DatabaseValue> convertIndexValue(params object[] values)
+        private List<PlayerIOChannel.DatabaseValue> convertIndexValue(params object[] values)
         {
-            return IArrayExtensions.ConvertAll<object, identifier142.DatabaseValue>(values, value =>
+            return IArrayExtensions.ConvertAll<object, PlayerIOChannel.DatabaseValue>(values, value =>
                 {
                     Type type = value.GetType();
                     if (type == typeof(string))
-                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.String, String = (string)value };
+                        return new PlayerIOChannel.DatabaseValue() { ValueType = PlayerIOChannel.DbValueType.String, String = (string)value };
                     if (type == typeof(int))
-                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.Int, Int = (int)value };
+                        return new PlayerIOChannel.DatabaseValue() { ValueType = PlayerIOChannel.DbValueType.Int, Int = (int)value };
                     if (type == typeof(uint))
-                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.UInt, UInt = (uint)value };
+                        return new PlayerIOChannel.DatabaseValue() { ValueType = PlayerIOChannel.DbValueType.UInt, UInt = (uint)value };
                     if (type == typeof(long))
-                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.Long, Long = (long)value };
+                        return new PlayerIOChannel.DatabaseValue() { ValueType = PlayerIOChannel.DbValueType.Long, Long = (long)value };
                     if (type == typeof(float))
-                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.Float, Float = (float)value };
+                        return new PlayerIOChannel.DatabaseValue() { ValueType = PlayerIOChannel.DbValueType.Float, Float = (float)value };
                     if (type == typeof(bool))
-                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.Bool, Bool = (bool)value };
+                        return new PlayerIOChannel.DatabaseValue() { ValueType = PlayerIOChannel.DbValueType.Bool, Bool = (bool)value };
                     if (type == typeof(double))
-                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.Double, Double = (double)value };
+                        return new PlayerIOChannel.DatabaseValue() { ValueType = PlayerIOChannel.DbValueType.Double, Double = (double)value };
                     if (type == typeof(DateTime))
-                        return new identifier142.DatabaseValue() { ValueType = identifier142.DbValueType.DateTime, DateTime = (long)((DateTime)value - new DateTime(1970, 1, 1)).TotalMilliseconds };
+                        return new PlayerIOChannel.DatabaseValue() { ValueType = PlayerIOChannel.DbValueType.DateTime, DateTime = (long)((DateTime)value - new DateTime(1970, 1, 1)).TotalMilliseconds };
                     throw new PlayerIOError(ErrorCode.InternalError, "You cannot use the type " + type.Name + " in an index value");
                 });
         }
@@ -463,7 +463,7 @@ namespace PlayerIOClient.Internal
             return DatabaseCore<int>.GetCore(arr);
         }
 
-        internal static List<identifier142.DatabaseProperty> GetProperties(BuyItemInfo item)
+        internal static List<PlayerIOChannel.DatabaseProperty> GetProperties(BuyItemInfo item)
         {
             return getAllProperties(DatabaseCore<string>.GetCore(item));
         }
@@ -474,13 +474,13 @@ namespace PlayerIOClient.Internal
         /// inner diffs. Properties present only in current come back with a null value, which marks
         /// them as removed.
         /// </summary>
-        private static List<identifier142.DatabaseProperty> getChanges(List<identifier142.DatabaseProperty> current, List<identifier142.DatabaseProperty> target)
+        private static List<PlayerIOChannel.DatabaseProperty> getChanges(List<PlayerIOChannel.DatabaseProperty> current, List<PlayerIOChannel.DatabaseProperty> target)
         {
-            List<identifier142.DatabaseProperty> retval = new List<identifier142.DatabaseProperty>();
+            List<PlayerIOChannel.DatabaseProperty> retval = new List<PlayerIOChannel.DatabaseProperty>();
 
             foreach (var tp in target)
             {
-                identifier142.DatabaseValue cp = null;
+                PlayerIOChannel.DatabaseValue cp = null;
 
                 if (current != null)
                 {
@@ -504,42 +504,42 @@ namespace PlayerIOClient.Internal
                 {
                     switch (tp.Value.ValueType)
                     {
-                        case identifier142.DbValueType.Obj:
+                        case PlayerIOChannel.DbValueType.Obj:
                             // Object and array entries are always added, even when the inner diff
                             // is empty, so the result for such a property may hold an empty nested
                             // list.
-                            List<identifier142.DatabaseProperty> innerDiff = cp != null && cp.ValueType == identifier142.DbValueType.Obj ? getChanges(cp.ObjectProperties, tp.Value.ObjectProperties) : tp.Value.ObjectProperties;
-                            retval.Add(new identifier142.DatabaseProperty()
+                            List<PlayerIOChannel.DatabaseProperty> innerDiff = cp != null && cp.ValueType == PlayerIOChannel.DbValueType.Obj ? getChanges(cp.ObjectProperties, tp.Value.ObjectProperties) : tp.Value.ObjectProperties;
+                            retval.Add(new PlayerIOChannel.DatabaseProperty()
                             {
                                 Name = tp.Name,
-                                Value = new identifier142.DatabaseValue()
+                                Value = new PlayerIOChannel.DatabaseValue()
                                 {
-                                    ValueType = identifier142.DbValueType.Obj,
+                                    ValueType = PlayerIOChannel.DbValueType.Obj,
                                     ObjectProperties = innerDiff
                                 }
                             });
                             break;
-                        case identifier142.DbValueType.Array:
-                            List<identifier142.DataArray> innerDiffs = cp != null && cp.ValueType == identifier142.DbValueType.Array ? getChanges(cp.ArrayProperties, tp.Value.ArrayProperties) : tp.Value.ArrayProperties;
-                            retval.Add(new identifier142.DatabaseProperty()
+                        case PlayerIOChannel.DbValueType.Array:
+                            List<PlayerIOChannel.DataArray> innerDiffs = cp != null && cp.ValueType == PlayerIOChannel.DbValueType.Array ? getChanges(cp.ArrayProperties, tp.Value.ArrayProperties) : tp.Value.ArrayProperties;
+                            retval.Add(new PlayerIOChannel.DatabaseProperty()
                             {
                                 Name = tp.Name,
-                                Value = new identifier142.DatabaseValue()
+                                Value = new PlayerIOChannel.DatabaseValue()
                                 {
-                                    ValueType = identifier142.DbValueType.Array,
+                                    ValueType = PlayerIOChannel.DbValueType.Array,
                                     ArrayProperties = innerDiffs
                                 }
                             });
                             break;
-                        case identifier142.DbValueType.String: if (cp.String != tp.Value.String) retval.Add(tp); break;
-                        case identifier142.DbValueType.Int: if (cp.Int != tp.Value.Int) retval.Add(tp); break;
-                        case identifier142.DbValueType.UInt: if (cp.UInt != tp.Value.UInt) retval.Add(tp); break;
-                        case identifier142.DbValueType.Long: if (cp.Long != tp.Value.Long) retval.Add(tp); break;
-                        case identifier142.DbValueType.Bool: if (cp.Bool != tp.Value.Bool) retval.Add(tp); break;
-                        case identifier142.DbValueType.Float: if (cp.Float != tp.Value.Float) retval.Add(tp); break;
-                        case identifier142.DbValueType.Double: if (cp.Double != tp.Value.Double) retval.Add(tp); break;
-                        case identifier142.DbValueType.ByteArray: if (!equal(cp.ByteArray, tp.Value.ByteArray)) retval.Add(tp); break;
-                        case identifier142.DbValueType.DateTime: if (cp.DateTime != tp.Value.DateTime) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.String: if (cp.String != tp.Value.String) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.Int: if (cp.Int != tp.Value.Int) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.UInt: if (cp.UInt != tp.Value.UInt) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.Long: if (cp.Long != tp.Value.Long) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.Bool: if (cp.Bool != tp.Value.Bool) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.Float: if (cp.Float != tp.Value.Float) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.Double: if (cp.Double != tp.Value.Double) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.ByteArray: if (!equal(cp.ByteArray, tp.Value.ByteArray)) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.DateTime: if (cp.DateTime != tp.Value.DateTime) retval.Add(tp); break;
                     }
                 }
             }
@@ -561,7 +561,7 @@ namespace PlayerIOClient.Internal
                     }
                     if (!found)
                     {
-                        retval.Add(new identifier142.DatabaseProperty()
+                        retval.Add(new PlayerIOChannel.DatabaseProperty()
                         {
                             Name = fo.Name,
                             Value = null
@@ -576,13 +576,13 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Same rules as the property-list overload, keyed by array index instead of property name.
         /// </summary>
-        private static List<identifier142.DataArray> getChanges(List<identifier142.DataArray> current, List<identifier142.DataArray> target)
+        private static List<PlayerIOChannel.DataArray> getChanges(List<PlayerIOChannel.DataArray> current, List<PlayerIOChannel.DataArray> target)
         {
-            List<identifier142.DataArray> retval = new List<identifier142.DataArray>();
+            List<PlayerIOChannel.DataArray> retval = new List<PlayerIOChannel.DataArray>();
 
             foreach (var tp in target)
             {
-                identifier142.DatabaseValue cp = null;
+                PlayerIOChannel.DatabaseValue cp = null;
 
                 if (current != null)
                 {
@@ -604,39 +604,39 @@ namespace PlayerIOClient.Internal
                 {
                     switch (tp.Value.ValueType)
                     {
-                        case identifier142.DbValueType.Obj:
-                            List<identifier142.DatabaseProperty> innerDiff = cp != null && cp.ValueType == identifier142.DbValueType.Obj ? getChanges(cp.ObjectProperties, tp.Value.ObjectProperties) : tp.Value.ObjectProperties;
-                            retval.Add(new identifier142.DataArray()
+                        case PlayerIOChannel.DbValueType.Obj:
+                            List<PlayerIOChannel.DatabaseProperty> innerDiff = cp != null && cp.ValueType == PlayerIOChannel.DbValueType.Obj ? getChanges(cp.ObjectProperties, tp.Value.ObjectProperties) : tp.Value.ObjectProperties;
+                            retval.Add(new PlayerIOChannel.DataArray()
                             {
                                 Index = tp.Index,
-                                Value = new identifier142.DatabaseValue()
+                                Value = new PlayerIOChannel.DatabaseValue()
                                 {
-                                    ValueType = identifier142.DbValueType.Obj,
+                                    ValueType = PlayerIOChannel.DbValueType.Obj,
                                     ObjectProperties = innerDiff
                                 }
                             });
                             break;
-                        case identifier142.DbValueType.Array:
-                            List<identifier142.DataArray> innerDiffs = cp != null && cp.ValueType == identifier142.DbValueType.Array ? getChanges(cp.ArrayProperties, tp.Value.ArrayProperties) : tp.Value.ArrayProperties;
-                            retval.Add(new identifier142.DataArray()
+                        case PlayerIOChannel.DbValueType.Array:
+                            List<PlayerIOChannel.DataArray> innerDiffs = cp != null && cp.ValueType == PlayerIOChannel.DbValueType.Array ? getChanges(cp.ArrayProperties, tp.Value.ArrayProperties) : tp.Value.ArrayProperties;
+                            retval.Add(new PlayerIOChannel.DataArray()
                             {
                                 Index = tp.Index,
-                                Value = new identifier142.DatabaseValue()
+                                Value = new PlayerIOChannel.DatabaseValue()
                                 {
-                                    ValueType = identifier142.DbValueType.Array,
+                                    ValueType = PlayerIOChannel.DbValueType.Array,
                                     ArrayProperties = innerDiffs
                                 }
                             });
                             break;
-                        case identifier142.DbValueType.String: if (cp.String != tp.Value.String) retval.Add(tp); break;
-                        case identifier142.DbValueType.Int: if (cp.Int != tp.Value.Int) retval.Add(tp); break;
-                        case identifier142.DbValueType.UInt: if (cp.UInt != tp.Value.UInt) retval.Add(tp); break;
-                        case identifier142.DbValueType.Long: if (cp.Long != tp.Value.Long) retval.Add(tp); break;
-                        case identifier142.DbValueType.Bool: if (cp.Bool != tp.Value.Bool) retval.Add(tp); break;
-                        case identifier142.DbValueType.Float: if (cp.Float != tp.Value.Float) retval.Add(tp); break;
-                        case identifier142.DbValueType.Double: if (cp.Double != tp.Value.Double) retval.Add(tp); break;
-                        case identifier142.DbValueType.ByteArray: if (!equal(cp.ByteArray, tp.Value.ByteArray)) retval.Add(tp); break;
-                        case identifier142.DbValueType.DateTime: if (cp.DateTime != tp.Value.DateTime) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.String: if (cp.String != tp.Value.String) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.Int: if (cp.Int != tp.Value.Int) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.UInt: if (cp.UInt != tp.Value.UInt) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.Long: if (cp.Long != tp.Value.Long) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.Bool: if (cp.Bool != tp.Value.Bool) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.Float: if (cp.Float != tp.Value.Float) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.Double: if (cp.Double != tp.Value.Double) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.ByteArray: if (!equal(cp.ByteArray, tp.Value.ByteArray)) retval.Add(tp); break;
+                        case PlayerIOChannel.DbValueType.DateTime: if (cp.DateTime != tp.Value.DateTime) retval.Add(tp); break;
                     }
                 }
             }
@@ -658,7 +658,7 @@ namespace PlayerIOClient.Internal
                     {
                         // An index present only in current is reported with a null value to mark
                         // its removal.
-                        retval.Add(new identifier142.DataArray()
+                        retval.Add(new PlayerIOChannel.DataArray()
                         {
                             Index = fo.Index,
                             Value = null
@@ -690,7 +690,7 @@ namespace PlayerIOClient.Internal
             return true;
         }
 
-        private static List<identifier142.DatabaseProperty> getAllProperties(DatabaseObject obj)
+        private static List<PlayerIOChannel.DatabaseProperty> getAllProperties(DatabaseObject obj)
         {
             return getAllProperties(DatabaseCore<string>.GetCore(obj));
         }
@@ -699,38 +699,38 @@ namespace PlayerIOClient.Internal
         /// Converts an object's whole content into property entries, recursing into nested objects
         /// and arrays. The result is a full snapshot, not a diff.
         /// </summary>
-        private static List<identifier142.DatabaseProperty> getAllProperties(DatabaseCore<string> core)
+        private static List<PlayerIOChannel.DatabaseProperty> getAllProperties(DatabaseCore<string> core)
         {
-            var retval = new List<identifier142.DatabaseProperty>();
+            var retval = new List<PlayerIOChannel.DatabaseProperty>();
 
             foreach (var kvp in core.Values)
             {
                 switch (kvp.Value.ValueKind)
                 {
                     case DbValueType.Obj:
-                        retval.Add(new identifier142.DatabaseProperty()
+                        retval.Add(new PlayerIOChannel.DatabaseProperty()
                         {
                             Name = kvp.Key,
-                            Value = new identifier142.DatabaseValue()
+                            Value = new PlayerIOChannel.DatabaseValue()
                             {
-                                ValueType = identifier142.DbValueType.Obj,
+                                ValueType = PlayerIOChannel.DbValueType.Obj,
                                 ObjectProperties = getAllProperties(getCore(kvp.Value.GetObject()))
                             }
                         });
                         break;
                     case DbValueType.Array:
-                        retval.Add(new identifier142.DatabaseProperty()
+                        retval.Add(new PlayerIOChannel.DatabaseProperty()
                         {
                             Name = kvp.Key,
-                            Value = new identifier142.DatabaseValue()
+                            Value = new PlayerIOChannel.DatabaseValue()
                             {
-                                ValueType = identifier142.DbValueType.Array,
+                                ValueType = PlayerIOChannel.DbValueType.Array,
                                 ArrayProperties = getAllProperties(getCore(kvp.Value.GetArray()))
                             }
                         });
                         break;
                     default:
-                        retval.Add(new identifier142.DatabaseProperty()
+                        retval.Add(new PlayerIOChannel.DatabaseProperty()
                         {
                             Name = kvp.Key,
                             Value = getValue(kvp.Value)
@@ -742,38 +742,38 @@ namespace PlayerIOClient.Internal
             return retval;
         }
 
-        private static List<identifier142.DataArray> getAllProperties(DatabaseCore<int> core)
+        private static List<PlayerIOChannel.DataArray> getAllProperties(DatabaseCore<int> core)
         {
-            var retval = new List<identifier142.DataArray>();
+            var retval = new List<PlayerIOChannel.DataArray>();
 
             foreach (var kvp in core.Values)
             {
                 switch (kvp.Value.ValueKind)
                 {
                     case DbValueType.Obj:
-                        retval.Add(new identifier142.DataArray()
+                        retval.Add(new PlayerIOChannel.DataArray()
                         {
                             Index = kvp.Key,
-                            Value = new identifier142.DatabaseValue()
+                            Value = new PlayerIOChannel.DatabaseValue()
                             {
-                                ValueType = identifier142.DbValueType.Obj,
+                                ValueType = PlayerIOChannel.DbValueType.Obj,
                                 ObjectProperties = getAllProperties(getCore(kvp.Value.GetObject()))
                             }
                         });
                         break;
                     case DbValueType.Array:
-                        retval.Add(new identifier142.DataArray()
+                        retval.Add(new PlayerIOChannel.DataArray()
                         {
                             Index = kvp.Key,
-                            Value = new identifier142.DatabaseValue()
+                            Value = new PlayerIOChannel.DatabaseValue()
                             {
-                                ValueType = identifier142.DbValueType.Array,
+                                ValueType = PlayerIOChannel.DbValueType.Array,
                                 ArrayProperties = getAllProperties(getCore(kvp.Value.GetArray()))
                             }
                         });
                         break;
                     default:
-                        retval.Add(new identifier142.DataArray()
+                        retval.Add(new PlayerIOChannel.DataArray()
                         {
                             Index = kvp.Key,
                             Value = getValue(kvp.Value)
@@ -785,50 +785,50 @@ namespace PlayerIOClient.Internal
             return retval;
         }
 
-        private static identifier142.DatabaseValue getValue(DbValue value)
+        private static PlayerIOChannel.DatabaseValue getValue(DbValue value)
         {
             switch (value.ValueKind)
             {
                 case DbValueType.String:
-                    return new identifier142.DatabaseValue()
+                    return new PlayerIOChannel.DatabaseValue()
                     {
-                        ValueType = identifier142.DbValueType.String,
+                        ValueType = PlayerIOChannel.DbValueType.String,
                         String = value.GetString()
                     };
                 case DbValueType.Int:
-                    return new identifier142.DatabaseValue()
+                    return new PlayerIOChannel.DatabaseValue()
                     {
-                        ValueType = identifier142.DbValueType.Int,
+                        ValueType = PlayerIOChannel.DbValueType.Int,
                         Int = value.GetInt()
                     };
                 case DbValueType.UInt:
-                    return new identifier142.DatabaseValue()
+                    return new PlayerIOChannel.DatabaseValue()
                     {
-                        ValueType = identifier142.DbValueType.UInt,
+                        ValueType = PlayerIOChannel.DbValueType.UInt,
                         UInt = value.GetUInt()
                     };
                 case DbValueType.Long:
-                    return new identifier142.DatabaseValue()
+                    return new PlayerIOChannel.DatabaseValue()
                     {
-                        ValueType = identifier142.DbValueType.Long,
+                        ValueType = PlayerIOChannel.DbValueType.Long,
                         Long = value.GetLong()
                     };
                 case DbValueType.Bool:
-                    return new identifier142.DatabaseValue()
+                    return new PlayerIOChannel.DatabaseValue()
                     {
-                        ValueType = identifier142.DbValueType.Bool,
+                        ValueType = PlayerIOChannel.DbValueType.Bool,
                         Bool = value.GetBool()
                     };
                 case DbValueType.Float:
-                    return new identifier142.DatabaseValue()
+                    return new PlayerIOChannel.DatabaseValue()
                     {
-                        ValueType = identifier142.DbValueType.Float,
+                        ValueType = PlayerIOChannel.DbValueType.Float,
                         Float = value.GetFloat()
                     };
                 case DbValueType.Double:
-                    return new identifier142.DatabaseValue()
+                    return new PlayerIOChannel.DatabaseValue()
                     {
-                        ValueType = identifier142.DbValueType.Double,
+                        ValueType = PlayerIOChannel.DbValueType.Double,
                         Double = value.GetDouble()
                     };
                 case DbValueType.ByteArray:
@@ -837,60 +837,60 @@ namespace PlayerIOClient.Internal
                     var srcBytes = value.GetBytes();
                     var dstBytes = new byte[srcBytes.Length];
                     Array.Copy(srcBytes, dstBytes, srcBytes.Length);
-                    return new identifier142.DatabaseValue()
+                    return new PlayerIOChannel.DatabaseValue()
                     {
-                        ValueType = identifier142.DbValueType.ByteArray,
+                        ValueType = PlayerIOChannel.DbValueType.ByteArray,
                         ByteArray = dstBytes
                     };
                 case DbValueType.DateTime:
-                    return new identifier142.DatabaseValue()
+                    return new PlayerIOChannel.DatabaseValue()
                     {
-                        ValueType = identifier142.DbValueType.DateTime,
+                        ValueType = PlayerIOChannel.DbValueType.DateTime,
                         DateTime = (long)(value.GetDateTime() - new DateTime(1970, 1, 1)).TotalMilliseconds
                     };
                 case DbValueType.Obj:
                     var objms = getCore(value.GetObject()).Values;
-                    var objsub = new List<identifier142.DatabaseProperty>(objms.Count);
+                    var objsub = new List<PlayerIOChannel.DatabaseProperty>(objms.Count);
                     foreach (KeyValuePair<string, DbValue> kvp in objms)
                     {
-                        objsub.Add(new identifier142.DatabaseProperty()
+                        objsub.Add(new PlayerIOChannel.DatabaseProperty()
                         {
                             Name = kvp.Key,
                             Value = getValue(kvp.Value)
                         });
                     }
-                    return new identifier142.DatabaseValue()
+                    return new PlayerIOChannel.DatabaseValue()
                     {
-                        ValueType = identifier142.DbValueType.Obj,
+                        ValueType = PlayerIOChannel.DbValueType.Obj,
                         ObjectProperties = objsub
                     };
                 case DbValueType.Array:
                     var arrms = getCore(value.GetArray()).Values;
-                    var arrsub = new List<identifier142.DataArray>(arrms.Count);
+                    var arrsub = new List<PlayerIOChannel.DataArray>(arrms.Count);
                     foreach (KeyValuePair<int, DbValue> kvp in arrms)
                     {
-                        arrsub.Add(new identifier142.DataArray()
+                        arrsub.Add(new PlayerIOChannel.DataArray()
                         {
                             Index = kvp.Key,
                             Value = getValue(kvp.Value)
                         });
                     }
-                    return new identifier142.DatabaseValue()
+                    return new PlayerIOChannel.DatabaseValue()
                     {
-                        ValueType = identifier142.DbValueType.Array,
+                        ValueType = PlayerIOChannel.DbValueType.Array,
                         ArrayProperties = arrsub
                     };
                 default:
                     throw new Exception("Unexpected DbValueType:" + value.ValueKind);
             }
         }
-        public class CreateObjectsRequest : identifier142.CreateObjectsCaller<DatabaseObject>
+        public class CreateObjectsRequest : PlayerIOChannel.CreateObjectsCaller<DatabaseObject>
         {
             public BigDB Owner;
             public string Table;
-            public List<identifier142.DatabaseProperty> Properties;
+            public List<PlayerIOChannel.DatabaseProperty> Properties;
 
-            public override DatabaseObject Convert(identifier142.CreateObjectsOutput output)
+            public override DatabaseObject Convert(PlayerIOChannel.CreateObjectsOutput output)
             {
                 // The new object is built from the properties that were sent, together with the
                 // key and version the server returned.
@@ -898,11 +898,11 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public class LoadMyPlayerObjectRequest : identifier142.LoadMyPlayerObjectCaller<DatabaseObject>
+        public class LoadMyPlayerObjectRequest : PlayerIOChannel.LoadMyPlayerObjectCaller<DatabaseObject>
         {
             public BigDB Owner;
 
-            public override DatabaseObject Convert(identifier142.LoadMyPlayerObjectOutput output)
+            public override DatabaseObject Convert(PlayerIOChannel.LoadMyPlayerObjectOutput output)
             {
                 // The player object always belongs to the "PlayerObjects" table, which is why the
                 // table name is fixed here.
@@ -910,7 +910,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public class LoadKeysRequest : identifier142.LoadObjectsCaller<DatabaseObject[]>
+        public class LoadKeysRequest : PlayerIOChannel.LoadObjectsCaller<DatabaseObject[]>
         {
             public BigDB Owner;
             public string Table;
@@ -925,9 +925,9 @@ namespace PlayerIOClient.Internal
                 this.Owner = owner;
                 this.Table = table;
                 this.Keys = keys;
-                this.ObjectIds = new List<identifier142.DatabaseObjectId>(1)
+                this.ObjectIds = new List<PlayerIOChannel.DatabaseObjectId>(1)
                 {
-                    new identifier142.DatabaseObjectId()
+                    new PlayerIOChannel.DatabaseObjectId()
                     {
                         Table = table,
                         Keys = new List<string>(keys)
@@ -939,7 +939,7 @@ namespace PlayerIOClient.Internal
             /// The result has one slot per requested key, in request order. Keys the server did not
             /// return stay null, and a null object list from the server leaves every slot null.
             /// </summary>
-            public override DatabaseObject[] Convert(identifier142.LoadObjectsOutput output)
+            public override DatabaseObject[] Convert(PlayerIOChannel.LoadObjectsOutput output)
             {
                 DatabaseObject[] retval = new DatabaseObject[Keys.Length];
                 for (int i = 0; i != Keys.Length; i++)
@@ -954,21 +954,21 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        private class LoadKeysOrCreateRequest : identifier142.CreateObjectsCaller<DatabaseObject[]>
+        private class LoadKeysOrCreateRequest : PlayerIOChannel.CreateObjectsCaller<DatabaseObject[]>
         {
             public BigDB Owner;
             public string Table;
 
-            public override DatabaseObject[] Convert(identifier142.CreateObjectsOutput output)
+            public override DatabaseObject[] Convert(PlayerIOChannel.CreateObjectsOutput output)
             {
                 // A null object list from the server yields an empty array rather than null.
                 if (output.Objects == null)
                     return new DatabaseObject[0];
-                return IArrayExtensions.ConvertToArray<identifier142.PlayerObject, ServerDatabaseObject>(output.Objects, obj => new ServerDatabaseObject(Owner, Table, obj.Key, obj.Version, obj.Properties, false));
+                return IArrayExtensions.ConvertToArray<PlayerIOChannel.PlayerObject, ServerDatabaseObject>(output.Objects, obj => new ServerDatabaseObject(Owner, Table, obj.Key, obj.Version, obj.Properties, false));
             }
         }
 
-        public class LoadSingleRequest : identifier142.LoadMatchingObjectsCaller<DatabaseObject>
+        public class LoadSingleRequest : PlayerIOChannel.LoadMatchingObjectsCaller<DatabaseObject>
         {
             public BigDB Owner;
 
@@ -976,7 +976,7 @@ namespace PlayerIOClient.Internal
             /// With no match the result is null. Otherwise only the first returned object is used,
             /// which fits the Limit of 1 set by both LoadSingle overloads.
             /// </summary>
-            public override DatabaseObject Convert(identifier142.LoadMatchingObjectsOutput output)
+            public override DatabaseObject Convert(PlayerIOChannel.LoadMatchingObjectsOutput output)
             {
                 if (output.Objects == null)
                     return null;
@@ -984,13 +984,13 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public class LoadRangeRequest : identifier142.LoadIndexRangeCaller<DatabaseObject[]>
+        public class LoadRangeRequest : PlayerIOChannel.LoadIndexRangeCaller<DatabaseObject[]>
         {
             public BigDB Owner;
 
-            public override DatabaseObject[] Convert(identifier142.LoadIndexRangeOutput output)
+            public override DatabaseObject[] Convert(PlayerIOChannel.LoadIndexRangeOutput output)
             {
-                return IArrayExtensions.ConvertToArray<identifier142.PlayerObject, ServerDatabaseObject>(output.Objects, o => new ServerDatabaseObject(Owner, Table, o.Key, o.Version, o.Properties, false));
+                return IArrayExtensions.ConvertToArray<PlayerIOChannel.PlayerObject, ServerDatabaseObject>(output.Objects, o => new ServerDatabaseObject(Owner, Table, o.Key, o.Version, o.Properties, false));
             }
         }
 
@@ -1002,7 +1002,7 @@ namespace PlayerIOClient.Internal
         {
             public BigDBImpl Owner;
             public List<DatabaseObject> Objects;
-            public List<identifier142.Changeset> TargetState;
+            public List<PlayerIOChannel.Changeset> TargetState;
             public bool FullOverwrite;
             public bool UseOptimisticLocks;
             public bool CreateIfMissing;
@@ -1077,18 +1077,18 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Execute()
             {
-                List<identifier142.Changeset> updatedTargets = new List<identifier142.Changeset>();
+                List<PlayerIOChannel.Changeset> updatedTargets = new List<PlayerIOChannel.Changeset>();
                 bool[] hasChanged = new bool[TargetState.Count];
                 for (int i = 0; i != TargetState.Count; i++)
                 {
-                    List<identifier142.DatabaseProperty> currentState = BigDBImpl.getCore(Objects[i]).ServerState as List<identifier142.DatabaseProperty>;
-                    List<identifier142.DatabaseProperty> changes = currentState == null || TargetState[i].FullOverwrite ? TargetState[i].Changes : BigDBImpl.getChanges(currentState, TargetState[i].Changes);
+                    List<PlayerIOChannel.DatabaseProperty> currentState = BigDBImpl.getCore(Objects[i]).ServerState as List<PlayerIOChannel.DatabaseProperty>;
+                    List<PlayerIOChannel.DatabaseProperty> changes = currentState == null || TargetState[i].FullOverwrite ? TargetState[i].Changes : BigDBImpl.getChanges(currentState, TargetState[i].Changes);
                     // A full overwrite is sent even with an empty change list, since it must
                     // replace the stored object. Otherwise objects without changes are left out of
                     // the request entirely.
                     if (changes.Count > 0 || TargetState[i].FullOverwrite)
                     {
-                        updatedTargets.Add(new identifier142.Changeset()
+                        updatedTargets.Add(new PlayerIOChannel.Changeset()
                         {
                             Changes = changes,
                             FullOverwrite = TargetState[i].FullOverwrite,
@@ -1106,7 +1106,7 @@ namespace PlayerIOClient.Internal
                     // counter walks those versions over only the objects that were sent, so e.g.
                     // with objects A, B and C where only A and C changed, A gets newVersions[0]
                     // and C gets newVersions[1].
-                    Owner.channel.SaveObjectChanges(identifier142.LockType.LockAll, updatedTargets, CreateIfMissing, delegate(List<string> newVersions)
+                    Owner.channel.SaveObjectChanges(PlayerIOChannel.LockType.LockAll, updatedTargets, CreateIfMissing, delegate(List<string> newVersions)
                     {
                         int j = 0;
                         for (int i = 0; i != Objects.Count; i++)

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier142
+	public abstract partial class PlayerIOChannel
 	{
 		public partial class JoinClusterResult : IMessage
 		{
@@ -482,9 +482,9 @@ namespace PlayerIOClient.Internal
 		/// turns the reply into T with Convert. Set the fields and Channel before calling. A null
 		/// list or string field is simply left out of the request.
 		/// </summary>
-		public abstract class identifier755<T>
+		public abstract class JoinClusterCaller<T>
 		{
-			public identifier142 Channel;
+			public PlayerIOChannel Channel;
 			bool inUse;
 			Callback<T> onSuccess;
 			public string ClusterAccessKey;
@@ -505,7 +505,7 @@ namespace PlayerIOClient.Internal
 			/// Maps the decoded reply to the caller's result type. It is used by both the blocking
 			/// and the asynchronous paths.
 			/// </summary>
-			public abstract T Convert(identifier142.JoinClusterResult output);
+			public abstract T Convert(PlayerIOChannel.JoinClusterResult output);
 			
 			/// <summary>
 			/// Blocking variant. It does not check or set inUse, so it can be called repeatedly and
@@ -515,7 +515,7 @@ namespace PlayerIOClient.Internal
 			{
 				// The request object is built from the current field values at call time. Later
 				// changes to the fields do not affect a request already sent.
-				return Convert(Channel.Call<identifier142.JoinClusterArgs, identifier142.JoinClusterResult, PlayerIOError>(504, new identifier142.JoinClusterArgs {ClusterAccessKey = ClusterAccessKey, IsDevelopmentServer = IsDevelopmentServer, Ports = Ports, MachineName = MachineName, Version = Version, MachineId = MachineId, OS = os, CPU = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed}));
+				return Convert(Channel.Call<PlayerIOChannel.JoinClusterArgs, PlayerIOChannel.JoinClusterResult, PlayerIOError>(504, new PlayerIOChannel.JoinClusterArgs {ClusterAccessKey = ClusterAccessKey, IsDevelopmentServer = IsDevelopmentServer, Ports = Ports, MachineName = MachineName, Version = Version, MachineId = MachineId, OS = os, CPU = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed}));
 			}
 			/// <summary>
 			/// Only one asynchronous call per instance. In this class, inUse is set here and never
@@ -530,14 +530,14 @@ namespace PlayerIOClient.Internal
 				// Stored before the call is issued, so the reply handler can find it even if
 				// Channel completes synchronously.
 				this.onSuccess = onSuccess;
-				Channel.Call<identifier142.JoinClusterArgs, identifier142.JoinClusterResult, PlayerIOError>(504, new identifier142.JoinClusterArgs {ClusterAccessKey = ClusterAccessKey, IsDevelopmentServer = IsDevelopmentServer, Ports = Ports, MachineName = MachineName, Version = Version, MachineId = MachineId, OS = os, CPU = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed}, success, onError);
+				Channel.Call<PlayerIOChannel.JoinClusterArgs, PlayerIOChannel.JoinClusterResult, PlayerIOError>(504, new PlayerIOChannel.JoinClusterArgs {ClusterAccessKey = ClusterAccessKey, IsDevelopmentServer = IsDevelopmentServer, Ports = Ports, MachineName = MachineName, Version = Version, MachineId = MachineId, OS = os, CPU = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed}, success, onError);
 			}
 			
 			/// <summary>
 			/// Convert runs even when no success callback was given. Any exception it throws comes
 			/// out on the thread that delivers the reply.
 			/// </summary>
-			void success(identifier142.JoinClusterResult output)
+			void success(PlayerIOChannel.JoinClusterResult output)
 			{
 				var result = Convert(output);
 				// A null callback is allowed. The converted result is then discarded.

@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier142 {
+    public abstract partial class PlayerIOChannel {
         /// <summary>
         /// Response message with six optional fields numbered 1 to 6; null strings and a false flag
         /// are left off the wire entirely.
@@ -40,9 +40,9 @@ namespace PlayerIOClient.Internal {
                 set {partnerId = value;}
             }
 
-            private identifier142.PlayerInsightState playerInsightState;
+            private PlayerIOChannel.PlayerInsightState playerInsightState;
 
-            public identifier142.PlayerInsightState PlayerInsightState {
+            public PlayerIOChannel.PlayerInsightState PlayerInsightState {
                 get {return playerInsightState;}
                 set {playerInsightState = value;}
             }
@@ -128,7 +128,7 @@ namespace PlayerIOClient.Internal {
                         }
                         // A fresh instance is filled on each occurrence, so a second field 6
                         // replaces rather than merges.
-                        this.PlayerInsightState = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
+                        this.PlayerInsightState = reader.ReadMessage<PlayerIOChannel.PlayerInsightState>(new PlayerIOChannel.PlayerInsightState());
                         break;
                     default:
                         reader.Skip(fieldNumber, wireType);

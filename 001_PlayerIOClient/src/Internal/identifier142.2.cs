@@ -1,7 +1,7 @@
 using System;
 
 namespace PlayerIOClient.Internal {
-	public abstract partial class identifier142 {
+	public abstract partial class PlayerIOChannel {
 		public partial class PayVaultRefreshArgs : IMessage {
 			/// <summary>
 			/// A null field is left out entirely, so the receiver cannot tell a null from a field
@@ -71,8 +71,8 @@ namespace PlayerIOClient.Internal {
 		public class PayVaultRefreshOutput : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.PayVaultContents vaultContents;
-			public identifier142.PayVaultContents VaultContents {
+			private PlayerIOChannel.PayVaultContents vaultContents;
+			public PlayerIOChannel.PayVaultContents VaultContents {
 				get {
 					return this.vaultContents;
 				}
@@ -99,7 +99,7 @@ namespace PlayerIOClient.Internal {
 							// A fresh nested instance is created for each occurrence. If tag 1
 							// appears twice, the later one replaces the earlier one rather than
 							// merging with it.
-							this.VaultContents = reader.ReadMessage<identifier142.PayVaultContents>(new identifier142.PayVaultContents());
+							this.VaultContents = reader.ReadMessage<PlayerIOChannel.PayVaultContents>(new PlayerIOChannel.PayVaultContents());
 							break;
 					}
 				}
@@ -123,21 +123,21 @@ namespace PlayerIOClient.Internal {
 		/// calling. A null value for either field leaves it off the request.
 		/// </summary>
 		public abstract class PayVaultRefreshCaller<T> {
-			public identifier142 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string LastVersion;
 			public string TargetUserId;
-			public abstract T Convert(identifier142.PayVaultRefreshOutput output);
+			public abstract T Convert(PlayerIOChannel.PayVaultRefreshOutput output);
 			/// <summary>
 			/// Blocking call. It does not check or set inUse, so it can be repeated on the same
 			/// instance and can run alongside an async call.
 			/// </summary>
 			public T Call() {
-				identifier142.PayVaultRefreshArgs input = new identifier142.PayVaultRefreshArgs();
+				PlayerIOChannel.PayVaultRefreshArgs input = new PlayerIOChannel.PayVaultRefreshArgs();
 				input.LastVersion = LastVersion;
 				input.TargetUserId = TargetUserId;
-				identifier142.PayVaultRefreshOutput output = Channel.Call<identifier142.PayVaultRefreshArgs, identifier142.PayVaultRefreshOutput, PlayerIOError>(163, input);
+				PlayerIOChannel.PayVaultRefreshOutput output = Channel.Call<PlayerIOChannel.PayVaultRefreshArgs, PlayerIOChannel.PayVaultRefreshOutput, PlayerIOError>(163, input);
 				return Convert(output);
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
@@ -148,16 +148,16 @@ namespace PlayerIOClient.Internal {
 				// The callback is stored before the request is sent, so it is already in place
 				// when success runs.
 				this.onSuccess = onSuccess;
-				identifier142.PayVaultRefreshArgs input = new identifier142.PayVaultRefreshArgs();
+				PlayerIOChannel.PayVaultRefreshArgs input = new PlayerIOChannel.PayVaultRefreshArgs();
 				input.LastVersion = LastVersion;
 				input.TargetUserId = TargetUserId;
-				Channel.Call<identifier142.PayVaultRefreshArgs, identifier142.PayVaultRefreshOutput, PlayerIOError>(163, input, success, onError);
+				Channel.Call<PlayerIOChannel.PayVaultRefreshArgs, PlayerIOChannel.PayVaultRefreshOutput, PlayerIOError>(163, input, success, onError);
 			}
 			/// <summary>
 			/// Convert runs even when onSuccess is null, so any side effects of Convert still
 			/// happen. onError is handed straight to Channel and is not routed through this class.
 			/// </summary>
-			private void success(identifier142.PayVaultRefreshOutput output) {
+			private void success(PlayerIOChannel.PayVaultRefreshOutput output) {
 				T converted = this.Convert(output);
 				if(onSuccess != null) onSuccess.Invoke(converted);
 			}
@@ -250,8 +250,8 @@ namespace PlayerIOClient.Internal {
 		public class PayVaultConsumeOutput : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.PayVaultContents vaultContents;
-			public identifier142.PayVaultContents VaultContents {
+			private PlayerIOChannel.PayVaultContents vaultContents;
+			public PlayerIOChannel.PayVaultContents VaultContents {
 				get {
 					return this.vaultContents;
 				}
@@ -273,7 +273,7 @@ namespace PlayerIOClient.Internal {
 						default: reader.Skip(tag, wireType); break;
 						case 1:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
-							this.VaultContents = reader.ReadMessage<identifier142.PayVaultContents>(new identifier142.PayVaultContents());
+							this.VaultContents = reader.ReadMessage<PlayerIOChannel.PayVaultContents>(new PlayerIOChannel.PayVaultContents());
 							break;
 					}
 				}
@@ -295,17 +295,17 @@ namespace PlayerIOClient.Internal {
 		/// list before the request is encoded changes what is sent.
 		/// </summary>
 		public abstract class PayVaultConsumeCaller<T> {
-			public identifier142 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public System.Collections.Generic.List<string> Ids;
 			public string TargetUserId;
-			public abstract T Convert(identifier142.PayVaultConsumeOutput output);
+			public abstract T Convert(PlayerIOChannel.PayVaultConsumeOutput output);
 			public T Call() {
-				identifier142.PayVaultConsumeArgs input = new identifier142.PayVaultConsumeArgs();
+				PlayerIOChannel.PayVaultConsumeArgs input = new PlayerIOChannel.PayVaultConsumeArgs();
 				input.Ids = Ids;
 				input.TargetUserId = TargetUserId;
-				identifier142.PayVaultConsumeOutput output = Channel.Call<identifier142.PayVaultConsumeArgs, identifier142.PayVaultConsumeOutput, PlayerIOError>(166, input);
+				PlayerIOChannel.PayVaultConsumeOutput output = Channel.Call<PlayerIOChannel.PayVaultConsumeArgs, PlayerIOChannel.PayVaultConsumeOutput, PlayerIOError>(166, input);
 				return Convert(output);
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
@@ -314,12 +314,12 @@ namespace PlayerIOClient.Internal {
 				if(inUse) throw new Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				identifier142.PayVaultConsumeArgs input = new identifier142.PayVaultConsumeArgs();
+				PlayerIOChannel.PayVaultConsumeArgs input = new PlayerIOChannel.PayVaultConsumeArgs();
 				input.Ids = Ids;
 				input.TargetUserId = TargetUserId;
-				Channel.Call<identifier142.PayVaultConsumeArgs, identifier142.PayVaultConsumeOutput, PlayerIOError>(166, input, success, onError);
+				Channel.Call<PlayerIOChannel.PayVaultConsumeArgs, PlayerIOChannel.PayVaultConsumeOutput, PlayerIOError>(166, input, success, onError);
 			}
-			private void success(identifier142.PayVaultConsumeOutput output) {
+			private void success(PlayerIOChannel.PayVaultConsumeOutput output) {
 				T converted = this.Convert(output);
 				if(onSuccess != null) onSuccess.Invoke(converted);
 			}
@@ -422,8 +422,8 @@ namespace PlayerIOClient.Internal {
 		public class PayVaultCreditOutput : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.PayVaultContents vaultContents;
-			public identifier142.PayVaultContents VaultContents {
+			private PlayerIOChannel.PayVaultContents vaultContents;
+			public PlayerIOChannel.PayVaultContents VaultContents {
 				get {
 					return this.vaultContents;
 				}
@@ -445,7 +445,7 @@ namespace PlayerIOClient.Internal {
 						default: reader.Skip(tag, wireType); break;
 						case 1:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
-							this.VaultContents = reader.ReadMessage<identifier142.PayVaultContents>(new identifier142.PayVaultContents());
+							this.VaultContents = reader.ReadMessage<PlayerIOChannel.PayVaultContents>(new PlayerIOChannel.PayVaultContents());
 							break;
 					}
 				}
@@ -468,22 +468,22 @@ namespace PlayerIOClient.Internal {
 		/// built.
 		/// </summary>
 		public abstract class PayVaultCreditCaller<T> {
-			public identifier142 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public uint Amount;
 			public string Reason;
 			public string TargetUserId;
-			public abstract T Convert(identifier142.PayVaultCreditOutput output);
+			public abstract T Convert(PlayerIOChannel.PayVaultCreditOutput output);
 			/// <summary>
 			/// Blocking call. Errors come from Channel.Call, which is typed with PlayerIOError.
 			/// </summary>
 			public T Call() {
-				identifier142.PayVaultCreditArgs input = new identifier142.PayVaultCreditArgs();
+				PlayerIOChannel.PayVaultCreditArgs input = new PlayerIOChannel.PayVaultCreditArgs();
 				input.Amount = Amount;
 				input.Reason = Reason;
 				input.TargetUserId = TargetUserId;
-				identifier142.PayVaultCreditOutput output = Channel.Call<identifier142.PayVaultCreditArgs, identifier142.PayVaultCreditOutput, PlayerIOError>(169, input);
+				PlayerIOChannel.PayVaultCreditOutput output = Channel.Call<PlayerIOChannel.PayVaultCreditArgs, PlayerIOChannel.PayVaultCreditOutput, PlayerIOError>(169, input);
 				return Convert(output);
 			}
 			/// <summary>
@@ -493,13 +493,13 @@ namespace PlayerIOClient.Internal {
 				if(inUse) throw new Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				identifier142.PayVaultCreditArgs input = new identifier142.PayVaultCreditArgs();
+				PlayerIOChannel.PayVaultCreditArgs input = new PlayerIOChannel.PayVaultCreditArgs();
 				input.Amount = Amount;
 				input.Reason = Reason;
 				input.TargetUserId = TargetUserId;
-				Channel.Call<identifier142.PayVaultCreditArgs, identifier142.PayVaultCreditOutput, PlayerIOError>(169, input, success, onError);
+				Channel.Call<PlayerIOChannel.PayVaultCreditArgs, PlayerIOChannel.PayVaultCreditOutput, PlayerIOError>(169, input, success, onError);
 			}
-			private void success(identifier142.PayVaultCreditOutput output) {
+			private void success(PlayerIOChannel.PayVaultCreditOutput output) {
 				T converted = this.Convert(output);
 				if(onSuccess != null) onSuccess.Invoke(converted);
 			}
@@ -597,8 +597,8 @@ namespace PlayerIOClient.Internal {
 		public class PayVaultDebitOutput : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.PayVaultContents vaultContents;
-			public identifier142.PayVaultContents VaultContents {
+			private PlayerIOChannel.PayVaultContents vaultContents;
+			public PlayerIOChannel.PayVaultContents VaultContents {
 				get {
 					return this.vaultContents;
 				}
@@ -620,7 +620,7 @@ namespace PlayerIOClient.Internal {
 						default: reader.Skip(tag, wireType); break;
 						case 1:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
-							this.VaultContents = reader.ReadMessage<identifier142.PayVaultContents>(new identifier142.PayVaultContents());
+							this.VaultContents = reader.ReadMessage<PlayerIOChannel.PayVaultContents>(new PlayerIOChannel.PayVaultContents());
 							break;
 					}
 				}
@@ -642,19 +642,19 @@ namespace PlayerIOClient.Internal {
 		/// callers in this file.
 		/// </summary>
 		public abstract class PayVaultDebitCaller<T> {
-			public identifier142 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public uint Amount;
 			public string Reason;
 			public string TargetUserId;
-			public abstract T Convert(identifier142.PayVaultDebitOutput output);
+			public abstract T Convert(PlayerIOChannel.PayVaultDebitOutput output);
 			public T Call() {
-				identifier142.PayVaultDebitArgs input = new identifier142.PayVaultDebitArgs();
+				PlayerIOChannel.PayVaultDebitArgs input = new PlayerIOChannel.PayVaultDebitArgs();
 				input.Amount = Amount;
 				input.Reason = Reason;
 				input.TargetUserId = TargetUserId;
-				identifier142.PayVaultDebitOutput output = Channel.Call<identifier142.PayVaultDebitArgs, identifier142.PayVaultDebitOutput, PlayerIOError>(172, input);
+				PlayerIOChannel.PayVaultDebitOutput output = Channel.Call<PlayerIOChannel.PayVaultDebitArgs, PlayerIOChannel.PayVaultDebitOutput, PlayerIOError>(172, input);
 				return Convert(output);
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
@@ -662,13 +662,13 @@ namespace PlayerIOClient.Internal {
 				if(inUse) throw new Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				identifier142.PayVaultDebitArgs input = new identifier142.PayVaultDebitArgs();
+				PlayerIOChannel.PayVaultDebitArgs input = new PlayerIOChannel.PayVaultDebitArgs();
 				input.Amount = Amount;
 				input.Reason = Reason;
 				input.TargetUserId = TargetUserId;
-				Channel.Call<identifier142.PayVaultDebitArgs, identifier142.PayVaultDebitOutput, PlayerIOError>(172, input, success, onError);
+				Channel.Call<PlayerIOChannel.PayVaultDebitArgs, PlayerIOChannel.PayVaultDebitOutput, PlayerIOError>(172, input, success, onError);
 			}
-			private void success(identifier142.PayVaultDebitOutput output) {
+			private void success(PlayerIOChannel.PayVaultDebitOutput output) {
 				T converted = this.Convert(output);
 				if(onSuccess != null) onSuccess.Invoke(converted);
 			}
@@ -680,10 +680,10 @@ namespace PlayerIOClient.Internal {
 		public class PayVaultBuyArgs : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private System.Collections.Generic.List<identifier142.PayVaultItemPurchase> items;
+			private System.Collections.Generic.List<PlayerIOChannel.PayVaultItemPurchase> items;
 			private bool storeItems;
 			private string targetUserId;
-			public System.Collections.Generic.List<identifier142.PayVaultItemPurchase> Items {
+			public System.Collections.Generic.List<PlayerIOChannel.PayVaultItemPurchase> Items {
 				get {
 					return this.items;
 				}
@@ -709,7 +709,7 @@ namespace PlayerIOClient.Internal {
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if(this.Items != null && this.Items.Count > 0) {
-					foreach(identifier142.PayVaultItemPurchase val in this.Items) {
+					foreach(PlayerIOChannel.PayVaultItemPurchase val in this.Items) {
 						// Null items are skipped both here and in CalculateSize, so neither the
 						// written bytes nor the announced size include them.
 						if(val == null) continue;
@@ -739,8 +739,8 @@ namespace PlayerIOClient.Internal {
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "Items");
 							// Every tag 1 appends a newly read item. A list that was set before
 							// deserializing keeps its old entries at the front.
-							if(this.Items == null) this.Items = new System.Collections.Generic.List<identifier142.PayVaultItemPurchase>();
-							this.Items.Add(reader.ReadMessage<identifier142.PayVaultItemPurchase>(new identifier142.PayVaultItemPurchase()));
+							if(this.Items == null) this.Items = new System.Collections.Generic.List<PlayerIOChannel.PayVaultItemPurchase>();
+							this.Items.Add(reader.ReadMessage<PlayerIOChannel.PayVaultItemPurchase>(new PlayerIOChannel.PayVaultItemPurchase()));
 							break;
 						case 2:
 							if(wireType != WireType.Varint) throw new MessageParseException(2, "StoreItems");
@@ -757,7 +757,7 @@ namespace PlayerIOClient.Internal {
 				if(cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if(this.Items != null && this.Items.Count > 0) {
-					foreach(identifier142.PayVaultItemPurchase val in this.Items) {
+					foreach(PlayerIOChannel.PayVaultItemPurchase val in this.Items) {
 						if(val == null) continue;
 						size += SizeCalculator.GetTagSize(1);
 						// Each item's size is cached under the same id. An item shared between two
@@ -786,8 +786,8 @@ namespace PlayerIOClient.Internal {
 		public class PayVaultBuyOutput : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.PayVaultContents vaultContents;
-			public identifier142.PayVaultContents VaultContents {
+			private PlayerIOChannel.PayVaultContents vaultContents;
+			public PlayerIOChannel.PayVaultContents VaultContents {
 				get {
 					return this.vaultContents;
 				}
@@ -809,7 +809,7 @@ namespace PlayerIOClient.Internal {
 						default: reader.Skip(tag, wireType); break;
 						case 1:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "VaultContents");
-							this.VaultContents = reader.ReadMessage<identifier142.PayVaultContents>(new identifier142.PayVaultContents());
+							this.VaultContents = reader.ReadMessage<PlayerIOChannel.PayVaultContents>(new PlayerIOChannel.PayVaultContents());
 							break;
 					}
 				}
@@ -831,23 +831,23 @@ namespace PlayerIOClient.Internal {
 		/// it is not sent at all.
 		/// </summary>
 		public abstract class PayVaultBuyCaller<T> {
-			public identifier142 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
-			public System.Collections.Generic.List<identifier142.PayVaultItemPurchase> Items;
+			public System.Collections.Generic.List<PlayerIOChannel.PayVaultItemPurchase> Items;
 			public bool StoreItems;
 			public string TargetUserId;
-			public abstract T Convert(identifier142.PayVaultBuyOutput output);
+			public abstract T Convert(PlayerIOChannel.PayVaultBuyOutput output);
 			/// <summary>
 			/// Builds a fresh request on every call, so repeated blocking calls each use the field
 			/// values current at that moment.
 			/// </summary>
 			public T Call() {
-				identifier142.PayVaultBuyArgs input = new identifier142.PayVaultBuyArgs();
+				PlayerIOChannel.PayVaultBuyArgs input = new PlayerIOChannel.PayVaultBuyArgs();
 				input.Items = Items;
 				input.StoreItems = StoreItems;
 				input.TargetUserId = TargetUserId;
-				identifier142.PayVaultBuyOutput output = Channel.Call<identifier142.PayVaultBuyArgs, identifier142.PayVaultBuyOutput, PlayerIOError>(175, input);
+				PlayerIOChannel.PayVaultBuyOutput output = Channel.Call<PlayerIOChannel.PayVaultBuyArgs, PlayerIOChannel.PayVaultBuyOutput, PlayerIOError>(175, input);
 				return Convert(output);
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
@@ -855,17 +855,17 @@ namespace PlayerIOClient.Internal {
 				if(inUse) throw new Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				identifier142.PayVaultBuyArgs input = new identifier142.PayVaultBuyArgs();
+				PlayerIOChannel.PayVaultBuyArgs input = new PlayerIOChannel.PayVaultBuyArgs();
 				input.Items = Items;
 				input.StoreItems = StoreItems;
 				input.TargetUserId = TargetUserId;
-				Channel.Call<identifier142.PayVaultBuyArgs, identifier142.PayVaultBuyOutput, PlayerIOError>(175, input, success, onError);
+				Channel.Call<PlayerIOChannel.PayVaultBuyArgs, PlayerIOChannel.PayVaultBuyOutput, PlayerIOError>(175, input, success, onError);
 			}
 			/// <summary>
 			/// The response's vault contents are turned into T by Convert before the callback sees
 			/// them.
 			/// </summary>
-			private void success(identifier142.PayVaultBuyOutput output) {
+			private void success(PlayerIOChannel.PayVaultBuyOutput output) {
 				T converted = this.Convert(output);
 				if(onSuccess != null) onSuccess.Invoke(converted);
 			}
@@ -877,9 +877,9 @@ namespace PlayerIOClient.Internal {
 		public class PayVaultGiveArgs : IMessage {
 			private object cachedSizeId;
 			private int cachedSize;
-			private System.Collections.Generic.List<identifier142.PayVaultItemPurchase> items;
+			private System.Collections.Generic.List<PlayerIOChannel.PayVaultItemPurchase> items;
 			private string targetUserId;
-			public System.Collections.Generic.List<identifier142.PayVaultItemPurchase> Items {
+			public System.Collections.Generic.List<PlayerIOChannel.PayVaultItemPurchase> Items {
 				get {
 					return this.items;
 				}
@@ -899,7 +899,7 @@ namespace PlayerIOClient.Internal {
 				// When the list is null or empty, no tag 1 is written, so the two cases encode the
 				// same.
 				if(this.Items != null && this.Items.Count > 0) {
-					foreach(identifier142.PayVaultItemPurchase val in this.Items) {
+					foreach(PlayerIOChannel.PayVaultItemPurchase val in this.Items) {
 						if(val == null) continue;
 						writer.WriteTag(1, WireType.LengthDelimited);
 						writer.WriteMessage(val, sizeCacheId);
@@ -920,8 +920,8 @@ namespace PlayerIOClient.Internal {
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(1, "Items");
 							// The list is created lazily and every tag 1 adds one item. Repeated
 							// tags accumulate rather than replace earlier ones.
-							if(this.Items == null) this.Items = new System.Collections.Generic.List<identifier142.PayVaultItemPurchase>();
-							this.Items.Add(reader.ReadMessage<identifier142.PayVaultItemPurchase>(new identifier142.PayVaultItemPurchase()));
+							if(this.Items == null) this.Items = new System.Collections.Generic.List<PlayerIOChannel.PayVaultItemPurchase>();
+							this.Items.Add(reader.ReadMessage<PlayerIOChannel.PayVaultItemPurchase>(new PlayerIOChannel.PayVaultItemPurchase()));
 							break;
 						case 2:
 							if(wireType != WireType.LengthDelimited) throw new MessageParseException(2, "TargetUserId");
@@ -936,7 +936,7 @@ namespace PlayerIOClient.Internal {
 				// Must mirror Serialize exactly, including skipping null items, or the length
 				// prefix written by the enclosing message would be wrong.
 				if(this.Items != null && this.Items.Count > 0) {
-					foreach(identifier142.PayVaultItemPurchase val in this.Items) {
+					foreach(PlayerIOChannel.PayVaultItemPurchase val in this.Items) {
 						if(val == null) continue;
 						size += SizeCalculator.GetTagSize(1);
 						size += SizeCalculator.GetMessageSize(val, sizeCacheId);
@@ -958,7 +958,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.PayVaultContents vaultContents;
+			private PlayerIOChannel.PayVaultContents vaultContents;
 		}
 	}
 }

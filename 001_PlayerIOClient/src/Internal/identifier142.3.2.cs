@@ -1,18 +1,18 @@
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier142 {
+    public abstract partial class PlayerIOChannel {
         /// <summary>
         /// Caller for request 421. Subclasses supply Convert to turn the reply into T; the public
         /// fields below fill the request when a call is made, not when they are set.
         /// </summary>
         public abstract class SteamConnectCaller<T> {
-            public identifier142 Channel;
-            public abstract T Convert(identifier142.SteamConnectResult output);
+            public PlayerIOChannel Channel;
+            public abstract T Convert(PlayerIOChannel.SteamConnectResult output);
 
             /// <summary>
             /// Blocking variant; it does not touch inUse, so it can run any number of times.
             /// </summary>
             public T Call() {
-                return Convert(Channel.Call<identifier142.SteamConnectArguments, identifier142.SteamConnectResult, PlayerIOError>(421, new identifier142.SteamConnectArguments {
+                return Convert(Channel.Call<PlayerIOChannel.SteamConnectArguments, PlayerIOChannel.SteamConnectResult, PlayerIOError>(421, new PlayerIOChannel.SteamConnectArguments {
                     GameId = GameId,
                     SteamAppId = SteamAppId,
                     SteamSessionTicket = SteamSessionTicket,
@@ -33,7 +33,7 @@ namespace PlayerIOClient.Internal {
                 if(inUse)throw new System.Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier142.SteamConnectArguments, identifier142.SteamConnectResult, PlayerIOError>(421, new identifier142.SteamConnectArguments {
+                Channel.Call<PlayerIOChannel.SteamConnectArguments, PlayerIOChannel.SteamConnectResult, PlayerIOError>(421, new PlayerIOChannel.SteamConnectArguments {
                     GameId = GameId,
                     SteamAppId = SteamAppId,
                     SteamSessionTicket = SteamSessionTicket,
@@ -46,7 +46,7 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Runs on the reply; a null onSuccess still runs Convert but discards the result.
             /// </summary>
-            private void success(identifier142.SteamConnectResult output) {
+            private void success(PlayerIOChannel.SteamConnectResult output) {
                 T result = Convert(output);
                 if(onSuccess != null) onSuccess(result);
             }

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
 	//Server-Endpoint
-    public abstract partial class identifier142 {
+    public abstract partial class PlayerIOChannel {
 		public partial class PayVaultGiveOutput : IMessage
 		{
-			public identifier142.PayVaultContents VaultContents { get { return this.vaultContents; }set { this.vaultContents = value; } }
+			public PlayerIOChannel.PayVaultContents VaultContents { get { return this.vaultContents; }set { this.vaultContents = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -45,7 +45,7 @@ namespace PlayerIOClient.Internal {
 								// A field that appears more than once replaces the earlier value.
 								// Each occurrence is read into a fresh instance; the two are not
 								// merged.
-								this.VaultContents = reader.ReadMessage<identifier142.PayVaultContents>(new identifier142.PayVaultContents());
+								this.VaultContents = reader.ReadMessage<PlayerIOChannel.PayVaultContents>(new PlayerIOChannel.PayVaultContents());
 							}
 							else {
 								// A known field number with the wrong wire type is treated as
@@ -104,16 +104,16 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Reference to the channel to use this request.
 			/// </summary>
-			public identifier142 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
-			public List<identifier142.PayVaultItemPurchase> Items;
+			public List<PlayerIOChannel.PayVaultItemPurchase> Items;
 			public string TargetUserId;
 			
 			/// <summary>
 			/// The method needs to be overriden in order to transform the outcoming data to a easier pattern..
 			/// </summary>
-			public abstract T Convert(identifier142.PayVaultGiveOutput output);
+			public abstract T Convert(PlayerIOChannel.PayVaultGiveOutput output);
 
 			/// <summary>
 			/// This is the blocking form. Any error comes from Channel.Call rather than through a
@@ -123,7 +123,7 @@ namespace PlayerIOClient.Internal {
 			{
 				// 178 is the request type number the channel sends with this message pair. It must
 				// match the server's expectations and differs for each request class in this file.
-				return Convert(Channel.Call<identifier142.PayVaultGiveArgs, identifier142.PayVaultGiveOutput, PlayerIOError>(178, new identifier142.PayVaultGiveArgs{Items=Items, TargetUserId=TargetUserId}));
+				return Convert(Channel.Call<PlayerIOChannel.PayVaultGiveArgs, PlayerIOChannel.PayVaultGiveOutput, PlayerIOError>(178, new PlayerIOChannel.PayVaultGiveArgs{Items=Items, TargetUserId=TargetUserId}));
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -144,7 +144,7 @@ namespace PlayerIOClient.Internal {
 					// onSuccess is stored on the instance because the private success handler
 					// below reads it when the response arrives.
 					this.onSuccess = onSuccess;
-					this.Channel.Call<identifier142.PayVaultGiveArgs,identifier142.PayVaultGiveOutput, PlayerIOError>(178, new identifier142.PayVaultGiveArgs{Items=Items, TargetUserId=TargetUserId}, success, onError);
+					this.Channel.Call<PlayerIOChannel.PayVaultGiveArgs,PlayerIOChannel.PayVaultGiveOutput, PlayerIOError>(178, new PlayerIOChannel.PayVaultGiveArgs{Items=Items, TargetUserId=TargetUserId}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
@@ -155,7 +155,7 @@ namespace PlayerIOClient.Internal {
 			/// Convert runs before the null check, so a subclass conversion still executes and can
 			/// throw even when the caller passed no success callback.
 			/// </summary>
-			private void success(identifier142.PayVaultGiveOutput output)
+			private void success(PlayerIOChannel.PayVaultGiveOutput output)
 			{
 				//We will sanitize the data befor forwareding it to the user.
 				T pretyoutput = Convert(output);
@@ -174,11 +174,11 @@ namespace PlayerIOClient.Internal {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string provider;
-			private List<identifier142.KeyValuePair> purchaseArguments;
-			private List<identifier142.PayVaultItemPurchase> items;
+			private List<PlayerIOChannel.KeyValuePair> purchaseArguments;
+			private List<PlayerIOChannel.PayVaultItemPurchase> items;
 			public string Provider { get { return this.provider; }set { this.provider = value; } }
-			public List<identifier142.KeyValuePair> PurchaseArguments { get { return this.purchaseArguments; }set { this.purchaseArguments = value; } }
-			public List<identifier142.PayVaultItemPurchase> Items { get { return this.items; }set { this.items = value; } }
+			public List<PlayerIOChannel.KeyValuePair> PurchaseArguments { get { return this.purchaseArguments; }set { this.purchaseArguments = value; } }
+			public List<PlayerIOChannel.PayVaultItemPurchase> Items { get { return this.items; }set { this.items = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -195,7 +195,7 @@ namespace PlayerIOClient.Internal {
 				// Null list entries are skipped both here and in CalculateSize. A list holding
 				// only nulls therefore serializes to no bytes for that field.
 				if (this.PurchaseArguments != null && this.PurchaseArguments.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.PurchaseArguments) {
+					foreach(PlayerIOChannel.KeyValuePair argument in this.PurchaseArguments) {
 						if (argument != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
@@ -203,7 +203,7 @@ namespace PlayerIOClient.Internal {
 					}
 				}
 				if (this.Items != null && this.Items.Count > 0) {
-					foreach(identifier142.PayVaultItemPurchase item in this.Items) {
+					foreach(PlayerIOChannel.PayVaultItemPurchase item in this.Items) {
 						if (item != null) {
 							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(item, sizeCacheId);
@@ -239,8 +239,8 @@ namespace PlayerIOClient.Internal {
 								// appended to for each repeated occurrence. Because it is never
 								// cleared, deserializing into an object that already holds entries
 								// appends to them.
-								if (this.PurchaseArguments == null) this.PurchaseArguments = new List<identifier142.KeyValuePair> ();
-								this.PurchaseArguments.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+								if (this.PurchaseArguments == null) this.PurchaseArguments = new List<PlayerIOChannel.KeyValuePair> ();
+								this.PurchaseArguments.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
 							}
 							else {
 								throw new MessageParseException(2, "PurchaseArguments");
@@ -249,8 +249,8 @@ namespace PlayerIOClient.Internal {
 						}
 						case 3: {
 							if (tag == WireType.LengthDelimited) {
-								if (this.Items == null) this.Items = new List<identifier142.PayVaultItemPurchase> ();
-								this.Items.Add(reader.ReadMessage<identifier142.PayVaultItemPurchase>(new identifier142.PayVaultItemPurchase()));
+								if (this.Items == null) this.Items = new List<PlayerIOChannel.PayVaultItemPurchase> ();
+								this.Items.Add(reader.ReadMessage<PlayerIOChannel.PayVaultItemPurchase>(new PlayerIOChannel.PayVaultItemPurchase()));
 							}
 							else {
 								throw new MessageParseException(3, "Items");
@@ -281,14 +281,14 @@ namespace PlayerIOClient.Internal {
 					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.Provider);
 				}
 				if (this.PurchaseArguments != null && this.PurchaseArguments.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.PurchaseArguments) {
+					foreach(PlayerIOChannel.KeyValuePair argument in this.PurchaseArguments) {
 						if (argument != null) {
 							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(argument, sizeCacheId);
 						}
 					}
 				}
 				if (this.Items != null && this.Items.Count > 0) {
-					foreach(identifier142.PayVaultItemPurchase item in this.Items) {
+					foreach(PlayerIOChannel.PayVaultItemPurchase item in this.Items) {
 						if (item != null) {
 							size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(item, sizeCacheId);
 						}
@@ -308,8 +308,8 @@ namespace PlayerIOClient.Internal {
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<identifier142.KeyValuePair> providerArguments;
-			public List<identifier142.KeyValuePair> ProviderArguments { get { return this.providerArguments; }set { this.providerArguments = value; } }
+			private List<PlayerIOChannel.KeyValuePair> providerArguments;
+			public List<PlayerIOChannel.KeyValuePair> ProviderArguments { get { return this.providerArguments; }set { this.providerArguments = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -320,7 +320,7 @@ namespace PlayerIOClient.Internal {
 			/// <seealso cref="MessageWriter"/>
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (this.ProviderArguments != null && this.ProviderArguments.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.ProviderArguments) {
+					foreach(PlayerIOChannel.KeyValuePair argument in this.ProviderArguments) {
 						if (argument != null) {
 							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
@@ -343,8 +343,8 @@ namespace PlayerIOClient.Internal {
 					switch (field) {
 						case 1: {
 							if (tag == WireType.LengthDelimited) {
-								if (this.ProviderArguments == null) this.ProviderArguments = new List<identifier142.KeyValuePair> ();
-								this.ProviderArguments.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+								if (this.ProviderArguments == null) this.ProviderArguments = new List<PlayerIOChannel.KeyValuePair> ();
+								this.ProviderArguments.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
 							}
 							else {
 								throw new MessageParseException(1, "ProviderArguments");
@@ -369,7 +369,7 @@ namespace PlayerIOClient.Internal {
 				if (this.cachedSizeId == sizeCacheId) return this.cachedSize;
 				int size = 0;
 				if (this.ProviderArguments != null && this.ProviderArguments.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.ProviderArguments) {
+					foreach(PlayerIOChannel.KeyValuePair argument in this.ProviderArguments) {
 						if (argument != null) {
 							size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(argument, sizeCacheId);
 						}
@@ -393,24 +393,24 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Reference to the channel to use this request.
 			/// </summary>
-			public identifier142 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 			public string Provider;
 			public Dictionary<string, string> PurchaseArguments;
-			public List<identifier142.PayVaultItemPurchase> Items;
+			public List<PlayerIOChannel.PayVaultItemPurchase> Items;
 			
 			/// <summary>
 			/// The method needs to be overriden in order to transform the outcoming data to a easier pattern..
 			/// </summary>
-			public abstract T Convert(identifier142.KeyValuePairsGroup output);
+			public abstract T Convert(PlayerIOChannel.KeyValuePairsGroup output);
 
 			public T Call()
 			{
 				// The dictionary is converted into the list of argument messages that field 2
 				// carries. Request type 181 is used by both Call and CallAsync, and the two must
 				// stay equal.
-				return Convert(Channel.Call<identifier142.PayVaultPaymentInfoArgs, identifier142.KeyValuePairsGroup, PlayerIOError>(181, new identifier142.PayVaultPaymentInfoArgs{Provider=Provider, PurchaseArguments=Converter.Convert(PurchaseArguments), Items=Items}));
+				return Convert(Channel.Call<PlayerIOChannel.PayVaultPaymentInfoArgs, PlayerIOChannel.KeyValuePairsGroup, PlayerIOError>(181, new PlayerIOChannel.PayVaultPaymentInfoArgs{Provider=Provider, PurchaseArguments=Converter.Convert(PurchaseArguments), Items=Items}));
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -429,14 +429,14 @@ namespace PlayerIOClient.Internal {
 					// The request message is built at call time from the public fields. Changing
 					// Provider, PurchaseArguments or Items after this line does not affect the
 					// request already sent.
-					this.Channel.Call<identifier142.PayVaultPaymentInfoArgs,identifier142.KeyValuePairsGroup, PlayerIOError>(181, new identifier142.PayVaultPaymentInfoArgs{Provider=Provider, PurchaseArguments=Converter.Convert(PurchaseArguments), Items=Items}, success, onError);
+					this.Channel.Call<PlayerIOChannel.PayVaultPaymentInfoArgs,PlayerIOChannel.KeyValuePairsGroup, PlayerIOError>(181, new PlayerIOChannel.PayVaultPaymentInfoArgs{Provider=Provider, PurchaseArguments=Converter.Convert(PurchaseArguments), Items=Items}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
 			}
 
 
-			private void success(identifier142.KeyValuePairsGroup output)
+			private void success(PlayerIOChannel.KeyValuePairsGroup output)
 			{
 				//We will sanitize the data befor forwareding it to the user.
 				T pretyoutput = Convert(output);
@@ -453,9 +453,9 @@ namespace PlayerIOClient.Internal {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string provider;
-			private List<identifier142.KeyValuePair> providerArguments;
+			private List<PlayerIOChannel.KeyValuePair> providerArguments;
 			public string Provider { get { return this.provider; }set { this.provider = value; } }
-			public List<identifier142.KeyValuePair> ProviderArguments { get { return this.providerArguments; }set { this.providerArguments = value; } }
+			public List<PlayerIOChannel.KeyValuePair> ProviderArguments { get { return this.providerArguments; }set { this.providerArguments = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -470,7 +470,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteString(this.Provider);
 				}
 				if (this.ProviderArguments != null && this.ProviderArguments.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.ProviderArguments) {
+					foreach(PlayerIOChannel.KeyValuePair argument in this.ProviderArguments) {
 						if (argument != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
@@ -502,8 +502,8 @@ namespace PlayerIOClient.Internal {
 						}
 						case 2: {
 							if (tag == WireType.LengthDelimited) {
-								if (this.ProviderArguments == null) this.ProviderArguments = new List<identifier142.KeyValuePair> ();
-								this.ProviderArguments.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+								if (this.ProviderArguments == null) this.ProviderArguments = new List<PlayerIOChannel.KeyValuePair> ();
+								this.ProviderArguments.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
 							}
 							else {
 								throw new MessageParseException(2, "ProviderArguments");
@@ -531,7 +531,7 @@ namespace PlayerIOClient.Internal {
 					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.Provider);
 				}
 				if (this.ProviderArguments != null && this.ProviderArguments.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.ProviderArguments) {
+					foreach(PlayerIOChannel.KeyValuePair argument in this.ProviderArguments) {
 						if (argument != null) {
 							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(argument, sizeCacheId);
 						}
@@ -554,7 +554,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Reference to the channel to use this request.
 			/// </summary>
-			public identifier142 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 			public string Provider;
@@ -563,13 +563,13 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// The method needs to be overriden in order to transform the outcoming data to a easier pattern..
 			/// </summary>
-			public abstract T Convert(identifier142.PayVaultUsePaymentInfoOutput output);
+			public abstract T Convert(PlayerIOChannel.PayVaultUsePaymentInfoOutput output);
 
 			public T Call()
 			{
 				// Request type 184 pairs this request message with the response type handed to
 				// Convert. Call and CallAsync must use the same number.
-				return Convert(Channel.Call<identifier142.PayVaultUsePaymentInfoArgs, identifier142.PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new identifier142.PayVaultUsePaymentInfoArgs{Provider=Provider, ProviderArguments=Converter.Convert(ProviderArguments)}));
+				return Convert(Channel.Call<PlayerIOChannel.PayVaultUsePaymentInfoArgs, PlayerIOChannel.PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new PlayerIOChannel.PayVaultUsePaymentInfoArgs{Provider=Provider, ProviderArguments=Converter.Convert(ProviderArguments)}));
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -585,14 +585,14 @@ namespace PlayerIOClient.Internal {
 				if (!this.inUse) {
 					this.inUse = true;
 					this.onSuccess = onSuccess;
-					this.Channel.Call<identifier142.PayVaultUsePaymentInfoArgs,identifier142.PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new identifier142.PayVaultUsePaymentInfoArgs{Provider=Provider, ProviderArguments=Converter.Convert(ProviderArguments)}, success, onError);
+					this.Channel.Call<PlayerIOChannel.PayVaultUsePaymentInfoArgs,PlayerIOChannel.PayVaultUsePaymentInfoOutput, PlayerIOError>(184, new PlayerIOChannel.PayVaultUsePaymentInfoArgs{Provider=Provider, ProviderArguments=Converter.Convert(ProviderArguments)}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
 			}
 
 
-			private void success(identifier142.PayVaultUsePaymentInfoOutput output)
+			private void success(PlayerIOChannel.PayVaultUsePaymentInfoOutput output)
 			{
 				//We will sanitize the data befor forwareding it to the user.
 				T pretyoutput = Convert(output);
@@ -761,7 +761,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Reference to the channel to use this request.
 			/// </summary>
-			public identifier142 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback onSuccess;
 			public string Key;
@@ -773,7 +773,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			public void Call()
 			{
-				Channel.Call<identifier142.PartnerPayTriggerArgs, identifier142.PartnerPayTriggerOutput, PlayerIOError>(200, new identifier142.PartnerPayTriggerArgs{Key=Key, Count=Count});
+				Channel.Call<PlayerIOChannel.PartnerPayTriggerArgs, PlayerIOChannel.PartnerPayTriggerOutput, PlayerIOError>(200, new PlayerIOChannel.PartnerPayTriggerArgs{Key=Key, Count=Count});
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -789,7 +789,7 @@ namespace PlayerIOClient.Internal {
 				if (!this.inUse) {
 					this.inUse = true;
 					this.onSuccess = onSuccess;
-					this.Channel.Call<identifier142.PartnerPayTriggerArgs,identifier142.PartnerPayTriggerOutput, PlayerIOError>(200, new identifier142.PartnerPayTriggerArgs{Key=Key, Count=Count}, success, onError);
+					this.Channel.Call<PlayerIOChannel.PartnerPayTriggerArgs,PlayerIOChannel.PartnerPayTriggerOutput, PlayerIOError>(200, new PlayerIOChannel.PartnerPayTriggerArgs{Key=Key, Count=Count}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
@@ -800,7 +800,7 @@ namespace PlayerIOClient.Internal {
 			/// The empty response carries no data, so it is ignored and the callback receives no
 			/// arguments.
 			/// </summary>
-			private void success(identifier142.PartnerPayTriggerOutput output)
+			private void success(PlayerIOChannel.PartnerPayTriggerOutput output)
 			{
 				if(onSuccess!=null)
 					this.onSuccess();
@@ -937,7 +937,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Reference to the channel to use this request.
 			/// </summary>
-			public identifier142 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback onSuccess;
 			public string PartnerId;
@@ -946,7 +946,7 @@ namespace PlayerIOClient.Internal {
 			{
 				// Request type 203 is shared with CallAsync. The response type is the empty
 				// message, so there is nothing to convert.
-				Channel.Call<identifier142.PartnerPaySetTagArguments, identifier142.PartnerPaySetTagResult, PlayerIOError>(203, new identifier142.PartnerPaySetTagArguments{PartnerId=PartnerId});
+				Channel.Call<PlayerIOChannel.PartnerPaySetTagArguments, PlayerIOChannel.PartnerPaySetTagResult, PlayerIOError>(203, new PlayerIOChannel.PartnerPaySetTagArguments{PartnerId=PartnerId});
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -962,14 +962,14 @@ namespace PlayerIOClient.Internal {
 				if (!this.inUse) {
 					this.inUse = true;
 					this.onSuccess = onSuccess;
-					this.Channel.Call<identifier142.PartnerPaySetTagArguments,identifier142.PartnerPaySetTagResult, PlayerIOError>(203, new identifier142.PartnerPaySetTagArguments{PartnerId=PartnerId}, success, onError);
+					this.Channel.Call<PlayerIOChannel.PartnerPaySetTagArguments,PlayerIOChannel.PartnerPaySetTagResult, PlayerIOError>(203, new PlayerIOChannel.PartnerPaySetTagArguments{PartnerId=PartnerId}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
 			}
 
 
-			private void success(identifier142.PartnerPaySetTagResult output)
+			private void success(PlayerIOChannel.PartnerPaySetTagResult output)
 			{
 				if(onSuccess!=null)
 					this.onSuccess();
@@ -1055,9 +1055,9 @@ namespace PlayerIOClient.Internal {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string version;
-			private List<identifier142.NotificationsEndpoint> endpoints;
+			private List<PlayerIOChannel.NotificationsEndpoint> endpoints;
 			public string Version { get { return this.version; }set { this.version = value; } }
-			public List<identifier142.NotificationsEndpoint> Endpoints { get { return this.endpoints; }set { this.endpoints = value; } }
+			public List<PlayerIOChannel.NotificationsEndpoint> Endpoints { get { return this.endpoints; }set { this.endpoints = value; } }
 			#region ProtoMessage members
 			/// <summary>
 			/// Serialize this Message to a ProtocolBuffer MessageWriter instance.
@@ -1072,7 +1072,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteString(this.Version);
 				}
 				if (this.Endpoints != null && this.Endpoints.Count > 0) {
-					foreach(identifier142.NotificationsEndpoint endpoint in this.Endpoints) {
+					foreach(PlayerIOChannel.NotificationsEndpoint endpoint in this.Endpoints) {
 						if (endpoint != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(endpoint, sizeCacheId);
@@ -1106,8 +1106,8 @@ namespace PlayerIOClient.Internal {
 							if (tag == WireType.LengthDelimited) {
 								// Endpoints accumulate across repeated field 2 entries in the
 								// order they arrive on the wire.
-								if (this.Endpoints == null) this.Endpoints = new List<identifier142.NotificationsEndpoint> ();
-								this.Endpoints.Add(reader.ReadMessage<identifier142.NotificationsEndpoint>(new identifier142.NotificationsEndpoint()));
+								if (this.Endpoints == null) this.Endpoints = new List<PlayerIOChannel.NotificationsEndpoint> ();
+								this.Endpoints.Add(reader.ReadMessage<PlayerIOChannel.NotificationsEndpoint>(new PlayerIOChannel.NotificationsEndpoint()));
 							}
 							else {
 								throw new MessageParseException(2, "Endpoints");
@@ -1135,7 +1135,7 @@ namespace PlayerIOClient.Internal {
 					size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(this.Version);
 				}
 				if (this.Endpoints != null && this.Endpoints.Count > 0) {
-					foreach(identifier142.NotificationsEndpoint endpoint in this.Endpoints) {
+					foreach(PlayerIOChannel.NotificationsEndpoint endpoint in this.Endpoints) {
 						if (endpoint != null) {
 							size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(endpoint, sizeCacheId);
 						}
@@ -1153,11 +1153,11 @@ namespace PlayerIOClient.Internal {
 			private int cachedSize;
 			private string type;
 			private string identifier;
-			private List<identifier142.KeyValuePair> configuration;
+			private List<PlayerIOChannel.KeyValuePair> configuration;
 			private bool enabled;
 			public string Type { get { return this.type; }set { this.type = value; } }
 			public string Identifier { get { return this.identifier; }set { this.identifier = value; } }
-			public List<identifier142.KeyValuePair> Configuration { get { return this.configuration; }set { this.configuration = value; } }
+			public List<PlayerIOChannel.KeyValuePair> Configuration { get { return this.configuration; }set { this.configuration = value; } }
 			public bool Enabled { get { return this.enabled; }set { this.enabled = value; } }
 			#region ProtoMessage members
 			/// <summary>
@@ -1177,7 +1177,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteString(this.Identifier);
 				}
 				if (this.Configuration != null && this.Configuration.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.Configuration) {
+					foreach(PlayerIOChannel.KeyValuePair argument in this.Configuration) {
 						if (argument != null) {
 							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(argument, sizeCacheId);
@@ -1225,8 +1225,8 @@ namespace PlayerIOClient.Internal {
 						}
 						case 3: {
 							if (tag == WireType.LengthDelimited) {
-								if (this.Configuration == null) this.Configuration = new List<identifier142.KeyValuePair> ();
-								this.Configuration.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+								if (this.Configuration == null) this.Configuration = new List<PlayerIOChannel.KeyValuePair> ();
+								this.Configuration.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
 							}
 							else {
 								throw new MessageParseException(3, "Configuration");
@@ -1267,7 +1267,7 @@ namespace PlayerIOClient.Internal {
 					size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(this.Identifier);
 				}
 				if (this.Configuration != null && this.Configuration.Count > 0) {
-					foreach(identifier142.KeyValuePair argument in this.Configuration) {
+					foreach(PlayerIOChannel.KeyValuePair argument in this.Configuration) {
 						if (argument != null) {
 							size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(argument, sizeCacheId);
 						}
@@ -1293,7 +1293,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Reference to the channel to use this request.
 			/// </summary>
-			public identifier142 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 			public string LastVersion;
@@ -1301,13 +1301,13 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// The method needs to be overriden in order to transform the outcoming data to a easier pattern..
 			/// </summary>
-			public abstract T Convert(identifier142.NotificationsRefreshResult output);
+			public abstract T Convert(PlayerIOChannel.NotificationsRefreshResult output);
 
 			public T Call()
 			{
 				// Request type 213 sends the client's LastVersion. The reply carries a version
 				// string and the endpoint list, which Convert receives.
-				return Convert(Channel.Call<identifier142.NotificationsRefreshArguments, identifier142.NotificationsRefreshResult, PlayerIOError>(213, new identifier142.NotificationsRefreshArguments{LastVersion=LastVersion}));
+				return Convert(Channel.Call<PlayerIOChannel.NotificationsRefreshArguments, PlayerIOChannel.NotificationsRefreshResult, PlayerIOError>(213, new PlayerIOChannel.NotificationsRefreshArguments{LastVersion=LastVersion}));
 			}
 			/// <summary>
 			/// Sends a simpleMessage asynchronously to the server.
@@ -1325,14 +1325,14 @@ namespace PlayerIOClient.Internal {
 					this.onSuccess = onSuccess;
 					// This uses the same request type and the same message construction as Call.
 					// Keep the two in sync.
-					this.Channel.Call<identifier142.NotificationsRefreshArguments,identifier142.NotificationsRefreshResult, PlayerIOError>(213, new identifier142.NotificationsRefreshArguments{LastVersion=LastVersion}, success, onError);
+					this.Channel.Call<PlayerIOChannel.NotificationsRefreshArguments,PlayerIOChannel.NotificationsRefreshResult, PlayerIOError>(213, new PlayerIOChannel.NotificationsRefreshArguments{LastVersion=LastVersion}, success, onError);
 				} else {
 					throw new Exception("Caller already in use");
 				}
 			}
 
 
-			private void success(identifier142.NotificationsRefreshResult output)
+			private void success(PlayerIOChannel.NotificationsRefreshResult output)
 			{
 				//We will sanitize the data befor forwareding it to the user.
 				T pretyoutput = Convert(output);

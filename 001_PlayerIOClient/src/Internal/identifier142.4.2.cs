@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier142 {
+    public abstract partial class PlayerIOChannel {
         /// <summary>
         /// Request with no fields; it serializes to zero bytes, and anything received is skipped.
         /// </summary>

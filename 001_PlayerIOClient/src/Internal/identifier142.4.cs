@@ -1,15 +1,15 @@
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier142 {
+    public abstract partial class PlayerIOChannel {
         public class RegisterEndpointsArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             internal string lastVersion;
-            internal System.Collections.Generic.List<identifier142.NotificationsEndpoint> endpoints;
+            internal System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint> endpoints;
             public string LastVersion {
                 get { return lastVersion; }
                 set { lastVersion = value; }
             }
-            public System.Collections.Generic.List<identifier142.NotificationsEndpoint> Endpoints {
+            public System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint> Endpoints {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
@@ -58,8 +58,8 @@ namespace PlayerIOClient.Internal {
                             // The list is created lazily, so after reading a message with no
                             // field-2 records Endpoints stays null rather than empty; callers must
                             // check for null.
-                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.NotificationsEndpoint>();
-                            Endpoints.Add(reader.ReadMessage(new identifier142.NotificationsEndpoint()));
+                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint>();
+                            Endpoints.Add(reader.ReadMessage(new PlayerIOChannel.NotificationsEndpoint()));
                             continue;
                         }
                         throw new MessageParseException(2, "Endpoints");
@@ -111,12 +111,12 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
             private string version;
-            private System.Collections.Generic.List<identifier142.NotificationsEndpoint> endpoints;
+            private System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint> endpoints;
             public string Version {
                 get { return version; }
                 set { version = value; }
             }
-            public System.Collections.Generic.List<identifier142.NotificationsEndpoint> Endpoints {
+            public System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint> Endpoints {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
@@ -148,8 +148,8 @@ namespace PlayerIOClient.Internal {
                         throw new MessageParseException(1, "Version");
                     case 2:
                         if(wire==WireType.LengthDelimited) {
-                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.NotificationsEndpoint>();
-                            Endpoints.Add(reader.ReadMessage(new identifier142.NotificationsEndpoint()));
+                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint>();
+                            Endpoints.Add(reader.ReadMessage(new PlayerIOChannel.NotificationsEndpoint()));
                             continue;
                         }
                         throw new MessageParseException(2, "Endpoints");
@@ -183,17 +183,17 @@ namespace PlayerIOClient.Internal {
         /// type through Convert.
         /// </summary>
         public abstract class RegisterEndpointsCall<T> {
-            public identifier142 Channel;
+            public PlayerIOChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string LastVersion;
-            public System.Collections.Generic.List<identifier142.NotificationsEndpoint> Endpoints;
-            public abstract T Convert(identifier142.RegisterEndpointsOutput output);
+            public System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint> Endpoints;
+            public abstract T Convert(PlayerIOChannel.RegisterEndpointsOutput output);
             public T Call() {
                 // The request object is built fresh from the public fields at call time, so the
                 // Endpoints list is shared by reference, not copied, and edits to it before
                 // sending change what is sent.
-                var output=Channel.Call<identifier142.RegisterEndpointsArgs, identifier142.RegisterEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.MethodIds.NotificationMethod.RegisterEndpoints, new identifier142.RegisterEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints });
+                var output=Channel.Call<PlayerIOChannel.RegisterEndpointsArgs, PlayerIOChannel.RegisterEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.PlayerIOChannel.MethodIds.NotificationMethod.RegisterEndpoints, new PlayerIOChannel.RegisterEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints });
                 return Convert(output);
             }
             /// <summary>
@@ -206,9 +206,9 @@ namespace PlayerIOClient.Internal {
                 this.onSuccess=onSuccess;
                 // Convert runs inside the success path, so an exception thrown by Convert surfaces
                 // there rather than through onError.
-                Channel.Call<identifier142.RegisterEndpointsArgs, identifier142.RegisterEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.MethodIds.NotificationMethod.RegisterEndpoints, new identifier142.RegisterEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints }, success, onError);
+                Channel.Call<PlayerIOChannel.RegisterEndpointsArgs, PlayerIOChannel.RegisterEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.PlayerIOChannel.MethodIds.NotificationMethod.RegisterEndpoints, new PlayerIOChannel.RegisterEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints }, success, onError);
             }
-            private void success(identifier142.RegisterEndpointsOutput output) {
+            private void success(PlayerIOChannel.RegisterEndpointsOutput output) {
                 var success=Convert(output);
                 // A null onSuccess is allowed; the reply is still converted but the result is
                 // dropped.
@@ -222,8 +222,8 @@ namespace PlayerIOClient.Internal {
         public class SendNotificationsArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
-            internal System.Collections.Generic.List<identifier142.Notification> notifications;
-            public System.Collections.Generic.List<identifier142.Notification> Notifications {
+            internal System.Collections.Generic.List<PlayerIOChannel.Notification> notifications;
+            public System.Collections.Generic.List<PlayerIOChannel.Notification> Notifications {
                 get { return notifications; }
                 set { notifications = value; }
             }
@@ -247,8 +247,8 @@ namespace PlayerIOClient.Internal {
                         if(wire==WireType.LengthDelimited) {
                             // Lazily created, so a message with no notifications leaves the list
                             // null.
-                            if(Notifications==null) Notifications=new System.Collections.Generic.List<identifier142.Notification>();
-                            Notifications.Add(reader.ReadMessage(new identifier142.Notification()));
+                            if(Notifications==null) Notifications=new System.Collections.Generic.List<PlayerIOChannel.Notification>();
+                            Notifications.Add(reader.ReadMessage(new PlayerIOChannel.Notification()));
                             continue;
                         }
                         throw new MessageParseException(1, "Notifications");
@@ -282,8 +282,8 @@ namespace PlayerIOClient.Internal {
             private int cachedSize;
             private string recipient;
             private string endpointType;
-            private System.Collections.Generic.List<identifier142.KeyValuePair> oldKeyValueData;
-            private System.Collections.Generic.List<identifier142.DatabaseProperty> data;
+            private System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> oldKeyValueData;
+            private System.Collections.Generic.List<PlayerIOChannel.DatabaseProperty> data;
             public string Recipient {
                 get { return recipient; }
                 set { recipient = value; }
@@ -292,11 +292,11 @@ namespace PlayerIOClient.Internal {
                 get { return endpointType; }
                 set { endpointType = value; }
             }
-            public System.Collections.Generic.List<identifier142.KeyValuePair> OldKeyValueData {
+            public System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> OldKeyValueData {
                 get { return oldKeyValueData; }
                 set { oldKeyValueData = value; }
             }
-            public System.Collections.Generic.List<identifier142.DatabaseProperty> Data {
+            public System.Collections.Generic.List<PlayerIOChannel.DatabaseProperty> Data {
                 get { return data; }
                 set { data = value; }
             }
@@ -348,15 +348,15 @@ namespace PlayerIOClient.Internal {
                         throw new MessageParseException(2, "EndpointType");
                     case 3:
                         if(wire==WireType.LengthDelimited) {
-                            if(OldKeyValueData==null) OldKeyValueData=new System.Collections.Generic.List<identifier142.KeyValuePair>();
-                            OldKeyValueData.Add(reader.ReadMessage(new identifier142.KeyValuePair()));
+                            if(OldKeyValueData==null) OldKeyValueData=new System.Collections.Generic.List<PlayerIOChannel.KeyValuePair>();
+                            OldKeyValueData.Add(reader.ReadMessage(new PlayerIOChannel.KeyValuePair()));
                             continue;
                         }
                         throw new MessageParseException(3, "OldKeyValueData");
                     case 4:
                         if(wire==WireType.LengthDelimited) {
-                            if(Data==null) Data=new System.Collections.Generic.List<identifier142.DatabaseProperty>();
-                            Data.Add(reader.ReadMessage(new identifier142.DatabaseProperty()));
+                            if(Data==null) Data=new System.Collections.Generic.List<PlayerIOChannel.DatabaseProperty>();
+                            Data.Add(reader.ReadMessage(new PlayerIOChannel.DatabaseProperty()));
                             continue;
                         }
                         throw new MessageParseException(4, "Data");
@@ -435,12 +435,12 @@ namespace PlayerIOClient.Internal {
         /// completion.
         /// </summary>
         public class SendNotificationsCall {
-            public identifier142 Channel;
+            public PlayerIOChannel Channel;
             private bool inUse;
             private Callback onSuccess;
-            public System.Collections.Generic.List<identifier142.Notification> Notifications;
+            public System.Collections.Generic.List<PlayerIOChannel.Notification> Notifications;
             public void Call() {
-                Channel.Call<identifier142.SendNotificationsArgs, identifier142.SendNotificationsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.MethodIds.NotificationMethod.Send, new identifier142.SendNotificationsArgs { Notifications=Notifications });
+                Channel.Call<PlayerIOChannel.SendNotificationsArgs, PlayerIOChannel.SendNotificationsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.PlayerIOChannel.MethodIds.NotificationMethod.Send, new PlayerIOChannel.SendNotificationsArgs { Notifications=Notifications });
             }
             /// <summary>
             /// Single-use like the other callers: inUse is never reset, so a second CallAsync
@@ -450,9 +450,9 @@ namespace PlayerIOClient.Internal {
                 if(inUse) throw new System.Exception("Caller already in use");
                 inUse=true;
                 this.onSuccess=onSuccess;
-                Channel.Call<identifier142.SendNotificationsArgs, identifier142.SendNotificationsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.MethodIds.NotificationMethod.Send, new identifier142.SendNotificationsArgs { Notifications=Notifications }, success, onError);
+                Channel.Call<PlayerIOChannel.SendNotificationsArgs, PlayerIOChannel.SendNotificationsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.PlayerIOChannel.MethodIds.NotificationMethod.Send, new PlayerIOChannel.SendNotificationsArgs { Notifications=Notifications }, success, onError);
             }
-            private void success(identifier142.SendNotificationsOutput output) {
+            private void success(PlayerIOChannel.SendNotificationsOutput output) {
                 if(onSuccess!=null) onSuccess();
             }
         }
@@ -463,13 +463,13 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
             internal string lastVersion;
-            internal System.Collections.Generic.List<identifier142.EndpointId> endpoints;
+            internal System.Collections.Generic.List<PlayerIOChannel.EndpointId> endpoints;
             internal bool enabled;
             public string LastVersion {
                 get { return lastVersion; }
                 set { lastVersion = value; }
             }
-            public System.Collections.Generic.List<identifier142.EndpointId> Endpoints {
+            public System.Collections.Generic.List<PlayerIOChannel.EndpointId> Endpoints {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
@@ -511,8 +511,8 @@ namespace PlayerIOClient.Internal {
                         throw new MessageParseException(1, "LastVersion");
                     case 2:
                         if(wire==WireType.LengthDelimited) {
-                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.EndpointId>();
-                            Endpoints.Add(reader.ReadMessage(new identifier142.EndpointId()));
+                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<PlayerIOChannel.EndpointId>();
+                            Endpoints.Add(reader.ReadMessage(new PlayerIOChannel.EndpointId()));
                             continue;
                         }
                         throw new MessageParseException(2, "Endpoints");
@@ -625,12 +625,12 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
             private string version;
-            private System.Collections.Generic.List<identifier142.NotificationsEndpoint> endpoints;
+            private System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint> endpoints;
             public string Version {
                 get { return version; }
                 set { version = value; }
             }
-            public System.Collections.Generic.List<identifier142.NotificationsEndpoint> Endpoints {
+            public System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint> Endpoints {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
@@ -662,8 +662,8 @@ namespace PlayerIOClient.Internal {
                         throw new MessageParseException(1, "Version");
                     case 2:
                         if(wire==WireType.LengthDelimited) {
-                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.NotificationsEndpoint>();
-                            Endpoints.Add(reader.ReadMessage(new identifier142.NotificationsEndpoint()));
+                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint>();
+                            Endpoints.Add(reader.ReadMessage(new PlayerIOChannel.NotificationsEndpoint()));
                             continue;
                         }
                         throw new MessageParseException(2, "Endpoints");
@@ -696,17 +696,17 @@ namespace PlayerIOClient.Internal {
         /// request.
         /// </summary>
         public abstract class ToggleEndpointsCall<T> {
-            public identifier142 Channel;
+            public PlayerIOChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string LastVersion;
-            public System.Collections.Generic.List<identifier142.EndpointId> Endpoints;
+            public System.Collections.Generic.List<PlayerIOChannel.EndpointId> Endpoints;
             public bool Enabled;
-            public abstract T Convert(identifier142.ToggleEndpointsOutput output);
+            public abstract T Convert(PlayerIOChannel.ToggleEndpointsOutput output);
             public T Call() {
                 // Each Call builds a new request from the current public field values; nothing
                 // from a previous call is reused.
-                var output=Channel.Call<identifier142.ToggleEndpointsArgs, identifier142.ToggleEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.MethodIds.NotificationMethod.ToggleEndpoints, new identifier142.ToggleEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints, Enabled=Enabled });
+                var output=Channel.Call<PlayerIOChannel.ToggleEndpointsArgs, PlayerIOChannel.ToggleEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.PlayerIOChannel.MethodIds.NotificationMethod.ToggleEndpoints, new PlayerIOChannel.ToggleEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints, Enabled=Enabled });
                 return Convert(output);
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
@@ -715,9 +715,9 @@ namespace PlayerIOClient.Internal {
                 if(inUse) throw new System.Exception("Caller already in use");
                 inUse=true;
                 this.onSuccess=onSuccess;
-                Channel.Call<identifier142.ToggleEndpointsArgs, identifier142.ToggleEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.identifier142.MethodIds.NotificationMethod.ToggleEndpoints, new identifier142.ToggleEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints, Enabled=Enabled }, success, onError);
+                Channel.Call<PlayerIOChannel.ToggleEndpointsArgs, PlayerIOChannel.ToggleEndpointsOutput, PlayerIOError>((int)global::PlayerIOClient.Internal.PlayerIOChannel.MethodIds.NotificationMethod.ToggleEndpoints, new PlayerIOChannel.ToggleEndpointsArgs { LastVersion=LastVersion, Endpoints=Endpoints, Enabled=Enabled }, success, onError);
             }
-            private void success(identifier142.ToggleEndpointsOutput output) {
+            private void success(PlayerIOChannel.ToggleEndpointsOutput output) {
                 var success=Convert(output);
                 if(onSuccess!=null) onSuccess(success);
             }
@@ -730,12 +730,12 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
             internal string lastVersion;
-            internal System.Collections.Generic.List<identifier142.EndpointId> endpoints;
+            internal System.Collections.Generic.List<PlayerIOChannel.EndpointId> endpoints;
             public string LastVersion {
                 get { return lastVersion; }
                 set { lastVersion = value; }
             }
-            public System.Collections.Generic.List<identifier142.EndpointId> Endpoints {
+            public System.Collections.Generic.List<PlayerIOChannel.EndpointId> Endpoints {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
@@ -767,8 +767,8 @@ namespace PlayerIOClient.Internal {
                         throw new MessageParseException(1, "LastVersion");
                     case 2:
                         if(wire==WireType.LengthDelimited) {
-                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.EndpointId>();
-                            Endpoints.Add(reader.ReadMessage(new identifier142.EndpointId()));
+                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<PlayerIOChannel.EndpointId>();
+                            Endpoints.Add(reader.ReadMessage(new PlayerIOChannel.EndpointId()));
                             continue;
                         }
                         throw new MessageParseException(2, "Endpoints");
@@ -804,12 +804,12 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
             private string version;
-            private System.Collections.Generic.List<identifier142.NotificationsEndpoint> endpoints;
+            private System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint> endpoints;
             public string Version {
                 get { return version; }
                 set { version = value; }
             }
-            public System.Collections.Generic.List<identifier142.NotificationsEndpoint> Endpoints {
+            public System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint> Endpoints {
                 get { return endpoints; }
                 set { endpoints = value; }
             }
@@ -841,8 +841,8 @@ namespace PlayerIOClient.Internal {
                         throw new MessageParseException(1, "Version");
                     case 2:
                         if(wire==WireType.LengthDelimited) {
-                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<identifier142.NotificationsEndpoint>();
-                            Endpoints.Add(reader.ReadMessage(new identifier142.NotificationsEndpoint()));
+                            if(Endpoints==null) Endpoints=new System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint>();
+                            Endpoints.Add(reader.ReadMessage(new PlayerIOChannel.NotificationsEndpoint()));
                             continue;
                         }
                         throw new MessageParseException(2, "Endpoints");

@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier142 {
+    public abstract partial class PlayerIOChannel {
         /// <summary>
         /// Reply carrying a public key as raw bytes in field 1 and a nonce string in field 2; null
         /// fields are omitted.

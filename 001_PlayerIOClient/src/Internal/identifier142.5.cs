@@ -7,7 +7,7 @@ using System.Security.Cryptography;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier142
+    public abstract partial class PlayerIOChannel
     {
         public partial class RegisterInput : IMessage
         {
@@ -56,8 +56,8 @@ namespace PlayerIOClient.Internal
                         case 5:
                             if (wireType == WireType.LengthDelimited)
                                 {
-                                    if (ExtraData == null) ExtraData = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
-                                    ExtraData.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+                                    if (ExtraData == null) ExtraData = new global::System.Collections.Generic.List<PlayerIOChannel.KeyValuePair>();
+                                    ExtraData.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
                                 }
                             else
                                 throw new MessageParseException(5, "ExtraData");
@@ -86,8 +86,8 @@ namespace PlayerIOClient.Internal
                         case 11:
                             if (wireType == WireType.LengthDelimited)
                                 {
-                                    if (ClientInfo == null) ClientInfo = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
-                                    ClientInfo.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+                                    if (ClientInfo == null) ClientInfo = new global::System.Collections.Generic.List<PlayerIOChannel.KeyValuePair>();
+                                    ClientInfo.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
                                 }
                             else
                                 throw new MessageParseException(11, "ClientInfo");
@@ -113,7 +113,7 @@ namespace PlayerIOClient.Internal
                 
                 if(CaptchaValue != null) size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetStringSize(CaptchaValue);
                 
-                if(ExtraData != null && ExtraData.Count > 0)foreach (identifier142.KeyValuePair value in ExtraData)
+                if(ExtraData != null && ExtraData.Count > 0)foreach (PlayerIOChannel.KeyValuePair value in ExtraData)
                     if (value != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(value, sizeCacheId);
                 
                 if(PartnerId != null) size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetStringSize(PartnerId);
@@ -123,7 +123,7 @@ namespace PlayerIOClient.Internal
                 
                 if(ClientAPI != null) size += SizeCalculator.GetTagSize(10) + SizeCalculator.GetStringSize(ClientAPI);
                 
-                if(ClientInfo != null && ClientInfo.Count > 0)foreach (identifier142.KeyValuePair value in ClientInfo)
+                if(ClientInfo != null && ClientInfo.Count > 0)foreach (PlayerIOChannel.KeyValuePair value in ClientInfo)
                     if (value != null) size += SizeCalculator.GetTagSize(11) + SizeCalculator.GetMessageSize(value, sizeCacheId);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;
@@ -162,8 +162,8 @@ namespace PlayerIOClient.Internal
                 set { rq = value; }
             }
             
-            private identifier142.PlayerInsightState rr;
-            public identifier142.PlayerInsightState PlayerInsightState {
+            private PlayerIOChannel.PlayerInsightState rr;
+            public PlayerIOChannel.PlayerInsightState PlayerInsightState {
                 get { return rr; }
                 set { rr = value; }
             }
@@ -242,7 +242,7 @@ namespace PlayerIOClient.Internal
                             break;
                         case 6:
                             if (wireType == WireType.LengthDelimited)
-                                PlayerInsightState = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
+                                PlayerInsightState = reader.ReadMessage<PlayerIOChannel.PlayerInsightState>(new PlayerIOChannel.PlayerInsightState());
                             else
                                 throw new MessageParseException(6, "PlayerInsightState");
                             break;
@@ -421,7 +421,7 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// Assign the channel for this request.
             /// </summary>
-            public identifier142 Channel;
+            public PlayerIOChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
 
@@ -483,7 +483,7 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// Intended to parse the reply message in the derived class.
             /// </summary>
-            public abstract T Convert(identifier142.SimpleRegisterOutput output);
+            public abstract T Convert(PlayerIOChannel.SimpleRegisterOutput output);
 
             /// <summary>
             /// Registers a new account and returns the converted reply.
@@ -491,7 +491,7 @@ namespace PlayerIOClient.Internal
             public T Call()
             {
 
-                return Convert(Channel.Call<identifier142.RegisterInput, identifier142.SimpleRegisterOutput, PlayerIORegistrationError>(403, new identifier142.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = Converter.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = Converter.Convert(ClientInfo)}));
+                return Convert(Channel.Call<PlayerIOChannel.RegisterInput, PlayerIOChannel.SimpleRegisterOutput, PlayerIORegistrationError>(403, new PlayerIOChannel.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = Converter.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = Converter.Convert(ClientInfo)}));
             }
 
             /// <summary>
@@ -504,10 +504,10 @@ namespace PlayerIOClient.Internal
                     throw new Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier142.RegisterInput, identifier142.SimpleRegisterOutput, PlayerIORegistrationError>(403, new identifier142.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = Converter.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = Converter.Convert(ClientInfo)}, new Callback<identifier142.SimpleRegisterOutput>(success), onError);
+                Channel.Call<PlayerIOChannel.RegisterInput, PlayerIOChannel.SimpleRegisterOutput, PlayerIORegistrationError>(403, new PlayerIOChannel.RegisterInput(){GameId = GameId,Username = Username,Password = Password,Email = Email,CaptchaKey = CaptchaKey,CaptchaValue = CaptchaValue,ExtraData = Converter.Convert(ExtraData),PartnerId = PartnerId,PlayerInsightSegments = PlayerInsightSegments,ClientAPI = ClientAPI,ClientInfo = Converter.Convert(ClientInfo)}, new Callback<PlayerIOChannel.SimpleRegisterOutput>(success), onError);
             }
 
-            private void success(identifier142.SimpleRegisterOutput output)
+            private void success(PlayerIOChannel.SimpleRegisterOutput output)
             {
                    T value = Convert(output);
                    if (onSuccess != null)
@@ -610,7 +610,7 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// Assign the channel for this request.
             /// </summary>
-            public identifier142 Channel;
+            public PlayerIOChannel Channel;
             private bool inUse;
             private Callback onSuccess;
 
@@ -630,7 +630,7 @@ namespace PlayerIOClient.Internal
             public void Call()
             {
 
-                Channel.Call<identifier142.SimpleRecoverPasswordArguments, identifier142.SimpleRecoverPasswordResult, PlayerIOError>(406, new identifier142.SimpleRecoverPasswordArguments(){GameId = GameId,UsernameOrEmail = UsernameOrEmail});
+                Channel.Call<PlayerIOChannel.SimpleRecoverPasswordArguments, PlayerIOChannel.SimpleRecoverPasswordResult, PlayerIOError>(406, new PlayerIOChannel.SimpleRecoverPasswordArguments(){GameId = GameId,UsernameOrEmail = UsernameOrEmail});
             }
 
             /// <summary>
@@ -643,10 +643,10 @@ namespace PlayerIOClient.Internal
                     throw new Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier142.SimpleRecoverPasswordArguments, identifier142.SimpleRecoverPasswordResult, PlayerIOError>(406, new identifier142.SimpleRecoverPasswordArguments(){GameId = GameId,UsernameOrEmail = UsernameOrEmail}, new Callback<identifier142.SimpleRecoverPasswordResult>(success), onError);
+                Channel.Call<PlayerIOChannel.SimpleRecoverPasswordArguments, PlayerIOChannel.SimpleRecoverPasswordResult, PlayerIOError>(406, new PlayerIOChannel.SimpleRecoverPasswordArguments(){GameId = GameId,UsernameOrEmail = UsernameOrEmail}, new Callback<PlayerIOChannel.SimpleRecoverPasswordResult>(success), onError);
             }
 
-            private void success(identifier142.SimpleRecoverPasswordResult output)
+            private void success(PlayerIOChannel.SimpleRecoverPasswordResult output)
             {
                 if (onSuccess != null) { onSuccess(); }
             }
@@ -683,8 +683,8 @@ namespace PlayerIOClient.Internal
                 set { sf = value; }
             }
             
-            private global::System.Collections.Generic.List<identifier142.KeyValuePair> sg;
-            public global::System.Collections.Generic.List<identifier142.KeyValuePair> ClientInfo {
+            private global::System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> sg;
+            public global::System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> ClientInfo {
                 get { return sg; }
                 set { sg = value; }
             }
@@ -721,7 +721,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteString(ClientAPI);
                 }
                 if(ClientInfo != null)
-                    foreach (identifier142.KeyValuePair value in ClientInfo)
+                    foreach (PlayerIOChannel.KeyValuePair value in ClientInfo)
                     {
                         if (value != null)
                         {
@@ -774,8 +774,8 @@ namespace PlayerIOClient.Internal
                         case 6:
                             if (wireType == WireType.LengthDelimited)
                                 {
-                                    if (ClientInfo == null) ClientInfo = new global::System.Collections.Generic.List<identifier142.KeyValuePair>();
-                                    ClientInfo.Add(reader.ReadMessage<identifier142.KeyValuePair>(new identifier142.KeyValuePair()));
+                                    if (ClientInfo == null) ClientInfo = new global::System.Collections.Generic.List<PlayerIOChannel.KeyValuePair>();
+                                    ClientInfo.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePair>(new PlayerIOChannel.KeyValuePair()));
                                 }
                             else
                                 throw new MessageParseException(6, "ClientInfo");
@@ -801,7 +801,7 @@ namespace PlayerIOClient.Internal
                 
                 if(ClientAPI != null) size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(ClientAPI);
                 
-                if(ClientInfo != null && ClientInfo.Count > 0)foreach (identifier142.KeyValuePair value in ClientInfo)
+                if(ClientInfo != null && ClientInfo.Count > 0)foreach (PlayerIOChannel.KeyValuePair value in ClientInfo)
                     if (value != null) size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(value, sizeCacheId);
                 cachedSize = size; cachedSizeId = sizeCacheId;
                 return size;
@@ -837,8 +837,8 @@ namespace PlayerIOClient.Internal
                 set { sk = value; }
             }
             
-            private identifier142.PlayerInsightState sl;
-            public identifier142.PlayerInsightState PlayerInsightState {
+            private PlayerIOChannel.PlayerInsightState sl;
+            public PlayerIOChannel.PlayerInsightState PlayerInsightState {
                 get { return sl; }
                 set { sl = value; }
             }

@@ -1,16 +1,16 @@
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier142 {
+    public abstract partial class PlayerIOChannel {
         /// <summary>
         /// Caller for request 424, which sends the empty message and converts the key and nonce
         /// reply through Convert.
         /// </summary>
         public abstract class SimpleUserGetSecureLoginInfoCaller<T> {
-            public identifier142 Channel;
-            public abstract T Convert(identifier142.SimpleUserSecureLoginInfo output);
+            public PlayerIOChannel Channel;
+            public abstract T Convert(PlayerIOChannel.SimpleUserSecureLoginInfo output);
 
             public T Call() {
                 // Blocking call; it ignores inUse, so it can be repeated on one instance.
-                return Convert(Channel.Call<identifier142.SimpleUserSecureLoginInfoArgs, identifier142.SimpleUserSecureLoginInfo, PlayerIOError>(424, new identifier142.SimpleUserSecureLoginInfoArgs { }));
+                return Convert(Channel.Call<PlayerIOChannel.SimpleUserSecureLoginInfoArgs, PlayerIOChannel.SimpleUserSecureLoginInfo, PlayerIOError>(424, new PlayerIOChannel.SimpleUserSecureLoginInfoArgs { }));
             }
 
             private bool inUse;
@@ -24,13 +24,13 @@ namespace PlayerIOClient.Internal {
                 if(inUse)throw new System.Exception("Caller already in use");
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<identifier142.SimpleUserSecureLoginInfoArgs, identifier142.SimpleUserSecureLoginInfo, PlayerIOError>(424, new identifier142.SimpleUserSecureLoginInfoArgs { }, success, onError);
+                Channel.Call<PlayerIOChannel.SimpleUserSecureLoginInfoArgs, PlayerIOChannel.SimpleUserSecureLoginInfo, PlayerIOError>(424, new PlayerIOChannel.SimpleUserSecureLoginInfoArgs { }, success, onError);
             }
 
             /// <summary>
             /// A null onSuccess still invokes Convert but drops the result.
             /// </summary>
-            private void success(identifier142.SimpleUserSecureLoginInfo output) {
+            private void success(PlayerIOChannel.SimpleUserSecureLoginInfo output) {
                 T result = Convert(output);
                 if(onSuccess != null) onSuccess(result);
             }

@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier142 {
+    public abstract partial class PlayerIOChannel {
         /// <summary>
         /// Machine report message. Fields 1 to 5 then 10 to 18; numbers 6 to 9 are unused here and
         /// fall to Skip when read. Zero uints, false and null are never written, so they read back

@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier142 {
+    public abstract partial class PlayerIOChannel {
         public partial class JoinClusterResult: IMessage {
 #pragma warning disable
             /// <summary>
@@ -61,9 +61,9 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Repeated nested messages; the list may be null, and null stands for no entries.
             /// </summary>
-            private System.Collections.Generic.List<identifier142.HostEndpoint> value745;
+            private System.Collections.Generic.List<PlayerIOChannel.HostEndpoint> value745;
 
-            public System.Collections.Generic.List<identifier142.HostEndpoint> ValidEndpoints {
+            public System.Collections.Generic.List<PlayerIOChannel.HostEndpoint> ValidEndpoints {
                 get {return value745;}
                 set {value745 = value;}
             }

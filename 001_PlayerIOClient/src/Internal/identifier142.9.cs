@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier142 {
+    public abstract partial class PlayerIOChannel {
         public partial class SteamConnectArguments: IMessage {
             /// <summary>
             /// Caches by reference identity of sizeCacheId: a call with the same token returns the
@@ -33,7 +33,7 @@ namespace PlayerIOClient.Internal {
                     tot += 1 + SizeCalculator.GetStringSize(this.ClientAPI);
                 }
                 if(this.ClientInfo != null && this.ClientInfo.Count > 0) {
-                    foreach(identifier142.KeyValuePair element in this.ClientInfo) {
+                    foreach(PlayerIOChannel.KeyValuePair element in this.ClientInfo) {
                         if(element != null) {
                             // Nested messages get the same token, so each element reuses its own
                             // cached size within one pass.

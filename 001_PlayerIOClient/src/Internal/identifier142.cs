@@ -1,7 +1,7 @@
 namespace PlayerIOClient.Internal {
     using System;
     using System.Collections.Generic;
-    public abstract partial class identifier142 {
+    public abstract partial class PlayerIOChannel {
         public partial class SaveObjectChangesArgs : IMessage {
             /// <summary>
             /// Reads fields until the reader reports no further header. Fields may come in any
@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal {
                             if (wireType == WireType.Varint) {
                                 // The enum is read as a plain Int32 and cast without a range
                                 // check, so a number with no named member is stored as it is.
-                                LockType = ((identifier142.LockType) (reader.ReadInt32()));
+                                LockType = ((PlayerIOChannel.LockType) (reader.ReadInt32()));
                             }
                             else {
                                 // A known tag with the wrong wire type is rejected rather than
@@ -33,9 +33,9 @@ namespace PlayerIOClient.Internal {
                                 // instance that already holds changesets appends to them instead
                                 // of replacing them.
                                 if (Changesets == null) {
-                                    Changesets = new global::System.Collections.Generic.List<identifier142.Changeset>();
+                                    Changesets = new global::System.Collections.Generic.List<PlayerIOChannel.Changeset>();
                                 }
-                                Changesets.Add(reader.ReadMessage<identifier142.Changeset>(new identifier142.Changeset()));
+                                Changesets.Add(reader.ReadMessage<PlayerIOChannel.Changeset>(new PlayerIOChannel.Changeset()));
                             }
                             else {
                                 throw new MessageParseException(2, "Changesets");
@@ -74,7 +74,7 @@ namespace PlayerIOClient.Internal {
                     size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(((int) LockType));
                 }
                 if ((Changesets != null) && (Changesets.Count > 0)) {
-                    foreach (identifier142.Changeset changeset in Changesets) {
+                    foreach (PlayerIOChannel.Changeset changeset in Changesets) {
                         // Null entries add nothing here, and the writer has to skip the same
                         // entries, or the length prefix will not match the body.
                         if (changeset != null) {
@@ -182,16 +182,16 @@ namespace PlayerIOClient.Internal {
         /// through Convert.
         /// </summary>
         public abstract class SaveObjectChangesCaller<T> {
-            public identifier142 Channel;
+            public PlayerIOChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
-            public identifier142.LockType LockType;
-            public global::System.Collections.Generic.List<identifier142.Changeset> Changesets;
+            public PlayerIOChannel.LockType LockType;
+            public global::System.Collections.Generic.List<PlayerIOChannel.Changeset> Changesets;
             public bool CreateIfMissing;
             /// <summary>
             /// Convert runs on every successful reply, in both Call and the callback path.
             /// </summary>
-            public abstract T Convert(global::PlayerIOClient.Internal.identifier142.SaveObjectChangesOutput output);
+            public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.SaveObjectChangesOutput output);
             /// <summary>
             /// The request is built from the public fields at the moment of the call, so changes
             /// made afterwards do not affect a call already made.
@@ -199,7 +199,7 @@ namespace PlayerIOClient.Internal {
             public T Call() {
                 // Method number 88 and the request and reply types must match what the server
                 // expects for this call.
-                return Convert(Channel.Call<identifier142.SaveObjectChangesArgs, identifier142.SaveObjectChangesOutput, PlayerIOError>(88, new identifier142.SaveObjectChangesArgs() {LockType = LockType, Changesets = Changesets, CreateIfMissing = CreateIfMissing}));
+                return Convert(Channel.Call<PlayerIOChannel.SaveObjectChangesArgs, PlayerIOChannel.SaveObjectChangesOutput, PlayerIOError>(88, new PlayerIOChannel.SaveObjectChangesArgs() {LockType = LockType, Changesets = Changesets, CreateIfMissing = CreateIfMissing}));
             }
             /// <summary>
             /// Only one CallAsync is allowed per instance. inUse is set and never cleared in the
@@ -214,7 +214,7 @@ namespace PlayerIOClient.Internal {
                     // onSuccess is saved on the instance because success receives only the reply.
                     this.onSuccess = onSuccess;
                     // onError is handed straight to the channel, so errors skip Convert.
-                    Channel.Call<identifier142.SaveObjectChangesArgs, identifier142.SaveObjectChangesOutput, PlayerIOError>(88, new identifier142.SaveObjectChangesArgs() {LockType = LockType, Changesets = Changesets, CreateIfMissing = CreateIfMissing}, success, onError);
+                    Channel.Call<PlayerIOChannel.SaveObjectChangesArgs, PlayerIOChannel.SaveObjectChangesOutput, PlayerIOError>(88, new PlayerIOChannel.SaveObjectChangesArgs() {LockType = LockType, Changesets = Changesets, CreateIfMissing = CreateIfMissing}, success, onError);
                 }
                 else
                     throw new Exception("Caller already in use");
@@ -223,7 +223,7 @@ namespace PlayerIOClient.Internal {
             /// Convert runs even when no success callback was given, so any side effects of Convert
             /// still happen.
             /// </summary>
-            void success(global::PlayerIOClient.Internal.identifier142.SaveObjectChangesOutput output) {
+            void success(global::PlayerIOClient.Internal.PlayerIOChannel.SaveObjectChangesOutput output) {
                 var ret = Convert(output);
                 if(onSuccess != null)
                     onSuccess(ret);
@@ -235,9 +235,9 @@ namespace PlayerIOClient.Internal {
         public class DeleteObjectsArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
-            private global::System.Collections.Generic.List<identifier142.DatabaseObjectId> objectIds;
+            private global::System.Collections.Generic.List<PlayerIOChannel.DatabaseObjectId> objectIds;
 
-            public global::System.Collections.Generic.List<identifier142.DatabaseObjectId> ObjectIds {
+            public global::System.Collections.Generic.List<PlayerIOChannel.DatabaseObjectId> ObjectIds {
                 get {
                     return this.objectIds;
                 }
@@ -252,7 +252,7 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if ((ObjectIds != null) && (ObjectIds.Count > 0)) {
-                    foreach (identifier142.DatabaseObjectId objectId in ObjectIds) {
+                    foreach (PlayerIOChannel.DatabaseObjectId objectId in ObjectIds) {
                         // Null ids are dropped, and CalculateSize must skip exactly the same ones.
                         if (objectId != null) {
                             writer.WriteTag(1, WireType.LengthDelimited);
@@ -271,9 +271,9 @@ namespace PlayerIOClient.Internal {
                             if (wireType == WireType.LengthDelimited) {
                                 // Created lazily, so a request with no ids decodes to a null list.
                                 if (ObjectIds == null) {
-                                    ObjectIds = new global::System.Collections.Generic.List<identifier142.DatabaseObjectId>();
+                                    ObjectIds = new global::System.Collections.Generic.List<PlayerIOChannel.DatabaseObjectId>();
                                 }
-                                ObjectIds.Add(reader.ReadMessage<identifier142.DatabaseObjectId>(new identifier142.DatabaseObjectId()));
+                                ObjectIds.Add(reader.ReadMessage<PlayerIOChannel.DatabaseObjectId>(new PlayerIOChannel.DatabaseObjectId()));
                             }
                             else {
                                 throw new MessageParseException(1, "ObjectIds");
@@ -296,7 +296,7 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if ((ObjectIds != null) && (ObjectIds.Count > 0)) {
-                    foreach (identifier142.DatabaseObjectId objectId in ObjectIds) {
+                    foreach (PlayerIOChannel.DatabaseObjectId objectId in ObjectIds) {
                         if (objectId != null) {
                             size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(objectId, sizeCacheId);
                         }
@@ -348,7 +348,7 @@ namespace PlayerIOClient.Internal {
             private int cachedSize;
             private string table;
             private string index;
-            private global::System.Collections.Generic.List<identifier142.DatabaseValue> indexValues;
+            private global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue> indexValues;
             /// <summary>
             /// Zero is never written, so a limit of zero reads the same as no limit given.
             /// </summary>
@@ -372,7 +372,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public global::System.Collections.Generic.List<identifier142.DatabaseValue> IndexValue {
+            public global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue> IndexValue {
                 get {
                     return this.indexValues;
                 }
@@ -407,7 +407,7 @@ namespace PlayerIOClient.Internal {
                 // Each value is a separate tag-3 entry, and their order in the list is the order
                 // on the wire.
                 if ((IndexValue != null) && (IndexValue.Count > 0)) {
-                    foreach (identifier142.DatabaseValue indexValue in IndexValue) {
+                    foreach (PlayerIOChannel.DatabaseValue indexValue in IndexValue) {
                         if (indexValue != null) {
                             writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
@@ -450,9 +450,9 @@ namespace PlayerIOClient.Internal {
                                 // The list is created lazily, so it stays null when no tag-3 field
                                 // arrives.
                                 if (IndexValue == null) {
-                                    IndexValue = new global::System.Collections.Generic.List<identifier142.DatabaseValue>();
+                                    IndexValue = new global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue>();
                                 }
-                                IndexValue.Add(reader.ReadMessage<identifier142.DatabaseValue>(new identifier142.DatabaseValue()));
+                                IndexValue.Add(reader.ReadMessage<PlayerIOChannel.DatabaseValue>(new PlayerIOChannel.DatabaseValue()));
                             }
                             else {
                                 throw new MessageParseException(3, "IndexValue");
@@ -488,7 +488,7 @@ namespace PlayerIOClient.Internal {
                     size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Index);
                 }
                 if ((IndexValue != null) && (IndexValue.Count > 0)) {
-                    foreach (identifier142.DatabaseValue indexValue in IndexValue) {
+                    foreach (PlayerIOChannel.DatabaseValue indexValue in IndexValue) {
                         if (indexValue != null) {
                             size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
@@ -511,8 +511,8 @@ namespace PlayerIOClient.Internal {
             private int cachedSize;
             private string table;
             private string index;
-            private global::System.Collections.Generic.List<identifier142.DatabaseValue> startIndexValues;
-            private global::System.Collections.Generic.List<identifier142.DatabaseValue> stopIndexValues;
+            private global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue> startIndexValues;
+            private global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue> stopIndexValues;
             private int limit;
 
             public string Table {
@@ -533,7 +533,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public global::System.Collections.Generic.List<identifier142.DatabaseValue> StartIndexValue {
+            public global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue> StartIndexValue {
                 get {
                     return this.startIndexValues;
                 }
@@ -542,7 +542,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public global::System.Collections.Generic.List<identifier142.DatabaseValue> StopIndexValue {
+            public global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue> StopIndexValue {
                 get {
                     return this.stopIndexValues;
                 }
@@ -574,7 +574,7 @@ namespace PlayerIOClient.Internal {
                     writer.WriteString(Index);
                 }
                 if ((StartIndexValue != null) && (StartIndexValue.Count > 0)) {
-                    foreach (identifier142.DatabaseValue indexValue in StartIndexValue) {
+                    foreach (PlayerIOChannel.DatabaseValue indexValue in StartIndexValue) {
                         if (indexValue != null) {
                             writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
@@ -584,7 +584,7 @@ namespace PlayerIOClient.Internal {
                 // An empty or null stop list writes nothing, so the receiver sees no upper bound
                 // values at all.
                 if ((StopIndexValue != null) && (StopIndexValue.Count > 0)) {
-                    foreach (identifier142.DatabaseValue indexValue in StopIndexValue) {
+                    foreach (PlayerIOChannel.DatabaseValue indexValue in StopIndexValue) {
                         if (indexValue != null) {
                             writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
@@ -626,9 +626,9 @@ namespace PlayerIOClient.Internal {
                         case 3:
                             if (wireType == WireType.LengthDelimited) {
                                 if (StartIndexValue == null) {
-                                    StartIndexValue = new global::System.Collections.Generic.List<identifier142.DatabaseValue>();
+                                    StartIndexValue = new global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue>();
                                 }
-                                StartIndexValue.Add(reader.ReadMessage<identifier142.DatabaseValue>(new identifier142.DatabaseValue()));
+                                StartIndexValue.Add(reader.ReadMessage<PlayerIOChannel.DatabaseValue>(new PlayerIOChannel.DatabaseValue()));
                             }
                             else {
                                 throw new MessageParseException(3, "StartIndexValue");
@@ -637,9 +637,9 @@ namespace PlayerIOClient.Internal {
                         case 4:
                             if (wireType == WireType.LengthDelimited) {
                                 if (StopIndexValue == null) {
-                                    StopIndexValue = new global::System.Collections.Generic.List<identifier142.DatabaseValue>();
+                                    StopIndexValue = new global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue>();
                                 }
-                                StopIndexValue.Add(reader.ReadMessage<identifier142.DatabaseValue>(new identifier142.DatabaseValue()));
+                                StopIndexValue.Add(reader.ReadMessage<PlayerIOChannel.DatabaseValue>(new PlayerIOChannel.DatabaseValue()));
                             }
                             else {
                                 throw new MessageParseException(4, "StopIndexValue");
@@ -676,14 +676,14 @@ namespace PlayerIOClient.Internal {
                     size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Index);
                 }
                 if ((StartIndexValue != null) && (StartIndexValue.Count > 0)) {
-                    foreach (identifier142.DatabaseValue indexValue in StartIndexValue) {
+                    foreach (PlayerIOChannel.DatabaseValue indexValue in StartIndexValue) {
                         if (indexValue != null) {
                             size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
                     }
                 }
                 if ((StopIndexValue != null) && (StopIndexValue.Count > 0)) {
-                    foreach (identifier142.DatabaseValue indexValue in StopIndexValue) {
+                    foreach (PlayerIOChannel.DatabaseValue indexValue in StopIndexValue) {
                         if (indexValue != null) {
                             size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
@@ -705,8 +705,8 @@ namespace PlayerIOClient.Internal {
             private int cachedSize;
             private string table;
             private string index;
-            private global::System.Collections.Generic.List<identifier142.DatabaseValue> startIndexValues;
-            private global::System.Collections.Generic.List<identifier142.DatabaseValue> stopIndexValues;
+            private global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue> startIndexValues;
+            private global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue> stopIndexValues;
 
             public string Table {
                 get {
@@ -726,7 +726,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public global::System.Collections.Generic.List<identifier142.DatabaseValue> StartIndexValue {
+            public global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue> StartIndexValue {
                 get {
                     return this.startIndexValues;
                 }
@@ -735,7 +735,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
 
-            public global::System.Collections.Generic.List<identifier142.DatabaseValue> StopIndexValue {
+            public global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue> StopIndexValue {
                 get {
                     return this.stopIndexValues;
                 }
@@ -757,7 +757,7 @@ namespace PlayerIOClient.Internal {
                     writer.WriteString(Index);
                 }
                 if ((StartIndexValue != null) && (StartIndexValue.Count > 0)) {
-                    foreach (identifier142.DatabaseValue indexValue in StartIndexValue) {
+                    foreach (PlayerIOChannel.DatabaseValue indexValue in StartIndexValue) {
                         if (indexValue != null) {
                             writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
@@ -765,7 +765,7 @@ namespace PlayerIOClient.Internal {
                     }
                 }
                 if ((StopIndexValue != null) && (StopIndexValue.Count > 0)) {
-                    foreach (identifier142.DatabaseValue indexValue in StopIndexValue) {
+                    foreach (PlayerIOChannel.DatabaseValue indexValue in StopIndexValue) {
                         if (indexValue != null) {
                             writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(indexValue, sizeCacheId);
@@ -802,9 +802,9 @@ namespace PlayerIOClient.Internal {
                         case 3:
                             if (wireType == WireType.LengthDelimited) {
                                 if (StartIndexValue == null) {
-                                    StartIndexValue = new global::System.Collections.Generic.List<identifier142.DatabaseValue>();
+                                    StartIndexValue = new global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue>();
                                 }
-                                StartIndexValue.Add(reader.ReadMessage<identifier142.DatabaseValue>(new identifier142.DatabaseValue()));
+                                StartIndexValue.Add(reader.ReadMessage<PlayerIOChannel.DatabaseValue>(new PlayerIOChannel.DatabaseValue()));
                             }
                             else {
                                 throw new MessageParseException(3, "StartIndexValue");
@@ -813,9 +813,9 @@ namespace PlayerIOClient.Internal {
                         case 4:
                             if (wireType == WireType.LengthDelimited) {
                                 if (StopIndexValue == null) {
-                                    StopIndexValue = new global::System.Collections.Generic.List<identifier142.DatabaseValue>();
+                                    StopIndexValue = new global::System.Collections.Generic.List<PlayerIOChannel.DatabaseValue>();
                                 }
-                                StopIndexValue.Add(reader.ReadMessage<identifier142.DatabaseValue>(new identifier142.DatabaseValue()));
+                                StopIndexValue.Add(reader.ReadMessage<PlayerIOChannel.DatabaseValue>(new PlayerIOChannel.DatabaseValue()));
                             }
                             else {
                                 throw new MessageParseException(4, "StopIndexValue");
@@ -843,14 +843,14 @@ namespace PlayerIOClient.Internal {
                     size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Index);
                 }
                 if ((StartIndexValue != null) && (StartIndexValue.Count > 0)) {
-                    foreach (identifier142.DatabaseValue indexValue in StartIndexValue) {
+                    foreach (PlayerIOChannel.DatabaseValue indexValue in StartIndexValue) {
                         if (indexValue != null) {
                             size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
                     }
                 }
                 if ((StopIndexValue != null) && (StopIndexValue.Count > 0)) {
-                    foreach (identifier142.DatabaseValue indexValue in StopIndexValue) {
+                    foreach (PlayerIOChannel.DatabaseValue indexValue in StopIndexValue) {
                         if (indexValue != null) {
                             size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(indexValue, sizeCacheId);
                         }
@@ -1044,9 +1044,9 @@ namespace PlayerIOClient.Internal {
         public class PayVaultCommands : IMessage {
             private object cachedSizeId;
             private int cachedSize;
-            private global::System.Collections.Generic.List<identifier142.PayVaultCommand> entries;
+            private global::System.Collections.Generic.List<PlayerIOChannel.PayVaultCommand> entries;
 
-            public global::System.Collections.Generic.List<identifier142.PayVaultCommand> Entries {
+            public global::System.Collections.Generic.List<PlayerIOChannel.PayVaultCommand> Entries {
                 get {
                     return this.entries;
                 }
@@ -1060,7 +1060,7 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if ((Entries != null) && (Entries.Count > 0)) {
-                    foreach (identifier142.PayVaultCommand entry in Entries) {
+                    foreach (PlayerIOChannel.PayVaultCommand entry in Entries) {
                         if (entry != null) {
                             writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(entry, sizeCacheId);
@@ -1079,9 +1079,9 @@ namespace PlayerIOClient.Internal {
                                 // Null when the reply has no entries, and appended to when the
                                 // instance is reused.
                                 if (Entries == null) {
-                                    Entries = new global::System.Collections.Generic.List<identifier142.PayVaultCommand>();
+                                    Entries = new global::System.Collections.Generic.List<PlayerIOChannel.PayVaultCommand>();
                                 }
-                                Entries.Add(reader.ReadMessage<identifier142.PayVaultCommand>(new identifier142.PayVaultCommand()));
+                                Entries.Add(reader.ReadMessage<PlayerIOChannel.PayVaultCommand>(new PlayerIOChannel.PayVaultCommand()));
                             }
                             else {
                                 throw new MessageParseException(1, "Entries");
@@ -1103,7 +1103,7 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if ((Entries != null) && (Entries.Count > 0)) {
-                    foreach (identifier142.PayVaultCommand entry in Entries) {
+                    foreach (PlayerIOChannel.PayVaultCommand entry in Entries) {
                         if (entry != null) {
                             size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(entry, sizeCacheId);
                         }
@@ -1119,18 +1119,18 @@ namespace PlayerIOClient.Internal {
         /// for request 88.
         /// </summary>
         public abstract class PayVaultReadHistoryCaller<T> {
-            public identifier142 Channel;
+            public PlayerIOChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public uint Page;
             public uint PageSize;
             public string TargetUserId;
-            public abstract T Convert(global::PlayerIOClient.Internal.identifier142.PayVaultCommands output);
+            public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultCommands output);
             /// <summary>
             /// Page, PageSize and TargetUserId are copied into a new request on every call.
             /// </summary>
             public T Call() {
-                return Convert(Channel.Call<identifier142.PayVaultReadHistoryArgs, identifier142.PayVaultCommands, PlayerIOError>(160, new identifier142.PayVaultReadHistoryArgs() {Page = Page, PageSize = PageSize, TargetUserId = TargetUserId}));
+                return Convert(Channel.Call<PlayerIOChannel.PayVaultReadHistoryArgs, PlayerIOChannel.PayVaultCommands, PlayerIOError>(160, new PlayerIOChannel.PayVaultReadHistoryArgs() {Page = Page, PageSize = PageSize, TargetUserId = TargetUserId}));
             }
             /// <summary>
             /// A second CallAsync on the same instance throws, because inUse is never cleared here.
@@ -1139,7 +1139,7 @@ namespace PlayerIOClient.Internal {
                 if(!inUse) {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier142.PayVaultReadHistoryArgs, identifier142.PayVaultCommands, PlayerIOError>(160, new identifier142.PayVaultReadHistoryArgs() {Page = Page, PageSize = PageSize, TargetUserId = TargetUserId}, success, onError);
+                    Channel.Call<PlayerIOChannel.PayVaultReadHistoryArgs, PlayerIOChannel.PayVaultCommands, PlayerIOError>(160, new PlayerIOChannel.PayVaultReadHistoryArgs() {Page = Page, PageSize = PageSize, TargetUserId = TargetUserId}, success, onError);
                 }
                 else
                     throw new Exception("Caller already in use");
@@ -1147,7 +1147,7 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Convert runs before the optional callback, even when no callback was given.
             /// </summary>
-            void success(global::PlayerIOClient.Internal.identifier142.PayVaultCommands output) {
+            void success(global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultCommands output) {
                 var ret = Convert(output);
                 if(onSuccess != null)
                     onSuccess(ret);

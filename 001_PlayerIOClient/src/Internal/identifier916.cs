@@ -8,7 +8,7 @@ namespace PlayerIOClient.Internal
     /// </summary>
     class ServerDatabaseObject : DatabaseObject
     {
-        public ServerDatabaseObject(BigDB owner, string table, string key, string version, List<identifier142.DatabaseProperty> properties, bool createIfMissingSave)
+        public ServerDatabaseObject(BigDB owner, string table, string key, string version, List<PlayerIOChannel.DatabaseProperty> properties, bool createIfMissingSave)
             : base(owner, table, key, version, new DatabaseObjectCore(properties, owner == null), createIfMissingSave)
         {
         }
