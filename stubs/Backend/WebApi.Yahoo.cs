@@ -43,7 +43,7 @@ namespace Backend
 		}
 
 		[Call(601)]
-		private PlayerIOChannel.SocialResponse SocialRefresh(Channel.Method601Args args)
+		private PlayerIOChannel.SocialResponse SocialRefresh(Channel.SocialRefreshArgs args)
 		{
 			PlayerIOChannel.SocialResponse response = new PlayerIOChannel.SocialResponse { MyProfile = Profile(Caller, true), Friends = new List<PlayerIOChannel.UserProfile>(), Blocked = Related(Caller, "blocks") };
 			foreach (string friend in Related(Caller, "friends"))

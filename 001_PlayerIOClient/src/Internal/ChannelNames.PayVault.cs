@@ -1,27 +1,7 @@
 // Joins the names the error-log (50) and PayVault (160–184) wrappers and messages use to the messages that carry them.
 global using WriteErrorArgs = PlayerIOClient.Internal.PlayerIOChannel.Message_LogRequest;
 global using WriteErrorOutput = PlayerIOClient.Internal.PlayerIOChannel.Message_LogResponse;
-global using PayVaultReadHistoryArgs = PlayerIOClient.Internal.PlayerIOChannel.PayVaultReadHistoryArgs;
-global using PayVaultCommands = PlayerIOClient.Internal.PlayerIOChannel.PayVaultCommands;
-global using PayVaultCommand = PlayerIOClient.Internal.PlayerIOChannel.PayVaultCommand;
-global using PayVaultRefreshArgs = PlayerIOClient.Internal.PlayerIOChannel.PayVaultRefreshArgs;
-global using PayVaultRefreshOutput = PlayerIOClient.Internal.PlayerIOChannel.PayVaultRefreshOutput;
 global using PayVaultModification = PlayerIOClient.Internal.PlayerIOChannel.PayVaultContents;
-global using PayVaultConsumeArgs = PlayerIOClient.Internal.PlayerIOChannel.PayVaultConsumeArgs;
-global using PayVaultConsumeOutput = PlayerIOClient.Internal.PlayerIOChannel.PayVaultConsumeOutput;
-global using PayVaultCreditArgs = PlayerIOClient.Internal.PlayerIOChannel.PayVaultCreditArgs;
-global using PayVaultCreditOutput = PlayerIOClient.Internal.PlayerIOChannel.PayVaultCreditOutput;
-global using PayVaultDebitArgs = PlayerIOClient.Internal.PlayerIOChannel.PayVaultDebitArgs;
-global using PayVaultDebitOutput = PlayerIOClient.Internal.PlayerIOChannel.PayVaultDebitOutput;
-global using PayVaultBuyArgs = PlayerIOClient.Internal.PlayerIOChannel.PayVaultBuyArgs;
-global using PayVaultBuyOutput = PlayerIOClient.Internal.PlayerIOChannel.PayVaultBuyOutput;
-global using PayVaultItemPurchase = PlayerIOClient.Internal.PlayerIOChannel.PayVaultItemPurchase;
-global using PayVaultGiveArgs = PlayerIOClient.Internal.PlayerIOChannel.PayVaultGiveArgs;
-global using PayVaultGiveOutput = PlayerIOClient.Internal.PlayerIOChannel.PayVaultGiveOutput;
-global using PayVaultPaymentInfoArgs = PlayerIOClient.Internal.PlayerIOChannel.PayVaultPaymentInfoArgs;
-global using KeyValuePairsGroup = PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairsGroup;
-global using PayVaultUsePaymentInfoArgs = PlayerIOClient.Internal.PlayerIOChannel.PayVaultUsePaymentInfoArgs;
-global using PayVaultUsePaymentInfoOutput = PlayerIOClient.Internal.PlayerIOChannel.PayVaultUsePaymentInfoOutput;
 global using ProviderPurchaseResult = PlayerIOClient.Internal.PlayerIOChannel.KeyValuePair;
 global using PayloadEntry = PlayerIOClient.Internal.PlayerIOChannel.DatabaseProperty;
 global using Util = PlayerIOClient.Internal.GameRequestEntry;

@@ -1,7 +1,6 @@
 // Joins the rooms and realtime names to their classes: the endpoint and room messages, the connection's socket side, message handler, deserializer, writer, byte order helper, keepalive fix and HTTP request.
-global using DiscoveryEndpointMessage = PlayerIOClient.Internal.PlayerIOChannel.HostEndpoint;
 global using HostEndpoint = PlayerIOClient.Internal.PlayerIOChannel.HostEndpoint;
-global using Message_RoomInfo = PlayerIOClient.Internal.PlayerIOChannel.Message_RoomInfo;
+global using DiscoveryEndpointMessage = PlayerIOClient.Internal.PlayerIOChannel.HostEndpoint;
 global using Logged = PlayerIOClient.Internal.SocketConnection;
 global using AbstractMessageHandler = PlayerIOClient.Internal.MessageHandler;
 global using MessageDeserializer = PlayerIOClient.Internal.Serializable;

@@ -1,7 +1,5 @@
 // Joins the Yahoo service's names (ids 601/604, the Yahoo internals and their helpers) to the classes that hold them.
-global using SocialRefreshArgs = PlayerIOClient.Internal.Channel.Method601Args;
-global using SocialRefreshResult = PlayerIOClient.Internal.PlayerIOChannel.SocialResponse;
-global using Method601Output = PlayerIOClient.Internal.PlayerIOChannel.SocialResponse;
+global using SocialRefreshArgs = PlayerIOClient.Internal.Channel.SocialRefreshArgs;
 global using SocialLoadProfilesArgs = PlayerIOClient.Internal.Channel.GetUsersLevelArgs;
 global using SocialLoadProfilesResult = PlayerIOClient.Internal.Channel.GetUsersLevelOutput;
 global using SocialProfile = PlayerIOClient.Internal.PlayerIOChannel.UserProfile;

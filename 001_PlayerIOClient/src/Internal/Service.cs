@@ -275,9 +275,9 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Call the SocialRefresh method on the service synchronously.
 		/// </summary>
-		public SocialRefreshResult SocialRefresh()
+		public SocialResponse SocialRefresh()
 		{
-			SocialRefreshResult ret = Call<SocialRefreshArgs, SocialRefreshResult, PlayerIOError>(601,
+			SocialResponse ret = Call<SocialRefreshArgs, SocialResponse, PlayerIOError>(601,
 				new SocialRefreshArgs
 				{
 				});
@@ -287,12 +287,12 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Call the SocialRefresh method on the service asynchronously.
 		/// </summary>
-		public void SocialRefresh(Callback<SocialRefreshResult> onSuccess, Callback<PlayerIOError> onError)
+		public void SocialRefresh(Callback<SocialResponse> onSuccess, Callback<PlayerIOError> onError)
 		{
-			Call<SocialRefreshArgs, SocialRefreshResult, PlayerIOError>(601,
+			Call<SocialRefreshArgs, SocialResponse, PlayerIOError>(601,
 				new SocialRefreshArgs
 				{
-				}, onSuccess == null ? (Callback<SocialRefreshResult>)null : delegate(SocialRefreshResult v) { onSuccess(v); }, onError);
+				}, onSuccess == null ? (Callback<SocialResponse>)null : delegate(SocialResponse v) { onSuccess(v); }, onError);
 		}
 
 		/// <summary>

@@ -1055,7 +1055,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class Operation317Args : IMessage
+		public class PlayerInsightSessionKeepAliveArguments : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1087,7 +1087,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class Operation317Output : IMessage
+		public class PlayerInsightSessionKeepAliveResult : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1122,13 +1122,13 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Wraps operation 317, which has no arguments and no result, only a completion signal.
 		/// </summary>
-		public class Operation317Caller
+		public class PlayerInsightSessionKeepAliveCaller
 		{
 			public PlayerIOChannel Channel;
 
 			public void Call()
 			{
-				this.Channel.Call<Operation317Args, Operation317Output, PlayerIOError>(317, new Operation317Args());
+				this.Channel.Call<PlayerInsightSessionKeepAliveArguments, PlayerInsightSessionKeepAliveResult, PlayerIOError>(317, new PlayerInsightSessionKeepAliveArguments());
 			}
 
 			private bool inUse;
@@ -1143,10 +1143,10 @@ namespace PlayerIOClient.Internal
 				}
 				this.inUse = true;
 				this.onSuccess = onSuccess;
-				this.Channel.Call<Operation317Args, Operation317Output, PlayerIOError>(317, new Operation317Args(), new Callback<Operation317Output>(this.success), onError);
+				this.Channel.Call<PlayerInsightSessionKeepAliveArguments, PlayerInsightSessionKeepAliveResult, PlayerIOError>(317, new PlayerInsightSessionKeepAliveArguments(), new Callback<PlayerInsightSessionKeepAliveResult>(this.success), onError);
 			}
 
-			private void success(Operation317Output output)
+			private void success(PlayerInsightSessionKeepAliveResult output)
 			{
 				if (this.onSuccess != null)
 				{
@@ -1155,7 +1155,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class Operation320Args : IMessage
+		public class PlayerInsightSessionStopArguments : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1187,7 +1187,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class Operation320Output : IMessage
+		public class PlayerInsightSessionStopResult : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1222,13 +1222,13 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Wraps operation 320, which likewise has no arguments and no result.
 		/// </summary>
-		public class Operation320Caller
+		public class PlayerInsightSessionStopCaller
 		{
 			public PlayerIOChannel Channel;
 
 			public void Call()
 			{
-				this.Channel.Call<Operation320Args, Operation320Output, PlayerIOError>(320, new Operation320Args());
+				this.Channel.Call<PlayerInsightSessionStopArguments, PlayerInsightSessionStopResult, PlayerIOError>(320, new PlayerInsightSessionStopArguments());
 			}
 
 			private bool inUse;
@@ -1243,10 +1243,10 @@ namespace PlayerIOClient.Internal
 				}
 				this.inUse = true;
 				this.onSuccess = onSuccess;
-				this.Channel.Call<Operation320Args, Operation320Output, PlayerIOError>(320, new Operation320Args(), new Callback<Operation320Output>(this.success), onError);
+				this.Channel.Call<PlayerInsightSessionStopArguments, PlayerInsightSessionStopResult, PlayerIOError>(320, new PlayerInsightSessionStopArguments(), new Callback<PlayerInsightSessionStopResult>(this.success), onError);
 			}
 
-			private void success(Operation320Output output)
+			private void success(PlayerInsightSessionStopResult output)
 			{
 				if (this.onSuccess != null)
 				{
