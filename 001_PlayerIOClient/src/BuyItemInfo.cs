@@ -50,7 +50,7 @@ namespace PlayerIOClient
         public int Count
         {
             // Counts top-level properties; a nested object counts as one.
-            get { return Core.bag.Count; }
+            get { return Core.Values.Count; }
         }
 
         #endregion
@@ -72,7 +72,7 @@ namespace PlayerIOClient
         /// <summary>
         /// Returns a collection containing the names of the properties in the BuyItemInfo
         /// </summary>
-        public ICollection<string> Properties { get { return Core.bag.Keys; } }
+        public ICollection<string> Properties { get { return Core.Values.Keys; } }
         #endregion
         
         //IEnumerable:
@@ -82,7 +82,7 @@ namespace PlayerIOClient
         {
             // Values are unwrapped lazily as the caller iterates; changing the bag during
             // iteration is not supported by the underlying dictionary enumerator.
-            foreach (KeyValuePair<string, Internal.DbValue> kv in Core.bag)
+            foreach (KeyValuePair<string, Internal.DbValue> kv in Core.Values)
                 yield return new KeyValuePair<string, object>(kv.Key, kv.Value.GetAsObject());
         }
 
@@ -104,8 +104,8 @@ namespace PlayerIOClient
 
             // The keys are copied into an array first because Remove changes the bag, and changing
             // a collection while enumerating its live key view would break the loop.
-            string[] keys = new string[Core.bag.Keys.Count];
-            Core.bag.Keys.CopyTo(keys, 0);
+            string[] keys = new string[Core.Values.Keys.Count];
+            Core.Values.Keys.CopyTo(keys, 0);
 
             // Each key goes through Remove rather than clearing the bag directly, so removal
             // follows the same path-expression route as a single Remove call.

@@ -33,13 +33,13 @@ namespace PlayerIOClient {
 		/// Count and Properties cover only top-level entries, while the getters below accept
 		/// expressions that may reach nested values.
 		/// </summary>
-		public int Count { get { return Core.NativeDictionary.Count; } }
+		public int Count { get { return Core.Values.Count; } }
 		public object this[string propertyExpression] {
 			get { return GetValue(propertyExpression); }
 		}
 
 		public ICollection<string> Properties {
-			get { return Core.NativeDictionary.Keys; }
+			get { return Core.Values.Keys; }
 		}
 
 		/// <summary>
@@ -47,7 +47,7 @@ namespace PlayerIOClient {
 		/// rather than bag wrappers.
 		/// </summary>
 		public IEnumerator<KeyValuePair<string, object>> GetEnumerator() {
-			foreach (var kv in Core.NativeDictionary)
+			foreach (var kv in Core.Values)
 				yield return new KeyValuePair<string, object>(kv.Key, kv.Value.GetAsObject());
 		}
 

@@ -705,7 +705,7 @@ namespace PlayerIOClient.Internal
 
             foreach (var kvp in core.Values)
             {
-                switch (kvp.Value.ValueKind)
+                switch (kvp.Value.Kind)
                 {
                     case DbValueType.Obj:
                         retval.Add(new PlayerIOChannel.DatabaseProperty()
@@ -748,7 +748,7 @@ namespace PlayerIOClient.Internal
 
             foreach (var kvp in core.Values)
             {
-                switch (kvp.Value.ValueKind)
+                switch (kvp.Value.Kind)
                 {
                     case DbValueType.Obj:
                         retval.Add(new PlayerIOChannel.DataArray()
@@ -787,7 +787,7 @@ namespace PlayerIOClient.Internal
 
         private static PlayerIOChannel.DatabaseValue getValue(DbValue value)
         {
-            switch (value.ValueKind)
+            switch (value.Kind)
             {
                 case DbValueType.String:
                     return new PlayerIOChannel.DatabaseValue()
@@ -881,7 +881,7 @@ namespace PlayerIOClient.Internal
                         ArrayProperties = arrsub
                     };
                 default:
-                    throw new Exception("Unexpected DbValueType:" + value.ValueKind);
+                    throw new Exception("Unexpected DbValueType:" + value.Kind);
             }
         }
         public class CreateObjectsRequest : PlayerIOChannel.CreateObjectsCaller<DatabaseObject>

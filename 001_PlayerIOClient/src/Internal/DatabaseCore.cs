@@ -33,10 +33,6 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-        // The same dictionary under the names BuyItemInfo, VaultItem and BigDBImpl use.
-        internal IDictionary<K, DbValue> bag { get { return Values; } }
-        internal IDictionary<K, DbValue> NativeDictionary { get { return Values; } }
-
         public bool IsSaving;
 
         /// <summary>

@@ -11,7 +11,6 @@ namespace PlayerIOClient.Internal
     public abstract class DbValue
     {
         public abstract DbValueType Kind { get; }
-        internal DbValueType ValueKind { get { return Kind; } }
 
         protected PlayerIOError WrongType(string type)
         {
