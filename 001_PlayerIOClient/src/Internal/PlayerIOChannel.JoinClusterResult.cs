@@ -9,129 +9,129 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
 
-            private string value738;
+            private string instanceId;
 
             public string InstanceId {
-                get {return value738;}
-                set {value738 = value;}
+                get {return instanceId;}
+                set {instanceId = value;}
             }
 
-            private string value739;
+            private string joinedClusterName;
 
             public string JoinedClusterName {
-                get {return value739;}
-                set {value739 = value;}
+                get {return joinedClusterName;}
+                set {joinedClusterName = value;}
             }
 
-            private uint value740;
+            private uint maxPlayersPerRoom;
 
             public uint MaxPlayersPerRoom {
-                get {return value740;}
-                set {value740 = value;}
+                get {return maxPlayersPerRoom;}
+                set {maxPlayersPerRoom = value;}
             }
 
-            private uint value741;
+            private uint maxCPUWatchTime;
 
             public uint MaxCPUWatchTime {
-                get {return value741;}
-                set {value741 = value;}
+                get {return maxCPUWatchTime;}
+                set {maxCPUWatchTime = value;}
             }
 
-            private uint value742;
+            private uint maxRoomMB;
 
             public uint MaxRoomMB {
-                get {return value742;}
-                set {value742 = value;}
+                get {return maxRoomMB;}
+                set {maxRoomMB = value;}
             }
 
-            private bool value743;
+            private bool codescanGameCode;
 
             public bool CodescanGameCode {
-                get {return value743;}
-                set {value743 = value;}
+                get {return codescanGameCode;}
+                set {codescanGameCode = value;}
             }
 
-            private byte[] value744;
+            private byte[] encryptionKey;
 
             public byte[] EncryptionKey {
-                get {return value744;}
-                set {value744 = value;}
+                get {return encryptionKey;}
+                set {encryptionKey = value;}
             }
 
             /// <summary>
             /// Repeated nested messages; the list may be null, and null stands for no entries.
             /// </summary>
-            private System.Collections.Generic.List<PlayerIOChannel.HostEndpoint> value745;
+            private System.Collections.Generic.List<PlayerIOChannel.HostEndpoint> validEndpoints;
 
             public System.Collections.Generic.List<PlayerIOChannel.HostEndpoint> ValidEndpoints {
-                get {return value745;}
-                set {value745 = value;}
+                get {return validEndpoints;}
+                set {validEndpoints = value;}
             }
 
-            private string value746;
+            private string developmentServerRequiredVersion;
 
             public string DevelopmentServerRequiredVersion {
-                get {return value746;}
-                set {value746 = value;}
+                get {return developmentServerRequiredVersion;}
+                set {developmentServerRequiredVersion = value;}
             }
 
-            private string value747;
+            private string developmentServerLatestVersion;
 
             public string DevelopmentServerLatestVersion {
-                get {return value747;}
-                set {value747 = value;}
+                get {return developmentServerLatestVersion;}
+                set {developmentServerLatestVersion = value;}
             }
 
-            private string value748;
+            private string developmentServerDownloadUrl;
 
             public string DevelopmentServerDownloadUrl {
-                get {return value748;}
-                set {value748 = value;}
+                get {return developmentServerDownloadUrl;}
+                set {developmentServerDownloadUrl = value;}
             }
 
-            private string value749;
+            private string developmentServerReleaseNotes;
 
             public string DevelopmentServerReleaseNotes {
-                get {return value749;}
-                set {value749 = value;}
+                get {return developmentServerReleaseNotes;}
+                set {developmentServerReleaseNotes = value;}
             }
 
             /// <summary>
             /// Repeated strings; a null list and an empty list both mean no entries.
             /// </summary>
-            private System.Collections.Generic.List<string> value750;
+            private System.Collections.Generic.List<string> apiEndpoints;
 
             public System.Collections.Generic.List<string> APIEndpoints {
-                get {return value750;}
-                set {value750 = value;}
+                get {return apiEndpoints;}
+                set {apiEndpoints = value;}
             }
 
-            private uint value751;
+            private uint maxRoomCloseAPIRequests;
 
             public uint MaxRoomCloseAPIRequests {
-                get {return value751;}
-                set {value751 = value;}
+                get {return maxRoomCloseAPIRequests;}
+                set {maxRoomCloseAPIRequests = value;}
             }
 
-            private string value752;
+            private string apiServerName;
 
             public string ApiServerName {
-                get {return value752;}
-                set {value752 = value;}
+                get {return apiServerName;}
+                set {apiServerName = value;}
             }
 
-            private string value753;
+            private string apiServerVersion;
 
             public string ApiServerVersion {
-                get {return value753;}
-                set {value753 = value;}
+                get {return apiServerVersion;}
+                set {apiServerVersion = value;}
             }
 
-            private string value754;
+            private string activityLog;
 
             public string ActivityLog {
-                get {return value754;}
-                set {value754 = value;}
+                get {return activityLog;}
+                set {activityLog = value;}
             }
 #pragma warning restore
 
