@@ -34,13 +34,13 @@ namespace PlayerIOClient
 						}
 						else
 						{
-							queue.Add((Message)message);
+							queue.Add(message);
 						}
 					}
 				}
 				else
 				{
-					Owner.fireMessage((Message)message);
+					Owner.fireMessage(message);
 				}
 			}
 

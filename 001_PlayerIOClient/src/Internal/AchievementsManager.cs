@@ -50,7 +50,7 @@ namespace PlayerIOClient.Internal {
 			/// A goal of zero gives a ratio of 0 instead of a division by zero; progress 3 of goal
 			/// 4 gives 0.75.
 			/// </summary>
-			public override double ProgressRatio { get { return progressGoal == 0 ? 0 : (double)progress / (double)progressGoal; } }
+			public override double ProgressRatio { get { return progressGoal == 0 ? 0 : progress / (double)progressGoal; } }
 			
 			/// <summary>
 			/// Only exact equality counts, so progress above the goal reads as not completed.
@@ -128,8 +128,8 @@ namespace PlayerIOClient.Internal {
 			Dictionary<string, Achievement[]> result = new Dictionary<string, Achievement[]>();
 			if (list != null)
 				foreach (var item in list) {
-					result[item.UserId] /*UserId*/ = (Achievement[]) (item.Achievements == null ? new AchievementEntry[0] //list of achievements for the user
-									: item.Achievements.ConvertAll(ach => new AchievementEntry(ach)).ToArray());
+					result[item.UserId] /*UserId*/ = item.Achievements == null ? new AchievementEntry[0] //list of achievements for the user
+									: item.Achievements.ConvertAll(ach => new AchievementEntry(ach)).ToArray();
 				}
 			return result;
 		}
@@ -142,8 +142,8 @@ namespace PlayerIOClient.Internal {
 					Dictionary<string, Achievement[]> result = new Dictionary<string, Achievement[]>();
 					if (userAchievements != null)
 						foreach (var item in userAchievements) {
-							result[item.UserId] /*UserId*/ = (Achievement[]) (item.Achievements == null ? new AchievementEntry[0] //list of achievements for the user
-											: item.Achievements.ConvertAll(ach => new AchievementEntry(ach)).ToArray());
+							result[item.UserId] /*UserId*/ = item.Achievements == null ? new AchievementEntry[0] //list of achievements for the user
+											: item.Achievements.ConvertAll(ach => new AchievementEntry(ach)).ToArray();
 						}
 					successCallback(result);
 				}, errorCallback);

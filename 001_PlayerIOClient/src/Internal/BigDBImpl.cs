@@ -79,7 +79,7 @@ namespace PlayerIOClient.Internal
         {
             // The async wrapper maps the result the same way as the sync Load: anything but a
             // single object gives null.
-            LoadKeys(table, new string[] { key }, successCallback == null ? null : (Callback<DatabaseObject[]>)delegate(DatabaseObject[] objs) { successCallback(objs != null && objs.Length == 1 ? objs[0] : null); }, errorCallback);
+            LoadKeys(table, new string[] { key }, successCallback == null ? null : delegate(DatabaseObject[] objs) { successCallback(objs != null && objs.Length == 1 ? objs[0] : null); }, errorCallback);
         }
 
         public override DatabaseObject[] LoadKeys(string table, params string[] keys)
@@ -101,7 +101,7 @@ namespace PlayerIOClient.Internal
 
         public override void LoadOrCreate(string table, string key, Callback<DatabaseObject> successCallback, Callback<PlayerIOError> errorCallback)
         {
-            LoadKeysOrCreate(table, new string[] { key }, successCallback == null ? null : (Callback<DatabaseObject[]>)delegate(DatabaseObject[] objs) { successCallback(objs[0]); }, errorCallback);
+            LoadKeysOrCreate(table, new string[] { key }, successCallback == null ? null : delegate(DatabaseObject[] objs) { successCallback(objs[0]); }, errorCallback);
         }
 
         public override DatabaseObject[] LoadKeysOrCreate(string table, params string[] keys)

@@ -883,7 +883,7 @@ namespace PlayerIOClient.Internal {
                     // The high byte comes first, so bytes 0x01 0x02 give a length of 258. A length
                     // of zero yields an empty token, which still replaces the stored one.
                     ushort headerLength = (ushort)(responseStream.ReadByte() << 8 | responseStream.ReadByte());
-                    byte[] headerData = new byte[(int)headerLength];
+                    byte[] headerData = new byte[headerLength];
                     responseStream.ReadExactly(headerData, 0, headerData.Length);
                     System.Collections.Generic.Dictionary<string, string> obj;
                     // The token is written under a lock on the same dictionary that getRequest

@@ -57,7 +57,7 @@ namespace PlayerIOClient.Internal {
                     writer.WriteTag(1, WireType.Varint);
                     writer.WriteInt32(Amount);
                 }
-                if (Type != (string)null) {
+                if (Type != null) {
                     writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Type);
                 }
@@ -73,15 +73,15 @@ namespace PlayerIOClient.Internal {
                         }
                     }
                 }
-                if (Reason != (string)null) {
+                if (Reason != null) {
                     writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(Reason);
                 }
-                if (ProviderTransactionId != (string)null) {
+                if (ProviderTransactionId != null) {
                     writer.WriteTag(6, WireType.LengthDelimited);
                     writer.WriteString(ProviderTransactionId);
                 }
-                if (ProviderPrice != (string)null) {
+                if (ProviderPrice != null) {
                     writer.WriteTag(7, WireType.LengthDelimited);
                     writer.WriteString(ProviderPrice);
                 }
@@ -174,7 +174,7 @@ namespace PlayerIOClient.Internal {
                 if (Amount != 0) {
                     num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(Amount);
                 }
-                if (Type != (string)null) {
+                if (Type != null) {
                     num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Type);
                 }
                 if (Timestamp != 0L) {
@@ -187,13 +187,13 @@ namespace PlayerIOClient.Internal {
                         }
                     }
                 }
-                if (Reason != (string)null) {
+                if (Reason != null) {
                     num += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(Reason);
                 }
-                if (ProviderTransactionId != (string)null) {
+                if (ProviderTransactionId != null) {
                     num += SizeCalculator.GetTagSize(6) + SizeCalculator.GetStringSize(ProviderTransactionId);
                 }
-                if (ProviderPrice != (string)null) {
+                if (ProviderPrice != null) {
                     num += SizeCalculator.GetTagSize(7) + SizeCalculator.GetStringSize(ProviderPrice);
                 }
                 cachedSizeId = sizeCacheId;
@@ -361,11 +361,11 @@ namespace PlayerIOClient.Internal {
             /// bytes, so a reader cannot tell 0 from "not set".
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
-                if (Id != (string)null) {
+                if (Id != null) {
                     writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Id);
                 }
-                if (ItemKey != (string)null) {
+                if (ItemKey != null) {
                     writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(ItemKey);
                 }
@@ -441,10 +441,10 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 }
                 int num = 0;
-                if (Id != (string)null) {
+                if (Id != null) {
                     num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Id);
                 }
-                if (ItemKey != (string)null) {
+                if (ItemKey != null) {
                     num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(ItemKey);
                 }
                 if (PurchaseDate != 0L) {
@@ -632,11 +632,11 @@ namespace PlayerIOClient.Internal {
             /// Readers accept any order, because they switch on the field number.
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
-                if (Key != (string)null) {
+                if (Key != null) {
                     writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Key);
                 }
-                if (Version != (string)null) {
+                if (Version != null) {
                     writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Version);
                 }
@@ -716,10 +716,10 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 }
                 int num = 0;
-                if (Key != (string)null) {
+                if (Key != null) {
                     num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Key);
                 }
-                if (Version != (string)null) {
+                if (Version != null) {
                     num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Version);
                 }
                 if (Properties != null && Properties.Count > 0) {
@@ -886,7 +886,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             public void Serialize(MessageWriter writer, object sizeCacheId) {
-                if (Table != (string)null) {
+                if (Table != null) {
                     writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Table);
                 }
@@ -942,7 +942,7 @@ namespace PlayerIOClient.Internal {
                     return cachedSize;
                 }
                 int num = 0;
-                if (Table != (string)null) {
+                if (Table != null) {
                     num += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(Table);
                 }
                 if (Keys != null && Keys.Count > 0) {

@@ -26,7 +26,7 @@ namespace PlayerIOClient.Internal
                         break;
                     case 2:
                         if (wireType == WireType.Varint)
-                            OnlineCount = (int) reader.ReadInt32();
+                            OnlineCount = reader.ReadInt32();
                         else
                             throw new MessageParseException(2, "OnlineCount");
                         break;
@@ -80,7 +80,7 @@ namespace PlayerIOClient.Internal
                 // OnlineCount of zero is omitted, so a reader sees zero whether the field was sent
                 // as zero or not sent at all.
                 if (OnlineCount != 0)
-                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size((int) OnlineCount); 
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(OnlineCount); 
                 if (RoomData != null && RoomData.Count != 0) {
                     foreach (RunningRoom message in RoomData)
                         if (message != null)
@@ -138,84 +138,84 @@ namespace PlayerIOClient.Internal
             {
                 if (GameId != 0) {
                     writer.WriteTag(1, WireType.Varint);
-                    writer.WriteUInt32((uint) GameId);
+                    writer.WriteUInt32(GameId);
                 }
 
                 // CodeTicks is signed 64-bit, so a negative value still serializes but takes the
                 // longest varint form.
                 if (CodeTicks != 0) {
                     writer.WriteTag(2, WireType.Varint);
-                    writer.WriteInt64((long) CodeTicks);
+                    writer.WriteInt64(CodeTicks);
                 }
 
                 if (ServerToClientBytesSent != 0) {
                     writer.WriteTag(3, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToClientBytesSent);
+                    writer.WriteUInt32(ServerToClientBytesSent);
                 }
 
                 if (ServerToClientBytesReceived != 0) {
                     writer.WriteTag(4, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToClientBytesReceived);
+                    writer.WriteUInt32(ServerToClientBytesReceived);
                 }
 
                 if (ServerToClientMessagesSent != 0) {
                     writer.WriteTag(10, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToClientMessagesSent);
+                    writer.WriteUInt32(ServerToClientMessagesSent);
                 }
 
                 if (ServerToClientMessagesReceived != 0) {
                     writer.WriteTag(11, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToClientMessagesReceived);
+                    writer.WriteUInt32(ServerToClientMessagesReceived);
                 }
 
                 if (ServerToWebserviceBytesSent != 0) {
                     writer.WriteTag(5, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToWebserviceBytesSent);
+                    writer.WriteUInt32(ServerToWebserviceBytesSent);
                 }
 
                 if (ServerToWebserviceBytesReceived != 0) {
                     writer.WriteTag(6, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToWebserviceBytesReceived);
+                    writer.WriteUInt32(ServerToWebserviceBytesReceived);
                 }
 
                 if (ServerToWebserviceRequests != 0) {
                     writer.WriteTag(14, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToWebserviceRequests);
+                    writer.WriteUInt32(ServerToWebserviceRequests);
                 }
 
                 if (ServerToWebserviceRequestsError != 0) {
                     writer.WriteTag(15, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToWebserviceRequestsError);
+                    writer.WriteUInt32(ServerToWebserviceRequestsError);
                 }
 
                 if (ServerToWebserviceRequestsFailed != 0) {
                     writer.WriteTag(16, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToWebserviceRequestsFailed);
+                    writer.WriteUInt32(ServerToWebserviceRequestsFailed);
                 }
 
                 if (ServerToWebserviceRequestsTime != 0) {
                     writer.WriteTag(17, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToWebserviceRequestsTime);
+                    writer.WriteUInt32(ServerToWebserviceRequestsTime);
                 }
 
                 if (ServerToExternalSiteBytesSent != 0) {
                     writer.WriteTag(7, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToExternalSiteBytesSent);
+                    writer.WriteUInt32(ServerToExternalSiteBytesSent);
                 }
 
                 if (ServerToExternalSiteBytesReceived != 0) {
                     writer.WriteTag(8, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToExternalSiteBytesReceived);
+                    writer.WriteUInt32(ServerToExternalSiteBytesReceived);
                 }
 
                 if (ServerToExternalSiteRequests != 0) {
                     writer.WriteTag(12, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerToExternalSiteRequests);
+                    writer.WriteUInt32(ServerToExternalSiteRequests);
                 }
 
                 if (ServerCPUAborts != 0) {
                     writer.WriteTag(9, WireType.Varint);
-                    writer.WriteUInt32((uint) ServerCPUAborts);
+                    writer.WriteUInt32(ServerCPUAborts);
                 }
             }
         
@@ -232,7 +232,7 @@ namespace PlayerIOClient.Internal
                     switch (fieldNumber) {
                     case 1:
                         if (wireType == WireType.Varint)
-                            GameId = (uint) reader.ReadUInt32();
+                            GameId = reader.ReadUInt32();
                         else
                             throw new MessageParseException(1, "GameId");
                         break;
@@ -240,91 +240,91 @@ namespace PlayerIOClient.Internal
                         // A counter sent as a wider varint than 32 bits is read through ReadUInt32
                         // for the uint fields, so only CodeTicks may carry 64-bit values.
                         if (wireType == WireType.Varint)
-                            CodeTicks = (long) reader.ReadInt64();
+                            CodeTicks = reader.ReadInt64();
                         else
                             throw new MessageParseException(2, "CodeTicks");
                         break;
                     case 3:
                         if (wireType == WireType.Varint)
-                            ServerToClientBytesSent = (uint) reader.ReadUInt32();
+                            ServerToClientBytesSent = reader.ReadUInt32();
                         else
                             throw new MessageParseException(3, "ServerToClientBytesSent");
                         break;
                     case 4:
                         if (wireType == WireType.Varint)
-                            ServerToClientBytesReceived = (uint) reader.ReadUInt32();
+                            ServerToClientBytesReceived = reader.ReadUInt32();
                         else
                             throw new MessageParseException(4, "ServerToClientBytesReceived");
                         break;
                     case 10:
                         if (wireType == WireType.Varint)
-                            ServerToClientMessagesSent = (uint) reader.ReadUInt32();
+                            ServerToClientMessagesSent = reader.ReadUInt32();
                         else
                             throw new MessageParseException(10, "ServerToClientMessagesSent");
                         break;
                     case 11:
                         if (wireType == WireType.Varint)
-                            ServerToClientMessagesReceived = (uint) reader.ReadUInt32();
+                            ServerToClientMessagesReceived = reader.ReadUInt32();
                         else
                             throw new MessageParseException(11, "ServerToClientMessagesReceived");
                         break;
                     case 5:
                         if (wireType == WireType.Varint)
-                            ServerToWebserviceBytesSent = (uint) reader.ReadUInt32();
+                            ServerToWebserviceBytesSent = reader.ReadUInt32();
                         else
                             throw new MessageParseException(5, "ServerToWebserviceBytesSent");
                         break;
                     case 6:
                         if (wireType == WireType.Varint)
-                            ServerToWebserviceBytesReceived = (uint) reader.ReadUInt32();
+                            ServerToWebserviceBytesReceived = reader.ReadUInt32();
                         else
                             throw new MessageParseException(6, "ServerToWebserviceBytesReceived");
                         break;
                     case 14:
                         if (wireType == WireType.Varint)
-                            ServerToWebserviceRequests = (uint) reader.ReadUInt32();
+                            ServerToWebserviceRequests = reader.ReadUInt32();
                         else
                             throw new MessageParseException(14, "ServerToWebserviceRequests");
                         break;
                     case 15:
                         if (wireType == WireType.Varint)
-                            ServerToWebserviceRequestsError = (uint) reader.ReadUInt32();
+                            ServerToWebserviceRequestsError = reader.ReadUInt32();
                         else
                             throw new MessageParseException(15, "ServerToWebserviceRequestsError");
                         break;
                     case 16:
                         if (wireType == WireType.Varint)
-                            ServerToWebserviceRequestsFailed = (uint) reader.ReadUInt32();
+                            ServerToWebserviceRequestsFailed = reader.ReadUInt32();
                         else
                             throw new MessageParseException(16, "ServerToWebserviceRequestsFailed");
                         break;
                     case 17:
                         if (wireType == WireType.Varint)
-                            ServerToWebserviceRequestsTime = (uint) reader.ReadUInt32();
+                            ServerToWebserviceRequestsTime = reader.ReadUInt32();
                         else
                             throw new MessageParseException(17, "ServerToWebserviceRequestsTime");
                         break;
                     case 7:
                         if (wireType == WireType.Varint)
-                            ServerToExternalSiteBytesSent = (uint) reader.ReadUInt32();
+                            ServerToExternalSiteBytesSent = reader.ReadUInt32();
                         else
                             throw new MessageParseException(7, "ServerToExternalSiteBytesSent");
                         break;
                     case 8:
                         if (wireType == WireType.Varint)
-                            ServerToExternalSiteBytesReceived = (uint) reader.ReadUInt32();
+                            ServerToExternalSiteBytesReceived = reader.ReadUInt32();
                         else
                             throw new MessageParseException(8, "ServerToExternalSiteBytesReceived");
                         break;
                     case 12:
                         if (wireType == WireType.Varint)
-                            ServerToExternalSiteRequests = (uint) reader.ReadUInt32();
+                            ServerToExternalSiteRequests = reader.ReadUInt32();
                         else
                             throw new MessageParseException(12, "ServerToExternalSiteRequests");
                         break;
                     case 9:
                         if (wireType == WireType.Varint)
-                            ServerCPUAborts = (uint) reader.ReadUInt32();
+                            ServerCPUAborts = reader.ReadUInt32();
                         else
                             throw new MessageParseException(9, "ServerCPUAborts");
                         break;
@@ -348,38 +348,38 @@ namespace PlayerIOClient.Internal
                 // For example a GameId of 300 adds one tag byte plus two varint bytes, so this
                 // entry contributes 3.
                 if (GameId != 0)
-                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetUInt32Size((uint) GameId); 
+                    size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetUInt32Size(GameId); 
 
                 if (CodeTicks != 0)
-                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt64Size((long) CodeTicks); 
+                    size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt64Size(CodeTicks); 
                 if (ServerToClientBytesSent != 0)
-                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetUInt32Size((uint) ServerToClientBytesSent); 
+                    size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetUInt32Size(ServerToClientBytesSent); 
                 if (ServerToClientBytesReceived != 0)
-                    size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetUInt32Size((uint) ServerToClientBytesReceived); 
+                    size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetUInt32Size(ServerToClientBytesReceived); 
                 if (ServerToClientMessagesSent != 0)
-                    size += SizeCalculator.GetTagSize(10) + SizeCalculator.GetUInt32Size((uint) ServerToClientMessagesSent); 
+                    size += SizeCalculator.GetTagSize(10) + SizeCalculator.GetUInt32Size(ServerToClientMessagesSent); 
                 if (ServerToClientMessagesReceived != 0)
-                    size += SizeCalculator.GetTagSize(11) + SizeCalculator.GetUInt32Size((uint) ServerToClientMessagesReceived); 
+                    size += SizeCalculator.GetTagSize(11) + SizeCalculator.GetUInt32Size(ServerToClientMessagesReceived); 
                 if (ServerToWebserviceBytesSent != 0)
-                    size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetUInt32Size((uint) ServerToWebserviceBytesSent); 
+                    size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetUInt32Size(ServerToWebserviceBytesSent); 
                 if (ServerToWebserviceBytesReceived != 0)
-                    size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetUInt32Size((uint) ServerToWebserviceBytesReceived); 
+                    size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetUInt32Size(ServerToWebserviceBytesReceived); 
                 if (ServerToWebserviceRequests != 0)
-                    size += SizeCalculator.GetTagSize(14) + SizeCalculator.GetUInt32Size((uint) ServerToWebserviceRequests); 
+                    size += SizeCalculator.GetTagSize(14) + SizeCalculator.GetUInt32Size(ServerToWebserviceRequests); 
                 if (ServerToWebserviceRequestsError != 0)
-                    size += SizeCalculator.GetTagSize(15) + SizeCalculator.GetUInt32Size((uint) ServerToWebserviceRequestsError); 
+                    size += SizeCalculator.GetTagSize(15) + SizeCalculator.GetUInt32Size(ServerToWebserviceRequestsError); 
                 if (ServerToWebserviceRequestsFailed != 0)
-                    size += SizeCalculator.GetTagSize(16) + SizeCalculator.GetUInt32Size((uint) ServerToWebserviceRequestsFailed); 
+                    size += SizeCalculator.GetTagSize(16) + SizeCalculator.GetUInt32Size(ServerToWebserviceRequestsFailed); 
                 if (ServerToWebserviceRequestsTime != 0)
-                    size += SizeCalculator.GetTagSize(17) + SizeCalculator.GetUInt32Size((uint) ServerToWebserviceRequestsTime); 
+                    size += SizeCalculator.GetTagSize(17) + SizeCalculator.GetUInt32Size(ServerToWebserviceRequestsTime); 
                 if (ServerToExternalSiteBytesSent != 0)
-                    size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetUInt32Size((uint) ServerToExternalSiteBytesSent); 
+                    size += SizeCalculator.GetTagSize(7) + SizeCalculator.GetUInt32Size(ServerToExternalSiteBytesSent); 
                 if (ServerToExternalSiteBytesReceived != 0)
-                    size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetUInt32Size((uint) ServerToExternalSiteBytesReceived); 
+                    size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetUInt32Size(ServerToExternalSiteBytesReceived); 
                 if (ServerToExternalSiteRequests != 0)
-                    size += SizeCalculator.GetTagSize(12) + SizeCalculator.GetUInt32Size((uint) ServerToExternalSiteRequests); 
+                    size += SizeCalculator.GetTagSize(12) + SizeCalculator.GetUInt32Size(ServerToExternalSiteRequests); 
                 if (ServerCPUAborts != 0)
-                    size += SizeCalculator.GetTagSize(9) + SizeCalculator.GetUInt32Size((uint) ServerCPUAborts); 
+                    size += SizeCalculator.GetTagSize(9) + SizeCalculator.GetUInt32Size(ServerCPUAborts); 
                 
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;

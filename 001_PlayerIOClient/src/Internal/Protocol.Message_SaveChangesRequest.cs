@@ -11,7 +11,7 @@ namespace PlayerIOClient.Internal {
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				// A LockType whose int value is 0 is not written; readers treat a missing field as
 				// that value.
-				if ((int)LockType!=0) {
+				if (LockType != 0) {
 					writer.WriteTag(1, WireType.Varint);
 					writer.WriteInt32((int)LockType);
 				}

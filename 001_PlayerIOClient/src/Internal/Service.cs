@@ -23,7 +23,7 @@ namespace PlayerIOClient.Internal
 					PlayerInsightSegments = playerInsightSegments,
 					ClientAPI = clientAPI,
 					ClientInfo = Struct.Convert(clientInfo),
-				}, onSuccess == null ? (Callback<ConnectResult>)null : delegate(ConnectResult v) { onSuccess(v); }, onError);
+				}, onSuccess == null ? null : delegate(ConnectResult v) { onSuccess(v); }, onError);
 		}
 
 		/// <summary>
@@ -47,7 +47,7 @@ namespace PlayerIOClient.Internal
 			Call<SimpleUserSecureLoginInfoArgs, SimpleUserSecureLoginInfo, PlayerIOError>(424,
 				new SimpleUserSecureLoginInfoArgs
 				{
-				}, onSuccess == null ? (Callback<SimpleUserSecureLoginInfo>)null : delegate(SimpleUserSecureLoginInfo v) { onSuccess(v); }, onError);
+				}, onSuccess == null ? null : delegate(SimpleUserSecureLoginInfo v) { onSuccess(v); }, onError);
 		}
 
 		/// <summary>
@@ -101,7 +101,7 @@ namespace PlayerIOClient.Internal
 					CpuMaxClockSpeed = cpuMaxClockSpeed,
 					RamMegabytes = ramMegabytes,
 					RamSpeed = ramSpeed,
-				}, onSuccess == null ? (Callback<JoinClusterResult>)null : delegate(JoinClusterResult v) { onSuccess(v); }, onError);
+				}, onSuccess == null ? null : delegate(JoinClusterResult v) { onSuccess(v); }, onError);
 		}
 
 		/// <summary>
@@ -161,7 +161,7 @@ namespace PlayerIOClient.Internal
 					APIRequestsQueued = aPIRequestsQueued,
 					APIRequestsTime = aPIRequestsTime,
 					ServerUnixTimeUtc = serverUnixTimeUtc,
-				}, onSuccess == null ? (Callback<ServerHeartbeatResult>)null : delegate(ServerHeartbeatResult v) { onSuccess(v); }, onError);
+				}, onSuccess == null ? null : delegate(ServerHeartbeatResult v) { onSuccess(v); }, onError);
 		}
 
 		/// <summary>
@@ -192,7 +192,7 @@ namespace PlayerIOClient.Internal
 					ClusterAccessKey = clusterAccessKey,
 					GameCodeId = gameCodeId,
 					MachineId = machineId,
-				}, onSuccess == null ? (Callback<GetGameAssemblyUrlCallback>)null : delegate(GetGameAssemblyUrlCallback v) { onSuccess(v.FileUrls); }, onError);
+				}, onSuccess == null ? null : delegate(GetGameAssemblyUrlCallback v) { onSuccess(v.FileUrls); }, onError);
 		}
 
 		/// <summary>
@@ -219,7 +219,7 @@ namespace PlayerIOClient.Internal
 				{
 					Username = username,
 					Password = password,
-				}, onSuccess == null ? (Callback<DevServerLoginResult>)null : delegate(DevServerLoginResult v) { onSuccess(v); }, onError);
+				}, onSuccess == null ? null : delegate(DevServerLoginResult v) { onSuccess(v); }, onError);
 		}
 
 		/// <summary>
@@ -243,7 +243,7 @@ namespace PlayerIOClient.Internal
 			Call<WebserviceOnlineTestArgs, WebserviceOnlineTestCallback, PlayerIOError>(533,
 				new WebserviceOnlineTestArgs
 				{
-				}, onSuccess == null ? (Callback<WebserviceOnlineTestCallback>)null : delegate(WebserviceOnlineTestCallback v) { onSuccess(v.Message); }, onError);
+				}, onSuccess == null ? null : delegate(WebserviceOnlineTestCallback v) { onSuccess(v.Message); }, onError);
 		}
 
 		/// <summary>
@@ -269,7 +269,7 @@ namespace PlayerIOClient.Internal
 				new GetServerInfoArgs
 				{
 					MachineId = machineId,
-				}, onSuccess == null ? (Callback<GetServerInfoResult>)null : delegate(GetServerInfoResult v) { onSuccess(v.ListenPorts); }, onError);
+				}, onSuccess == null ? null : delegate(GetServerInfoResult v) { onSuccess(v.ListenPorts); }, onError);
 		}
 
 		/// <summary>
@@ -292,7 +292,7 @@ namespace PlayerIOClient.Internal
 			Call<SocialRefreshArgs, SocialResponse, PlayerIOError>(601,
 				new SocialRefreshArgs
 				{
-				}, onSuccess == null ? (Callback<SocialResponse>)null : delegate(SocialResponse v) { onSuccess(v); }, onError);
+				}, onSuccess == null ? null : delegate(SocialResponse v) { onSuccess(v); }, onError);
 		}
 
 		/// <summary>
@@ -318,7 +318,7 @@ namespace PlayerIOClient.Internal
 				new SocialLoadProfilesArgs
 				{
 					UserIds = userIds,
-				}, onSuccess == null ? (Callback<SocialLoadProfilesResult>)null : delegate(SocialLoadProfilesResult v) { onSuccess(v.Profiles); }, onError);
+				}, onSuccess == null ? null : delegate(SocialLoadProfilesResult v) { onSuccess(v.Profiles); }, onError);
 		}
 
 		#endregion

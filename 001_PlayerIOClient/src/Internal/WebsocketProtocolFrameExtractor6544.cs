@@ -103,7 +103,7 @@ namespace PlayerIOClient.Internal
 								return;
 							case 9: //Ping
 								pingReply = new MemoryStream();
-								pingReply.WriteByte((byte)0x8A); // final, Pong
+								pingReply.WriteByte(0x8A); // final, Pong
 								goto case 0;
 							default:
 								throw new ApplicationException("Unkown websocket opcode: " + opcode);

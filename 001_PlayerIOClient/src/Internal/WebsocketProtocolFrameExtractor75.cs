@@ -122,7 +122,7 @@ namespace PlayerIOClient.Internal
 
 		internal static Message.Bytes Frame(ByteArrayWriter writer, Message.Bytes serializedMessage)
 		{
-			writer.Write((byte)0);
+			writer.Write(0);
 
 			int end = serializedMessage.Start + serializedMessage.Count;
 			byte[] sa = serializedMessage.Array;
@@ -168,7 +168,7 @@ namespace PlayerIOClient.Internal
 				writer.Write(codex[a3]);
 				writer.Write(codex[a4]);
 			}
-			writer.Write((byte)0xFF);
+			writer.Write(0xFF);
 			byte[] bytes = writer.GetBytes();
 			return new Message.Bytes(bytes, 0, (int)writer.WritePosition);
 		}

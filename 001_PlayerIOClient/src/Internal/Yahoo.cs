@@ -152,7 +152,7 @@ namespace PlayerIOClient.Internal
 		{
 			// Both lookup tables are built fully in locals and assigned at the end, so readers
 			// never see a half-filled table.
-			friends = IArrayExtensions.ConvertToArray(content.Friends, (Converter<PlayerIOChannel.UserProfile,YahooProfileInternal>)delegate (PlayerIOChannel.UserProfile f) { return new YahooProfileInternal(f); });
+			friends = IArrayExtensions.ConvertToArray(content.Friends, delegate (PlayerIOChannel.UserProfile f) { return new YahooProfileInternal(f); });
 			Dictionary<string, bool> lookup = new Dictionary<string, bool>();
 
 			foreach (YahooProfile f in friends)
@@ -370,14 +370,14 @@ namespace PlayerIOClient.Internal
 		{
 			// Each item's properties are gathered through PropertyHelper and sent next to its key,
 			// for the payment info request.
-			return IArrayExtensions.ConvertAll(items, (Converter<BuyItemInfo, PlayerIOChannel.PayVaultItemPurchase>)(delegate(BuyItemInfo i)
+			return IArrayExtensions.ConvertAll(items, delegate(BuyItemInfo i)
 			{
 				return new PlayerIOChannel.PayVaultItemPurchase
 				{
 					ItemKey = i.ItemKey,
 					Payload = PropertyHelper.GetProperties(i)
 				};
-			}));
+			});
 		}
 	}
 
