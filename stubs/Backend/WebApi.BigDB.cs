@@ -35,7 +35,7 @@ namespace Backend
 		}
 
 		[Call(82)]
-		private PlayerIOChannel.CreateObjectsOutput CreateObjects(PlayerIOChannel.Message_LoadJSONResponse args)
+		private PlayerIOChannel.CreateObjectsOutput CreateObjects(PlayerIOChannel.CreateObjectsArgs args)
 		{
 			PlayerIOChannel.CreateObjectsOutput output = new PlayerIOChannel.CreateObjectsOutput { Objects = new List<Stored>() };
 			foreach (PlayerIOChannel.NewDatabaseObject o in args.Objects ?? new List<PlayerIOChannel.NewDatabaseObject>())
@@ -50,7 +50,7 @@ namespace Backend
 		}
 
 		[Call(85)]
-		private PlayerIOChannel.LoadObjectsOutput LoadObjects(PlayerIOChannel.Message_LoadJSONRequest args)
+		private PlayerIOChannel.LoadObjectsOutput LoadObjects(PlayerIOChannel.LoadObjectsArgs args)
 		{
 			PlayerIOChannel.LoadObjectsOutput output = new PlayerIOChannel.LoadObjectsOutput { Objects = new List<Stored>() };
 			foreach (PlayerIOChannel.DatabaseObjectId ids in args.ObjectIds ?? new List<PlayerIOChannel.DatabaseObjectId>())

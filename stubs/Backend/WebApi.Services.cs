@@ -110,22 +110,22 @@ namespace Backend
 
 		#region GameRequests
 		[Call(241)]
-		private PlayerIOChannel.PushMessageOutput GameRequestsSend(PlayerIOChannel.PushMessageInput args)
+		private PlayerIOChannel.GameRequestsSendResult GameRequestsSend(PlayerIOChannel.GameRequestsSendArguments args)
 		{
 			if (args.RequestRecipients != null)
 				foreach (string recipient in args.RequestRecipients)
 					ForUser(requests, recipient).Add(new PlayerIOChannel.Request { Id = "r" + (++requestCount), Type = args.RequestType, SenderUserId = Caller, Created = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), Data = args.RequestData });
-			return new PlayerIOChannel.PushMessageOutput();
+			return new PlayerIOChannel.GameRequestsSendResult();
 		}
 
 		[Call(244)]
-		private PlayerIOChannel.WaitingRequests GameRequestsRefresh(PlayerIOChannel.GetAchievementProgressForUsersInput args)
+		private PlayerIOChannel.WaitingRequests GameRequestsRefresh(PlayerIOChannel.GameRequestsRefreshArguments args)
 		{
 			return new PlayerIOChannel.WaitingRequests { Requests = new List<PlayerIOChannel.Request>(ForUser(requests, Caller)), MoreRequestsWaiting = false, NewPlayCodes = new List<string>() };
 		}
 
 		[Call(247)]
-		private PlayerIOChannel.InboxResponse GameRequestsDelete(PlayerIOChannel.GetAchievementProgressByRequestIdInput args)
+		private PlayerIOChannel.InboxResponse GameRequestsDelete(PlayerIOChannel.GameRequestsDeleteArguments args)
 		{
 			List<PlayerIOChannel.Request> mine = ForUser(requests, Caller);
 			if (args.RequestIds != null) mine.RemoveAll(r => args.RequestIds.Contains(r.Id));
@@ -169,20 +169,20 @@ namespace Backend
 		}
 
 		[Call(271)]
-		private PlayerIOChannel.LoadGamePlayers AchievementsRefresh(PlayerIOChannel.GetAchievementProgressInput args)
+		private PlayerIOChannel.AchievementsRefreshResult AchievementsRefresh(PlayerIOChannel.AchievementsRefreshArguments args)
 		{
 			List<PlayerIOChannel.Achievement> mine = AchievementsOf(Caller);
 			string version = VersionOf(mine);
-			return new PlayerIOChannel.LoadGamePlayers { Version = version, Achievements = args.LastVersion == version ? null : mine };
+			return new PlayerIOChannel.AchievementsRefreshResult { Version = version, Achievements = args.LastVersion == version ? null : mine };
 		}
 
 		[Call(274)]
-		private PlayerIOChannel.GetAchievementProgressForUsersByCodeOutput AchievementsLoad(PlayerIOChannel.GetAchievementProgressForUsersByCodeInput args)
+		private PlayerIOChannel.AchievementsLoadResult AchievementsLoad(PlayerIOChannel.AchievementsLoadArguments args)
 		{
 			List<PlayerIOChannel.LoadPlayerAchievements> list = new List<PlayerIOChannel.LoadPlayerAchievements>();
 			if (args.UserIds != null)
 				foreach (string userId in args.UserIds) list.Add(new PlayerIOChannel.LoadPlayerAchievements { UserId = userId, Achievements = AchievementsOf(userId) });
-			return new PlayerIOChannel.GetAchievementProgressForUsersByCodeOutput { UserAchievements = list };
+			return new PlayerIOChannel.AchievementsLoadResult { UserAchievements = list };
 		}
 
 		[Call(277)]
@@ -198,9 +198,9 @@ namespace Backend
 		}
 
 		[Call(283)]
-		private PlayerIOChannel.ResetAchievement AchievementsProgressMax(PlayerIOChannel.UnlockAchievementInput args)
+		private PlayerIOChannel.AchievementsProgressMaxResult AchievementsProgressMax(PlayerIOChannel.AchievementsProgressMaxArguments args)
 		{
-			return AchievementProgress(args.AchievementId, p => Math.Max(p, args.Progress), (a, now) => new PlayerIOChannel.ResetAchievement { Achievement = a, CompletedNow = now });
+			return AchievementProgress(args.AchievementId, p => Math.Max(p, args.Progress), (a, now) => new PlayerIOChannel.AchievementsProgressMaxResult { Achievement = a, CompletedNow = now });
 		}
 
 		[Call(286)]

@@ -45,13 +45,13 @@ namespace Backend
 			return null;
 		}
 
-		private PlayerIOChannel.LoginOutput Connected(string userId, List<string> playerInsightSegments)
+		private PlayerIOChannel.SimpleLoginOutput Connected(string userId, List<string> playerInsightSegments)
 		{
-			return new PlayerIOChannel.LoginOutput { Token = SignIn(userId), UserId = userId, ShowBranding = true, PlayerInsightState = SignedInInsight(userId, playerInsightSegments) };
+			return new PlayerIOChannel.SimpleLoginOutput { Token = SignIn(userId), UserId = userId, ShowBranding = true, PlayerInsightState = SignedInInsight(userId, playerInsightSegments) };
 		}
 
 		[Call(400)]
-		private PlayerIOChannel.LoginOutput SimpleConnect(PlayerIOChannel.LoginInput args)
+		private PlayerIOChannel.SimpleLoginOutput SimpleConnect(PlayerIOChannel.LoginInput args)
 		{
 			User user = Find(args.UsernameOrEmail);
 			if (user != null && user.Password != args.Password) throw new ApiError(ErrorCode.AccessDenied, "Invalid password for " + args.UsernameOrEmail);
@@ -59,7 +59,7 @@ namespace Backend
 		}
 
 		[Call(403)]
-		private PlayerIOChannel.LoginOutput SimpleRegister(PlayerIOChannel.RegisterInput args)
+		private PlayerIOChannel.SimpleLoginOutput SimpleRegister(PlayerIOChannel.RegisterInput args)
 		{
 			if (String.IsNullOrEmpty(args.Username)) throw new RegistrationError("Invalid registration") { UsernameError = "A username is needed" };
 			if (users.ContainsKey(args.Username)) throw new RegistrationError("Invalid registration") { UsernameError = "The username is taken" };

@@ -55,10 +55,10 @@ namespace Backend
 		}
 
 		[Call(604)]
-		private Channel.GetUsersLevelOutput SocialLoadProfiles(Channel.GetUsersLevelArgs args)
+		private Channel.SocialLoadProfilesResult SocialLoadProfiles(Channel.SocialLoadProfilesArgs args)
 		{
 			_ = Caller; // the call needs a session
-			Channel.GetUsersLevelOutput output = new Channel.GetUsersLevelOutput { Profiles = new List<PlayerIOChannel.UserProfile>() };
+			Channel.SocialLoadProfilesResult output = new Channel.SocialLoadProfilesResult { Profiles = new List<PlayerIOChannel.UserProfile>() };
 			foreach (string userId in args.UserIds ?? new List<string>())
 			{
 				PlayerIOChannel.UserProfile profile = Profile(userId, false);

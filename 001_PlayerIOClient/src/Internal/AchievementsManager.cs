@@ -101,14 +101,14 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.AchievementsRefresh(version, delegate(PlayerIOChannel.LoadGamePlayers output) {
+			channel.AchievementsRefresh(version, delegate(PlayerIOChannel.AchievementsRefreshResult output) {
 				refreshed(output);
 				if (successCallback != null)
 					successCallback();
 			}, errorCallback);
 		}
 		
-		private void refreshed(PlayerIOChannel.LoadGamePlayers output) {
+		private void refreshed(PlayerIOChannel.AchievementsRefreshResult output) {
 			// The array is rebuilt only when the version changed; an unchanged version keeps the
 			// cached entries and their identities.
 			if (version != output.Version) {
@@ -173,7 +173,7 @@ namespace PlayerIOClient.Internal {
 		}
 		
 		public override void ProgressMax(string achievementId, int progress, Callback<Achievement> successCallback, Callback<PlayerIOError> errorCallback) {
-			channel.AchievementsProgressMax(achievementId, progress, delegate(PlayerIOChannel.ResetAchievement r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);  
+			channel.AchievementsProgressMax(achievementId, progress, delegate(PlayerIOChannel.AchievementsProgressMaxResult r) { done(r.Achievement, r.CompletedNow, successCallback); }, errorCallback);  
 		}
 		
 		public override Achievement ProgressComplete(string achievementId) {

@@ -74,13 +74,13 @@ namespace PlayerIOClient.Internal {
 		/// <summary>Adds a list of endpoints for the certain service.</summary>
 		/// <param name="lastVersion">The last version retrieved of endpoints, used to check for conflicts.</param>
 		/// <param name="endpoints">The endponts to add.</param>
-		public NotificationsRegisterEndpointsResult NotificationsRegisterEndpoints(string lastVersion, List<NotificationsEndpoint> endpoints) {
+		public RegisterEndpointsOutput NotificationsRegisterEndpoints(string lastVersion, List<NotificationsEndpoint> endpoints) {
 			// lastVersion is sent alongside the endpoints so the server can detect that the
 			// caller's view is stale. The list reference is placed into the argument message as
 			// given.
-			return Call<NotificationsRegisterEndpointsArguments, NotificationsRegisterEndpointsResult, PlayerIOError>(
+			return Call<RegisterEndpointsArgs, RegisterEndpointsOutput, PlayerIOError>(
 				216,
-				new NotificationsRegisterEndpointsArguments() {
+				new RegisterEndpointsArgs() {
 					lastVersion = lastVersion,
 					endpoints = endpoints
 				}
@@ -92,27 +92,27 @@ namespace PlayerIOClient.Internal {
 		/// <param name="endpoints">The endponts to add.</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void NotificationsRegisterEndpoints(string lastVersion, List<NotificationsEndpoint> endpoints, Callback<NotificationsRegisterEndpointsResult> onSuccess, Callback<PlayerIOError> onError) {
+		public void NotificationsRegisterEndpoints(string lastVersion, List<NotificationsEndpoint> endpoints, Callback<RegisterEndpointsOutput> onSuccess, Callback<PlayerIOError> onError) {
 			// Must use the same id, 216, and the same argument fields as the blocking overload
 			// above, or the two forms would reach different operations.
-			Call<NotificationsRegisterEndpointsArguments, NotificationsRegisterEndpointsResult, PlayerIOError>(
+			Call<RegisterEndpointsArgs, RegisterEndpointsOutput, PlayerIOError>(
 				216,
-				new NotificationsRegisterEndpointsArguments() {
+				new RegisterEndpointsArgs() {
 					lastVersion = lastVersion,
 					endpoints = endpoints
 				},
-				onSuccess == null ? null : new Callback<NotificationsRegisterEndpointsResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<RegisterEndpointsOutput>((output) => onSuccess(output)),
 				onError
 			);
 		}
 
 		/// <summary>Send one or more notifications to a list of endpoints.</summary>
-		public void NotificationsSend(List<NotificationsNotification> notifications) {
+		public void NotificationsSend(List<Notification> notifications) {
 			// The result type is requested but discarded, so this overload reports success only by
 			// not throwing.
-			Call<NotificationsSendArguments, NotificationsSendResult, PlayerIOError>(
+			Call<SendNotificationsArgs, SendNotificationsOutput, PlayerIOError>(
 				219,
-				new NotificationsSendArguments() {
+				new SendNotificationsArgs() {
 					notifications = notifications
 				}
 			);
@@ -121,15 +121,15 @@ namespace PlayerIOClient.Internal {
 		/// <summary>Send one or more notifications to a list of endpoints.</summary>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void NotificationsSend(List<NotificationsNotification> notifications, Callback onSuccess, Callback<PlayerIOError> onError) {
-			// As in the other void-result calls, the NotificationsSendResult is thrown away and
+		public void NotificationsSend(List<Notification> notifications, Callback onSuccess, Callback<PlayerIOError> onError) {
+			// As in the other void-result calls, the SendNotificationsOutput is thrown away and
 			// onSuccess is invoked with no arguments.
-			Call<NotificationsSendArguments, NotificationsSendResult, PlayerIOError>(
+			Call<SendNotificationsArgs, SendNotificationsOutput, PlayerIOError>(
 				219,
-				new NotificationsSendArguments() {
+				new SendNotificationsArgs() {
 					notifications = notifications
 				},
-				onSuccess == null ? null : new Callback<NotificationsSendResult>((output) => onSuccess()),
+				onSuccess == null ? null : new Callback<SendNotificationsOutput>((output) => onSuccess()),
 				onError
 			);
 		}
@@ -138,12 +138,12 @@ namespace PlayerIOClient.Internal {
 		/// <param name="lastVersion">The last version retrieved of endpoints, used to check for conflicts.</param>
 		/// <param name="endpoints">The endpoints to enable or disable.</param>
 		/// <param name="enabled">Whether the endpoints should be register as enabled of disabled.</param>
-		public NotificationsToggleEndpointsResult NotificationsToggleEndpoints(string lastVersion, List<NotificationsEndpointIdentifier> endpoints, bool enabled) {
+		public ToggleEndpointsOutput NotificationsToggleEndpoints(string lastVersion, List<EndpointId> endpoints, bool enabled) {
 			// enabled applies to every endpoint in the list, so enabling some endpoints and
 			// disabling others takes two calls.
-			return Call<NotificationsToggleEndpointsArguments, NotificationsToggleEndpointsResult, PlayerIOError>(
+			return Call<ToggleEndpointsArgs, ToggleEndpointsOutput, PlayerIOError>(
 				222,
-				new NotificationsToggleEndpointsArguments() {
+				new ToggleEndpointsArgs() {
 					lastVersion = lastVersion,
 					endpoints = endpoints,
 					enabled = enabled
@@ -157,28 +157,28 @@ namespace PlayerIOClient.Internal {
 		/// <param name="enabled">Whether the endpoints should be register as enabled of disabled.</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void NotificationsToggleEndpoints(string lastVersion, List<NotificationsEndpointIdentifier> endpoints, bool enabled, Callback<NotificationsToggleEndpointsResult> onSuccess, Callback<PlayerIOError> onError) {
+		public void NotificationsToggleEndpoints(string lastVersion, List<EndpointId> endpoints, bool enabled, Callback<ToggleEndpointsOutput> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 222 and the three argument fields must stay aligned with the blocking overload.
-			Call<NotificationsToggleEndpointsArguments, NotificationsToggleEndpointsResult, PlayerIOError>(
+			Call<ToggleEndpointsArgs, ToggleEndpointsOutput, PlayerIOError>(
 				222,
-				new NotificationsToggleEndpointsArguments() {
+				new ToggleEndpointsArgs() {
 					lastVersion = lastVersion,
 					endpoints = endpoints,
 					enabled = enabled
 				},
-				onSuccess == null ? null : new Callback<NotificationsToggleEndpointsResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<ToggleEndpointsOutput>((output) => onSuccess(output)),
 				onError
 			);
 		}
 
 		/// <summary>Deletes/uninstalls a list of endpoints for the certain service.</summary>
 		/// <param name="lastVersion">The last version retrieved of endpoints, used to check for conflicts.</param>
-		public NotificationsDeleteEndpointsResult NotificationsDeleteEndpoints(string lastVersion, List<NotificationsEndpointIdentifier> endpoints) {
+		public DeleteEndpointsOutput NotificationsDeleteEndpoints(string lastVersion, List<EndpointId> endpoints) {
 			// Uses the same lastVersion conflict check as register and toggle. The caller should
 			// pass the version from the latest refresh or register result.
-			return Call<NotificationsDeleteEndpointsArguments, NotificationsDeleteEndpointsResult, PlayerIOError>(
+			return Call<DeleteEndpointsArgs, DeleteEndpointsOutput, PlayerIOError>(
 				225,
-				new NotificationsDeleteEndpointsArguments() {
+				new DeleteEndpointsArgs() {
 					lastVersion = lastVersion,
 					endpoints = endpoints
 				}
@@ -189,15 +189,15 @@ namespace PlayerIOClient.Internal {
 		/// <param name="lastVersion">The last version retrieved of endpoints, used to check for conflicts.</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void NotificationsDeleteEndpoints(string lastVersion, List<NotificationsEndpointIdentifier> endpoints, Callback<NotificationsDeleteEndpointsResult> onSuccess, Callback<PlayerIOError> onError) {
+		public void NotificationsDeleteEndpoints(string lastVersion, List<EndpointId> endpoints, Callback<DeleteEndpointsOutput> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 225 must match the blocking overload.
-			Call<NotificationsDeleteEndpointsArguments, NotificationsDeleteEndpointsResult, PlayerIOError>(
+			Call<DeleteEndpointsArgs, DeleteEndpointsOutput, PlayerIOError>(
 				225,
-				new NotificationsDeleteEndpointsArguments() {
+				new DeleteEndpointsArgs() {
 					lastVersion = lastVersion,
 					endpoints = endpoints
 				},
-				onSuccess == null ? null : new Callback<NotificationsDeleteEndpointsResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<DeleteEndpointsOutput>((output) => onSuccess(output)),
 				onError
 			);
 		}
@@ -245,10 +245,10 @@ namespace PlayerIOClient.Internal {
 
 		/// <summary>Retrieves the specified requests from the user's current inbox</summary>
 		/// <param name="playCodes">The play codes</param>
-		public GameRequestsRefreshResult GameRequestsRefresh(List<string> playCodes) {
-			// Returns the full GameRequestsRefreshResult instead of unwrapping one field, unlike
+		public WaitingRequests GameRequestsRefresh(List<string> playCodes) {
+			// Returns the full WaitingRequests instead of unwrapping one field, unlike
 			// AchievementsLoad or OneScoreLoad.
-			return Call<GameRequestsRefreshArguments, GameRequestsRefreshResult, PlayerIOError>(
+			return Call<GameRequestsRefreshArguments, WaitingRequests, PlayerIOError>(
 				244,
 				new GameRequestsRefreshArguments() {
 					PlayCodes = playCodes
@@ -260,24 +260,24 @@ namespace PlayerIOClient.Internal {
 		/// <param name="playCodes">The play codes</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void GameRequestsRefresh(List<string> playCodes, Callback<GameRequestsRefreshResult> onSuccess, Callback<PlayerIOError> onError) {
+		public void GameRequestsRefresh(List<string> playCodes, Callback<WaitingRequests> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 244 must match the blocking overload.
-			Call<GameRequestsRefreshArguments, GameRequestsRefreshResult, PlayerIOError>(
+			Call<GameRequestsRefreshArguments, WaitingRequests, PlayerIOError>(
 				244,
 				new GameRequestsRefreshArguments() {
 					PlayCodes = playCodes
 				},
-				onSuccess == null ? null : new Callback<GameRequestsRefreshResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<WaitingRequests>((output) => onSuccess(output)),
 				onError
 			);
 		}
 
 		/// <summary>Deletes the specified requests</summary>
 		/// <param name="requestIds">The ids of the requests to be deleted</param>
-		public GameRequestsDeleteResult GameRequestsDelete(List<string> requestIds) {
+		public InboxResponse GameRequestsDelete(List<string> requestIds) {
 			// The returned result is passed back to the caller, so it can read whatever the server
 			// reports after deleting.
-			return Call<GameRequestsDeleteArguments, GameRequestsDeleteResult, PlayerIOError>(
+			return Call<GameRequestsDeleteArguments, InboxResponse, PlayerIOError>(
 				247,
 				new GameRequestsDeleteArguments() {
 					RequestIds = requestIds
@@ -289,14 +289,14 @@ namespace PlayerIOClient.Internal {
 		/// <param name="requestIds">The ids of the requests to be deleted</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void GameRequestsDelete(List<string> requestIds, Callback<GameRequestsDeleteResult> onSuccess, Callback<PlayerIOError> onError) {
+		public void GameRequestsDelete(List<string> requestIds, Callback<InboxResponse> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 247 must match the blocking overload.
-			Call<GameRequestsDeleteArguments, GameRequestsDeleteResult, PlayerIOError>(
+			Call<GameRequestsDeleteArguments, InboxResponse, PlayerIOError>(
 				247,
 				new GameRequestsDeleteArguments() {
 					RequestIds = requestIds
 				},
-				onSuccess == null ? null : new Callback<GameRequestsDeleteResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<InboxResponse>((output) => onSuccess(output)),
 				onError
 			);
 		}
@@ -334,7 +334,7 @@ namespace PlayerIOClient.Internal {
 
 		/// <summary>Retrieves the satus of the achievements for a list of users</summary>
 		/// <param name="userIds">The ids of the users to load achievements for.</param>
-		public List<AchievementsProgressDto> AchievementsLoad(List<string> userIds) {
+		public List<LoadPlayerAchievements> AchievementsLoad(List<string> userIds) {
 			// Only achievementsProgress is returned, and any other field of AchievementsLoadResult
 			// is discarded.
 			AchievementsLoadResult output = Call<AchievementsLoadArguments, AchievementsLoadResult, PlayerIOError>(
@@ -352,7 +352,7 @@ namespace PlayerIOClient.Internal {
 		/// <param name="userIds">The ids of the users to load achievements for.</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void AchievementsLoad(List<string> userIds, Callback<List<AchievementsProgressDto>> onSuccess, Callback<PlayerIOError> onError) {
+		public void AchievementsLoad(List<string> userIds, Callback<List<LoadPlayerAchievements>> onSuccess, Callback<PlayerIOError> onError) {
 			// The callback unwraps achievementsProgress inside the lambda so onSuccess gets the
 			// same type the blocking overload returns. Keep the two unwrappings on the same field.
 			Call<AchievementsLoadArguments, AchievementsLoadResult, PlayerIOError>(
@@ -368,12 +368,12 @@ namespace PlayerIOClient.Internal {
 		/// <summary>Sets progress of an achievement</summary>
 		/// <param name="achievementId">The ID of the achievement to set progress for</param>
 		/// <param name="progress">Progress (0-100)</param>
-		public AchievementsProgressSetResult AchievementsProgressSet(string achievementId, int progress) {
+		public UpdateAchievementProgress AchievementsProgressSet(string achievementId, int progress) {
 			// progress is sent as given. The 0-100 range in the parameter doc is not checked on
 			// this side.
-			return Call<AchievementsProgressSetArguments, AchievementsProgressSetResult, PlayerIOError>(
+			return Call<ReportAchievementProgressInput, UpdateAchievementProgress, PlayerIOError>(
 				277,
-				new AchievementsProgressSetArguments() {
+				new ReportAchievementProgressInput() {
 					AchievementId = achievementId,
 					Progress = progress
 				}
@@ -385,15 +385,15 @@ namespace PlayerIOClient.Internal {
 		/// <param name="progress">Progress (0-100)</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void AchievementsProgressSet(string achievementId, int progress, Callback<AchievementsProgressSetResult> onSuccess, Callback<PlayerIOError> onError) {
+		public void AchievementsProgressSet(string achievementId, int progress, Callback<UpdateAchievementProgress> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 277 must match the blocking overload.
-			Call<AchievementsProgressSetArguments, AchievementsProgressSetResult, PlayerIOError>(
+			Call<ReportAchievementProgressInput, UpdateAchievementProgress, PlayerIOError>(
 				277,
-				new AchievementsProgressSetArguments() {
+				new ReportAchievementProgressInput() {
 					AchievementId = achievementId,
 					Progress = progress
 				},
-				onSuccess == null ? null : new Callback<AchievementsProgressSetResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<UpdateAchievementProgress>((output) => onSuccess(output)),
 				onError
 			);
 		}
@@ -401,11 +401,11 @@ namespace PlayerIOClient.Internal {
 		/// <summary>Adds to the progress of an achievement</summary>
 		/// <param name="achievementId">The ID of the achievement to add progress to</param>
 		/// <param name="progressDelta">Progress delta to add to achievement</param>
-		public AchievementsProgressAddResult AchievementsProgressAdd(string achievementId, int progressDelta) {
+		public IncrementAchievementProgress AchievementsProgressAdd(string achievementId, int progressDelta) {
 			// progressDelta is sent unchecked, so its sign and size are left to the server.
-			return Call<AchievementsProgressAddArguments, AchievementsProgressAddResult, PlayerIOError>(
+			return Call<ReportAchievementProgressDeltaInput, IncrementAchievementProgress, PlayerIOError>(
 				280,
-				new AchievementsProgressAddArguments() {
+				new ReportAchievementProgressDeltaInput() {
 					AchievementId = achievementId,
 					ProgressDelta = progressDelta
 				}
@@ -417,15 +417,15 @@ namespace PlayerIOClient.Internal {
 		/// <param name="progressDelta">Progress delta to add to achievement</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void AchievementsProgressAdd(string achievementId, int progressDelta, Callback<AchievementsProgressAddResult> onSuccess, Callback<PlayerIOError> onError) {
+		public void AchievementsProgressAdd(string achievementId, int progressDelta, Callback<IncrementAchievementProgress> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 280 must match the blocking overload.
-			Call<AchievementsProgressAddArguments, AchievementsProgressAddResult, PlayerIOError>(
+			Call<ReportAchievementProgressDeltaInput, IncrementAchievementProgress, PlayerIOError>(
 				280,
-				new AchievementsProgressAddArguments() {
+				new ReportAchievementProgressDeltaInput() {
 					AchievementId = achievementId,
 					ProgressDelta = progressDelta
 				},
-				onSuccess == null ? null : new Callback<AchievementsProgressAddResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<IncrementAchievementProgress>((output) => onSuccess(output)),
 				onError
 			);
 		}
@@ -466,11 +466,11 @@ namespace PlayerIOClient.Internal {
 
 		/// <summary>Completes an achievements (progress is set to 100)</summary>
 		/// <param name="achievementId">The ID of the achievement to complete</param>
-		public AchievementsProgressCompleteResult AchievementsProgressComplete(string achievementId) {
+		public CompleteAchievement AchievementsProgressComplete(string achievementId) {
 			// No progress value is sent, so completion is decided by the id, 286, alone.
-			return Call<AchievementsProgressCompleteArguments, AchievementsProgressCompleteResult, PlayerIOError>(
+			return Call<AchievementArgs, CompleteAchievement, PlayerIOError>(
 				286,
-				new AchievementsProgressCompleteArguments() {
+				new AchievementArgs() {
 					AchievementId = achievementId
 				}
 			);
@@ -480,14 +480,14 @@ namespace PlayerIOClient.Internal {
 		/// <param name="achievementId">The ID of the achievement to complete</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void AchievementsProgressComplete(string achievementId, Callback<AchievementsProgressCompleteResult> onSuccess, Callback<PlayerIOError> onError) {
+		public void AchievementsProgressComplete(string achievementId, Callback<CompleteAchievement> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 286 must match the blocking overload.
-			Call<AchievementsProgressCompleteArguments, AchievementsProgressCompleteResult, PlayerIOError>(
+			Call<AchievementArgs, CompleteAchievement, PlayerIOError>(
 				286,
-				new AchievementsProgressCompleteArguments() {
+				new AchievementArgs() {
 					AchievementId = achievementId
 				},
-				onSuccess == null ? null : new Callback<AchievementsProgressCompleteResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<CompleteAchievement>((output) => onSuccess(output)),
 				onError
 			);
 		}
@@ -495,12 +495,12 @@ namespace PlayerIOClient.Internal {
 
 		#region PlayerInsightService
 		/// <summary>Refreshes the session and retrieves the current player insight settings</summary>
-		public PlayerInsightStateDTO PlayerInsightRefresh() {
+		public PlayerInsightState PlayerInsightRefresh() {
 			// The argument message is sent with no fields set. The call is still made because the
 			// request itself refreshes the session.
-			PlayerInsightRefreshResult output = Call<PlayerInsightRefreshArguments, PlayerInsightRefreshResult, PlayerIOError>(
+			InsightRefreshOutput output = Call<InsightRefreshArgs, InsightRefreshOutput, PlayerIOError>(
 				301,
-				new PlayerInsightRefreshArguments() {
+				new InsightRefreshArgs() {
 					
 				}
 			);
@@ -511,26 +511,26 @@ namespace PlayerIOClient.Internal {
 		/// <summary>Refreshes the session and retrieves the current player insight settings</summary>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void PlayerInsightRefresh(Callback<PlayerInsightStateDTO> onSuccess, Callback<PlayerIOError> onError) {
+		public void PlayerInsightRefresh(Callback<PlayerInsightState> onSuccess, Callback<PlayerIOError> onError) {
 			// Unwraps output.State so the callback type matches the blocking overload's return
 			// type.
-			Call<PlayerInsightRefreshArguments, PlayerInsightRefreshResult, PlayerIOError>(
+			Call<InsightRefreshArgs, InsightRefreshOutput, PlayerIOError>(
 				301,
-				new PlayerInsightRefreshArguments() {
+				new InsightRefreshArgs() {
 					
 				},
-				onSuccess == null ? null : new Callback<PlayerInsightRefreshResult>((output) => onSuccess(output.State)),
+				onSuccess == null ? null : new Callback<InsightRefreshOutput>((output) => onSuccess(output.State)),
 				onError
 			);
 		}
 
 		/// <summary>Sets the new set of active player segments</summary>
-		public PlayerInsightStateDTO PlayerInsightSetSegments(List<string> segments) {
+		public PlayerInsightState PlayerInsightSetSegments(List<string> segments) {
 			// The reply is SetSegmentsOutput, not PlayerInsightRefresh's output, though both carry the
-			// same PlayerInsightStateDTO in State.
-			PlayerInsightSetSegmentsResult output = Call<PlayerInsightSetSegmentsArguments, PlayerInsightSetSegmentsResult, PlayerIOError>(
+			// same PlayerInsightState in State.
+			SetSegmentsOutput output = Call<SetSegmentsArgs, SetSegmentsOutput, PlayerIOError>(
 				304,
-				new PlayerInsightSetSegmentsArguments() {
+				new SetSegmentsArgs() {
 					Segments = segments
 				}
 			);
@@ -542,14 +542,14 @@ namespace PlayerIOClient.Internal {
 		/// <summary>Sets the new set of active player segments</summary>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void PlayerInsightSetSegments(List<string> segments, Callback<PlayerInsightStateDTO> onSuccess, Callback<PlayerIOError> onError) {
+		public void PlayerInsightSetSegments(List<string> segments, Callback<PlayerInsightState> onSuccess, Callback<PlayerIOError> onError) {
 			// Unwraps State and must stay consistent with the blocking overload.
-			Call<PlayerInsightSetSegmentsArguments, PlayerInsightSetSegmentsResult, PlayerIOError>(
+			Call<SetSegmentsArgs, SetSegmentsOutput, PlayerIOError>(
 				304,
-				new PlayerInsightSetSegmentsArguments() {
+				new SetSegmentsArgs() {
 					Segments = segments
 				},
-				onSuccess == null ? null : new Callback<PlayerInsightSetSegmentsResult>((output) => onSuccess(output.State)),
+				onSuccess == null ? null : new Callback<SetSegmentsOutput>((output) => onSuccess(output.State)),
 				onError
 			);
 		}
@@ -560,9 +560,9 @@ namespace PlayerIOClient.Internal {
 		public void PlayerInsightTrackInvitedBy(string invitingUserId, string invitationChannel) {
 			// invitingUserId is passed through even when null or empty, as the parameter doc
 			// allows. Repeat calls for the same user are left to the server to ignore.
-			Call<PlayerInsightTrackInvitedByArguments, PlayerInsightTrackInvitedByResult, PlayerIOError>(
+			Call<SetInvitedByArgs, SetInvitedByOutput, PlayerIOError>(
 				307,
-				new PlayerInsightTrackInvitedByArguments() {
+				new SetInvitedByArgs() {
 					InvitingUserId = invitingUserId,
 					InvitationChannel = invitationChannel
 				}
@@ -576,13 +576,13 @@ namespace PlayerIOClient.Internal {
 		/// <param name="onError">Callback the method will invoke on error.</param>
 		public void PlayerInsightTrackInvitedBy(string invitingUserId, string invitationChannel, Callback onSuccess, Callback<PlayerIOError> onError) {
 			// Id 307 must match the blocking overload.
-			Call<PlayerInsightTrackInvitedByArguments, PlayerInsightTrackInvitedByResult, PlayerIOError>(
+			Call<SetInvitedByArgs, SetInvitedByOutput, PlayerIOError>(
 				307,
-				new PlayerInsightTrackInvitedByArguments() {
+				new SetInvitedByArgs() {
 					InvitingUserId = invitingUserId,
 					InvitationChannel = invitationChannel
 				},
-				onSuccess == null ? null : new Callback<PlayerInsightTrackInvitedByResult>((output) => onSuccess()),
+				onSuccess == null ? null : new Callback<SetInvitedByOutput>((output) => onSuccess()),
 				onError
 			);
 		}
@@ -591,9 +591,9 @@ namespace PlayerIOClient.Internal {
 		public void PlayerInsightTrackEvents(List<PlayerInsightEvent> events) {
 			// The id here is 311, four after 307, where most neighbouring ids are three apart.
 			// Copy it as it is and do not derive it from the pattern.
-			Call<PlayerInsightTrackEventsArguments, PlayerInsightTrackEventsResult, PlayerIOError>(
+			Call<TrackEventsArgs, TrackEventsOutput, PlayerIOError>(
 				311,
-				new PlayerInsightTrackEventsArguments() {
+				new TrackEventsArgs() {
 					Events = events
 				}
 			);
@@ -604,12 +604,12 @@ namespace PlayerIOClient.Internal {
 		/// <param name="onError">Callback the method will invoke on error.</param>
 		public void PlayerInsightTrackEvents(List<PlayerInsightEvent> events, Callback onSuccess, Callback<PlayerIOError> onError) {
 			// Id 311 must match the blocking overload.
-			Call<PlayerInsightTrackEventsArguments, PlayerInsightTrackEventsResult, PlayerIOError>(
+			Call<TrackEventsArgs, TrackEventsOutput, PlayerIOError>(
 				311,
-				new PlayerInsightTrackEventsArguments() {
+				new TrackEventsArgs() {
 					Events = events
 				},
-				onSuccess == null ? null : new Callback<PlayerInsightTrackEventsResult>((output) => onSuccess()),
+				onSuccess == null ? null : new Callback<TrackEventsOutput>((output) => onSuccess()),
 				onError
 			);
 		}
@@ -620,9 +620,9 @@ namespace PlayerIOClient.Internal {
 		public void PlayerInsightTrackExternalPayment(string currency, int amount) {
 			// amount is an int in the smallest currency unit, so 12.50 EUR is sent as 1250.
 			// Fractional amounts have to be scaled by the caller before this call.
-			Call<PlayerInsightTrackExternalPaymentArguments, PlayerInsightTrackExternalPaymentResult, PlayerIOError>(
+			Call<TrackPaymentArgs, TrackPaymentOutput, PlayerIOError>(
 				314,
-				new PlayerInsightTrackExternalPaymentArguments() {
+				new TrackPaymentArgs() {
 					Currency = currency,
 					Amount = amount
 				}
@@ -636,13 +636,13 @@ namespace PlayerIOClient.Internal {
 		/// <param name="onError">Callback the method will invoke on error.</param>
 		public void PlayerInsightTrackExternalPayment(string currency, int amount, Callback onSuccess, Callback<PlayerIOError> onError) {
 			// Id 314 must match the blocking overload. The currency string is sent as given.
-			Call<PlayerInsightTrackExternalPaymentArguments, PlayerInsightTrackExternalPaymentResult, PlayerIOError>(
+			Call<TrackPaymentArgs, TrackPaymentOutput, PlayerIOError>(
 				314,
-				new PlayerInsightTrackExternalPaymentArguments() {
+				new TrackPaymentArgs() {
 					Currency = currency,
 					Amount = amount
 				},
-				onSuccess == null ? null : new Callback<PlayerInsightTrackExternalPaymentResult>((output) => onSuccess()),
+				onSuccess == null ? null : new Callback<TrackPaymentOutput>((output) => onSuccess()),
 				onError
 			);
 		}
@@ -705,12 +705,12 @@ namespace PlayerIOClient.Internal {
 		#region OneScoreService
 		/// <summary>Loads specifed onescores and returns them</summary>
 		/// <param name="userIds">The users to load onescores for, maximum 50</param>
-		public List<OneScoreDTO> OneScoreLoad(List<string> userIds) {
+		public List<OneScore> OneScoreLoad(List<string> userIds) {
 			// The limit of 50 users in the parameter doc is not enforced here, so longer lists go
 			// to the server as they are.
-			OneScoreLoadResult output = Call<OneScoreLoadArguments, OneScoreLoadResult, PlayerIOError>(
+			OneScoreLoadOutput output = Call<OneScoreLoadArgs, OneScoreLoadOutput, PlayerIOError>(
 				351,
-				new OneScoreLoadArguments() {
+				new OneScoreLoadArgs() {
 					UserIds = userIds
 				}
 			);
@@ -722,27 +722,27 @@ namespace PlayerIOClient.Internal {
 		/// <param name="userIds">The users to load onescores for, maximum 50</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void OneScoreLoad(List<string> userIds, Callback<List<OneScoreDTO>> onSuccess, Callback<PlayerIOError> onError) {
+		public void OneScoreLoad(List<string> userIds, Callback<List<OneScore>> onSuccess, Callback<PlayerIOError> onError) {
 			// Unwraps output.OneScores so onSuccess gets the same list type the blocking overload
 			// returns.
-			Call<OneScoreLoadArguments, OneScoreLoadResult, PlayerIOError>(
+			Call<OneScoreLoadArgs, OneScoreLoadOutput, PlayerIOError>(
 				351,
-				new OneScoreLoadArguments() {
+				new OneScoreLoadArgs() {
 					UserIds = userIds
 				},
-				onSuccess == null ? null : new Callback<OneScoreLoadResult>((output) => onSuccess(output.OneScores)),
+				onSuccess == null ? null : new Callback<OneScoreLoadOutput>((output) => onSuccess(output.OneScores)),
 				onError
 			);
 		}
 
 		/// <summary>Sets the onescore for current logged in user</summary>
 		/// <param name="score">The new score to set for the user</param>
-		public OneScoreDTO OneScoreSet(int score) {
-			// Returns the updated OneScoreDTO from the result field, so the caller sees the score
+		public OneScore OneScoreSet(int score) {
+			// Returns the updated OneScore from the result field, so the caller sees the score
 			// as stored.
-			OneScoreSetResult output = Call<OneScoreSetArguments, OneScoreSetResult, PlayerIOError>(
+			SubmitScoreOutput output = Call<SubmitScoreInput, SubmitScoreOutput, PlayerIOError>(
 				354,
-				new OneScoreSetArguments() {
+				new SubmitScoreInput() {
 					Score = score
 				}
 			);
@@ -754,26 +754,26 @@ namespace PlayerIOClient.Internal {
 		/// <param name="score">The new score to set for the user</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void OneScoreSet(int score, Callback<OneScoreDTO> onSuccess, Callback<PlayerIOError> onError) {
+		public void OneScoreSet(int score, Callback<OneScore> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 354 must match the blocking overload.
-			Call<OneScoreSetArguments, OneScoreSetResult, PlayerIOError>(
+			Call<SubmitScoreInput, SubmitScoreOutput, PlayerIOError>(
 				354,
-				new OneScoreSetArguments() {
+				new SubmitScoreInput() {
 					Score = score
 				},
-				onSuccess == null ? null : new Callback<OneScoreSetResult>((output) => onSuccess(output.OneScore)),
+				onSuccess == null ? null : new Callback<SubmitScoreOutput>((output) => onSuccess(output.OneScore)),
 				onError
 			);
 		}
 
 		/// <summary>Adds score to the current user's onescore</summary>
 		/// <param name="score">The score to add to the existing score</param>
-		public OneScoreDTO OneScoreAdd(int score) {
+		public OneScore OneScoreAdd(int score) {
 			// score is a delta added to the stored value, not a replacement. The only difference
 			// from OneScoreSet is the id, 357 instead of 354.
-			OneScoreAddResult output = Call<OneScoreAddArguments, OneScoreAddResult, PlayerIOError>(
+			AddScoreOutput output = Call<AddScoreInput, AddScoreOutput, PlayerIOError>(
 				357,
-				new OneScoreAddArguments() {
+				new AddScoreInput() {
 					Score = score
 				}
 			);
@@ -785,24 +785,24 @@ namespace PlayerIOClient.Internal {
 		/// <param name="score">The score to add to the existing score</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void OneScoreAdd(int score, Callback<OneScoreDTO> onSuccess, Callback<PlayerIOError> onError) {
+		public void OneScoreAdd(int score, Callback<OneScore> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 357 must match the blocking overload.
-			Call<OneScoreAddArguments, OneScoreAddResult, PlayerIOError>(
+			Call<AddScoreInput, AddScoreOutput, PlayerIOError>(
 				357,
-				new OneScoreAddArguments() {
+				new AddScoreInput() {
 					Score = score
 				},
-				onSuccess == null ? null : new Callback<OneScoreAddResult>((output) => onSuccess(output.OneScore)),
+				onSuccess == null ? null : new Callback<AddScoreOutput>((output) => onSuccess(output.OneScore)),
 				onError
 			);
 		}
 
 		/// <summary>Refresh one score for current logged in user</summary>
-		public OneScoreDTO OneScoreRefresh() {
+		public OneScore OneScoreRefresh() {
 			// Sends an empty message and reads the current score back.
-			OneScoreRefreshResult output = Call<OneScoreRefreshArguments, OneScoreRefreshResult, PlayerIOError>(
+			GetMyScoreOutput output = Call<GetMyScoreInput, GetMyScoreOutput, PlayerIOError>(
 				360,
-				new OneScoreRefreshArguments() {
+				new GetMyScoreInput() {
 					
 				}
 			);
@@ -814,14 +814,14 @@ namespace PlayerIOClient.Internal {
 		/// <summary>Refresh one score for current logged in user</summary>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void OneScoreRefresh(Callback<OneScoreDTO> onSuccess, Callback<PlayerIOError> onError) {
+		public void OneScoreRefresh(Callback<OneScore> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 360 must match the blocking overload.
-			Call<OneScoreRefreshArguments, OneScoreRefreshResult, PlayerIOError>(
+			Call<GetMyScoreInput, GetMyScoreOutput, PlayerIOError>(
 				360,
-				new OneScoreRefreshArguments() {
+				new GetMyScoreInput() {
 					
 				},
-				onSuccess == null ? null : new Callback<OneScoreRefreshResult>((output) => onSuccess(output.OneScore)),
+				onSuccess == null ? null : new Callback<GetMyScoreOutput>((output) => onSuccess(output.OneScore)),
 				onError
 			);
 		}
@@ -835,13 +835,13 @@ namespace PlayerIOClient.Internal {
 		/// <param name="playerInsightSegments">List of segements to immediately assign when using player insight, cannot be null</param>
 		/// <param name="clientAPI">The client API identifier, ie. "js-2.4.2.releasedloading.1344013503"</param>
 		/// <param name="clientInfo">Client side info (like operating sytem, ip address, cpu, browser and so on)</param>
-		public SimpleConnectResult SimpleConnect(string gameId, string usernameOrEmail, string password, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo) {
+		public SimpleLoginOutput SimpleConnect(string gameId, string usernameOrEmail, string password, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo) {
 			// The password is placed into the argument message as given. playerInsightSegments is
 			// documented as non-null, and it is passed on without a null check. clientInfo is
 			// converted the same way as requestData.
-			return Call<SimpleConnectArguments, SimpleConnectResult, PlayerIOError>(
+			return Call<LoginInput, SimpleLoginOutput, PlayerIOError>(
 				400,
-				new SimpleConnectArguments() {
+				new LoginInput() {
 					GameId = gameId,
 					UsernameOrEmail = usernameOrEmail,
 					Password = password,
@@ -861,11 +861,11 @@ namespace PlayerIOClient.Internal {
 		/// <param name="clientInfo">Client side info (like operating sytem, ip address, cpu, browser and so on)</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void SimpleConnect(string gameId, string usernameOrEmail, string password, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, Callback<SimpleConnectResult> onSuccess, Callback<PlayerIOError> onError) {
+		public void SimpleConnect(string gameId, string usernameOrEmail, string password, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, Callback<SimpleLoginOutput> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 400 must match the blocking overload.
-			Call<SimpleConnectArguments, SimpleConnectResult, PlayerIOError>(
+			Call<LoginInput, SimpleLoginOutput, PlayerIOError>(
 				400,
-				new SimpleConnectArguments() {
+				new LoginInput() {
 					GameId = gameId,
 					UsernameOrEmail = usernameOrEmail,
 					Password = password,
@@ -873,7 +873,7 @@ namespace PlayerIOClient.Internal {
 					ClientAPI = clientAPI,
 					ClientInfo = Converter.Convert(clientInfo)
 				},
-				onSuccess == null ? null : new Callback<SimpleConnectResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<SimpleLoginOutput>((output) => onSuccess(output)),
 				onError
 			);
 		}
@@ -890,13 +890,13 @@ namespace PlayerIOClient.Internal {
 		/// <param name="playerInsightSegments">List of segements to immediately assign when using player insight, cannot be null</param>
 		/// <param name="clientAPI">The client API identifier, ie. "js-2.4.2.releasedloading.1344013503"</param>
 		/// <param name="clientInfo">Client side info (like operating sytem, ip address, cpu, browser and so on)</param>
-		public SimpleRegisterResult SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string, string> extraData, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo) {
+		public SimpleLoginOutput SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string, string> extraData, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo) {
 			// Uses PlayerIORegistrationError as E instead of PlayerIOError, so registration
 			// failures come out as a different exception type. The callback overload's onError
 			// type must stay in step with it.
-			return Call<SimpleRegisterArguments, SimpleRegisterResult, PlayerIORegistrationError>(
+			return Call<RegisterInput, SimpleLoginOutput, PlayerIORegistrationError>(
 				403,
-				new SimpleRegisterArguments() {
+				new RegisterInput() {
 					GameId = gameId,
 					Username = username,
 					Password = password,
@@ -926,12 +926,12 @@ namespace PlayerIOClient.Internal {
 		/// <param name="clientInfo">Client side info (like operating sytem, ip address, cpu, browser and so on)</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string, string> extraData, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, Callback<SimpleRegisterResult> onSuccess, Callback<PlayerIORegistrationError> onError) {
+		public void SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string, string> extraData, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, Callback<SimpleLoginOutput> onSuccess, Callback<PlayerIORegistrationError> onError) {
 			// The error callback is Callback<PlayerIORegistrationError>, which matches the E type
 			// argument. Changing only one of them would break the pairing that Call relies on.
-			Call<SimpleRegisterArguments, SimpleRegisterResult, PlayerIORegistrationError>(
+			Call<RegisterInput, SimpleLoginOutput, PlayerIORegistrationError>(
 				403,
-				new SimpleRegisterArguments() {
+				new RegisterInput() {
 					GameId = gameId,
 					Username = username,
 					Password = password,
@@ -944,7 +944,7 @@ namespace PlayerIOClient.Internal {
 					ClientAPI = clientAPI,
 					ClientInfo = Converter.Convert(clientInfo)
 				},
-				onSuccess == null ? null : new Callback<SimpleRegisterResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<SimpleLoginOutput>((output) => onSuccess(output)),
 				onError
 			);
 		}
@@ -991,11 +991,11 @@ namespace PlayerIOClient.Internal {
 		/// <param name="playerInsightSegments">List of segements to immediately assign when using player insight, cannot be null</param>
 		/// <param name="clientAPI">The client API identifier, ie. "js-2.4.2.releasedloading.1344013503"</param>
 		/// <param name="clientInfo">Client side info (like operating sytem, ip address, cpu, browser and so on)</param>
-		public KongregateConnectResult KongregateConnect(string gameId, string userId, string gameAuthToken, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo) {
+		public GameAuthConnectOutput KongregateConnect(string gameId, string userId, string gameAuthToken, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo) {
 			// The user id and token are sent as given. Whether they are valid is decided remotely.
-			return Call<KongregateConnectArguments, KongregateConnectResult, PlayerIOError>(
+			return Call<GameAuthConnectArgs, GameAuthConnectOutput, PlayerIOError>(
 				412,
-				new KongregateConnectArguments() {
+				new GameAuthConnectArgs() {
 					GameId = gameId,
 					UserId = userId,
 					GameAuthToken = gameAuthToken,
@@ -1015,11 +1015,11 @@ namespace PlayerIOClient.Internal {
 		/// <param name="clientInfo">Client side info (like operating sytem, ip address, cpu, browser and so on)</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void KongregateConnect(string gameId, string userId, string gameAuthToken, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, Callback<KongregateConnectResult> onSuccess, Callback<PlayerIOError> onError) {
+		public void KongregateConnect(string gameId, string userId, string gameAuthToken, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, Callback<GameAuthConnectOutput> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 412 must match the blocking overload.
-			Call<KongregateConnectArguments, KongregateConnectResult, PlayerIOError>(
+			Call<GameAuthConnectArgs, GameAuthConnectOutput, PlayerIOError>(
 				412,
-				new KongregateConnectArguments() {
+				new GameAuthConnectArgs() {
 					GameId = gameId,
 					UserId = userId,
 					GameAuthToken = gameAuthToken,
@@ -1027,7 +1027,7 @@ namespace PlayerIOClient.Internal {
 					ClientAPI = clientAPI,
 					ClientInfo = Converter.Convert(clientInfo)
 				},
-				onSuccess == null ? null : new Callback<KongregateConnectResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<GameAuthConnectOutput>((output) => onSuccess(output)),
 				onError
 			);
 		}
@@ -1038,12 +1038,12 @@ namespace PlayerIOClient.Internal {
 		/// <param name="gameId">The ID of the PlayerIO game</param>
 		/// <param name="width">The width of the image</param>
 		/// <param name="height">The height of the image</param>
-		public CaptchaSimpleGetResult SimpleGetCaptcha(string gameId, int width, int height) {
+		public CreateCaptchaOutput SimpleGetCaptcha(string gameId, int width, int height) {
 			// width and height are passed unchecked as pixel sizes. The result is returned whole
 			// so the caller gets the captcha key for SimpleRegister along with the image.
-			return Call<CaptchaSimpleGetArguments, CaptchaSimpleGetResult, PlayerIOError>(
+			return Call<CreateCaptchaArgs, CreateCaptchaOutput, PlayerIOError>(
 				415,
-				new CaptchaSimpleGetArguments() {
+				new CreateCaptchaArgs() {
 					GameId = gameId,
 					Width = width,
 					Height = height
@@ -1057,16 +1057,16 @@ namespace PlayerIOClient.Internal {
 		/// <param name="height">The height of the image</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void SimpleGetCaptcha(string gameId, int width, int height, Callback<CaptchaSimpleGetResult> onSuccess, Callback<PlayerIOError> onError) {
+		public void SimpleGetCaptcha(string gameId, int width, int height, Callback<CreateCaptchaOutput> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 415 must match the blocking overload.
-			Call<CaptchaSimpleGetArguments, CaptchaSimpleGetResult, PlayerIOError>(
+			Call<CreateCaptchaArgs, CreateCaptchaOutput, PlayerIOError>(
 				415,
-				new CaptchaSimpleGetArguments() {
+				new CreateCaptchaArgs() {
 					GameId = gameId,
 					Width = width,
 					Height = height
 				},
-				onSuccess == null ? null : new Callback<CaptchaSimpleGetResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<CreateCaptchaOutput>((output) => onSuccess(output)),
 				onError
 			);
 		}
@@ -1080,12 +1080,12 @@ namespace PlayerIOClient.Internal {
 		/// <param name="playerInsightSegments">List of segements to immediately assign when using player insight, cannot be null</param>
 		/// <param name="clientAPI">The client API identifier, ie. "js-2.4.2.releasedloading.1344013503"</param>
 		/// <param name="clientInfo">Client side info (like operating sytem, ip address, cpu, browser and so on)</param>
-		public FacebookOAuthConnectResult FacebookOAuthConnect(string gameId, string accessToken, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo) {
+		public FacebookOAuthConnectOutput FacebookOAuthConnect(string gameId, string accessToken, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo) {
 			// accessToken is forwarded as given. partnerId plays the same role as in
 			// SimpleRegister.
-			return Call<FacebookOAuthConnectArguments, FacebookOAuthConnectResult, PlayerIOError>(
+			return Call<FacebookOAuthConnectArgs, FacebookOAuthConnectOutput, PlayerIOError>(
 				418,
-				new FacebookOAuthConnectArguments() {
+				new FacebookOAuthConnectArgs() {
 					GameId = gameId,
 					AccessToken = accessToken,
 					PartnerId = partnerId,
@@ -1105,11 +1105,11 @@ namespace PlayerIOClient.Internal {
 		/// <param name="clientInfo">Client side info (like operating sytem, ip address, cpu, browser and so on)</param>
 		/// <param name="onSuccess">Callback the method will invoke on success.</param>
 		/// <param name="onError">Callback the method will invoke on error.</param>
-		public void FacebookOAuthConnect(string gameId, string accessToken, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, Callback<FacebookOAuthConnectResult> onSuccess, Callback<PlayerIOError> onError) {
+		public void FacebookOAuthConnect(string gameId, string accessToken, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, Callback<FacebookOAuthConnectOutput> onSuccess, Callback<PlayerIOError> onError) {
 			// Id 418 must match the blocking overload.
-			Call<FacebookOAuthConnectArguments, FacebookOAuthConnectResult, PlayerIOError>(
+			Call<FacebookOAuthConnectArgs, FacebookOAuthConnectOutput, PlayerIOError>(
 				418,
-				new FacebookOAuthConnectArguments() {
+				new FacebookOAuthConnectArgs() {
 					GameId = gameId,
 					AccessToken = accessToken,
 					PartnerId = partnerId,
@@ -1117,7 +1117,7 @@ namespace PlayerIOClient.Internal {
 					ClientAPI = clientAPI,
 					ClientInfo = Converter.Convert(clientInfo)
 				},
-				onSuccess == null ? null : new Callback<FacebookOAuthConnectResult>((output) => onSuccess(output)),
+				onSuccess == null ? null : new Callback<FacebookOAuthConnectOutput>((output) => onSuccess(output)),
 				onError
 			);
 		}

@@ -130,7 +130,7 @@ namespace PlayerIOClient.Internal
         /// Wraps one create-user request, identified by method number 13 on the channel, and turns
         /// the LoginResponse into the caller's own result type through Convert.
         /// </summary>
-        public abstract class CreateUserCaller<T>
+        public abstract class AuthenticateCaller<T>
         {
             public PlayerIOChannel Channel;
 
@@ -155,16 +155,16 @@ namespace PlayerIOClient.Internal
             {
                 // The dictionaries are turned into key/value message lists before sending because
                 // the wire message stores them as repeated KeyValuePair entries, not as a map.
-                return Convert(Channel.Call<CreateUserArgs, LoginResponse, PlayerIOError>(
+                return Convert(Channel.Call<AuthenticateArgs, LoginResponse, PlayerIOError>(
                     13,
-                    new CreateUserArgs
+                    new AuthenticateArgs
                     {
                         GameId = GameId,
                         ConnectionId = ConnectionId,
-                        AuthenticationArguments = PlayCodeProvider.Convert(AuthenticationArguments),
+                        AuthenticationArguments = Converter.Convert(AuthenticationArguments),
                         PlayerInsightSegments = PlayerInsightSegments,
                         ClientAPI = ClientAPI,
-                        ClientInfo = PlayCodeProvider.Convert(ClientInfo),
+                        ClientInfo = Converter.Convert(ClientInfo),
                         PlayCodes = PlayCodes,
                     }
                 ));
@@ -181,16 +181,16 @@ namespace PlayerIOClient.Internal
                 // reach it when the channel reports the reply.
                 this.onSuccess = onSuccess;
 
-                Channel.Call<CreateUserArgs, LoginResponse, PlayerIOError>(
+                Channel.Call<AuthenticateArgs, LoginResponse, PlayerIOError>(
                     13,
-                    new CreateUserArgs
+                    new AuthenticateArgs
                     {
                         GameId = GameId,
                         ConnectionId = ConnectionId,
-                        AuthenticationArguments = PlayCodeProvider.Convert(AuthenticationArguments),
+                        AuthenticationArguments = Converter.Convert(AuthenticationArguments),
                         PlayerInsightSegments = PlayerInsightSegments,
                         ClientAPI = ClientAPI,
-                        ClientInfo = PlayCodeProvider.Convert(ClientInfo),
+                        ClientInfo = Converter.Convert(ClientInfo),
                         PlayCodes = PlayCodes,
                     },
                     success,
@@ -215,7 +215,7 @@ namespace PlayerIOClient.Internal
         /// Wraps the signed create-user request, sent as method number 10, carrying UserId, Auth
         /// and PartnerId in addition to the plain request's game and client details.
         /// </summary>
-        public abstract class CreateUserSecureCaller<T>
+        public abstract class ConnectCaller<T>
         {
             public PlayerIOChannel Channel;
 
@@ -231,7 +231,7 @@ namespace PlayerIOClient.Internal
             public string ClientAPI;
             public Dictionary<string, string> ClientInfo;
 
-            public abstract T Convert(AuthenticationArguments output);
+            public abstract T Convert(UserInformation output);
 
             /// <summary>
             /// This path has no play codes and passes the segment list unchanged; only ClientInfo
@@ -239,9 +239,9 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public T Call()
             {
-                return Convert(Channel.Call<CreateUserSecureArgs, AuthenticationArguments, PlayerIOError>(
+                return Convert(Channel.Call<Identification, UserInformation, PlayerIOError>(
                     10,
-                    new CreateUserSecureArgs
+                    new Identification
                     {
                         GameId = GameId,
                         ConnectionId = ConnectionId,
@@ -250,7 +250,7 @@ namespace PlayerIOClient.Internal
                         PartnerId = PartnerId,
                         PlayerInsightSegments = PlayerInsightSegments,
                         ClientAPI = ClientAPI,
-                        ClientInfo = PlayCodeProvider.Convert(ClientInfo),
+                        ClientInfo = Converter.Convert(ClientInfo),
                     }
                 ));
             }
@@ -264,9 +264,9 @@ namespace PlayerIOClient.Internal
 
                 this.onSuccess = onSuccess;
 
-                Channel.Call<CreateUserSecureArgs, AuthenticationArguments, PlayerIOError>(
+                Channel.Call<Identification, UserInformation, PlayerIOError>(
                     10,
-                    new CreateUserSecureArgs
+                    new Identification
                     {
                         GameId = GameId,
                         ConnectionId = ConnectionId,
@@ -275,14 +275,14 @@ namespace PlayerIOClient.Internal
                         PartnerId = PartnerId,
                         PlayerInsightSegments = PlayerInsightSegments,
                         ClientAPI = ClientAPI,
-                        ClientInfo = PlayCodeProvider.Convert(ClientInfo),
+                        ClientInfo = Converter.Convert(ClientInfo),
                     },
                     success,
                     onError
                 );
             }
 
-            void success(AuthenticationArguments output)
+            void success(UserInformation output)
             {
                 // Conversion happens before the callback, so a failing Convert keeps onSuccess
                 // from running.
@@ -295,7 +295,7 @@ namespace PlayerIOClient.Internal
         /// Request body for account creation; every reference field is optional on the wire and is
         /// sent only when not null.
         /// </summary>
-        public class CreateUserArgs : IMessage
+        public class AuthenticateArgs : IMessage
         {
             object cachedSizeId;
             int cachedSize;
@@ -554,7 +554,7 @@ namespace PlayerIOClient.Internal
             string fieldNotificationClickPayload = null;
             bool fieldIsInstalledByYahoo = default(bool);
             List<string> fieldDeprecated1 = null;
-            ApiSecurity fieldApiSecurity = default(ApiSecurity);
+            HttpsMode fieldApiSecurity = default(HttpsMode);
             List<string> fieldApiServerHosts = null;
 
             public string Token
@@ -612,7 +612,7 @@ namespace PlayerIOClient.Internal
                 get { return fieldDeprecated1; }
                 set { fieldDeprecated1 = value; }
             }
-            public ApiSecurity ApiSecurity
+            public HttpsMode ApiSecurity
             {
                 get { return fieldApiSecurity; }
                 set { fieldApiSecurity = value; }
@@ -698,7 +698,7 @@ namespace PlayerIOClient.Internal
                 }
                 // The enum is sent as its integer value and only when it differs from its default,
                 // that is the member whose value is zero.
-                if (ApiSecurity != default(ApiSecurity))
+                if (ApiSecurity != default(HttpsMode))
                 {
                     writer.WriteTag(12, WireType.Varint);
                     // The cast must match the read side, which casts the raw integer back to
@@ -792,7 +792,7 @@ namespace PlayerIOClient.Internal
                         case 12:
                             // Whatever integer arrives is cast directly, with no check that it
                             // names a defined member.
-                            if (wireType == WireType.Varint) ApiSecurity = (ApiSecurity)reader.ReadInt32();
+                            if (wireType == WireType.Varint) ApiSecurity = (HttpsMode)reader.ReadInt32();
                             else throw new MessageParseException(12, "ApiSecurity");
                             break;
                         case 13:
@@ -857,7 +857,7 @@ namespace PlayerIOClient.Internal
                 }
                 // Zero means the default security value and is not counted, matching Serialize so
                 // the two stay in step.
-                if (ApiSecurity != default(ApiSecurity)) size += SizeCalculator.GetTagSize(12) + SizeCalculator.GetInt32Size((int)ApiSecurity);
+                if (ApiSecurity != default(HttpsMode)) size += SizeCalculator.GetTagSize(12) + SizeCalculator.GetInt32Size((int)ApiSecurity);
                 if (ApiServerHosts != null && ApiServerHosts.Count > 0)
                 {
                     foreach (var field in ApiServerHosts)

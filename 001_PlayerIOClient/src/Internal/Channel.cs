@@ -2,7 +2,7 @@ using System.Threading;
 
 namespace PlayerIOClient.Internal {
     public abstract partial class Channel {
-        public partial class LoginOutput : IMessage {
+        public partial class DevServerLoginResult : IMessage {
             public string Username {
                 get { return wv; }
                 set { wv = value; }
@@ -74,16 +74,16 @@ namespace PlayerIOClient.Internal {
                 return size;
             }
         }
-        public abstract class Login<T> {
+        public abstract class DevServerLoginCaller<T> {
             public Channel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string Username;
             public string Password;
-            public abstract T Convert(LoginOutput output);
+            public abstract T Convert(DevServerLoginResult output);
             public T Call() {
                 // 524 is the method number, used as the last URL path segment.
-                return Convert(Channel.Call<LoginArgs, LoginOutput, PlayerIOError>(524, new LoginArgs {
+                return Convert(Channel.Call<DevServerLoginArgs, DevServerLoginResult, PlayerIOError>(524, new DevServerLoginArgs {
                     Username = Username,
                     Password = Password
                 }));
@@ -97,10 +97,10 @@ namespace PlayerIOClient.Internal {
                 if (!inUse) {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<LoginArgs, LoginOutput, PlayerIOError>(524, new LoginArgs {
+                    Channel.Call<DevServerLoginArgs, DevServerLoginResult, PlayerIOError>(524, new DevServerLoginArgs {
                         Username = Username,
                         Password = Password
-                    }, new Callback<LoginOutput>(success), onError);
+                    }, new Callback<DevServerLoginResult>(success), onError);
                 } else {
                     throw new System.Exception("Caller already in use");
                 }
@@ -109,14 +109,14 @@ namespace PlayerIOClient.Internal {
             /// The result is converted before onSuccess is checked, so Convert runs even when no
             /// success callback was given.
             /// </summary>
-            private void success(LoginOutput output) {
+            private void success(DevServerLoginResult output) {
                 T result = Convert(output);
                 if (onSuccess != null) {
                     onSuccess(result);
                 }
             }
         }
-        public class Void : IMessage {
+        public class WebserviceOnlineTestArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             /// <summary>
@@ -141,7 +141,7 @@ namespace PlayerIOClient.Internal {
                 return size;
             }
         }
-        public class HelloOutput : IMessage {
+        public class WebserviceOnlineTestResult : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string message;
@@ -184,31 +184,31 @@ namespace PlayerIOClient.Internal {
                 return size;
             }
         }
-        public abstract class HelloClient<T> {
+        public abstract class WebserviceOnlineTestCaller<T> {
             public Channel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
-            public abstract T Convert(HelloOutput output);
+            public abstract T Convert(WebserviceOnlineTestResult output);
             public T Call() {
-                return Convert(Channel.Call<Void, HelloOutput, PlayerIOError>(533, new Void()));
+                return Convert(Channel.Call<WebserviceOnlineTestArgs, WebserviceOnlineTestResult, PlayerIOError>(533, new WebserviceOnlineTestArgs()));
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
                 if (!inUse) {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<Void, HelloOutput, PlayerIOError>(533, new Void(), new Callback<HelloOutput>(success), onError);
+                    Channel.Call<WebserviceOnlineTestArgs, WebserviceOnlineTestResult, PlayerIOError>(533, new WebserviceOnlineTestArgs(), new Callback<WebserviceOnlineTestResult>(success), onError);
                 } else {
                     throw new System.Exception("Caller already in use");
                 }
             }
-            private void success(HelloOutput output) {
+            private void success(WebserviceOnlineTestResult output) {
                 T result = Convert(output);
                 if (onSuccess != null) {
                     onSuccess(result);
                 }
             }
         }
-        public class GetMachineSpecArgs : IMessage {
+        public class GetServerInfoArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private string machineId;
@@ -251,7 +251,7 @@ namespace PlayerIOClient.Internal {
                 return size;
             }
         }
-        public class GetMachineSpecOutput : IMessage {
+        public class GetServerInfoResult : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<int> listenPorts;
@@ -307,14 +307,14 @@ namespace PlayerIOClient.Internal {
                 return size;
             }
         }
-        public abstract class GetMachineSpec<T> {
+        public abstract class GetServerInfoCaller<T> {
             public Channel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string MachineId;
-            public abstract T Convert(GetMachineSpecOutput output);
+            public abstract T Convert(GetServerInfoResult output);
             public T Call() {
-                return Convert(Channel.Call<GetMachineSpecArgs, GetMachineSpecOutput, PlayerIOError>(540, new GetMachineSpecArgs {
+                return Convert(Channel.Call<GetServerInfoArgs, GetServerInfoResult, PlayerIOError>(540, new GetServerInfoArgs {
                     MachineId = MachineId
                 }));
             }
@@ -322,14 +322,14 @@ namespace PlayerIOClient.Internal {
                 if (!inUse) {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<GetMachineSpecArgs, GetMachineSpecOutput, PlayerIOError>(540, new GetMachineSpecArgs {
+                    Channel.Call<GetServerInfoArgs, GetServerInfoResult, PlayerIOError>(540, new GetServerInfoArgs {
                         MachineId = MachineId
-                    }, new Callback<GetMachineSpecOutput>(success), onError);
+                    }, new Callback<GetServerInfoResult>(success), onError);
                 } else {
                     throw new System.Exception("Caller already in use");
                 }
             }
-            private void success(GetMachineSpecOutput output) {
+            private void success(GetServerInfoResult output) {
                 T result = Convert(output);
                 if (onSuccess != null) {
                     onSuccess(result);
@@ -382,7 +382,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
         }
-        public class GetUsersLevelArgs : IMessage {
+        public class SocialLoadProfilesArgs : IMessage {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<string> userIds;
@@ -442,20 +442,20 @@ namespace PlayerIOClient.Internal {
                 return size;
             }
         }
-        public class GetUsersLevelOutput : IMessage {
+        public class SocialLoadProfilesResult : IMessage {
             private object cachedSizeId;
             private int cachedSize;
-            private System.Collections.Generic.List<UserInfo> profiles;
-            public System.Collections.Generic.List<UserInfo> Profiles {
+            private System.Collections.Generic.List<UserProfile> profiles;
+            public System.Collections.Generic.List<UserProfile> Profiles {
                 get { return profiles; }
                 set { profiles = value; }
             }
             public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Profiles != null && Profiles.Count > 0) {
-                    foreach (UserInfo elem in Profiles) {
+                    foreach (UserProfile elem in Profiles) {
                         if (elem != null) {
                             writer.WriteTag(1, WireType.LengthDelimited);
-                            // The nested messages reuse the same sizeCacheId, so each UserInfo's
+                            // The nested messages reuse the same sizeCacheId, so each UserProfile's
                             // cached size belongs to this pass.
                             writer.WriteMessage(elem, sizeCacheId);
                         }
@@ -470,11 +470,11 @@ namespace PlayerIOClient.Internal {
                     if (field == 1) {
                         if (type == WireType.LengthDelimited) {
                             if (Profiles == null) {
-                                Profiles = new System.Collections.Generic.List<UserInfo>();
+                                Profiles = new System.Collections.Generic.List<UserProfile>();
                             }
-                            // Each profile is decoded into a fresh UserInfo, so entries never
+                            // Each profile is decoded into a fresh UserProfile, so entries never
                             // share state.
-                            Profiles.Add(reader.ReadMessage<UserInfo>(new UserInfo()));
+                            Profiles.Add(reader.ReadMessage<UserProfile>(new UserProfile()));
                         } else {
                             throw new MessageParseException(1, "Profiles");
                         }
@@ -489,7 +489,7 @@ namespace PlayerIOClient.Internal {
                 }
                 int size = 0;
                 if (Profiles != null && Profiles.Count > 0) {
-                    foreach (UserInfo elem in Profiles) {
+                    foreach (UserProfile elem in Profiles) {
                         if (elem != null) {
                             size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(elem, sizeCacheId);
                         }
@@ -500,16 +500,16 @@ namespace PlayerIOClient.Internal {
                 return size;
             }
         }
-        public abstract class GetUsersLevel<T> {
+        public abstract class SocialLoadProfilesCaller<T> {
             public Channel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public System.Collections.Generic.List<string> UserIds;
-            public abstract T Convert(GetUsersLevelOutput output);
+            public abstract T Convert(SocialLoadProfilesResult output);
             public T Call() {
                 // The list reference is passed through without copying, so changes made to it
                 // before serialization happen are sent.
-                return Convert(Channel.Call<GetUsersLevelArgs, GetUsersLevelOutput, PlayerIOError>(604, new GetUsersLevelArgs {
+                return Convert(Channel.Call<SocialLoadProfilesArgs, SocialLoadProfilesResult, PlayerIOError>(604, new SocialLoadProfilesArgs {
                     UserIds = this.UserIds
                 }));
             }
@@ -517,14 +517,14 @@ namespace PlayerIOClient.Internal {
                 if (!inUse) {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<GetUsersLevelArgs, GetUsersLevelOutput, PlayerIOError>(604, new GetUsersLevelArgs {
+                    Channel.Call<SocialLoadProfilesArgs, SocialLoadProfilesResult, PlayerIOError>(604, new SocialLoadProfilesArgs {
                         UserIds = this.UserIds
-                    }, new Callback<GetUsersLevelOutput>(success), onError);
+                    }, new Callback<SocialLoadProfilesResult>(success), onError);
                 } else {
                     throw new System.Exception("Caller already in use");
                 }
             }
-            private void success(GetUsersLevelOutput output) {
+            private void success(SocialLoadProfilesResult output) {
                 T result = Convert(output);
                 if (onSuccess != null) {
                     onSuccess(result);

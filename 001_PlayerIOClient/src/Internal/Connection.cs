@@ -6,7 +6,7 @@ using System.Net.Sockets;
 
 namespace PlayerIOClient.Internal
 {	
-	abstract class BaseConnection : AbstractMessageHandler
+	abstract class BaseConnection : MessageHandler
 	{
 		static BaseConnection()
 		{
@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal
 
 
 		private MessageDeserializer deserializer;
-		private HttpRequest httpRequest;
+		private ClientHandshake httpRequest;
 
 		public void SendProtocolSelection(ConnectionProtocol newProtocol)
 		{
@@ -59,7 +59,7 @@ namespace PlayerIOClient.Internal
 			{
 				case ConnectionProtocol.WebsocketRfc6544Binary:
 					if (message.SerializedCache_Websocket6455Binary == null)
-						using (var writer = new ByteArrayWriter())
+						using (var writer = new OutputMemoryStream())
 							if (message.SerializedCache_Binary == null)
 								message.SerializedCache_Websocket6455Binary = WebsocketProtocolFrameExtractor6544.Frame(	writer, 
 																														message,serializer,
@@ -70,7 +70,7 @@ namespace PlayerIOClient.Internal
 					goto default;
 				case ConnectionProtocol.WebsocketV76Base64:
 					if (message.SerializedCache_WebsocketV76Base64 == null)
-						using(var writer = new ByteArrayWriter())
+						using(var writer = new OutputMemoryStream())
 							if (message.SerializedCache_Binary == null)
 								message.SerializedCache_WebsocketV76Base64 = WebsocketProtocolFrameExtractor75.Frame(	writer, 
 																														message, serializer, 
@@ -81,7 +81,7 @@ namespace PlayerIOClient.Internal
 					goto default;
 				case ConnectionProtocol.Binary:
 					if (message.SerializedCache_Binary == null)
-						using (var writer = new ByteArrayWriter())
+						using (var writer = new OutputMemoryStream())
 						{
 							serializer.Serialize(message, writer);
 							message.SerializedCache_Binary = new Message.Bytes(writer.GetBytes());
@@ -142,7 +142,7 @@ namespace PlayerIOClient.Internal
 		private void handleHttp(byte[] buffer, int start, int count)
 		{
 			if (httpRequest == null)
-				httpRequest = new HttpRequest();
+				httpRequest = new ClientHandshake();
 
 			if (httpRequest.AddBytes(buffer,start,count))
 			{
@@ -235,7 +235,7 @@ namespace PlayerIOClient.Internal
 		public virtual void OnAutoProtocolSelection(ConnectionProtocol selectedProtocol)
 		{}
 
-		public virtual ServerHandshake GetHttpReply(HttpRequest request)
+		public virtual ServerHandshake GetHttpReply(ClientHandshake request)
 		{
 			return null;
 		}

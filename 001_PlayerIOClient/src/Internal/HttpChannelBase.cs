@@ -62,7 +62,7 @@ namespace PlayerIOClient.Internal
         {
             if (typeof(Error) == typeof(PlayerIOError))
             {
-                ErrorOutput errorFields = Serializer.Deserialize<ErrorOutput>(errorStream);
+                GeneralError errorFields = Serializer.Deserialize<GeneralError>(errorStream);
                 // The numeric code from the reply is cast straight to ErrorCode, so a code with no
                 // matching enum member still produces an error carrying that raw value.
                 return (new PlayerIOError((ErrorCode)errorFields.ErrorCode, errorFields.Message)) as Error;
@@ -89,32 +89,32 @@ namespace PlayerIOClient.Internal
         /// Connect (call 10) sends the partnerId argument in the request; it does not read or set
         /// the PartnerId property.
         /// </summary>
-        public ConnectOutput Connect(string gameId, string connectionId, string userId, string auth, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo)
+        public UserInformation Connect(string gameId, string connectionId, string userId, string auth, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo)
         {
             // Dictionaries go through Converter.Convert before serializing, because the message
             // fields use the converted form rather than Dictionary.
-            ConnectOutput outputFields = Call<Identification, ConnectOutput, PlayerIOError>(10, new Identification() {GameId = gameId, ConnectionId = connectionId, UserId = userId, Auth = auth, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) });
+            UserInformation outputFields = Call<Identification, UserInformation, PlayerIOError>(10, new Identification() {GameId = gameId, ConnectionId = connectionId, UserId = userId, Auth = auth, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) });
             return outputFields;
         }
 
-        public void Connect(string gameId, string connectionId, string userId, string auth, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, Callback<ConnectOutput> onSuccess, Callback<PlayerIOError> onError)
+        public void Connect(string gameId, string connectionId, string userId, string auth, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, Callback<UserInformation> onSuccess, Callback<PlayerIOError> onError)
         {
-            Call<Identification, ConnectOutput, PlayerIOError>(10, new Identification() {GameId = gameId, ConnectionId = connectionId, UserId = userId, Auth = auth, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, onSuccess, onError);
+            Call<Identification, UserInformation, PlayerIOError>(10, new Identification() {GameId = gameId, ConnectionId = connectionId, UserId = userId, Auth = auth, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, onSuccess, onError);
         }
 
         /// <summary>
         /// Authenticate is call 13 and returns the whole output message unchanged, unlike the
         /// methods that unpack a single field.
         /// </summary>
-        public AuthenticateOutput Authenticate(string gameId, string connectionId, Dictionary<string, string> authenticationArguments, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, List<string> playCodes)
+        public LoginResponse Authenticate(string gameId, string connectionId, Dictionary<string, string> authenticationArguments, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, List<string> playCodes)
         {
-            AuthenticateOutput outputFields = Call<AuthenticateArgs, AuthenticateOutput, PlayerIOError>(13, new AuthenticateArgs() {GameId = gameId, ConnectionId = connectionId, AuthenticationArguments = Converter.Convert(authenticationArguments), PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo), PlayCodes = playCodes });
+            LoginResponse outputFields = Call<AuthenticateArgs, LoginResponse, PlayerIOError>(13, new AuthenticateArgs() {GameId = gameId, ConnectionId = connectionId, AuthenticationArguments = Converter.Convert(authenticationArguments), PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo), PlayCodes = playCodes });
             return outputFields;
         }
 
-        public void Authenticate(string gameId, string connectionId, Dictionary<string, string> authenticationArguments, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, List<string> playCodes, Callback<AuthenticateOutput> onSuccess, Callback<PlayerIOError> onError)
+        public void Authenticate(string gameId, string connectionId, Dictionary<string, string> authenticationArguments, List<string> playerInsightSegments, string clientAPI, Dictionary<string, string> clientInfo, List<string> playCodes, Callback<LoginResponse> onSuccess, Callback<PlayerIOError> onError)
         {
-            Call<AuthenticateArgs, AuthenticateOutput, PlayerIOError>(13, new AuthenticateArgs() {GameId = gameId, ConnectionId = connectionId, AuthenticationArguments = Converter.Convert(authenticationArguments), PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo), PlayCodes = playCodes }, onSuccess, onError);
+            Call<AuthenticateArgs, LoginResponse, PlayerIOError>(13, new AuthenticateArgs() {GameId = gameId, ConnectionId = connectionId, AuthenticationArguments = Converter.Convert(authenticationArguments), PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo), PlayCodes = playCodes }, onSuccess, onError);
         }
 
         public string CreateRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData, bool isDevRoom)
@@ -196,13 +196,13 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public void WriteError(string source, string error, string details, string stacktrace, Dictionary<string, string> extraData)
         {
-            Call<WriteErrorArgs, WriteErrorOutput, PlayerIOError>(50, new WriteErrorArgs() {Source = source, Error = error, Details = details, Stacktrace = stacktrace, ExtraData = Converter.Convert(extraData) });
+            Call<Message_LogRequest, Message_LogResponse, PlayerIOError>(50, new Message_LogRequest() {Source = source, Error = error, Details = details, Stacktrace = stacktrace, ExtraData = Converter.Convert(extraData) });
         }
 
         public void WriteError(string source, string error, string details, string stacktrace, Dictionary<string, string> extraData, Callback onSuccess, Callback<PlayerIOError> onError)
         {
-            Callback<WriteErrorOutput> c = onSuccess == null ? null : new Callback<WriteErrorOutput>((WriteErrorOutput f) => { onSuccess(); });
-            Call<WriteErrorArgs, WriteErrorOutput, PlayerIOError>(50, new WriteErrorArgs() {Source = source, Error = error, Details = details, Stacktrace = stacktrace, ExtraData = Converter.Convert(extraData) }, c, onError);
+            Callback<Message_LogResponse> c = onSuccess == null ? null : new Callback<Message_LogResponse>((Message_LogResponse f) => { onSuccess(); });
+            Call<Message_LogRequest, Message_LogResponse, PlayerIOError>(50, new Message_LogRequest() {Source = source, Error = error, Details = details, Stacktrace = stacktrace, ExtraData = Converter.Convert(extraData) }, c, onError);
         }
 
         /// <summary>
@@ -355,25 +355,25 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// lastVersion is sent so the server can compare it with the vault's current version.
         /// </summary>
-        public PayVaultModification PayVaultRefresh(string lastVersion, string targetUserId)
+        public PayVaultContents PayVaultRefresh(string lastVersion, string targetUserId)
         {
             PayVaultRefreshOutput outputFields = Call<PayVaultRefreshArgs, PayVaultRefreshOutput, PlayerIOError>(163, new PayVaultRefreshArgs() {LastVersion = lastVersion, TargetUserId = targetUserId });
             return outputFields.VaultContents;
         }
 
-        public void PayVaultRefresh(string lastVersion, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
+        public void PayVaultRefresh(string lastVersion, string targetUserId, Callback<PayVaultContents> onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<PayVaultRefreshOutput> c = onSuccess == null ? null : new Callback<PayVaultRefreshOutput>((PayVaultRefreshOutput f) => { onSuccess(f.VaultContents); });
             Call<PayVaultRefreshArgs, PayVaultRefreshOutput, PlayerIOError>(163, new PayVaultRefreshArgs() {LastVersion = lastVersion, TargetUserId = targetUserId }, c, onError);
         }
 
-        public PayVaultModification PayVaultConsume(List<string> ids, string targetUserId)
+        public PayVaultContents PayVaultConsume(List<string> ids, string targetUserId)
         {
             PayVaultConsumeOutput outputFields = Call<PayVaultConsumeArgs, PayVaultConsumeOutput, PlayerIOError>(166, new PayVaultConsumeArgs() {Ids = ids, TargetUserId = targetUserId });
             return outputFields.VaultContents;
         }
 
-        public void PayVaultConsume(List<string> ids, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
+        public void PayVaultConsume(List<string> ids, string targetUserId, Callback<PayVaultContents> onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<PayVaultConsumeOutput> c = onSuccess == null ? null : new Callback<PayVaultConsumeOutput>((PayVaultConsumeOutput f) => { onSuccess(f.VaultContents); });
             Call<PayVaultConsumeArgs, PayVaultConsumeOutput, PlayerIOError>(166, new PayVaultConsumeArgs() {Ids = ids, TargetUserId = targetUserId }, c, onError);
@@ -383,25 +383,25 @@ namespace PlayerIOClient.Internal
         /// Credit and debit take an unsigned amount, so the direction comes only from which call
         /// (169 or 172) is made.
         /// </summary>
-        public PayVaultModification PayVaultCredit(uint amount, string reason, string targetUserId)
+        public PayVaultContents PayVaultCredit(uint amount, string reason, string targetUserId)
         {
             PayVaultCreditOutput outputFields = Call<PayVaultCreditArgs, PayVaultCreditOutput, PlayerIOError>(169, new PayVaultCreditArgs() {Amount = amount, Reason = reason, TargetUserId = targetUserId });
             return outputFields.VaultContents;
         }
 
-        public void PayVaultCredit(uint amount, string reason, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
+        public void PayVaultCredit(uint amount, string reason, string targetUserId, Callback<PayVaultContents> onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<PayVaultCreditOutput> c = onSuccess == null ? null : new Callback<PayVaultCreditOutput>((PayVaultCreditOutput f) => { onSuccess(f.VaultContents); });
             Call<PayVaultCreditArgs, PayVaultCreditOutput, PlayerIOError>(169, new PayVaultCreditArgs() {Amount = amount, Reason = reason, TargetUserId = targetUserId }, c, onError);
         }
 
-        public PayVaultModification PayVaultDebit(uint amount, string reason, string targetUserId)
+        public PayVaultContents PayVaultDebit(uint amount, string reason, string targetUserId)
         {
             PayVaultDebitOutput outputFields = Call<PayVaultDebitArgs, PayVaultDebitOutput, PlayerIOError>(172, new PayVaultDebitArgs() {Amount = amount, Reason = reason, TargetUserId = targetUserId });
             return outputFields.VaultContents;
         }
 
-        public void PayVaultDebit(uint amount, string reason, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
+        public void PayVaultDebit(uint amount, string reason, string targetUserId, Callback<PayVaultContents> onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<PayVaultDebitOutput> c = onSuccess == null ? null : new Callback<PayVaultDebitOutput>((PayVaultDebitOutput f) => { onSuccess(f.VaultContents); });
             Call<PayVaultDebitArgs, PayVaultDebitOutput, PlayerIOError>(172, new PayVaultDebitArgs() {Amount = amount, Reason = reason, TargetUserId = targetUserId }, c, onError);
@@ -410,25 +410,25 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// storeItems is forwarded to the server along with the items and target user.
         /// </summary>
-        public PayVaultModification PayVaultBuy(List<PayVaultItemPurchase> items, bool storeItems, string targetUserId)
+        public PayVaultContents PayVaultBuy(List<PayVaultItemPurchase> items, bool storeItems, string targetUserId)
         {
             PayVaultBuyOutput outputFields = Call<PayVaultBuyArgs, PayVaultBuyOutput, PlayerIOError>(175, new PayVaultBuyArgs() {Items = items, StoreItems = storeItems, TargetUserId = targetUserId });
             return outputFields.VaultContents;
         }
 
-        public void PayVaultBuy(List<PayVaultItemPurchase> items, bool storeItems, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
+        public void PayVaultBuy(List<PayVaultItemPurchase> items, bool storeItems, string targetUserId, Callback<PayVaultContents> onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<PayVaultBuyOutput> c = onSuccess == null ? null : new Callback<PayVaultBuyOutput>((PayVaultBuyOutput f) => { onSuccess(f.VaultContents); });
             Call<PayVaultBuyArgs, PayVaultBuyOutput, PlayerIOError>(175, new PayVaultBuyArgs() {Items = items, StoreItems = storeItems, TargetUserId = targetUserId }, c, onError);
         }
 
-        public PayVaultModification PayVaultGive(List<PayVaultItemPurchase> items, string targetUserId)
+        public PayVaultContents PayVaultGive(List<PayVaultItemPurchase> items, string targetUserId)
         {
             PayVaultGiveOutput outputFields = Call<PayVaultGiveArgs, PayVaultGiveOutput, PlayerIOError>(178, new PayVaultGiveArgs() {Items = items, TargetUserId = targetUserId });
             return outputFields.VaultContents;
         }
 
-        public void PayVaultGive(List<PayVaultItemPurchase> items, string targetUserId, Callback<PayVaultModification> onSuccess, Callback<PlayerIOError> onError)
+        public void PayVaultGive(List<PayVaultItemPurchase> items, string targetUserId, Callback<PayVaultContents> onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<PayVaultGiveOutput> c = onSuccess == null ? null : new Callback<PayVaultGiveOutput>((PayVaultGiveOutput f) => { onSuccess(f.VaultContents); });
             Call<PayVaultGiveArgs, PayVaultGiveOutput, PlayerIOError>(178, new PayVaultGiveArgs() {Items = items, TargetUserId = targetUserId }, c, onError);

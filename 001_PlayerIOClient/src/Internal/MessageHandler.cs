@@ -1,7 +1,7 @@
 using System;
 
 namespace PlayerIOClient.Internal {
-  abstract class MessageHandler : Logged {    
+  abstract class MessageHandler : SocketConnection {    
     public abstract void GotMessage(Message message);
     
     /// <summary>

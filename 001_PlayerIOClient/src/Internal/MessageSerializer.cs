@@ -39,7 +39,7 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Appends the message at the writer's position.
 		/// </summary>
-		public void Serialize(Message message, ByteArrayWriter writer)
+		public void Serialize(Message message, OutputMemoryStream writer)
 		{
 			var stream = new MemoryStream();
 			var w = new BinaryWriter(stream);

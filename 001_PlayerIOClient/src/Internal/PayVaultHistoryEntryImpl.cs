@@ -14,7 +14,7 @@ namespace PlayerIOClient.Internal {
 
 		public override string Type { get { return entry.Type; } }
 		public override int Amount { get { return entry.Amount; } }
-		public override DateTime Timestamp { get { return Util.fromMilliUnixTime(entry.Timestamp); } }
+		public override DateTime Timestamp { get { return GameRequestEntry.fromMilliUnixTime(entry.Timestamp); } }
 		/// <summary>
 		/// A new array is built on every read.
 		/// </summary>

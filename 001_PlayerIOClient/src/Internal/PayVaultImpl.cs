@@ -121,7 +121,7 @@ namespace PlayerIOClient.Internal {
 			if (contents != null && contents.Version != version) {
 				version = contents.Version;
 				coins = contents.Coins;
-				items = IArrayExtensions.ConvertToArray<PlayerIOChannel.VaultItem, VaultItem>(contents.Items, item => new VaultItemImpl(item.Id, item.ItemKey, Util.fromMilliUnixTime(item.PurchaseDate), new VaultItemPropertyBagImpl(item.Properties)));
+				items = IArrayExtensions.ConvertToArray<PlayerIOChannel.VaultItem, VaultItem>(contents.Items, item => new VaultItemImpl(item.Id, item.ItemKey, GameRequestEntry.fromMilliUnixTime(item.PurchaseDate), new VaultItemPropertyBagImpl(item.Properties)));
 			}
 		}
 

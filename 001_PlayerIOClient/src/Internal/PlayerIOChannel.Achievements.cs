@@ -6,23 +6,23 @@ namespace PlayerIOClient.Internal {
     /// This is a generic caller. Subclasses supply Convert to turn the raw output into the caller's
     /// own result type.
     /// </summary>
-    public abstract class OutgoingCall<ReturnType> {
+    public abstract class DeleteEndpointsCall<ReturnType> {
       public PlayerIOChannel Channel;
 
       private bool inUse = false;
       private Callback<ReturnType> onSuccess;
 
       public string LastVersion;
-      public System.Collections.Generic.List<EndpointResult> Endpoints;
+      public System.Collections.Generic.List<EndpointId> Endpoints;
 
-      public abstract ReturnType Convert(GetBigDBObjectsOutput output);
+      public abstract ReturnType Convert(DeleteEndpointsOutput output);
 
       /// <summary>
       /// This is a blocking call. The returned value is whatever Convert makes of the channel's
       /// output.
       /// </summary>
       public ReturnType Call() {
-        return Convert(Channel.Call<GetBigDBObjectsInput, GetBigDBObjectsOutput, PlayerIOError>(225, new GetBigDBObjectsInput {
+        return Convert(Channel.Call<DeleteEndpointsArgs, DeleteEndpointsOutput, PlayerIOError>(225, new DeleteEndpointsArgs {
           LastVersion = LastVersion,
           Endpoints = Endpoints
         }));
@@ -36,7 +36,7 @@ namespace PlayerIOClient.Internal {
           // onSuccess is stored before the request is sent, so a reply that arrives before Call
           // returns still finds the callback.
           this.onSuccess = onSuccess;
-          Channel.Call<GetBigDBObjectsInput, GetBigDBObjectsOutput, PlayerIOError>(225, new GetBigDBObjectsInput {
+          Channel.Call<DeleteEndpointsArgs, DeleteEndpointsOutput, PlayerIOError>(225, new DeleteEndpointsArgs {
             LastVersion = LastVersion,
             Endpoints = Endpoints
           }, success, onError);
@@ -47,7 +47,7 @@ namespace PlayerIOClient.Internal {
       /// This runs on the channel's reply. A null onSuccess is allowed, and Convert still runs in
       /// that case.
       /// </summary>
-      private void success(GetBigDBObjectsOutput output) {
+      private void success(DeleteEndpointsOutput output) {
         ReturnType ret = Convert(output);
         if (onSuccess != null) onSuccess(ret);
       }
@@ -55,7 +55,7 @@ namespace PlayerIOClient.Internal {
 
     // Messages
 
-    public class PushMessageInput : IMessage {
+    public class GameRequestsSendArguments : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private string field_requestType;
@@ -170,7 +170,7 @@ namespace PlayerIOClient.Internal {
       }
     }
 
-    public class PushMessageOutput : IMessage {
+    public class GameRequestsSendResult : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       /// <summary>
@@ -200,7 +200,7 @@ namespace PlayerIOClient.Internal {
 
     // Channel calls
 
-    public class PushMessageCaller {
+    public class GameRequestsSendCaller {
       public PlayerIOChannel Channel;
 
       private bool inUse = false;
@@ -217,7 +217,7 @@ namespace PlayerIOClient.Internal {
       /// This is a synchronous send. The empty output is discarded.
       /// </summary>
       public void Call() {
-        Channel.Call<PushMessageInput, PushMessageOutput, PlayerIOError>(241, new PushMessageInput {
+        Channel.Call<GameRequestsSendArguments, GameRequestsSendResult, PlayerIOError>(241, new GameRequestsSendArguments {
           RequestType = RequestType,
           RequestData = Converter.Convert(RequestData),
           RequestRecipients = RequestRecipients
@@ -228,7 +228,7 @@ namespace PlayerIOClient.Internal {
         if (!inUse) {
           inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<PushMessageInput, PushMessageOutput, PlayerIOError>(241, new PushMessageInput {
+          Channel.Call<GameRequestsSendArguments, GameRequestsSendResult, PlayerIOError>(241, new GameRequestsSendArguments {
             RequestType = RequestType,
             RequestData = Converter.Convert(RequestData),
             RequestRecipients = RequestRecipients
@@ -239,7 +239,7 @@ namespace PlayerIOClient.Internal {
       /// <summary>
       /// The empty output is ignored, and only the completion signal is passed on.
       /// </summary>
-      private void success(PushMessageOutput output) {
+      private void success(GameRequestsSendResult output) {
         if (onSuccess != null) onSuccess();
       }
     }
@@ -247,7 +247,7 @@ namespace PlayerIOClient.Internal {
     /// <summary>
     /// This carries repeated string values under tag 1, one record per non-null entry.
     /// </summary>
-    public class GetAchievementProgressForUsersInput : IMessage {
+    public class GameRequestsRefreshArguments : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private System.Collections.Generic.List<string> field_playCodes;
@@ -302,7 +302,7 @@ namespace PlayerIOClient.Internal {
 
     // Channel calls
 
-    public abstract class BaseGetAchievementProgressForUsersCaller<ReturnType> {
+    public abstract class GameRequestsRefreshCaller<ReturnType> {
       public PlayerIOChannel Channel;
 
       private bool inUse = false;
@@ -310,10 +310,10 @@ namespace PlayerIOClient.Internal {
 
       public System.Collections.Generic.List<string> PlayCodes;
 
-      public abstract ReturnType Convert(GetAchievementProgressForUsersOutput output);
+      public abstract ReturnType Convert(WaitingRequests output);
 
       public ReturnType Call() {
-        return Convert(Channel.Call<GetAchievementProgressForUsersInput, GetAchievementProgressForUsersOutput, PlayerIOError>(244, new GetAchievementProgressForUsersInput {
+        return Convert(Channel.Call<GameRequestsRefreshArguments, WaitingRequests, PlayerIOError>(244, new GameRequestsRefreshArguments {
           PlayCodes = PlayCodes
         }));
       }
@@ -325,13 +325,13 @@ namespace PlayerIOClient.Internal {
         if (!inUse) {
           inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<GetAchievementProgressForUsersInput, GetAchievementProgressForUsersOutput, PlayerIOError>(244, new GetAchievementProgressForUsersInput {
+          Channel.Call<GameRequestsRefreshArguments, WaitingRequests, PlayerIOError>(244, new GameRequestsRefreshArguments {
             PlayCodes = PlayCodes
           }, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(GetAchievementProgressForUsersOutput output) {
+      private void success(WaitingRequests output) {
         ReturnType ret = Convert(output);
         if (onSuccess != null) onSuccess(ret);
       }
@@ -340,7 +340,7 @@ namespace PlayerIOClient.Internal {
     /// <summary>
     /// This carries repeated request ids under tag 1. Null entries are dropped on write.
     /// </summary>
-    public class GetAchievementProgressByRequestIdInput : IMessage {
+    public class GameRequestsDeleteArguments : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private System.Collections.Generic.List<string> field_requestIds;
@@ -394,7 +394,7 @@ namespace PlayerIOClient.Internal {
 
     // Channel calls
 
-    public abstract class BaseGetAchievementProgressByRequestIdCaller<ReturnType> {
+    public abstract class GameRequestsDeleteCaller<ReturnType> {
       public PlayerIOChannel Channel;
 
       private bool inUse = false;
@@ -402,10 +402,10 @@ namespace PlayerIOClient.Internal {
 
       public System.Collections.Generic.List<string> RequestIds;
 
-      public abstract ReturnType Convert(GetAchievementProgressByRequestIdOutput output);
+      public abstract ReturnType Convert(InboxResponse output);
 
       public ReturnType Call() {
-        return Convert(Channel.Call<GetAchievementProgressByRequestIdInput, GetAchievementProgressByRequestIdOutput, PlayerIOError>(247, new GetAchievementProgressByRequestIdInput {
+        return Convert(Channel.Call<GameRequestsDeleteArguments, InboxResponse, PlayerIOError>(247, new GameRequestsDeleteArguments {
           RequestIds = RequestIds
         }));
       }
@@ -414,13 +414,13 @@ namespace PlayerIOClient.Internal {
         if (!inUse) {
           inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<GetAchievementProgressByRequestIdInput, GetAchievementProgressByRequestIdOutput, PlayerIOError>(247, new GetAchievementProgressByRequestIdInput {
+          Channel.Call<GameRequestsDeleteArguments, InboxResponse, PlayerIOError>(247, new GameRequestsDeleteArguments {
             RequestIds = RequestIds
           }, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(GetAchievementProgressByRequestIdOutput output) {
+      private void success(InboxResponse output) {
         ReturnType ret = Convert(output);
         if (onSuccess != null) onSuccess(ret);
       }
@@ -430,7 +430,7 @@ namespace PlayerIOClient.Internal {
     /// LastVersion is optional: null omits tag 1 entirely, and that is different from an empty
     /// string.
     /// </summary>
-    public class GetAchievementProgressInput : IMessage {
+    public class AchievementsRefreshArguments : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private string field_lastVersion;
@@ -471,7 +471,7 @@ namespace PlayerIOClient.Internal {
 
     // Channel calls
 
-    public abstract class BaseGetAchievementProgressCaller<ReturnType> {
+    public abstract class AchievementsRefreshCaller<ReturnType> {
       public PlayerIOChannel Channel;
 
       private bool inUse = false;
@@ -479,10 +479,10 @@ namespace PlayerIOClient.Internal {
 
       public string LastVersion;
 
-      public abstract ReturnType Convert(GetAchievementProgressOutput output);
+      public abstract ReturnType Convert(AchievementsRefreshResult output);
 
       public ReturnType Call() {
-        return Convert(Channel.Call<GetAchievementProgressInput, GetAchievementProgressOutput, PlayerIOError>(271, new GetAchievementProgressInput {
+        return Convert(Channel.Call<AchievementsRefreshArguments, AchievementsRefreshResult, PlayerIOError>(271, new AchievementsRefreshArguments {
           LastVersion = LastVersion
         }));
       }
@@ -491,13 +491,13 @@ namespace PlayerIOClient.Internal {
         if (!inUse) {
           inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<GetAchievementProgressInput, GetAchievementProgressOutput, PlayerIOError>(271, new GetAchievementProgressInput {
+          Channel.Call<AchievementsRefreshArguments, AchievementsRefreshResult, PlayerIOError>(271, new AchievementsRefreshArguments {
             LastVersion = LastVersion
           }, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(GetAchievementProgressOutput output) {
+      private void success(AchievementsRefreshResult output) {
         ReturnType ret = Convert(output);
         if (onSuccess != null) onSuccess(ret);
       }
@@ -506,7 +506,7 @@ namespace PlayerIOClient.Internal {
     /// <summary>
     /// This carries repeated user ids under tag 1, with nulls skipped.
     /// </summary>
-    public class GetAchievementProgressForUsersByCodeInput : IMessage {
+    public class AchievementsLoadArguments : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private System.Collections.Generic.List<string> field_userIds;
@@ -562,15 +562,15 @@ namespace PlayerIOClient.Internal {
     /// Each result is a nested message under tag 1, length-prefixed using the size cached for the
     /// pass.
     /// </summary>
-    public class GetAchievementProgressForUsersByCodeOutput : IMessage {
+    public class AchievementsLoadResult : IMessage {
       private object cachedSizeId;
       private int cachedSize;
-      private System.Collections.Generic.List<UserAchievementsResult> field_userAchievements;
-      public System.Collections.Generic.List<UserAchievementsResult> UserAchievements { get { return field_userAchievements; } set { field_userAchievements = value; } }
+      private System.Collections.Generic.List<LoadPlayerAchievements> field_userAchievements;
+      public System.Collections.Generic.List<LoadPlayerAchievements> UserAchievements { get { return field_userAchievements; } set { field_userAchievements = value; } }
 
       public void Serialize(MessageWriter writer, object sizeCacheId) {
         if (UserAchievements != null && UserAchievements.Count > 0) {
-          foreach (UserAchievementsResult msg in UserAchievements) {
+          foreach (LoadPlayerAchievements msg in UserAchievements) {
             if (msg != null) {
               writer.WriteTag(1, WireType.LengthDelimited);
               writer.WriteMessage(msg, sizeCacheId);
@@ -586,10 +586,10 @@ namespace PlayerIOClient.Internal {
           switch (tag) {
             case 1:
               if (type == WireType.LengthDelimited) {
-                if (UserAchievements == null) UserAchievements = new System.Collections.Generic.List<UserAchievementsResult>();
-                // Each record is decoded into a fresh UserAchievementsResult and appended in wire
+                if (UserAchievements == null) UserAchievements = new System.Collections.Generic.List<LoadPlayerAchievements>();
+                // Each record is decoded into a fresh LoadPlayerAchievements and appended in wire
                 // order.
-                UserAchievements.Add(reader.ReadMessage<UserAchievementsResult>(new UserAchievementsResult()));
+                UserAchievements.Add(reader.ReadMessage<LoadPlayerAchievements>(new LoadPlayerAchievements()));
               }
               else throw new MessageParseException(1, "UserAchievements");
               break;
@@ -604,7 +604,7 @@ namespace PlayerIOClient.Internal {
         if (cachedSizeId == sizeCacheId) return cachedSize;
         int size = 0;
         if (UserAchievements != null && UserAchievements.Count > 0) {
-          foreach (UserAchievementsResult msg in UserAchievements) {
+          foreach (LoadPlayerAchievements msg in UserAchievements) {
             if (msg != null) {
               size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(msg, sizeCacheId);
             }
@@ -618,7 +618,7 @@ namespace PlayerIOClient.Internal {
 
     // Channel calls
 
-    public abstract class BaseGetAchievementProgressForUsersByCodeCaller<ReturnType> {
+    public abstract class AchievementsLoadCaller<ReturnType> {
       public PlayerIOChannel Channel;
 
       private bool inUse = false;
@@ -626,10 +626,10 @@ namespace PlayerIOClient.Internal {
 
       public System.Collections.Generic.List<string> UserIds;
 
-      public abstract ReturnType Convert(GetAchievementProgressForUsersByCodeOutput output);
+      public abstract ReturnType Convert(AchievementsLoadResult output);
 
       public ReturnType Call() {
-        return Convert(Channel.Call<GetAchievementProgressForUsersByCodeInput, GetAchievementProgressForUsersByCodeOutput, PlayerIOError>(274, new GetAchievementProgressForUsersByCodeInput {
+        return Convert(Channel.Call<AchievementsLoadArguments, AchievementsLoadResult, PlayerIOError>(274, new AchievementsLoadArguments {
           UserIds = UserIds
         }));
       }
@@ -638,13 +638,13 @@ namespace PlayerIOClient.Internal {
         if (!inUse) {
           inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<GetAchievementProgressForUsersByCodeInput, GetAchievementProgressForUsersByCodeOutput, PlayerIOError>(274, new GetAchievementProgressForUsersByCodeInput {
+          Channel.Call<AchievementsLoadArguments, AchievementsLoadResult, PlayerIOError>(274, new AchievementsLoadArguments {
             UserIds = UserIds
           }, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(GetAchievementProgressForUsersByCodeOutput output) {
+      private void success(AchievementsLoadResult output) {
         ReturnType ret = Convert(output);
         if (onSuccess != null) onSuccess(ret);
       }
@@ -722,10 +722,10 @@ namespace PlayerIOClient.Internal {
       public string AchievementId;
       public int Progress;
 
-      public abstract ReturnType Convert(ReportAchievementProgressOutput output);
+      public abstract ReturnType Convert(UpdateAchievementProgress output);
 
       public ReturnType Call() {
-        return Convert(Channel.Call<ReportAchievementProgressInput, ReportAchievementProgressOutput, PlayerIOError>(277, new ReportAchievementProgressInput {
+        return Convert(Channel.Call<ReportAchievementProgressInput, UpdateAchievementProgress, PlayerIOError>(277, new ReportAchievementProgressInput {
           AchievementId = AchievementId,
           Progress = Progress
         }));
@@ -735,14 +735,14 @@ namespace PlayerIOClient.Internal {
         if (!inUse) {
           inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<ReportAchievementProgressInput, ReportAchievementProgressOutput, PlayerIOError>(277, new ReportAchievementProgressInput {
+          Channel.Call<ReportAchievementProgressInput, UpdateAchievementProgress, PlayerIOError>(277, new ReportAchievementProgressInput {
             AchievementId = AchievementId,
             Progress = Progress
           }, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(ReportAchievementProgressOutput output) {
+      private void success(UpdateAchievementProgress output) {
         ReturnType ret = Convert(output);
         if (onSuccess != null) onSuccess(ret);
       }
@@ -815,10 +815,10 @@ namespace PlayerIOClient.Internal {
       public string AchievementId;
       public int ProgressDelta;
 
-      public abstract ReturnType Convert(ReportAchievementProgressDeltaOutput output);
+      public abstract ReturnType Convert(IncrementAchievementProgress output);
 
       public ReturnType Call() {
-        return Convert(Channel.Call<ReportAchievementProgressDeltaInput, ReportAchievementProgressDeltaOutput, PlayerIOError>(280, new ReportAchievementProgressDeltaInput {
+        return Convert(Channel.Call<ReportAchievementProgressDeltaInput, IncrementAchievementProgress, PlayerIOError>(280, new ReportAchievementProgressDeltaInput {
           AchievementId = AchievementId,
           ProgressDelta = ProgressDelta
         }));
@@ -828,14 +828,14 @@ namespace PlayerIOClient.Internal {
         if (!inUse) {
           inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<ReportAchievementProgressDeltaInput, ReportAchievementProgressDeltaOutput, PlayerIOError>(280, new ReportAchievementProgressDeltaInput {
+          Channel.Call<ReportAchievementProgressDeltaInput, IncrementAchievementProgress, PlayerIOError>(280, new ReportAchievementProgressDeltaInput {
             AchievementId = AchievementId,
             ProgressDelta = ProgressDelta
           }, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(ReportAchievementProgressDeltaOutput output) {
+      private void success(IncrementAchievementProgress output) {
         ReturnType ret = Convert(output);
         if (onSuccess != null) onSuccess(ret);
       }
@@ -845,7 +845,7 @@ namespace PlayerIOClient.Internal {
     /// This has the same two fields and tags as ReportAchievementProgressInput. A Progress of 0 is
     /// omitted.
     /// </summary>
-    public class UnlockAchievementInput : IMessage {
+    public class AchievementsProgressMaxArguments : IMessage {
       private object cachedSizeId;
       private int cachedSize;
       private string field_achievementId;
@@ -898,7 +898,7 @@ namespace PlayerIOClient.Internal {
 
     // Channel calls
 
-    public abstract class BaseUnlockAchievementCaller<ReturnType> {
+    public abstract class AchievementsProgressMaxCaller<ReturnType> {
       public PlayerIOChannel Channel;
 
       private bool inUse = false;
@@ -907,10 +907,10 @@ namespace PlayerIOClient.Internal {
       public string AchievementId;
       public int Progress;
 
-      public abstract ReturnType Convert(UnlockAchievementOutput output);
+      public abstract ReturnType Convert(AchievementsProgressMaxResult output);
 
       public ReturnType Call() {
-        return Convert(Channel.Call<UnlockAchievementInput, UnlockAchievementOutput, PlayerIOError>(283, new UnlockAchievementInput {
+        return Convert(Channel.Call<AchievementsProgressMaxArguments, AchievementsProgressMaxResult, PlayerIOError>(283, new AchievementsProgressMaxArguments {
           AchievementId = AchievementId,
           Progress = Progress
         }));
@@ -920,14 +920,14 @@ namespace PlayerIOClient.Internal {
         if (!inUse) {
           inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<UnlockAchievementInput, UnlockAchievementOutput, PlayerIOError>(283, new UnlockAchievementInput {
+          Channel.Call<AchievementsProgressMaxArguments, AchievementsProgressMaxResult, PlayerIOError>(283, new AchievementsProgressMaxArguments {
             AchievementId = AchievementId,
             Progress = Progress
           }, success, onError);
         } else throw new System.Exception("Caller already in use");
       }
 
-      private void success(UnlockAchievementOutput output) {
+      private void success(AchievementsProgressMaxResult output) {
         ReturnType ret = Convert(output);
         if (onSuccess != null) onSuccess(ret);
       }

@@ -399,7 +399,7 @@ namespace PlayerIOClient.Internal {
     /// Carries a version string and a repeated list of achievements under field 2, with each
     /// achievement written as its own length-delimited entry.
     /// </summary>
-    public class LoadGamePlayers : IMessage {
+    public class AchievementsRefreshResult : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;
@@ -516,7 +516,7 @@ namespace PlayerIOClient.Internal {
     
     #region Nested classes
     /// <summary>
-    /// Has the same shape as LoadGamePlayers, but field 1 is a user id instead of a version. The
+    /// Has the same shape as AchievementsRefreshResult, but field 1 is a user id instead of a version. The
     /// achievement list follows the same lazy-creation and null-skipping rules.
     /// </summary>
     public class LoadPlayerAchievements : IMessage {
@@ -737,7 +737,7 @@ namespace PlayerIOClient.Internal {
     /// CompletedNow in field 2. The two types are told apart only by context, not by anything in
     /// the bytes.
     /// </summary>
-    public class ResetAchievement : IMessage {
+    public class AchievementsProgressMaxResult : IMessage {
       
       private object cachedSizeId;
       private int cachedSize;
@@ -832,7 +832,7 @@ namespace PlayerIOClient.Internal {
     
     #region Nested classes
     /// <summary>
-    /// Has the same layout as CompleteAchievement and ResetAchievement. CompletedNow is omitted
+    /// Has the same layout as CompleteAchievement and AchievementsProgressMaxResult. CompletedNow is omitted
     /// from the wire when false.
     /// </summary>
     public class UpdateAchievementProgress : IMessage {

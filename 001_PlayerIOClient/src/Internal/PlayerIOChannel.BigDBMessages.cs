@@ -77,11 +77,11 @@ namespace PlayerIOClient.Internal
 			private Callback<T> onSuccess;
 			public string Table;
 			public string Index;
-			public List<Value> StartIndexValue;
-			public List<Value> StopIndexValue;
+			public List<DatabaseValue> StartIndexValue;
+			public List<DatabaseValue> StopIndexValue;
 			public int Limit;
 
-			public abstract T Convert(MessageObjects output);
+			public abstract T Convert(LoadIndexRangeOutput output);
 
 			/// <summary>
 			/// Runs synchronously and never touches inUse, so it can be called any number of times,
@@ -89,7 +89,7 @@ namespace PlayerIOClient.Internal
 			/// </summary>
 			public T Call()
 			{
-				return Convert(Channel.Call<MessageNothing, MessageObjects, PlayerIOError>(97, new MessageNothing { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue, Limit = Limit }));
+				return Convert(Channel.Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue, Limit = Limit }));
 			}
 
 			/// <summary>
@@ -103,7 +103,7 @@ namespace PlayerIOClient.Internal
 				{
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<MessageNothing, MessageObjects, PlayerIOError>(97, new MessageNothing { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue, Limit = Limit }, new Callback<MessageObjects>(success), onError);
+					Channel.Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue, Limit = Limit }, new Callback<LoadIndexRangeOutput>(success), onError);
 					return;
 				}
 				// Reached only when inUse was already set by an earlier CallAsync on this
@@ -115,7 +115,7 @@ namespace PlayerIOClient.Internal
 			/// Converts before checking for a callback, so Convert runs and any exception it throws
 			/// surfaces even when no success callback was given.
 			/// </summary>
-			private void success(MessageObjects output)
+			private void success(LoadIndexRangeOutput output)
 			{
 				T result = Convert(output);
 				if (onSuccess != null)
@@ -469,11 +469,11 @@ namespace PlayerIOClient.Internal
 			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback onSuccess;
-			public List<ObjectId> ObjectIds;
+			public List<DatabaseObjectId> ObjectIds;
 
 			public void Call()
 			{
-				Channel.Call<MessageObjectIdArray, MessageOK, PlayerIOError>(91, new MessageObjectIdArray { ObjectIds = ObjectIds });
+				Channel.Call<DeleteObjectsArgs, DeleteObjectsOutput, PlayerIOError>(91, new DeleteObjectsArgs { ObjectIds = ObjectIds });
 			}
 
 			/// <summary>
@@ -486,7 +486,7 @@ namespace PlayerIOClient.Internal
 				{
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<MessageObjectIdArray, MessageOK, PlayerIOError>(91, new MessageObjectIdArray { ObjectIds = ObjectIds }, new Callback<MessageOK>(success), onError);
+					Channel.Call<DeleteObjectsArgs, DeleteObjectsOutput, PlayerIOError>(91, new DeleteObjectsArgs { ObjectIds = ObjectIds }, new Callback<DeleteObjectsOutput>(success), onError);
 					return;
 				}
 				throw new System.Exception("Caller already in use");
@@ -495,7 +495,7 @@ namespace PlayerIOClient.Internal
 			/// <summary>
 			/// The server reply carries nothing the caller needs; only completion is reported.
 			/// </summary>
-			private void success(MessageOK output)
+			private void success(DeleteObjectsOutput output)
 			{
 				if (onSuccess != null)
 					onSuccess();
@@ -509,12 +509,12 @@ namespace PlayerIOClient.Internal
 			private Callback onSuccess;
 			public string Table;
 			public string Index;
-			public List<Value> StartIndexValue;
-			public List<Value> StopIndexValue;
+			public List<DatabaseValue> StartIndexValue;
+			public List<DatabaseValue> StopIndexValue;
 
 			public void Call()
 			{
-				Channel.Call<MessageSaveSingle2, MessageDeleteIndexRangeOutput, PlayerIOError>(100, new MessageSaveSingle2 { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue });
+				Channel.Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue });
 			}
 
 			/// <summary>
@@ -527,7 +527,7 @@ namespace PlayerIOClient.Internal
 				{
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<MessageSaveSingle2, MessageDeleteIndexRangeOutput, PlayerIOError>(100, new MessageSaveSingle2 { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue }, new Callback<MessageDeleteIndexRangeOutput>(success), onError);
+					Channel.Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue }, new Callback<DeleteIndexRangeOutput>(success), onError);
 					return;
 				}
 				throw new System.Exception("Caller already in use");
@@ -536,7 +536,7 @@ namespace PlayerIOClient.Internal
 			/// <summary>
 			/// The output message is discarded; callers learn only that the range delete succeeded.
 			/// </summary>
-			private void success(MessageDeleteIndexRangeOutput output)
+			private void success(DeleteIndexRangeOutput output)
 			{
 				if (onSuccess != null)
 					onSuccess();
@@ -548,9 +548,9 @@ namespace PlayerIOClient.Internal
 			private object cachedSizeId = null;
 			private int cachedSize;
 			private int index = 0;
-			private Value indexValue;
+			private DatabaseValue indexValue;
 			public int Index { get { return index; } set { this.index = value; } }
-			public Value Value { get { return indexValue; } set { this.indexValue = value; } }
+			public DatabaseValue Value { get { return indexValue; } set { this.indexValue = value; } }
 
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
@@ -588,7 +588,7 @@ namespace PlayerIOClient.Internal
 							break;
 						case 2:
 							if (wire_type == WireType.LengthDelimited)
-								Value = reader.ReadMessage<Value>(new Value());
+								Value = reader.ReadMessage<DatabaseValue>(new DatabaseValue());
 							else
 								throw new MessageParseException(2, "Value");
 							break;
@@ -624,7 +624,7 @@ namespace PlayerIOClient.Internal
 			private string gameId, connectionId, userId, auth, partnerId;
 			private List<string> playerInsightSegments;
 			private string clientAPI;
-			private List<ClientInfoKV> clientInfo;
+			private List<KeyValuePair> clientInfo;
 			public string GameId { get { return gameId; } set { this.gameId = value; } }
 			public string ConnectionId { get { return connectionId; } set { this.connectionId = value; } }
 			public string UserId { get { return userId; } set { this.userId = value; } }
@@ -632,7 +632,7 @@ namespace PlayerIOClient.Internal
 			public string PartnerId { get { return partnerId; } set { this.partnerId = value; } }
 			public List<string> PlayerInsightSegments { get { return playerInsightSegments; } set { this.playerInsightSegments = value; } }
 			public string ClientAPI { get { return clientAPI; } set { this.clientAPI = value; } }
-			public List<ClientInfoKV> ClientInfo { get { return clientInfo; } set { this.clientInfo = value; } }
+			public List<KeyValuePair> ClientInfo { get { return clientInfo; } set { this.clientInfo = value; } }
 
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
@@ -688,7 +688,7 @@ namespace PlayerIOClient.Internal
 					{
 						// Null ClientInfo entries are omitted, consistent with the size
 						// calculation.
-						foreach (ClientInfoKV message in ClientInfo)
+						foreach (KeyValuePair message in ClientInfo)
 						{
 							if (message != null)
 							{
@@ -766,8 +766,8 @@ namespace PlayerIOClient.Internal
 								// ClientInfo entries accumulate in arrival order and the list
 								// stays null if none are sent.
 								if (ClientInfo == null)
-									ClientInfo = new List<ClientInfoKV>();
-								ClientInfo.Add(reader.ReadMessage<ClientInfoKV>(new ClientInfoKV()));
+									ClientInfo = new List<KeyValuePair>();
+								ClientInfo.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 							}
 							else
 								throw new MessageParseException(8, "ClientInfo");
@@ -813,7 +813,7 @@ namespace PlayerIOClient.Internal
 				{
 					if (ClientInfo.Count > 0)
 					{
-						foreach (ClientInfoKV message in ClientInfo)
+						foreach (KeyValuePair message in ClientInfo)
 						{
 							if (message != null)
 								total_size += SizeCalculator.GetTagSize(8) + SizeCalculator.GetMessageSize(message, sizeCacheId);

@@ -208,9 +208,9 @@ namespace PlayerIOClient.Internal {
         public class PayVaultUsePaymentInfoOutput : IMessage {
             private object cachedSizeId;
             private int cachedSize;
-            private System.Collections.Generic.List<ProviderPurchaseResult> providerResults;
+            private System.Collections.Generic.List<KeyValuePair> providerResults;
             private PayVaultContents vaultContents;
-            public System.Collections.Generic.List<ProviderPurchaseResult> ProviderResults {
+            public System.Collections.Generic.List<KeyValuePair> ProviderResults {
                 get {
                     return providerResults;
                 }
@@ -232,7 +232,7 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (ProviderResults != null && ProviderResults.Count > 0) {
-                    foreach (ProviderPurchaseResult item in ProviderResults) {
+                    foreach (KeyValuePair item in ProviderResults) {
                         // Null entries are dropped, and CalculateSize drops the same entries, so
                         // the counted size and the written bytes stay equal.
                         if (item != null) {
@@ -262,9 +262,9 @@ namespace PlayerIOClient.Internal {
                             // appended, so reading into an object that already has results adds to
                             // them.
                             if (ProviderResults == null) {
-                                ProviderResults = new System.Collections.Generic.List<ProviderPurchaseResult>();
+                                ProviderResults = new System.Collections.Generic.List<KeyValuePair>();
                             }
-                            ProviderResults.Add(reader.ReadMessage(new ProviderPurchaseResult()));
+                            ProviderResults.Add(reader.ReadMessage(new KeyValuePair()));
                         }
                         else {
                             throw new MessageParseException(1, "ProviderResults");
@@ -297,7 +297,7 @@ namespace PlayerIOClient.Internal {
                 }
                 int num = 0;
                 if (ProviderResults != null && ProviderResults.Count > 0) {
-                    foreach (ProviderPurchaseResult item in ProviderResults) {
+                    foreach (KeyValuePair item in ProviderResults) {
                         if (item != null) {
                             // Nested messages are sized with the same sizeCacheId, so each child
                             // caches for this pass as well.
@@ -323,7 +323,7 @@ namespace PlayerIOClient.Internal {
             private string id;
             private string itemKey;
             private long purchaseDate;
-            private System.Collections.Generic.List<Property> properties;
+            private System.Collections.Generic.List<DatabaseProperty> properties;
             public string Id {
                 get {
                     return id;
@@ -348,7 +348,7 @@ namespace PlayerIOClient.Internal {
                     purchaseDate = value;
                 }
             }
-            public System.Collections.Generic.List<Property> Properties {
+            public System.Collections.Generic.List<DatabaseProperty> Properties {
                 get {
                     return properties;
                 }
@@ -376,7 +376,7 @@ namespace PlayerIOClient.Internal {
                     writer.WriteInt64(PurchaseDate);
                 }
                 if (Properties != null && Properties.Count > 0) {
-                    foreach (Property item in Properties) {
+                    foreach (DatabaseProperty item in Properties) {
                         if (item != null) {
                             writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
@@ -418,9 +418,9 @@ namespace PlayerIOClient.Internal {
                             // Properties stays null when the wire carries no field 4. Callers must
                             // handle null as well as an empty list.
                             if (Properties == null) {
-                                Properties = new System.Collections.Generic.List<Property>();
+                                Properties = new System.Collections.Generic.List<DatabaseProperty>();
                             }
-                            Properties.Add(reader.ReadMessage(new Property()));
+                            Properties.Add(reader.ReadMessage(new DatabaseProperty()));
                         }
                         else {
                             throw new MessageParseException(4, "Properties");
@@ -451,7 +451,7 @@ namespace PlayerIOClient.Internal {
                     num += SizeCalculator.GetTagSize(3) + SizeCalculator.GetInt64Size(PurchaseDate);
                 }
                 if (Properties != null && Properties.Count > 0) {
-                    foreach (Property item in Properties) {
+                    foreach (DatabaseProperty item in Properties) {
                         if (item != null) {
                             num += SizeCalculator.GetTagSize(4) + SizeCalculator.GetMessageSize(item, sizeCacheId);
                         }
@@ -474,7 +474,7 @@ namespace PlayerIOClient.Internal {
             /// Objects and LoadExisting are read when Call or CallAsync runs, not when they are
             /// assigned. The list reference is placed into the request as is.
             /// </summary>
-            public System.Collections.Generic.List<NewObject> Objects;
+            public System.Collections.Generic.List<NewDatabaseObject> Objects;
             public bool LoadExisting;
             public abstract T Convert(CreateObjectsOutput output);
             /// <summary>
@@ -482,7 +482,7 @@ namespace PlayerIOClient.Internal {
             /// alongside an async call.
             /// </summary>
             public T Call() {
-                return Convert(Channel.Call<CreateObjectsInput, CreateObjectsOutput, PlayerIOError>(82, new CreateObjectsInput
+                return Convert(Channel.Call<CreateObjectsArgs, CreateObjectsOutput, PlayerIOError>(82, new CreateObjectsArgs
                 {
                     Objects = Objects,
                     LoadExisting = LoadExisting
@@ -498,7 +498,7 @@ namespace PlayerIOClient.Internal {
                     // CallAsync on this instance also throws.
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<CreateObjectsInput, CreateObjectsOutput, PlayerIOError>(82, new CreateObjectsInput
+                    Channel.Call<CreateObjectsArgs, CreateObjectsOutput, PlayerIOError>(82, new CreateObjectsArgs
                     {
                         Objects = Objects,
                         LoadExisting = LoadExisting
@@ -594,7 +594,7 @@ namespace PlayerIOClient.Internal {
             private string key;
             private string version;
             private uint creator;
-            private System.Collections.Generic.List<Property> properties;
+            private System.Collections.Generic.List<DatabaseProperty> properties;
             public string Key {
                 get {
                     return key;
@@ -611,7 +611,7 @@ namespace PlayerIOClient.Internal {
                     version = value;
                 }
             }
-            public System.Collections.Generic.List<Property> Properties {
+            public System.Collections.Generic.List<DatabaseProperty> Properties {
                 get {
                     return properties;
                 }
@@ -641,7 +641,7 @@ namespace PlayerIOClient.Internal {
                     writer.WriteString(Version);
                 }
                 if (Properties != null && Properties.Count > 0) {
-                    foreach (Property item in Properties) {
+                    foreach (DatabaseProperty item in Properties) {
                         if (item != null) {
                             writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(item, sizeCacheId);
@@ -683,9 +683,9 @@ namespace PlayerIOClient.Internal {
                     case 3:
                         if (type == WireType.LengthDelimited) {
                             if (Properties == null) {
-                                Properties = new System.Collections.Generic.List<Property>();
+                                Properties = new System.Collections.Generic.List<DatabaseProperty>();
                             }
-                            Properties.Add(reader.ReadMessage(new Property()));
+                            Properties.Add(reader.ReadMessage(new DatabaseProperty()));
                         }
                         else {
                             throw new MessageParseException(3, "Properties");
@@ -723,7 +723,7 @@ namespace PlayerIOClient.Internal {
                     num += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(Version);
                 }
                 if (Properties != null && Properties.Count > 0) {
-                    foreach (Property item in Properties) {
+                    foreach (DatabaseProperty item in Properties) {
                         if (item != null) {
                             num += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(item, sizeCacheId);
                         }
@@ -747,7 +747,7 @@ namespace PlayerIOClient.Internal {
             private Callback<T> onSuccess;
             public abstract T Convert(LoadMyPlayerObjectOutput output);
             public T Call() {
-                return Convert(Channel.Call<LoadMyPlayerObjectInput, LoadMyPlayerObjectOutput, PlayerIOError>(103, new LoadMyPlayerObjectInput()));
+                return Convert(Channel.Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(103, new LoadMyPlayerObjectArgs()));
             }
             /// <summary>
             /// Single-use like the other call wrappers. A second CallAsync on this instance throws.
@@ -756,7 +756,7 @@ namespace PlayerIOClient.Internal {
                 if (!inUse) {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<LoadMyPlayerObjectInput, LoadMyPlayerObjectOutput, PlayerIOError>(103, new LoadMyPlayerObjectInput(), new Callback<LoadMyPlayerObjectOutput>(success), onError);
+                    Channel.Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(103, new LoadMyPlayerObjectArgs(), new Callback<LoadMyPlayerObjectOutput>(success), onError);
                     return;
                 }
                 throw new System.Exception("Caller already in use");
@@ -834,10 +834,10 @@ namespace PlayerIOClient.Internal {
             public PlayerIOChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
-            public System.Collections.Generic.List<LoadObjectsMethodInputObjectId> ObjectIds;
+            public System.Collections.Generic.List<DatabaseObjectId> ObjectIds;
             public abstract T Convert(LoadObjectsOutput output);
             public T Call() {
-                return Convert(Channel.Call<LoadObjectsInput, LoadObjectsOutput, PlayerIOError>(85, new LoadObjectsInput(){ObjectIds = ObjectIds}));
+                return Convert(Channel.Call<LoadObjectsArgs, LoadObjectsOutput, PlayerIOError>(85, new LoadObjectsArgs(){ObjectIds = ObjectIds}));
             }
             /// <summary>
             /// Single-use: inUse is set here and never reset in this class.
@@ -846,7 +846,7 @@ namespace PlayerIOClient.Internal {
                 if (!inUse) {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<LoadObjectsInput, LoadObjectsOutput, PlayerIOError>(85, new LoadObjectsInput
+                    Channel.Call<LoadObjectsArgs, LoadObjectsOutput, PlayerIOError>(85, new LoadObjectsArgs
                     {
                         ObjectIds = ObjectIds
                     }, new Callback<LoadObjectsOutput>(success), onError);
@@ -1039,14 +1039,14 @@ namespace PlayerIOClient.Internal {
             private Callback<T> onSuccess;
             public string Table;
             public string Index;
-            public System.Collections.Generic.List<ValueObject> IndexValue;
+            public System.Collections.Generic.List<DatabaseValue> IndexValue;
             /// <summary>
             /// Limit is sent as given. This class applies no range check to it.
             /// </summary>
             public int Limit;
-            public abstract T Convert(LoadRangeOutput output);
+            public abstract T Convert(LoadMatchingObjectsOutput output);
             public T Call() {
-                return Convert(Channel.Call<LoadRangeInput, LoadRangeOutput, PlayerIOError>(94, new LoadRangeInput
+                return Convert(Channel.Call<LoadMatchingObjectsArgs, LoadMatchingObjectsOutput, PlayerIOError>(94, new LoadMatchingObjectsArgs
                 {
                     Table = Table,
                     Index = Index,
@@ -1061,13 +1061,13 @@ namespace PlayerIOClient.Internal {
                 if (!inUse) {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<LoadRangeInput, LoadRangeOutput, PlayerIOError>(94, new LoadRangeInput
+                    Channel.Call<LoadMatchingObjectsArgs, LoadMatchingObjectsOutput, PlayerIOError>(94, new LoadMatchingObjectsArgs
                     {
                         Table = Table,
                         Index = Index,
                         IndexValue = IndexValue,
                         Limit = Limit
-                    }, new Callback<LoadRangeOutput>(success), onError);
+                    }, new Callback<LoadMatchingObjectsOutput>(success), onError);
                     return;
                 }
                 throw new System.Exception("Caller already in use");
@@ -1075,7 +1075,7 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// A null onSuccess still causes Convert to run, and its result is discarded.
             /// </summary>
-            private void success(LoadRangeOutput output) {
+            private void success(LoadMatchingObjectsOutput output) {
                 T val = Convert(output);
                 if (onSuccess != null) {
                     onSuccess(val);

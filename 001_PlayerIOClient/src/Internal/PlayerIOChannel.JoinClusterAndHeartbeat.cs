@@ -551,7 +551,7 @@ namespace PlayerIOClient.Internal
 		/// Status report. The counters and memory figures are sent as-is. Zero means the field is
 		/// omitted, which the receiver reads back as zero.
 		/// </summary>
-		public partial class ExternalSiteSelfNotify : IMessage
+		public partial class ServerHeartbeatArgs : IMessage
 		{
 			string serverId;
 			public string ServerId
@@ -1182,7 +1182,7 @@ namespace PlayerIOClient.Internal
 			}
 
 }
-		public partial class ExternalSiteRunningRooms : IMessage
+		public partial class HeartbeatRunningRoom : IMessage
 		{
 			/// <summary>
 			/// The cache state belongs to this instance. It is compared by reference against the

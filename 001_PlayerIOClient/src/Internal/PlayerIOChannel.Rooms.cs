@@ -14,7 +14,7 @@ namespace PlayerIOClient.Internal {
 			private string roomId_ = null;
 			private string roomType_ = null;
 			private bool visible_ = false;
-			private List<DictionaryEntryMessage> roomData_ = null;
+			private List<KeyValuePair> roomData_ = null;
 			private bool isDevRoom_ = false;
 			public string RoomId {
 				get { return this.roomId_; }
@@ -28,7 +28,7 @@ namespace PlayerIOClient.Internal {
 				get { return this.visible_; }
 				set { this.visible_ = value; }
 			}
-			public List<DictionaryEntryMessage> RoomData {
+			public List<KeyValuePair> RoomData {
 				get {
 					return this.roomData_;
 				}
@@ -61,7 +61,7 @@ namespace PlayerIOClient.Internal {
 				// the wire. A null or empty list writes nothing, so the reader sees it the same as
 				// a list that was never set.
 				if (this.RoomData != null && this.RoomData.Count > 0) {
-					foreach (DictionaryEntryMessage obj in this.RoomData) {
+					foreach (KeyValuePair obj in this.RoomData) {
 						// Null entries are dropped silently. After a round trip the list holds
 						// only the non-null entries, so indexes can shift.
 						if (obj != null) {
@@ -109,11 +109,11 @@ namespace PlayerIOClient.Internal {
 								// entries deserializes with RoomData left null, not as an empty
 								// list, so callers must check for null.
 								if(this.RoomData == null)
-									this.RoomData = new List<DictionaryEntryMessage>();
+									this.RoomData = new List<KeyValuePair>();
 								// Each occurrence of tag 4 appends one entry, in wire order.
 								// Deserializing into an object that already holds entries adds to
 								// them rather than replacing them.
-								this.RoomData.Add(reader.ReadMessage<DictionaryEntryMessage>(new DictionaryEntryMessage()));
+								this.RoomData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 							} else
 								throw new MessageParseException(4, "RoomData");
 							break;
@@ -152,7 +152,7 @@ namespace PlayerIOClient.Internal {
 					size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + PlayerIOClient.Internal.SizeCalculator.GetBoolSize(this.Visible);
 				}
 				if (this.RoomData != null && this.RoomData.Count > 0) {
-					foreach (DictionaryEntryMessage obj in this.RoomData) {
+					foreach (KeyValuePair obj in this.RoomData) {
 						if (obj != null) {
 							// Each non-null entry adds its own tag plus its message size. This
 							// must skip exactly the entries that Serialize skips, or the length
@@ -269,13 +269,13 @@ namespace PlayerIOClient.Internal {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string roomId_ = null;
-			private List<DictionaryEntryMessage> joinData_ = null;
+			private List<KeyValuePair> joinData_ = null;
 			private bool isDevRoom_ = false;
 			public string RoomId {
 				get { return this.roomId_; }
 				set { this.roomId_ = value; }
 			}
-			public List<DictionaryEntryMessage> JoinData {
+			public List<KeyValuePair> JoinData {
 				get {
 					return this.joinData_;
 				}
@@ -293,7 +293,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteString(this.RoomId);
 				}
 				if (this.JoinData != null && this.JoinData.Count > 0) {
-					foreach (DictionaryEntryMessage obj in this.JoinData) {
+					foreach (KeyValuePair obj in this.JoinData) {
 						if (obj != null) {
 							writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
 							writer.WriteMessage(obj, sizeCacheId);
@@ -319,8 +319,8 @@ namespace PlayerIOClient.Internal {
 						case 2:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								if(this.JoinData == null)
-									this.JoinData = new List<DictionaryEntryMessage>();
-								this.JoinData.Add(reader.ReadMessage<DictionaryEntryMessage>(new DictionaryEntryMessage()));
+									this.JoinData = new List<KeyValuePair>();
+								this.JoinData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 							} else
 								throw new MessageParseException(2, "JoinData");
 							break;
@@ -344,7 +344,7 @@ namespace PlayerIOClient.Internal {
 					size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(this.RoomId);
 				}
 				if (this.JoinData != null && this.JoinData.Count > 0) {
-					foreach (DictionaryEntryMessage obj in this.JoinData) {
+					foreach (KeyValuePair obj in this.JoinData) {
 						// This must stay in step with the null and empty checks in Serialize so
 						// the computed size matches the bytes written.
 						if (obj != null) {
@@ -369,12 +369,12 @@ namespace PlayerIOClient.Internal {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string joinKey_ = null;
-			private List<DiscoveryEndpointMessage> endpoints_ = null;
+			private List<HostEndpoint> endpoints_ = null;
 			public string JoinKey {
 				get { return this.joinKey_; }
 				set { this.joinKey_ = value; }
 			}
-			public List<DiscoveryEndpointMessage> Endpoints {
+			public List<HostEndpoint> Endpoints {
 				get {
 					return this.endpoints_;
 				}
@@ -388,7 +388,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteString(this.JoinKey);
 				}
 				if (this.Endpoints != null && this.Endpoints.Count > 0) {
-					foreach (DiscoveryEndpointMessage obj in this.Endpoints) {
+					foreach (HostEndpoint obj in this.Endpoints) {
 						if (obj != null) {
 							writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
 							writer.WriteMessage(obj, sizeCacheId);
@@ -410,10 +410,10 @@ namespace PlayerIOClient.Internal {
 						case 2:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								if(this.Endpoints == null)
-									this.Endpoints = new List<DiscoveryEndpointMessage>();
+									this.Endpoints = new List<HostEndpoint>();
 								// Endpoint entries are appended in the order they were received.
 								// Any order the peer puts them in is kept.
-								this.Endpoints.Add(reader.ReadMessage<DiscoveryEndpointMessage>(new DiscoveryEndpointMessage()));
+								this.Endpoints.Add(reader.ReadMessage<HostEndpoint>(new HostEndpoint()));
 							} else
 								throw new MessageParseException(2, "Endpoints");
 							break;
@@ -431,7 +431,7 @@ namespace PlayerIOClient.Internal {
 					size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(1) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(this.JoinKey);
 				}
 				if (this.Endpoints != null && this.Endpoints.Count > 0) {
-					foreach (DiscoveryEndpointMessage obj in this.Endpoints) {
+					foreach (HostEndpoint obj in this.Endpoints) {
 						if (obj != null) {
 							size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(obj, sizeCacheId);
 						}
@@ -478,8 +478,8 @@ namespace PlayerIOClient.Internal {
 			private string roomId_ = null;
 			private string roomType_ = null;
 			private bool visible_ = false;
-			private List<DictionaryEntryMessage> roomData_ = null;
-			private List<DictionaryEntryMessage> joinData_ = null;
+			private List<KeyValuePair> roomData_ = null;
+			private List<KeyValuePair> joinData_ = null;
 			private bool isDevRoom_ = false;
 			public string RoomId {
 				get { return this.roomId_; }
@@ -493,7 +493,7 @@ namespace PlayerIOClient.Internal {
 				get { return this.visible_; }
 				set { this.visible_ = value; }
 			}
-			public List<DictionaryEntryMessage> RoomData {
+			public List<KeyValuePair> RoomData {
 				get {
 					return this.roomData_;
 				}
@@ -501,7 +501,7 @@ namespace PlayerIOClient.Internal {
 					this.roomData_ = value;
 				}
 			}
-			public List<DictionaryEntryMessage> JoinData {
+			public List<KeyValuePair> JoinData {
 				get {
 					return this.joinData_;
 				}
@@ -527,7 +527,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteBool(this.Visible);
 				}
 				if (this.RoomData != null && this.RoomData.Count > 0) {
-					foreach (DictionaryEntryMessage obj in this.RoomData) {
+					foreach (KeyValuePair obj in this.RoomData) {
 						if (obj != null) {
 							writer.WriteTag(4, PlayerIOClient.Internal.WireType.LengthDelimited);
 							writer.WriteMessage(obj, sizeCacheId);
@@ -538,7 +538,7 @@ namespace PlayerIOClient.Internal {
 				// only meaningful within their own message type and must not be copied between
 				// types.
 				if (this.JoinData != null && this.JoinData.Count > 0) {
-					foreach (DictionaryEntryMessage obj in this.JoinData) {
+					foreach (KeyValuePair obj in this.JoinData) {
 						if (obj != null) {
 							writer.WriteTag(5, PlayerIOClient.Internal.WireType.LengthDelimited);
 							writer.WriteMessage(obj, sizeCacheId);
@@ -578,16 +578,16 @@ namespace PlayerIOClient.Internal {
 						case 4:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								if(this.RoomData == null)
-									this.RoomData = new List<DictionaryEntryMessage>();
-								this.RoomData.Add(reader.ReadMessage<DictionaryEntryMessage>(new DictionaryEntryMessage()));
+									this.RoomData = new List<KeyValuePair>();
+								this.RoomData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 							} else
 								throw new MessageParseException(4, "RoomData");
 							break;
 						case 5:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								if(this.JoinData == null)
-									this.JoinData = new List<DictionaryEntryMessage>();
-								this.JoinData.Add(reader.ReadMessage<DictionaryEntryMessage>(new DictionaryEntryMessage()));
+									this.JoinData = new List<KeyValuePair>();
+								this.JoinData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 							} else
 								throw new MessageParseException(5, "JoinData");
 							break;
@@ -617,14 +617,14 @@ namespace PlayerIOClient.Internal {
 					size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(3) + PlayerIOClient.Internal.SizeCalculator.GetBoolSize(this.Visible);
 				}
 				if (this.RoomData != null && this.RoomData.Count > 0) {
-					foreach (DictionaryEntryMessage obj in this.RoomData) {
+					foreach (KeyValuePair obj in this.RoomData) {
 						if (obj != null) {
 							size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(4) + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(obj, sizeCacheId);
 						}
 					}
 				}
 				if (this.JoinData != null && this.JoinData.Count > 0) {
-					foreach (DictionaryEntryMessage obj in this.JoinData) {
+					foreach (KeyValuePair obj in this.JoinData) {
 						if (obj != null) {
 							size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(5) + PlayerIOClient.Internal.SizeCalculator.GetMessageSize(obj, sizeCacheId);
 						}
@@ -648,7 +648,7 @@ namespace PlayerIOClient.Internal {
 			private int cachedSize;
 			private string roomId_ = null;
 			private string joinKey_ = null;
-			private List<DiscoveryEndpointMessage> endpoints_ = null;
+			private List<HostEndpoint> endpoints_ = null;
 			public string RoomId {
 				get { return this.roomId_; }
 				set { this.roomId_ = value; }
@@ -657,7 +657,7 @@ namespace PlayerIOClient.Internal {
 				get { return this.joinKey_; }
 				set { this.joinKey_ = value; }
 			}
-			public List<DiscoveryEndpointMessage> Endpoints {
+			public List<HostEndpoint> Endpoints {
 				get {
 					return this.endpoints_;
 				}
@@ -675,7 +675,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteString(this.JoinKey);
 				}
 				if (this.Endpoints != null && this.Endpoints.Count > 0) {
-					foreach (DiscoveryEndpointMessage obj in this.Endpoints) {
+					foreach (HostEndpoint obj in this.Endpoints) {
 						if (obj != null) {
 							writer.WriteTag(3, PlayerIOClient.Internal.WireType.LengthDelimited);
 							writer.WriteMessage(obj, sizeCacheId);
@@ -703,8 +703,8 @@ namespace PlayerIOClient.Internal {
 						case 3:
 							if(type == PlayerIOClient.Internal.WireType.LengthDelimited) {
 								if(this.Endpoints == null)
-									this.Endpoints = new List<DiscoveryEndpointMessage>();
-								this.Endpoints.Add(reader.ReadMessage<DiscoveryEndpointMessage>(new DiscoveryEndpointMessage()));
+									this.Endpoints = new List<HostEndpoint>();
+								this.Endpoints.Add(reader.ReadMessage<HostEndpoint>(new HostEndpoint()));
 							} else
 								throw new MessageParseException(3, "Endpoints");
 							break;
@@ -725,7 +725,7 @@ namespace PlayerIOClient.Internal {
 					size += PlayerIOClient.Internal.SizeCalculator.GetTagSize(2) + PlayerIOClient.Internal.SizeCalculator.GetStringSize(this.JoinKey);
 				}
 				if (this.Endpoints != null && this.Endpoints.Count > 0) {
-					foreach (DiscoveryEndpointMessage obj in this.Endpoints) {
+					foreach (HostEndpoint obj in this.Endpoints) {
 						if (obj != null) {
 							// Tag 3 here matches the tag Serialize writes for Endpoints. Changing
 							// one without the other corrupts the length prefix.
@@ -772,7 +772,7 @@ namespace PlayerIOClient.Internal {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string roomType_ = null;
-			private List<DictionaryEntryMessage> searchCriteria_ = null;
+			private List<KeyValuePair> searchCriteria_ = null;
 			private int resultLimit_ = 0;
 			private int resultOffset_ = 0;
 			private bool onlyDevRooms_ = false;
@@ -780,7 +780,7 @@ namespace PlayerIOClient.Internal {
 				get { return this.roomType_; }
 				set { this.roomType_ = value; }
 			}
-			public List<DictionaryEntryMessage> SearchCriteria {
+			public List<KeyValuePair> SearchCriteria {
 				get {
 					return this.searchCriteria_;
 				}
@@ -811,7 +811,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteString(this.RoomType);
 				}
 				if (this.SearchCriteria != null && this.SearchCriteria.Count > 0) {
-					foreach (DictionaryEntryMessage obj in this.SearchCriteria) {
+					foreach (KeyValuePair obj in this.SearchCriteria) {
 						if (obj != null) {
 							writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
 							writer.WriteMessage(obj, sizeCacheId);

@@ -54,7 +54,7 @@ namespace PlayerIOClient.Internal {
 		                        // The nested message is read into a fresh instance, so a second
 		                        // field 5 on the wire replaces the earlier state instead of
 		                        // merging into it.
-		                        PlayerInsightState = reader.ReadMessage<PlayerInsightStateInfo>(new PlayerInsightStateInfo());
+		                        PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
 		                    }
 		                    else {
 		                        throw new MessageParseException(5, "PlayerInsightState");
@@ -410,7 +410,7 @@ namespace PlayerIOClient.Internal {
 		    public string PartnerId {get;set;}
 		    public List<string> PlayerInsightSegments {get;set;}
 		    public string ClientAPI {get;set;}
-		    public List<KeyValueEntry> ClientInfo {get;set;}
+		    public List<KeyValuePair> ClientInfo {get;set;}
 
 		    public void Serialize(MessageWriter writer, object sizeCacheId) {
 		        if (GameId != null) {
@@ -442,7 +442,7 @@ namespace PlayerIOClient.Internal {
 		        // Every key/value entry is a separate length-delimited field 6 holding an embedded
 		        // message; null entries are left out.
 		        if (ClientInfo != null && ClientInfo.Count > 0) {
-		            foreach (KeyValueEntry entry in ClientInfo) {
+		            foreach (KeyValuePair entry in ClientInfo) {
 		                if (entry != null) {
 		                    writer.WriteTag(6, WireType.LengthDelimited);
 		                    // WriteMessage gets the same cache id, so its length prefix matches
@@ -509,9 +509,9 @@ namespace PlayerIOClient.Internal {
 		                        // As with segments, ClientInfo stays null when no field 6 arrives,
 		                        // and each entry is appended in wire order.
 		                        if (ClientInfo == null) {
-		                            ClientInfo = new List<KeyValueEntry>();
+		                            ClientInfo = new List<KeyValuePair>();
 		                        }
-		                        ClientInfo.Add(reader.ReadMessage<KeyValueEntry>(new KeyValueEntry()));
+		                        ClientInfo.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 		                    }
 		                    else {
 		                        throw new MessageParseException(6, "ClientInfo");
@@ -555,7 +555,7 @@ namespace PlayerIOClient.Internal {
 		            size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(ClientAPI);
 		        }
 		        if (ClientInfo != null && ClientInfo.Count > 0) {
-		            foreach (KeyValueEntry entry in ClientInfo) {
+		            foreach (KeyValuePair entry in ClientInfo) {
 		                if (entry != null) {
 		                    size += SizeCalculator.GetTagSize(6) + SizeCalculator.GetMessageSize(entry, sizeCacheId);
 		                }
@@ -580,7 +580,7 @@ namespace PlayerIOClient.Internal {
 		    public string GameFSRedirectMap {get;set;}
 		    public string FacebookUserId {get;set;}
 		    public string PartnerId {get;set;}
-		    public PlayerInsightStateInfo PlayerInsightState {get;set;}
+		    public PlayerInsightState PlayerInsightState {get;set;}
 
 		    public void Serialize(MessageWriter writer, object sizeCacheId) {
 		        if (Token != null) {
@@ -675,7 +675,7 @@ namespace PlayerIOClient.Internal {
 		                        // The nested state is read in place from the length-delimited
 		                        // bytes; field 7 here carries what field 5 carries in the
 		                        // game-token reply.
-		                        PlayerInsightState = reader.ReadMessage<PlayerInsightStateInfo>(new PlayerInsightStateInfo());
+		                        PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
 		                    }
 		                    else {
 		                        throw new MessageParseException(7, "PlayerInsightState");
@@ -803,7 +803,7 @@ namespace PlayerIOClient.Internal {
 		    public string SteamSessionTicket {get;set;}
 		    public List<string> PlayerInsightSegments {get;set;}
 		    public string ClientAPI {get;set;}
-		    public List<KeyValueEntry> ClientInfo {get;set;}
+		    public List<KeyValuePair> ClientInfo {get;set;}
 
 		    public void Serialize(MessageWriter writer, object sizeCacheId) {
 		        if (GameId != null) {
@@ -835,7 +835,7 @@ namespace PlayerIOClient.Internal {
 		        // Each entry is framed as an embedded message under field 6, and the size cached
 		        // for the same id has to count the same entries.
 		        if (ClientInfo != null && ClientInfo.Count > 0) {
-		            foreach (KeyValueEntry entry in ClientInfo) {
+		            foreach (KeyValuePair entry in ClientInfo) {
 		                if (entry != null) {
 		                    writer.WriteTag(6, WireType.LengthDelimited);
 		                    writer.WriteMessage(entry, sizeCacheId);
@@ -899,9 +899,9 @@ namespace PlayerIOClient.Internal {
 		                        // Same lazy creation as the segment list; entries keep the order
 		                        // they arrived in.
 		                        if (ClientInfo == null) {
-		                            ClientInfo = new List<KeyValueEntry>();
+		                            ClientInfo = new List<KeyValuePair>();
 		                        }
-		                        ClientInfo.Add(reader.ReadMessage<KeyValueEntry>(new KeyValueEntry()));
+		                        ClientInfo.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 		                    }
 		                    else {
 		                        throw new MessageParseException(6, "ClientInfo");

@@ -9,7 +9,7 @@ namespace PlayerIOClient.Internal {
 			public string Error { get; set; }
 			public string Details { get; set; }
 			public string Stacktrace { get; set; }
-			public List<Message_KeyValuePair> ExtraData { get; set; }
+			public List<KeyValuePair> ExtraData { get; set; }
 
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (Source!=null) {
@@ -31,7 +31,7 @@ namespace PlayerIOClient.Internal {
 				// Each extra key/value pair becomes a separate tag 5 entry. Null pairs are
 				// skipped, and an empty list writes nothing.
 				if (ExtraData!=null && ExtraData.Count>0) {
-					foreach(Message_KeyValuePair msg in ExtraData) {
+					foreach(KeyValuePair msg in ExtraData) {
 						if (msg!=null) {
 							writer.WriteTag(5, WireType.LengthDelimited);
 							writer.WriteMessage(msg, sizeCacheId);
@@ -76,9 +76,9 @@ namespace PlayerIOClient.Internal {
 						if (type==WireType.LengthDelimited) {
 							// The list is created on the first tag 5 and grows with each repeat.
 							if (ExtraData==null) {
-								ExtraData=new List<Message_KeyValuePair>();
+								ExtraData=new List<KeyValuePair>();
 							}
-							this.ExtraData.Add(reader.ReadMessage<Message_KeyValuePair>(new Message_KeyValuePair()));
+							this.ExtraData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 						} else {
 							throw new MessageParseException(5, "ExtraData");
 						}
@@ -115,7 +115,7 @@ namespace PlayerIOClient.Internal {
 				// The pair sizes are computed with the same sizeCacheId, so nested messages reuse
 				// their cached sizes too.
 				if (ExtraData!=null && ExtraData.Count>0) {
-					foreach(Message_KeyValuePair msg in ExtraData) {
+					foreach(KeyValuePair msg in ExtraData) {
 						if (msg!=null) {
 							size+=SizeCalculator.GetTagSize(5) + SizeCalculator.GetMessageSize(msg, sizeCacheId);
 						}

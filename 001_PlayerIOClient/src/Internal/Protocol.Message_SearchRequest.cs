@@ -22,9 +22,9 @@ namespace PlayerIOClient.Internal {
 							// Repeated field: each occurrence of tag 2 appends one pair, so the
 							// list exists only if at least one arrived.
 							if (SearchCriteria==null) {
-								SearchCriteria=new List<Message_KeyValuePair>();
+								SearchCriteria=new List<KeyValuePair>();
 							}
-							this.SearchCriteria.Add(reader.ReadMessage<Message_KeyValuePair>(new Message_KeyValuePair()));
+							this.SearchCriteria.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 						} else {
 							throw new MessageParseException(2, "SearchCriteria");
 						}
@@ -69,7 +69,7 @@ namespace PlayerIOClient.Internal {
 				// Null entries are left out here, matching the writer that skips them, so the size
 				// agrees with the bytes written.
 				if (SearchCriteria!=null && SearchCriteria.Count>0) {
-					foreach(Message_KeyValuePair msg in SearchCriteria) {
+					foreach(KeyValuePair msg in SearchCriteria) {
 						if (msg!=null) {
 							size+=SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(msg, sizeCacheId);
 						}

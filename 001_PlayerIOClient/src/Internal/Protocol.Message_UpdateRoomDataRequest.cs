@@ -8,7 +8,7 @@ namespace PlayerIOClient.Internal {
 		public class Message_UpdateRoomDataRequest: IMessage {
 			public string ExtendedRoomId { get; set; }
 			public int Visible { get; set; }
-			public List<Message_KeyValuePair> RoomData { get; set; }
+			public List<KeyValuePair> RoomData { get; set; }
 
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (ExtendedRoomId!=null) {
@@ -21,7 +21,7 @@ namespace PlayerIOClient.Internal {
 				}
 				// Each room data pair is written under tag 3; null pairs are omitted.
 				if (RoomData!=null && RoomData.Count>0) {
-					foreach(Message_KeyValuePair msg in RoomData) {
+					foreach(KeyValuePair msg in RoomData) {
 						if (msg!=null) {
 							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(msg, sizeCacheId);
@@ -52,9 +52,9 @@ namespace PlayerIOClient.Internal {
 						if (type==WireType.LengthDelimited) {
 							// Repeated tag 3 values accumulate in arrival order.
 							if (RoomData==null) {
-								RoomData=new List<Message_KeyValuePair>();
+								RoomData=new List<KeyValuePair>();
 							}
-							this.RoomData.Add(reader.ReadMessage<Message_KeyValuePair>(new Message_KeyValuePair()));
+							this.RoomData.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
 						} else {
 							throw new MessageParseException(3, "RoomData");
 						}
@@ -81,7 +81,7 @@ namespace PlayerIOClient.Internal {
 				}
 				// Skips null pairs the same way Serialize does, keeping size and output equal.
 				if (RoomData!=null && RoomData.Count>0) {
-					foreach(Message_KeyValuePair msg in RoomData) {
+					foreach(KeyValuePair msg in RoomData) {
 						if (msg!=null) {
 							size+=SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(msg, sizeCacheId);
 						}

@@ -694,7 +694,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public class LoginOutput : IMessage
+        public class SimpleLoginOutput : IMessage
         {
             private object cachedSizeId;
             private global::System.Int32 cachedSize;
@@ -885,14 +885,14 @@ namespace PlayerIOClient.Internal
             public global::System.String ClientAPI;
             public global::System.Collections.Generic.Dictionary<global::System.String, global::System.String> ClientInfo;
 
-            public abstract T Convert(PlayerIOChannel.LoginOutput output);
+            public abstract T Convert(PlayerIOChannel.SimpleLoginOutput output);
 
             /// <summary>
             /// CreateInput runs on every call, so the field values at that moment are what is sent.
             /// </summary>
             public T Call()
             {
-                return Convert(Channel.Call<PlayerIOChannel.LoginInput, PlayerIOChannel.LoginOutput, PlayerIOError>(400, CreateInput()));
+                return Convert(Channel.Call<PlayerIOChannel.LoginInput, PlayerIOChannel.SimpleLoginOutput, PlayerIOError>(400, CreateInput()));
             }
 
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -902,7 +902,7 @@ namespace PlayerIOClient.Internal
                 }
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<PlayerIOChannel.LoginInput, PlayerIOChannel.LoginOutput, PlayerIOError>(400, CreateInput(), new Callback<PlayerIOChannel.LoginOutput>(success), onError);
+                Channel.Call<PlayerIOChannel.LoginInput, PlayerIOChannel.SimpleLoginOutput, PlayerIOError>(400, CreateInput(), new Callback<PlayerIOChannel.SimpleLoginOutput>(success), onError);
             }
 
             /// <summary>
@@ -921,7 +921,7 @@ namespace PlayerIOClient.Internal
                 };
             }
 
-            private void success(PlayerIOChannel.LoginOutput output)
+            private void success(PlayerIOChannel.SimpleLoginOutput output)
             {
                 T result = Convert(output);
                 if (onSuccess != null) {

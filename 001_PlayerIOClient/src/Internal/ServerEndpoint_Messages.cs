@@ -55,12 +55,12 @@ namespace PlayerIOClient.Internal
                 // The list is created lazily. A message with no Data entries leaves Data null
                 // rather than empty, so callers must null-check it.
                 if (Data == null) {
-                  Data = new List<KeyValueEntry>();
+                  Data = new List<KeyValuePair>();
                 }
                 // Each occurrence of field 5 appends one entry. Repeated fields are never
                 // replaced, so deserializing into a reused instance accumulates entries from both
                 // reads.
-                Data.Add(reader.ReadMessage<KeyValueEntry>(new KeyValueEntry()));
+                Data.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
               } else {
                 throw new MessageParseException(5, "Data");
               }
@@ -101,7 +101,7 @@ namespace PlayerIOClient.Internal
           size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt64Size(Created);
         }
         if (Data != null && Data.Count > 0) {
-          foreach (KeyValueEntry entry in Data) {
+          foreach (KeyValuePair entry in Data) {
             if (entry != null) {
               // Each repeated entry costs its own tag plus a length-prefixed body. For example, a
               // tag of 1 byte and an entry body of 10 bytes contributes 1 + GetMessageSize, which
@@ -130,10 +130,10 @@ namespace PlayerIOClient.Internal
     {
       private object cachedSizeId;
       private int cachedSize;
-      private List<InboxMessage> requests;
+      private List<Request> requests;
       private bool moreRequestsWaiting;
 
-      public List<InboxMessage> Requests
+      public List<Request> Requests
       {
         get {
           return this.requests;
@@ -162,7 +162,7 @@ namespace PlayerIOClient.Internal
       public void Serialize(MessageWriter writer, object sizeCacheId)
       {
         if (Requests != null && Requests.Count > 0) {
-          foreach (InboxMessage message in Requests) {
+          foreach (Request message in Requests) {
             // Null list elements are silently dropped, so the receiver sees fewer Requests than
             // the list count.
             if (message != null) {
@@ -188,11 +188,11 @@ namespace PlayerIOClient.Internal
             case 1:
               if (wireType == WireType.LengthDelimited) {
                 if (Requests == null) {
-                  Requests = new List<InboxMessage>();
+                  Requests = new List<Request>();
                 }
                 // Each nested message is decoded into a fresh instance, so entries never share
                 // state.
-                Requests.Add(reader.ReadMessage<InboxMessage>(new InboxMessage()));
+                Requests.Add(reader.ReadMessage<Request>(new Request()));
               } else {
                 throw new MessageParseException(1, "Requests");
               }
@@ -222,7 +222,7 @@ namespace PlayerIOClient.Internal
         }
         int size = 0;
         if (Requests != null && Requests.Count > 0) {
-          foreach (InboxMessage message in Requests) {
+          foreach (Request message in Requests) {
             if (message != null) {
               size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(message, sizeCacheId);
             }
@@ -399,7 +399,7 @@ namespace PlayerIOClient.Internal
       private object cachedSizeId;
       private int cachedSize;
       private int playersOnline;
-      private List<KeyValueEntry> segments;
+      private List<KeyValuePair> segments;
 
       public int PlayersOnline
       {
@@ -411,7 +411,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public List<KeyValueEntry> Segments
+      public List<KeyValuePair> Segments
       {
         get {
           return this.segments;
@@ -428,7 +428,7 @@ namespace PlayerIOClient.Internal
           writer.WriteInt32(PlayersOnline);
         }
         if (Segments != null && Segments.Count > 0) {
-          foreach (KeyValueEntry segment in Segments) {
+          foreach (KeyValuePair segment in Segments) {
             if (segment != null) {
               writer.WriteTag(2, WireType.LengthDelimited);
               writer.WriteMessage(segment, sizeCacheId);
@@ -453,11 +453,11 @@ namespace PlayerIOClient.Internal
             case 2:
               if (wireType == WireType.LengthDelimited) {
                 if (Segments == null) {
-                  Segments = new List<KeyValueEntry>();
+                  Segments = new List<KeyValuePair>();
                 }
                 // Segments are appended in wire order. Duplicate keys are kept as separate
                 // entries, not merged.
-                Segments.Add(reader.ReadMessage<KeyValueEntry>(new KeyValueEntry()));
+                Segments.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
               } else {
                 throw new MessageParseException(2, "Segments");
               }
@@ -479,7 +479,7 @@ namespace PlayerIOClient.Internal
           size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetInt32Size(PlayersOnline);
         }
         if (Segments != null && Segments.Count > 0) {
-          foreach (KeyValueEntry segment in Segments) {
+          foreach (KeyValuePair segment in Segments) {
             if (segment != null) {
               size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(segment, sizeCacheId);
             }
@@ -933,7 +933,7 @@ namespace PlayerIOClient.Internal
       private object cachedSizeId;
       private int cachedSize;
       private string itemKey;
-      private List<PayloadEntry> payload;
+      private List<DatabaseProperty> payload;
 
       public string ItemKey
       {
@@ -945,7 +945,7 @@ namespace PlayerIOClient.Internal
         }
       }
 
-      public List<PayloadEntry> Payload
+      public List<DatabaseProperty> Payload
       {
         get {
           return this.payload;
@@ -962,7 +962,7 @@ namespace PlayerIOClient.Internal
           writer.WriteString(ItemKey);
         }
         if (Payload != null && Payload.Count > 0) {
-          foreach (PayloadEntry entry in Payload) {
+          foreach (DatabaseProperty entry in Payload) {
             if (entry != null) {
               writer.WriteTag(2, WireType.LengthDelimited);
               writer.WriteMessage(entry, sizeCacheId);
@@ -987,9 +987,9 @@ namespace PlayerIOClient.Internal
             case 2:
               if (wireType == WireType.LengthDelimited) {
                 if (Payload == null) {
-                  Payload = new List<PayloadEntry>();
+                  Payload = new List<DatabaseProperty>();
                 }
-                Payload.Add(reader.ReadMessage<PayloadEntry>(new PayloadEntry()));
+                Payload.Add(reader.ReadMessage<DatabaseProperty>(new DatabaseProperty()));
               } else {
                 throw new MessageParseException(2, "Payload");
               }
@@ -1011,7 +1011,7 @@ namespace PlayerIOClient.Internal
           size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(ItemKey);
         }
         if (Payload != null && Payload.Count > 0) {
-          foreach (PayloadEntry entry in Payload) {
+          foreach (DatabaseProperty entry in Payload) {
             if (entry != null) {
               size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(entry, sizeCacheId);
             }

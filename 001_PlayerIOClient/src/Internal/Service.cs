@@ -10,20 +10,20 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Call the SteamConnect method on the service asynchronously.
 		/// </summary>
-		public void SteamConnect(global::System.String gameId, global::System.String steamAppId, global::System.String steamSessionTicket, global::System.Collections.Generic.List<global::System.String> playerInsightSegments, global::System.String clientAPI, global::System.Collections.Generic.Dictionary<global::System.String, global::System.String> clientInfo, Callback<ConnectResult> onSuccess, Callback<PlayerIOError> onError)
+		public void SteamConnect(global::System.String gameId, global::System.String steamAppId, global::System.String steamSessionTicket, global::System.Collections.Generic.List<global::System.String> playerInsightSegments, global::System.String clientAPI, global::System.Collections.Generic.Dictionary<global::System.String, global::System.String> clientInfo, Callback<SteamConnectResult> onSuccess, Callback<PlayerIOError> onError)
 		{
 			// The method id must match the id the service assigns to this method. The success
 			// delegate is wrapped only when given; a null onSuccess is passed on as null.
-			Call<ConnectArgs, ConnectResult, PlayerIOError>(421,
-				new ConnectArgs
+			Call<SteamConnectArguments, SteamConnectResult, PlayerIOError>(421,
+				new SteamConnectArguments
 				{
 					GameId = gameId,
 					SteamAppId = steamAppId,
 					SteamSessionTicket = steamSessionTicket,
 					PlayerInsightSegments = playerInsightSegments,
 					ClientAPI = clientAPI,
-					ClientInfo = Struct.Convert(clientInfo),
-				}, onSuccess == null ? null : delegate(ConnectResult v) { onSuccess(v); }, onError);
+					ClientInfo = Converter.Convert(clientInfo),
+				}, onSuccess == null ? null : delegate(SteamConnectResult v) { onSuccess(v); }, onError);
 		}
 
 		/// <summary>
@@ -107,11 +107,11 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Call the ServerHeartbeat method on the service synchronously.
 		/// </summary>
-		public ServerHeartbeatResult ServerHeartbeat(global::System.String serverId, global::System.Int32 appDomains, global::System.Int32 serverTypes, global::System.Int32 machineCPU, global::System.Int32 processCPU, global::System.Int32 memoryUsage, global::System.Int32 avaliableMemory, global::System.Int32 freeMemory, global::System.Collections.Generic.List<ServerHeartbeatRoom> runningRooms, global::System.Collections.Generic.List<UsedResource> usedResources, global::System.UInt32 aPIRequests, global::System.UInt32 aPIRequestsError, global::System.UInt32 aPIRequestsFailed, global::System.UInt32 aPIRequestsExecuting, global::System.UInt32 aPIRequestsQueued, global::System.UInt32 aPIRequestsTime, global::System.Int64 serverUnixTimeUtc)
+		public StatusReportOutput ServerHeartbeat(global::System.String serverId, global::System.Int32 appDomains, global::System.Int32 serverTypes, global::System.Int32 machineCPU, global::System.Int32 processCPU, global::System.Int32 memoryUsage, global::System.Int32 avaliableMemory, global::System.Int32 freeMemory, global::System.Collections.Generic.List<HeartbeatRunningRoom> runningRooms, global::System.Collections.Generic.List<HeartbeatResourceUsage> usedResources, global::System.UInt32 aPIRequests, global::System.UInt32 aPIRequestsError, global::System.UInt32 aPIRequestsFailed, global::System.UInt32 aPIRequestsExecuting, global::System.UInt32 aPIRequestsQueued, global::System.UInt32 aPIRequestsTime, global::System.Int64 serverUnixTimeUtc)
 		{
 			// Id 510 is shared with the asynchronous overload. Both overloads fill every field
 			// from their arguments, so a field added to one must also be added to the other.
-			ServerHeartbeatResult ret = Call<ServerHeartbeatArgs, ServerHeartbeatResult, PlayerIOError>(510,
+			StatusReportOutput ret = Call<ServerHeartbeatArgs, StatusReportOutput, PlayerIOError>(510,
 				new ServerHeartbeatArgs
 				{
 					ServerId = serverId,
@@ -138,10 +138,10 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Call the ServerHeartbeat method on the service asynchronously.
 		/// </summary>
-		public void ServerHeartbeat(global::System.String serverId, global::System.Int32 appDomains, global::System.Int32 serverTypes, global::System.Int32 machineCPU, global::System.Int32 processCPU, global::System.Int32 memoryUsage, global::System.Int32 avaliableMemory, global::System.Int32 freeMemory, global::System.Collections.Generic.List<ServerHeartbeatRoom> runningRooms, global::System.Collections.Generic.List<UsedResource> usedResources, global::System.UInt32 aPIRequests, global::System.UInt32 aPIRequestsError, global::System.UInt32 aPIRequestsFailed, global::System.UInt32 aPIRequestsExecuting, global::System.UInt32 aPIRequestsQueued, global::System.UInt32 aPIRequestsTime, global::System.Int64 serverUnixTimeUtc, Callback<ServerHeartbeatResult> onSuccess, Callback<PlayerIOError> onError)
+		public void ServerHeartbeat(global::System.String serverId, global::System.Int32 appDomains, global::System.Int32 serverTypes, global::System.Int32 machineCPU, global::System.Int32 processCPU, global::System.Int32 memoryUsage, global::System.Int32 avaliableMemory, global::System.Int32 freeMemory, global::System.Collections.Generic.List<HeartbeatRunningRoom> runningRooms, global::System.Collections.Generic.List<HeartbeatResourceUsage> usedResources, global::System.UInt32 aPIRequests, global::System.UInt32 aPIRequestsError, global::System.UInt32 aPIRequestsFailed, global::System.UInt32 aPIRequestsExecuting, global::System.UInt32 aPIRequestsQueued, global::System.UInt32 aPIRequestsTime, global::System.Int64 serverUnixTimeUtc, Callback<StatusReportOutput> onSuccess, Callback<PlayerIOError> onError)
 		{
 			// Mirrors the synchronous ServerHeartbeat field for field.
-			Call<ServerHeartbeatArgs, ServerHeartbeatResult, PlayerIOError>(510,
+			Call<ServerHeartbeatArgs, StatusReportOutput, PlayerIOError>(510,
 				new ServerHeartbeatArgs
 				{
 					ServerId = serverId,
@@ -161,7 +161,7 @@ namespace PlayerIOClient.Internal
 					APIRequestsQueued = aPIRequestsQueued,
 					APIRequestsTime = aPIRequestsTime,
 					ServerUnixTimeUtc = serverUnixTimeUtc,
-				}, onSuccess == null ? null : delegate(ServerHeartbeatResult v) { onSuccess(v); }, onError);
+				}, onSuccess == null ? null : delegate(StatusReportOutput v) { onSuccess(v); }, onError);
 		}
 
 		/// <summary>
@@ -169,7 +169,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public global::System.Collections.Generic.List<global::System.String> GetGameAssemblyUrl(global::System.String clusterAccessKey, global::System.String gameCodeId, global::System.String machineId)
 		{
-			GetGameAssemblyUrlCallback ret = Call<GetGameAssemblyUrlArgs, GetGameAssemblyUrlCallback, PlayerIOError>(513,
+			GetGameAssemblyUrlResult ret = Call<GetGameAssemblyUrlArgs, GetGameAssemblyUrlResult, PlayerIOError>(513,
 				new GetGameAssemblyUrlArgs
 				{
 					ClusterAccessKey = clusterAccessKey,
@@ -177,7 +177,7 @@ namespace PlayerIOClient.Internal
 					MachineId = machineId,
 				});
 			// Only the Urls field of the reply is returned. The rest of the
-			// GetGameAssemblyUrlCallback message is discarded.
+			// GetGameAssemblyUrlResult message is discarded.
 			return ret.FileUrls;
 		}
 
@@ -186,13 +186,13 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public void GetGameAssemblyUrl(global::System.String clusterAccessKey, global::System.String gameCodeId, global::System.String machineId, Callback<System.Collections.Generic.List<global::System.String>> onSuccess, Callback<PlayerIOError> onError)
 		{
-			Call<GetGameAssemblyUrlArgs, GetGameAssemblyUrlCallback, PlayerIOError>(513,
+			Call<GetGameAssemblyUrlArgs, GetGameAssemblyUrlResult, PlayerIOError>(513,
 				new GetGameAssemblyUrlArgs
 				{
 					ClusterAccessKey = clusterAccessKey,
 					GameCodeId = gameCodeId,
 					MachineId = machineId,
-				}, onSuccess == null ? null : delegate(GetGameAssemblyUrlCallback v) { onSuccess(v.FileUrls); }, onError);
+				}, onSuccess == null ? null : delegate(GetGameAssemblyUrlResult v) { onSuccess(v.FileUrls); }, onError);
 		}
 
 		/// <summary>
@@ -227,7 +227,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public global::System.String WebserviceOnlineTest()
 		{
-			WebserviceOnlineTestCallback ret = Call<WebserviceOnlineTestArgs, WebserviceOnlineTestCallback, PlayerIOError>(533,
+			WebserviceOnlineTestResult ret = Call<WebserviceOnlineTestArgs, WebserviceOnlineTestResult, PlayerIOError>(533,
 				new WebserviceOnlineTestArgs
 				{
 				});
@@ -240,10 +240,10 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public void WebserviceOnlineTest(Callback<System.String> onSuccess, Callback<PlayerIOError> onError)
 		{
-			Call<WebserviceOnlineTestArgs, WebserviceOnlineTestCallback, PlayerIOError>(533,
+			Call<WebserviceOnlineTestArgs, WebserviceOnlineTestResult, PlayerIOError>(533,
 				new WebserviceOnlineTestArgs
 				{
-				}, onSuccess == null ? null : delegate(WebserviceOnlineTestCallback v) { onSuccess(v.Message); }, onError);
+				}, onSuccess == null ? null : delegate(WebserviceOnlineTestResult v) { onSuccess(v.Message); }, onError);
 		}
 
 		/// <summary>
@@ -298,7 +298,7 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Call the SocialLoadProfiles method on the service synchronously.
 		/// </summary>
-		public global::System.Collections.Generic.List<SocialProfile> SocialLoadProfiles(global::System.Collections.Generic.List<global::System.String> userIds)
+		public global::System.Collections.Generic.List<UserProfile> SocialLoadProfiles(global::System.Collections.Generic.List<global::System.String> userIds)
 		{
 			SocialLoadProfilesResult ret = Call<SocialLoadProfilesArgs, SocialLoadProfilesResult, PlayerIOError>(604,
 				new SocialLoadProfilesArgs
@@ -312,7 +312,7 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Call the SocialLoadProfiles method on the service asynchronously.
 		/// </summary>
-		public void SocialLoadProfiles(global::System.Collections.Generic.List<global::System.String> userIds, Callback<System.Collections.Generic.List<SocialProfile>> onSuccess, Callback<PlayerIOError> onError)
+		public void SocialLoadProfiles(global::System.Collections.Generic.List<global::System.String> userIds, Callback<System.Collections.Generic.List<UserProfile>> onSuccess, Callback<PlayerIOError> onError)
 		{
 			Call<SocialLoadProfilesArgs, SocialLoadProfilesResult, PlayerIOError>(604,
 				new SocialLoadProfilesArgs
@@ -545,7 +545,7 @@ namespace PlayerIOClient.Internal
 		}
 
 		/// <summary>
-		/// A name paired with a nested DataObject. DataObject uses it in turn for its field 12
+		/// A name paired with a nested DatabaseValue. DatabaseValue uses it in turn for its field 12
 		/// entries, so the two types can nest to any depth.
 		/// </summary>
 		public partial class DatabaseProperty : IMessage
@@ -560,8 +560,8 @@ namespace PlayerIOClient.Internal
 				set { name = value; }
 			}
 
-			private DataObject value;
-			public DataObject Value
+			private DatabaseValue value;
+			public DatabaseValue Value
 			{
 				get { return value; }
 				set { this.value = value; }
@@ -610,7 +610,7 @@ namespace PlayerIOClient.Internal
 						case 2:
 							if (wireType == WireType.LengthDelimited)
 							{
-								value = reader.ReadMessage(new DataObject());
+								value = reader.ReadMessage(new DatabaseValue());
 							}
 							else
 							{
@@ -669,8 +669,8 @@ namespace PlayerIOClient.Internal
 			private object cachedSizeId;
 			private int cachedSize;
 
-			private DataValueType valueType;
-			public DataValueType ValueType
+			private DbValueType valueType;
+			public DbValueType ValueType
 			{
 				get { return valueType; }
 				set { valueType = value; }
@@ -746,8 +746,8 @@ namespace PlayerIOClient.Internal
 				set { arrayProperties = value; }
 			}
 
-			private System.Collections.Generic.List<DataObjectDictionary> objectProperties;
-			public System.Collections.Generic.List<DataObjectDictionary> ObjectProperties
+			private System.Collections.Generic.List<DatabaseProperty> objectProperties;
+			public System.Collections.Generic.List<DatabaseProperty> ObjectProperties
 			{
 				get { return objectProperties; }
 				set { objectProperties = value; }
@@ -840,7 +840,7 @@ namespace PlayerIOClient.Internal
 
 				if (ObjectProperties != null && ObjectProperties.Count > 0)
 				{
-					foreach (DataObjectDictionary element in ObjectProperties)
+					foreach (DatabaseProperty element in ObjectProperties)
 					{
 						if (element != null)
 						{
@@ -867,7 +867,7 @@ namespace PlayerIOClient.Internal
 							{
 								// The integer is cast to the enum without a range check. A value
 								// this enum does not name is kept as is rather than rejected.
-								valueType = (DataValueType)reader.ReadInt32();
+								valueType = (DbValueType)reader.ReadInt32();
 							}
 							else
 							{
@@ -1031,9 +1031,9 @@ namespace PlayerIOClient.Internal
 								// accumulate in arrival order.
 								if (objectProperties == null)
 								{
-									objectProperties = new List<DataObjectDictionary>();
+									objectProperties = new List<DatabaseProperty>();
 								}
-								objectProperties.Add(reader.ReadMessage(new DataObjectDictionary()));
+								objectProperties.Add(reader.ReadMessage(new DatabaseProperty()));
 							}
 							else
 							{
@@ -1050,7 +1050,7 @@ namespace PlayerIOClient.Internal
 
 			public int CalculateSize(object sizeCacheId)
 			{
-				// Same identity-keyed cache. Nested DataArray and DataObjectDictionary sizes are
+				// Same identity-keyed cache. Nested DataArray and DatabaseProperty sizes are
 				// cached under this id too, so the size of a whole tree stays fixed for one id.
 				if (cachedSizeId == sizeCacheId)
 				{
@@ -1142,7 +1142,7 @@ namespace PlayerIOClient.Internal
 
 				if (ObjectProperties != null && ObjectProperties.Count > 0)
 				{
-					foreach (DataObjectDictionary element in ObjectProperties)
+					foreach (DatabaseProperty element in ObjectProperties)
 					{
 						if (element != null)
 						{

@@ -94,13 +94,13 @@ namespace PlayerIOClient.Internal
 
 			public string AchievementId;
 
-			public abstract T Convert(AchievementOutput output);
+			public abstract T Convert(CompleteAchievement output);
 
 			public T Call()
 			{
 				// Blocking form. Convert runs on the returned output, and any error surfaces from
 				// Channel.Call rather than through a callback.
-				return this.Convert(this.Channel.Call<AchievementArgs, AchievementOutput, PlayerIOError>(286, new AchievementArgs
+				return this.Convert(this.Channel.Call<AchievementArgs, CompleteAchievement, PlayerIOError>(286, new AchievementArgs
 				{
 					AchievementId = this.AchievementId
 				}));
@@ -122,17 +122,17 @@ namespace PlayerIOClient.Internal
 				// onSuccess is stored before the request is sent, because success reads it once
 				// the reply arrives.
 				this.onSuccess = onSuccess;
-				this.Channel.Call<AchievementArgs, AchievementOutput, PlayerIOError>(286, new AchievementArgs
+				this.Channel.Call<AchievementArgs, CompleteAchievement, PlayerIOError>(286, new AchievementArgs
 				{
 					AchievementId = this.AchievementId
-				}, new Callback<AchievementOutput>(this.success), onError);
+				}, new Callback<CompleteAchievement>(this.success), onError);
 			}
 
 			/// <summary>
 			/// Convert runs even when onSuccess is null, so any side effects or exceptions from
 			/// Convert still happen without a listener.
 			/// </summary>
-			private void success(AchievementOutput output)
+			private void success(CompleteAchievement output)
 			{
 				T result = this.Convert(output);
 				if (this.onSuccess != null)
@@ -183,9 +183,9 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private InsightState state;
+			private PlayerInsightState state;
 
-			public InsightState State
+			public PlayerInsightState State
 			{
 				get
 				{
@@ -223,10 +223,10 @@ namespace PlayerIOClient.Internal
 					}
 					else if (wireType == WireType.LengthDelimited)
 					{
-						// A fresh InsightState is filled for each occurrence of field 1. If the
+						// A fresh PlayerInsightState is filled for each occurrence of field 1. If the
 						// field repeats, the last one replaces earlier ones instead of being
 						// merged.
-						this.State = reader.ReadMessage<InsightState>(new InsightState());
+						this.State = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
 					}
 					else
 					{
@@ -392,9 +392,9 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private InsightState state;
+			private PlayerInsightState state;
 
-			public InsightState State
+			public PlayerInsightState State
 			{
 				get
 				{
@@ -428,7 +428,7 @@ namespace PlayerIOClient.Internal
 					}
 					else if (wireType == WireType.LengthDelimited)
 					{
-						this.State = reader.ReadMessage<InsightState>(new InsightState());
+						this.State = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
 					}
 					else
 					{
@@ -699,9 +699,9 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<InsightEvent> events;
+			private List<PlayerInsightEvent> events;
 
-			public List<InsightEvent> Events
+			public List<PlayerInsightEvent> Events
 			{
 				get
 				{
@@ -721,7 +721,7 @@ namespace PlayerIOClient.Internal
 			{
 				if (this.Events != null && this.Events.Count > 0)
 				{
-					foreach (InsightEvent insightEvent in this.Events)
+					foreach (PlayerInsightEvent insightEvent in this.Events)
 					{
 						if (insightEvent != null)
 						{
@@ -750,9 +750,9 @@ namespace PlayerIOClient.Internal
 					{
 						if (this.Events == null)
 						{
-							this.Events = new List<InsightEvent>();
+							this.Events = new List<PlayerInsightEvent>();
 						}
-						this.Events.Add(reader.ReadMessage<InsightEvent>(new InsightEvent()));
+						this.Events.Add(reader.ReadMessage<PlayerInsightEvent>(new PlayerInsightEvent()));
 					}
 					else
 					{
@@ -770,7 +770,7 @@ namespace PlayerIOClient.Internal
 				int num = 0;
 				if (this.Events != null && this.Events.Count > 0)
 				{
-					foreach (InsightEvent insightEvent in this.Events)
+					foreach (PlayerInsightEvent insightEvent in this.Events)
 					{
 						if (insightEvent != null)
 						{
@@ -825,7 +825,7 @@ namespace PlayerIOClient.Internal
 		{
 			public PlayerIOChannel Channel;
 
-			public List<InsightEvent> Events;
+			public List<PlayerInsightEvent> Events;
 
 			public void Call()
 			{

@@ -14,7 +14,7 @@ namespace PlayerIOClient.Internal {
 			this.properties = properties;
 		}
 
-		public override void AddInitialValues(IDictionary<string, PropertyBagValue> dict) {
+		public override void AddInitialValues(IDictionary<string, DbValue> dict) {
 			if (properties != null) {
 				foreach (var p in properties) {
 					// A missing key gets a unique generated name, so the value is kept and never

@@ -17,7 +17,7 @@ namespace PlayerIOClient.Internal
 		private int expectedBytes = 0;
 		private MemoryStream pingReply;
 		private MemoryStream leftover;
-		public override void Deserialize(byte[] buffer, int start, int count, AbstractMessageHandler messageHandler)
+		public override void Deserialize(byte[] buffer, int start, int count, MessageHandler messageHandler)
 		{
 			if (leftover != null)
 			{
@@ -146,7 +146,7 @@ namespace PlayerIOClient.Internal
 
 		static byte[] websocketPadding = new byte[10];
 
-		internal static Message.Bytes Frame(ByteArrayWriter writer, Message message, MessageSerializer serializer, out Message.Bytes serializedMessage)
+		internal static Message.Bytes Frame(OutputMemoryStream writer, Message message, MessageSerializer serializer, out Message.Bytes serializedMessage)
 		{	//Adds room for header in the writer
 			writer.Write(websocketPadding);
 			serializer.Serialize(message, writer);
@@ -156,7 +156,7 @@ namespace PlayerIOClient.Internal
 			return frame(data, messageSize);
 		}
 
-		internal static Message.Bytes Frame(ByteArrayWriter writer, Message.Bytes serializedMessage)
+		internal static Message.Bytes Frame(OutputMemoryStream writer, Message.Bytes serializedMessage)
 		{
 			writer.Write(websocketPadding);
 			writer.Write(serializedMessage.Array, serializedMessage.Start, serializedMessage.Count);
@@ -174,7 +174,7 @@ namespace PlayerIOClient.Internal
 			}
 			else if (bytesWritten < 0xFFFF)
 			{
-				byte[] size = AbstractDataStream.GetBytes((ushort)bytesWritten);
+				byte[] size = ByteOrderConverter.GetBytes((ushort)bytesWritten);
 				bytes[6] = 0x80 | 2;
 				bytes[7] = 126;
 				bytes[8] = size[0];
@@ -183,7 +183,7 @@ namespace PlayerIOClient.Internal
 			}
 			else 
 			{
-				byte[] size = AbstractDataStream.GetBytes((ulong)bytesWritten);
+				byte[] size = ByteOrderConverter.GetBytes((ulong)bytesWritten);
 				bytes[0] = 0x80 | 2;
 				bytes[1] = 127;
 				Array.Copy(size, 0, bytes, 2, 8);

@@ -15,7 +15,7 @@ namespace PlayerIOClient.Internal
 		private bool inMessage = false;
 		private MemoryStream leftover;
 
-		public override void Deserialize(byte[] bytes, int start, int count, AbstractMessageHandler messageHandler)
+		public override void Deserialize(byte[] bytes, int start, int count, MessageHandler messageHandler)
 		{
 			// A group that the previous read ended inside is joined with this read.
 			if (leftover != null)
@@ -112,7 +112,7 @@ namespace PlayerIOClient.Internal
 		}
 
 
-		internal static Message.Bytes Frame(ByteArrayWriter writer, Message message, MessageSerializer serializer, out Message.Bytes serializedMessage)
+		internal static Message.Bytes Frame(OutputMemoryStream writer, Message message, MessageSerializer serializer, out Message.Bytes serializedMessage)
 		{
 			serializer.Serialize(message, writer);
 			serializedMessage = new Message.Bytes(writer.GetBytes());
@@ -120,7 +120,7 @@ namespace PlayerIOClient.Internal
 			return Frame(writer, serializedMessage);
 		}
 
-		internal static Message.Bytes Frame(ByteArrayWriter writer, Message.Bytes serializedMessage)
+		internal static Message.Bytes Frame(OutputMemoryStream writer, Message.Bytes serializedMessage)
 		{
 			writer.Write(0);
 

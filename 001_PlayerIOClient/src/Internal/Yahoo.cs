@@ -8,7 +8,7 @@ namespace PlayerIOClient.Internal
 	internal class YahooProfilesInternal : YahooProfiles
 	{
 		internal PlayerIOChannel Channel;
-		YahooInternal yahoo;
+		YahooManager yahoo;
 		YahooProfile myProfile;
 
 		/// <summary>
@@ -26,7 +26,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public YahooProfilesInternal(PlayerIOChannel channel, YahooInternal yahoo)
+		public YahooProfilesInternal(PlayerIOChannel channel, YahooManager yahoo)
 		{
 			Channel = channel;
 			this.yahoo = yahoo;
@@ -50,7 +50,7 @@ namespace PlayerIOClient.Internal
 		{
 			// The dialog's result values are ignored; only the fact that it closed reaches the
 			// caller.
-			YahooInternal.ShowDialog("profile", new Dictionary<string, string> { { "userId", userId } }, Channel, delegate(Dictionary<string, string> param)
+			YahooManager.ShowDialog("profile", new Dictionary<string, string> { { "userId", userId } }, Channel, delegate(Dictionary<string, string> param)
 			{
 				if (closedCallback != null) closedCallback();
 			});
@@ -137,12 +137,12 @@ namespace PlayerIOClient.Internal
 	internal class YahooRelationsInternal : YahooRelations
 	{
 		internal PlayerIOChannel Channel;
-		YahooInternal yahoo;
+		YahooManager yahoo;
 		YahooProfile[] friends;
 		Dictionary<string, bool> friendLookup;
 		Dictionary<string, bool> blockedLookup;
 
-		public YahooRelationsInternal(PlayerIOChannel channel, YahooInternal yahoo)
+		public YahooRelationsInternal(PlayerIOChannel channel, YahooManager yahoo)
 		{
 			Channel = channel;
 			this.yahoo = yahoo;
@@ -220,7 +220,7 @@ namespace PlayerIOClient.Internal
 		/// <param name="closedCallback">Callback for when the dialog is closed.</param>
 		public override void ShowRequestFriendshipDialog(string userId, Callback closedCallback)
 		{
-			YahooInternal.ShowDialog("requestfriendship", new Dictionary<string, string> { { "userId", userId } }, Channel, delegate(Dictionary<string, string> param)
+			YahooManager.ShowDialog("requestfriendship", new Dictionary<string, string> { { "userId", userId } }, Channel, delegate(Dictionary<string, string> param)
 			{
 				if (closedCallback != null) closedCallback();
 			});
@@ -234,7 +234,7 @@ namespace PlayerIOClient.Internal
 		/// <param name="closedCallback">Callback for when the dialog is closed.</param>
 		public override void ShowRequestBlockUserDialog(string userId, Callback closedCallback)
 		{
-			YahooInternal.ShowDialog("requestblockuser", new Dictionary<string, string> { { "userId", userId } }, Channel, delegate (Dictionary<string, string> param)
+			YahooManager.ShowDialog("requestblockuser", new Dictionary<string, string> { { "userId", userId } }, Channel, delegate (Dictionary<string, string> param)
 			{
 				// After a block dialog the community data is always refreshed so IsBlocked
 				// reflects it. The caller is told the dialog closed whether or not the refresh
@@ -255,7 +255,7 @@ namespace PlayerIOClient.Internal
 		/// <param name="closedCallback">Callback for when the dialog is closed.</param>
 		public override void ShowFriendsManager(Callback closedCallback)
 		{
-			YahooInternal.ShowDialog("friendsmanager", new Dictionary<string, string>(), Channel, delegate(Dictionary<string, string> result)
+			YahooManager.ShowDialog("friendsmanager", new Dictionary<string, string>(), Channel, delegate(Dictionary<string, string> result)
 			{
 				// A refresh runs only when the dialog reports "updated". Otherwise the cached
 				// friends are kept and the caller is notified at once.
@@ -282,7 +282,7 @@ namespace PlayerIOClient.Internal
 		/// <param name="closedCallback">Callback for when the dialog is closed.</param>
 		public override void ShowBlockedUsersManager(Callback closedCallback)
 		{
-			YahooInternal.ShowDialog("blockedusersmanager", new Dictionary<string, string>(), Channel, delegate(Dictionary<string, string> result)
+			YahooManager.ShowDialog("blockedusersmanager", new Dictionary<string, string>(), Channel, delegate(Dictionary<string, string> result)
 			{
 				if (result.ContainsKey("updated"))
 				{
@@ -306,9 +306,9 @@ namespace PlayerIOClient.Internal
 	internal class YahooPaymentsInternal : YahooPayments
 	{
 		internal PlayerIOChannel Channel;
-		YahooInternal yahoo;
+		YahooManager yahoo;
 
-		public YahooPaymentsInternal(PlayerIOChannel channel, YahooInternal yahoo)
+		public YahooPaymentsInternal(PlayerIOChannel channel, YahooManager yahoo)
 		{
 			Channel = channel;
 			this.yahoo = yahoo;
@@ -329,7 +329,7 @@ namespace PlayerIOClient.Internal
 			purchaseArguments["coinamount"] = coinamount.ToString();
 			Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, null, delegate(Dictionary<string, string> info)
 			{
-				YahooInternal.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
+				YahooManager.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
 				{
 					// An "error" key is reported as a failure only when an error callback exists.
 					// Without one, the result goes to the success callback instead.
@@ -352,7 +352,7 @@ namespace PlayerIOClient.Internal
 		{
 			Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, convert(items), delegate(Dictionary<string, string> info)
 			{
-				YahooInternal.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
+				YahooManager.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
 				{
 					if (result.ContainsKey("error") && errorCallback != null)
 					{
@@ -368,14 +368,14 @@ namespace PlayerIOClient.Internal
 
 		private List<PlayerIOChannel.PayVaultItemPurchase> convert(BuyItemInfo[] items)
 		{
-			// Each item's properties are gathered through PropertyHelper and sent next to its key,
+			// Each item's properties are gathered through BigDBImpl and sent next to its key,
 			// for the payment info request.
 			return IArrayExtensions.ConvertAll(items, delegate(BuyItemInfo i)
 			{
 				return new PlayerIOChannel.PayVaultItemPurchase
 				{
 					ItemKey = i.ItemKey,
-					Payload = PropertyHelper.GetProperties(i)
+					Payload = BigDBImpl.GetProperties(i)
 				};
 			});
 		}

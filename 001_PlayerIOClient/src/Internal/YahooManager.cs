@@ -37,9 +37,9 @@ namespace PlayerIOClient.Internal {
 		/// user info block in the reply.
 		/// </summary>
 		private void refreshed(PlayerIOChannel.SocialResponse content) {
-			profiles.Refreshed(new YahooProfileInternal(content.MyProfile)); //UserInfo
+			profiles.Refreshed(new YahooProfileInternal(content.MyProfile)); //UserProfile
 			relations.Refreshed(content);
-			userToken = content.MyProfile.UserToken; //UserInfo.UserToken
+			userToken = content.MyProfile.UserToken; //UserProfile.UserToken
 		}
 
 		#region backwards compability with iframe support

@@ -1,15 +1,15 @@
 using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
 	public abstract partial class PlayerIOChannel {
-		public class Message_LoadJSONRequest: IMessage {
+		public class LoadObjectsArgs: IMessage {
 			/// <summary>
 			/// Each id is written as its own tag 1 submessage.
 			/// </summary>
-			public List<Message_ObjectId> ObjectIds { get; set; }
+			public List<DatabaseObjectId> ObjectIds { get; set; }
 
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (ObjectIds!=null && ObjectIds.Count>0) {
-					foreach(Message_ObjectId item in ObjectIds) {
+					foreach(DatabaseObjectId item in ObjectIds) {
 						// Null ids are skipped in both Serialize and CalculateSize.
 						if (item!=null) {
 							writer.WriteTag(1, WireType.LengthDelimited);
@@ -26,9 +26,9 @@ namespace PlayerIOClient.Internal {
 					case 1:
 						if (type==WireType.LengthDelimited) {
 							if (ObjectIds==null) {
-								ObjectIds=new List<Message_ObjectId>();
+								ObjectIds=new List<DatabaseObjectId>();
 							}
-							this.ObjectIds.Add(reader.ReadMessage<Message_ObjectId>(new Message_ObjectId()));
+							this.ObjectIds.Add(reader.ReadMessage<DatabaseObjectId>(new DatabaseObjectId()));
 						} else {
 							throw new MessageParseException(1, "ObjectIds");
 						}
@@ -48,7 +48,7 @@ namespace PlayerIOClient.Internal {
 				}
 				int size=0;
 				if (ObjectIds!=null && ObjectIds.Count>0) {
-					foreach(Message_ObjectId item in this.ObjectIds) {
+					foreach(DatabaseObjectId item in this.ObjectIds) {
 						if (item!=null) {
 							size+=SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(item, sizeCacheId);
 						}

@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal {
 
-  internal abstract class Serializable {
+  internal abstract class MessageDeserializer {
     /// <summary>
     /// Input is the count bytes beginning at start, not the whole array.
     /// </summary>

@@ -5,13 +5,13 @@ namespace PlayerIOClient.Internal {
 		/// Objects go under tag 1 and LoadExisting under tag 2; the order of fields in the class
 		/// does not set the wire order.
 		/// </summary>
-		public class Message_LoadJSONResponse: IMessage {
+		public class CreateObjectsArgs: IMessage {
 			public bool LoadExisting { get; set; }
-			public List<Message_LoadJSONResponse_ObjectInfo> Objects { get; set; }
+			public List<NewDatabaseObject> Objects { get; set; }
 
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
 				if (Objects!=null && Objects.Count>0) {
-					foreach(Message_LoadJSONResponse_ObjectInfo msg in Objects) {
+					foreach(NewDatabaseObject msg in Objects) {
 						if (msg!=null) {
 							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(msg, sizeCacheId);
@@ -33,9 +33,9 @@ namespace PlayerIOClient.Internal {
 						if (type==WireType.LengthDelimited) {
 							// Objects stays null if no tag 1 arrives.
 							if (Objects==null) {
-								Objects=new List<Message_LoadJSONResponse_ObjectInfo>();
+								Objects=new List<NewDatabaseObject>();
 							}
-							this.Objects.Add(reader.ReadMessage<Message_LoadJSONResponse_ObjectInfo>(new Message_LoadJSONResponse_ObjectInfo()));
+							this.Objects.Add(reader.ReadMessage<NewDatabaseObject>(new NewDatabaseObject()));
 						} else {
 							throw new MessageParseException(1, "Objects");
 						}
@@ -64,7 +64,7 @@ namespace PlayerIOClient.Internal {
 				}
 				int size=0;
 				if (Objects!=null && Objects.Count>0) {
-					foreach(Message_LoadJSONResponse_ObjectInfo msg in Objects) {
+					foreach(NewDatabaseObject msg in Objects) {
 						if (msg!=null) {
 							size+=SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(msg, sizeCacheId);
 						}

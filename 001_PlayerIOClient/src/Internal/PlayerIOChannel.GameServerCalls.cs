@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class PlayerIOChannel
     {
-        public partial class ExternalSiteRunningRooms : IMessage
+        public partial class HeartbeatRunningRoom : IMessage
         {
             /// <summary>
             /// Field numbers here must stay in step with the serializer for this type; each known
@@ -33,10 +33,10 @@ namespace PlayerIOClient.Internal
                     case 3:
                         if (wireType == WireType.LengthDelimited) {
                             if (RoomData == null)
-                                RoomData = new List<RunningRoom>();
+                                RoomData = new List<KeyValuePair>();
                             // Each tag-3 field is one whole nested room message; repeated tags
                             // append rather than merge, so order on the wire is the list order.
-                            RoomData.Add(reader.ReadMessage(new RunningRoom()));
+                            RoomData.Add(reader.ReadMessage(new KeyValuePair()));
                         } else
                             throw new MessageParseException(3, "RoomData");
                         break;
@@ -82,7 +82,7 @@ namespace PlayerIOClient.Internal
                 if (OnlineCount != 0)
                     size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetInt32Size(OnlineCount); 
                 if (RoomData != null && RoomData.Count != 0) {
-                    foreach (RunningRoom message in RoomData)
+                    foreach (KeyValuePair message in RoomData)
                         if (message != null)
                             size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetMessageSize(message, sizeCacheId); 
                 } 
@@ -108,7 +108,7 @@ namespace PlayerIOClient.Internal
         /// Per-game usage counters reported with a status update; every field is a varint and every
         /// zero value is left off the wire.
         /// </summary>
-        public class ExternalSiteResourceUsage : IMessage
+        public class HeartbeatResourceUsage : IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -391,7 +391,7 @@ namespace PlayerIOClient.Internal
         /// Base for sending a self-notify status report under request type 510 and turning the
         /// StatusReportOutput reply into T through Convert.
         /// </summary>
-        public abstract class ExternalSiteCaller<T> {
+        public abstract class ServerHeartbeatCaller<T> {
             public PlayerIOChannel Channel;
             /// <summary>
             /// Guards against a second CallAsync on the same instance, since onSuccess is stored in
@@ -412,8 +412,8 @@ namespace PlayerIOClient.Internal
             /// These lists are passed into the request by reference, so changes to them before the
             /// request is serialized change what is sent.
             /// </summary>
-            public List<ExternalSiteRunningRooms> RunningRooms;
-            public List<ExternalSiteResourceUsage> UsedResources;
+            public List<HeartbeatRunningRoom> RunningRooms;
+            public List<HeartbeatResourceUsage> UsedResources;
             public uint APIRequests;
             public uint APIRequestsError;
             public uint APIRequestsFailed;
@@ -429,7 +429,7 @@ namespace PlayerIOClient.Internal
             /// an async call.
             /// </summary>
             public T Call () {
-                return Convert (Channel.Call<PlayerIOChannel.ExternalSiteSelfNotify, PlayerIOChannel.StatusReportOutput, PlayerIOError> (510, new PlayerIOChannel.ExternalSiteSelfNotify {
+                return Convert (Channel.Call<PlayerIOChannel.ServerHeartbeatArgs, PlayerIOChannel.StatusReportOutput, PlayerIOError> (510, new PlayerIOChannel.ServerHeartbeatArgs {
                     ServerId = ServerId,
                     AppDomains = AppDomains,
                     ServerTypes = ServerTypes,
@@ -462,7 +462,7 @@ namespace PlayerIOClient.Internal
                 inUse = true;
                 
                 this.onSuccess = onSuccess;
-                Channel.Call<PlayerIOChannel.ExternalSiteSelfNotify, PlayerIOChannel.StatusReportOutput, PlayerIOError> (510, new PlayerIOChannel.ExternalSiteSelfNotify {
+                Channel.Call<PlayerIOChannel.ServerHeartbeatArgs, PlayerIOChannel.StatusReportOutput, PlayerIOError> (510, new PlayerIOChannel.ServerHeartbeatArgs {
                     ServerId = ServerId,
                     AppDomains = AppDomains,
                     ServerTypes = ServerTypes,
@@ -499,7 +499,7 @@ namespace PlayerIOClient.Internal
         /// Request for the routing file locations of a cluster; all three strings are optional on
         /// the wire and omitted when null.
         /// </summary>
-        public class ExternalSiteGetClusterRoutingRequest : IMessage
+        public class GetGameAssemblyUrlArgs : IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -579,7 +579,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply holding only the list of file locations, all under tag 1.
         /// </summary>
-        public class ExternalSiteGetClusterRoutingResult : IMessage
+        public class GetGameAssemblyUrlResult : IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -642,7 +642,7 @@ namespace PlayerIOClient.Internal
         /// Base for the cluster routing request under type 513; same single-use CallAsync rule as
         /// the status caller.
         /// </summary>
-        public abstract class ExternalSiteGetClusterRoutingCaller<T> {
+        public abstract class GetGameAssemblyUrlCaller<T> {
             public PlayerIOChannel Channel;
             private bool inUse = false;
             Callback<T> onSuccess;
@@ -650,10 +650,10 @@ namespace PlayerIOClient.Internal
             public string GameCodeId;
             public string MachineId;
             
-            abstract public T Convert (PlayerIOChannel.ExternalSiteGetClusterRoutingResult output);
+            abstract public T Convert (PlayerIOChannel.GetGameAssemblyUrlResult output);
             
             public T Call () {
-                return Convert (Channel.Call<PlayerIOChannel.ExternalSiteGetClusterRoutingRequest, PlayerIOChannel.ExternalSiteGetClusterRoutingResult, PlayerIOError> (513, new PlayerIOChannel.ExternalSiteGetClusterRoutingRequest {
+                return Convert (Channel.Call<PlayerIOChannel.GetGameAssemblyUrlArgs, PlayerIOChannel.GetGameAssemblyUrlResult, PlayerIOError> (513, new PlayerIOChannel.GetGameAssemblyUrlArgs {
                     ClusterAccessKey = ClusterAccessKey,
                     GameCodeId = GameCodeId,
                     MachineId = MachineId
@@ -670,7 +670,7 @@ namespace PlayerIOClient.Internal
                 inUse = true;
                 
                 this.onSuccess = onSuccess;
-                Channel.Call<PlayerIOChannel.ExternalSiteGetClusterRoutingRequest, PlayerIOChannel.ExternalSiteGetClusterRoutingResult, PlayerIOError> (513, new PlayerIOChannel.ExternalSiteGetClusterRoutingRequest {
+                Channel.Call<PlayerIOChannel.GetGameAssemblyUrlArgs, PlayerIOChannel.GetGameAssemblyUrlResult, PlayerIOError> (513, new PlayerIOChannel.GetGameAssemblyUrlArgs {
                     ClusterAccessKey = ClusterAccessKey,
                     GameCodeId = GameCodeId,
                     MachineId = MachineId
@@ -680,7 +680,7 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// Convert always runs on the reply, even when onSuccess is null.
             /// </summary>
-            void success (PlayerIOChannel.ExternalSiteGetClusterRoutingResult output)
+            void success (PlayerIOChannel.GetGameAssemblyUrlResult output)
             {
                 T converted = Convert (output);
                 if (onSuccess != null)
@@ -692,7 +692,7 @@ namespace PlayerIOClient.Internal
         /// Login request with username and password as optional strings; a null value is omitted,
         /// while an empty string is still written as a tag with zero length.
         /// </summary>
-        public class ExternalSiteLoginReq : IMessage
+        public class DevServerLoginArgs : IMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -764,7 +764,7 @@ namespace PlayerIOClient.Internal
 
     public abstract partial class Channel
     {
-        public partial class LoginOutput : IMessage
+        public partial class DevServerLoginResult : IMessage
         {
             /// <summary>
             /// Size cache fields follow the same rule as the other messages: keyed by reference to

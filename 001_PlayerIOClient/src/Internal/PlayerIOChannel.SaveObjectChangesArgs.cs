@@ -4,8 +4,8 @@ namespace PlayerIOClient.Internal {
 		public partial class SaveObjectChangesArgs: IMessage {
 			object cachedSizeId;
 			int cachedSize;
-			public Message_LockType LockType { get; set; }
-			public List<Message_ChangeSet> Changesets { get; set; }
+			public LockType LockType { get; set; }
+			public List<Changeset> Changesets { get; set; }
 			public bool CreateIfMissing { get; set; }
 
 			public void Serialize(MessageWriter writer, object sizeCacheId) {
@@ -17,7 +17,7 @@ namespace PlayerIOClient.Internal {
 				}
 				// Each changeset is written under tag 2; null ones are dropped.
 				if (Changesets!=null && Changesets.Count>0) {
-					foreach(Message_ChangeSet msg in Changesets) {
+					foreach(Changeset msg in Changesets) {
 						if (msg!=null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(msg, sizeCacheId);
