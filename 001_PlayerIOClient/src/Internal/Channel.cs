@@ -4,8 +4,8 @@ namespace PlayerIOClient.Internal {
     public abstract partial class Channel {
         public partial class DevServerLoginResult : IMessage {
             public string Username {
-                get { return wv; }
-                set { wv = value; }
+                get { return username; }
+                set { username = value; }
             }
             /// <summary>
             /// Only non-null fields are written: ClusterAccessKey as field 1, then Username as

@@ -936,7 +936,7 @@ namespace PlayerIOClient.Internal {
     public partial class AchievementArgs : IMessage {
       private object cachedSizeId;
       private int cachedSize;
-      private string pz;
+      private string field_achievementId;
     }
   }
 }

@@ -6,10 +6,10 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public long Timestamp {
                 get {
-                    return gn;
+                    return timestamp;
                 }
                 set {
-                    gn = value;
+                    timestamp = value;
                 }
             }
             /// <summary>
@@ -18,34 +18,34 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public System.Collections.Generic.List<string> ItemKeys {
                 get {
-                    return go;
+                    return itemKeys;
                 }
                 set {
-                    go = value;
+                    itemKeys = value;
                 }
             }
             public string Reason {
                 get {
-                    return gp;
+                    return reason;
                 }
                 set {
-                    gp = value;
+                    reason = value;
                 }
             }
             public string ProviderTransactionId {
                 get {
-                    return gq;
+                    return providerTransactionId;
                 }
                 set {
-                    gq = value;
+                    providerTransactionId = value;
                 }
             }
             public string ProviderPrice {
                 get {
-                    return gr;
+                    return providerPrice;
                 }
                 set {
-                    gr = value;
+                    providerPrice = value;
                 }
             }
             /// <summary>

@@ -1160,24 +1160,24 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             private object cachedSizeId;
             private int cachedSize;
-            private string firstValue;
-            private string secondValue;
+            private string lastVersion;
+            private string targetUserId;
 
             public string LastVersion {
                 get {
-                    return this.firstValue;
+                    return this.lastVersion;
                 }
                 set {
-                    this.firstValue = value;
+                    this.lastVersion = value;
                 }
             }
 
             public string TargetUserId {
                 get {
-                    return this.secondValue;
+                    return this.targetUserId;
                 }
                 set {
-                    this.secondValue = value;
+                    this.targetUserId = value;
                 }
             }
         }

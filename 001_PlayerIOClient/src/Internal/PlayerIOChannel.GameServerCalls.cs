@@ -772,12 +772,12 @@ namespace PlayerIOClient.Internal
             /// </summary>
             private object cachedSizeId;
             private int cachedSize;
-            private string token;
-            private string wv;
+            private string clusterAccessKey;
+            private string username;
 
             public string ClusterAccessKey {
-                get { return token; }
-                set { token = value; }
+                get { return clusterAccessKey; }
+                set { clusterAccessKey = value; }
             }
         }
     }

@@ -1191,58 +1191,58 @@ namespace PlayerIOClient.Internal
 			object cachedSizeId;
 			int cachedSize;
 
-			string textValue;
+			string extendedRoomId;
 			public string ExtendedRoomId
 			{
 				get {
-					return textValue;
+					return extendedRoomId;
 				}
 				set {
-					textValue = value;
+					extendedRoomId = value;
 				}
 			}
 			
-			int numberValue;
+			int onlineCount;
 			public int OnlineCount
 			{
 				get {
-					return numberValue;
+					return onlineCount;
 				}
 				set {
-					numberValue = value;
+					onlineCount = value;
 				}
 			}
 			
-			List<KeyValuePair> messageItems;
+			List<KeyValuePair> roomData;
 			public List<KeyValuePair> RoomData
 			{
 				get {
-					return messageItems;
+					return roomData;
 				}
 				set {
-					messageItems = value;
+					roomData = value;
 				}
 			}
 			
-			List<uint> numberItems;
+			List<uint> onlineUserIds;
 			public List<uint> OnlineUserIds
 			{
 				get {
-					return numberItems;
+					return onlineUserIds;
 				}
 				set {
-					numberItems = value;
+					onlineUserIds = value;
 				}
 			}
 			
-			List<string> textItems;
+			List<string> onlinePlayerTokens;
 			public List<string> OnlinePlayerTokens
 			{
 				get {
-					return textItems;
+					return onlinePlayerTokens;
 				}
 				set {
-					textItems = value;
+					onlinePlayerTokens = value;
 				}
 			}
 			

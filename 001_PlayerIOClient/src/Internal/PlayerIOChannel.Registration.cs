@@ -132,40 +132,40 @@ namespace PlayerIOClient.Internal
         }
         public class SimpleRegisterOutput : IMessage
         {
-            private string rm;
+            private string token;
             public string Token {
-                get { return rm; }
-                set { rm = value; }
+                get { return token; }
+                set { token = value; }
             }
             
-            private string rn;
+            private string userId;
             public string UserId {
-                get { return rn; }
-                set { rn = value; }
+                get { return userId; }
+                set { userId = value; }
             }
             
-            private bool ro;
+            private bool showBranding;
             public bool ShowBranding {
-                get { return ro; }
-                set { ro = value; }
+                get { return showBranding; }
+                set { showBranding = value; }
             }
             
-            private string rp;
+            private string gameFSRedirectMap;
             public string GameFSRedirectMap {
-                get { return rp; }
-                set { rp = value; }
+                get { return gameFSRedirectMap; }
+                set { gameFSRedirectMap = value; }
             }
             
-            private string rq;
+            private string partnerId;
             public string PartnerId {
-                get { return rq; }
-                set { rq = value; }
+                get { return partnerId; }
+                set { partnerId = value; }
             }
             
-            private PlayerIOChannel.PlayerInsightState rr;
+            private PlayerIOChannel.PlayerInsightState playerInsightState;
             public PlayerIOChannel.PlayerInsightState PlayerInsightState {
-                get { return rr; }
-                set { rr = value; }
+                get { return playerInsightState; }
+                set { playerInsightState = value; }
             }
             
             public void Serialize(MessageWriter writer, object sizeCacheId)
@@ -275,40 +275,40 @@ namespace PlayerIOClient.Internal
         }
         public class RegistrationErrorOutput : IMessage
         {
-            private int rs;
+            private int errorCode;
             public int ErrorCode {
-                get { return rs; }
-                set { rs = value; }
+                get { return errorCode; }
+                set { errorCode = value; }
             }
             
-            private string rt;
+            private string message;
             public string Message {
-                get { return rt; }
-                set { rt = value; }
+                get { return message; }
+                set { message = value; }
             }
             
-            private string ru;
+            private string usernameError;
             public string UsernameError {
-                get { return ru; }
-                set { ru = value; }
+                get { return usernameError; }
+                set { usernameError = value; }
             }
             
-            private string rv;
+            private string passwordError;
             public string PasswordError {
-                get { return rv; }
-                set { rv = value; }
+                get { return passwordError; }
+                set { passwordError = value; }
             }
             
-            private string rw;
+            private string emailError;
             public string EmailError {
-                get { return rw; }
-                set { rw = value; }
+                get { return emailError; }
+                set { emailError = value; }
             }
             
-            private string rx;
+            private string captchaError;
             public string CaptchaError {
-                get { return rx; }
-                set { rx = value; }
+                get { return captchaError; }
+                set { captchaError = value; }
             }
             
             public void Serialize(MessageWriter writer, object sizeCacheId)
@@ -518,16 +518,16 @@ namespace PlayerIOClient.Internal
         }
         public class SimpleRecoverPasswordArguments : IMessage
         {
-            private string ry;
+            private string gameId;
             public string GameId {
-                get { return ry; }
-                set { ry = value; }
+                get { return gameId; }
+                set { gameId = value; }
             }
             
-            private string rz;
+            private string usernameOrEmail;
             public string UsernameOrEmail {
-                get { return rz; }
-                set { rz = value; }
+                get { return usernameOrEmail; }
+                set { usernameOrEmail = value; }
             }
             
             public void Serialize(MessageWriter writer, object sizeCacheId)
@@ -653,40 +653,40 @@ namespace PlayerIOClient.Internal
         }
         public class GameAuthConnectArgs : IMessage
         {
-            private string sa;
+            private string gameId;
             public string GameId {
-                get { return sa; }
-                set { sa = value; }
+                get { return gameId; }
+                set { gameId = value; }
             }
             
-            private string sc;
+            private string userId;
             public string UserId {
-                get { return sc; }
-                set { sc = value; }
+                get { return userId; }
+                set { userId = value; }
             }
             
-            private string sd;
+            private string gameAuthToken;
             public string GameAuthToken {
-                get { return sd; }
-                set { sd = value; }
+                get { return gameAuthToken; }
+                set { gameAuthToken = value; }
             }
             
-            private global::System.Collections.Generic.List<string> se;
+            private global::System.Collections.Generic.List<string> playerInsightSegments;
             public global::System.Collections.Generic.List<string> PlayerInsightSegments {
-                get { return se; }
-                set { se = value; }
+                get { return playerInsightSegments; }
+                set { playerInsightSegments = value; }
             }
             
-            private string sf;
+            private string clientAPI;
             public string ClientAPI {
-                get { return sf; }
-                set { sf = value; }
+                get { return clientAPI; }
+                set { clientAPI = value; }
             }
             
-            private global::System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> sg;
+            private global::System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> clientInfo;
             public global::System.Collections.Generic.List<PlayerIOChannel.KeyValuePair> ClientInfo {
-                get { return sg; }
-                set { sg = value; }
+                get { return clientInfo; }
+                set { clientInfo = value; }
             }
             
             public void Serialize(MessageWriter writer, object sizeCacheId)
@@ -813,34 +813,34 @@ namespace PlayerIOClient.Internal
             private object cachedSizeId = null;
             private int cachedSize = 0;
 
-            private string sh;
+            private string token;
             public string Token {
-                get { return sh; }
-                set { sh = value; }
+                get { return token; }
+                set { token = value; }
             }
             
-            private string si;
+            private string userId;
             public string UserId {
-                get { return si; }
-                set { si = value; }
+                get { return userId; }
+                set { userId = value; }
             }
             
-            private bool sj;
+            private bool showBranding;
             public bool ShowBranding {
-                get { return sj; }
-                set { sj = value; }
+                get { return showBranding; }
+                set { showBranding = value; }
             }
             
-            private string sk;
+            private string gameFSRedirectMap;
             public string GameFSRedirectMap {
-                get { return sk; }
-                set { sk = value; }
+                get { return gameFSRedirectMap; }
+                set { gameFSRedirectMap = value; }
             }
             
-            private PlayerIOChannel.PlayerInsightState sl;
+            private PlayerIOChannel.PlayerInsightState playerInsightState;
             public PlayerIOChannel.PlayerInsightState PlayerInsightState {
-                get { return sl; }
-                set { sl = value; }
+                get { return playerInsightState; }
+                set { playerInsightState = value; }
             }
             
             public void Serialize(MessageWriter writer, object sizeCacheId)

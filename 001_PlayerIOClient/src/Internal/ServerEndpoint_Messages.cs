@@ -1162,31 +1162,31 @@ namespace PlayerIOClient.Internal
     {
       private object cachedSizeId;
       private int cachedSize;
-      private int number;
-      private string text;
-      private long gn;
-      private List<string> go;
-      private string gp;
-      private string gq;
-      private string gr;
+      private int amount;
+      private string type;
+      private long timestamp;
+      private List<string> itemKeys;
+      private string reason;
+      private string providerTransactionId;
+      private string providerPrice;
 
       public int Amount
       {
         get {
-          return this.number;
+          return this.amount;
         }
         set {
-          this.number = value;
+          this.amount = value;
         }
       }
 
       public string Type
       {
         get {
-          return this.text;
+          return this.type;
         }
         set {
-          this.text = value;
+          this.type = value;
         }
       }
     }

@@ -12,11 +12,11 @@ namespace PlayerIOClient.Internal
 			{
 				get
 				{
-					return this.pz;
+					return this.field_achievementId;
 				}
 				set
 				{
-					this.pz = value;
+					this.field_achievementId = value;
 				}
 			}
 
