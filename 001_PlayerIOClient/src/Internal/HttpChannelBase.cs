@@ -7,8 +7,6 @@ using PlayerIOClient;
 
 namespace PlayerIOClient.Internal
 {
-    // DatabaseObject in this file is the stored-object message, not the public class.
-    using DatabaseObject = PlayerIOChannel.PlayerObject;
 
     public abstract partial class PlayerIOChannel
     {
@@ -224,25 +222,25 @@ namespace PlayerIOClient.Internal
         /// Call 82. loadExisting is passed on to the server; the reply's objectsList is returned as
         /// it comes.
         /// </summary>
-        public List<DatabaseObject> CreateObjects(List<NewDatabaseObject> objects, bool loadExisting)
+        public List<PlayerObject> CreateObjects(List<NewDatabaseObject> objects, bool loadExisting)
         {
             CreateObjectsOutput outputFields = Call<CreateObjectsArgs, CreateObjectsOutput, PlayerIOError>(82, new CreateObjectsArgs() {Objects = objects, LoadExisting = loadExisting });
             return outputFields.Objects;
         }
 
-        public void CreateObjects(List<NewDatabaseObject> objects, bool loadExisting, Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError)
+        public void CreateObjects(List<NewDatabaseObject> objects, bool loadExisting, Callback<List<PlayerObject>> onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<CreateObjectsOutput> c = onSuccess == null ? null : new Callback<CreateObjectsOutput>((CreateObjectsOutput f) => { onSuccess(f.Objects); });
             Call<CreateObjectsArgs, CreateObjectsOutput, PlayerIOError>(82, new CreateObjectsArgs() {Objects = objects, LoadExisting = loadExisting }, c, onError);
         }
 
-        public List<DatabaseObject> LoadObjects(List<DatabaseObjectId> objectIds)
+        public List<PlayerObject> LoadObjects(List<DatabaseObjectId> objectIds)
         {
             LoadObjectsOutput outputFields = Call<LoadObjectsArgs, LoadObjectsOutput, PlayerIOError>(85, new LoadObjectsArgs() {ObjectIds = objectIds });
             return outputFields.Objects;
         }
 
-        public void LoadObjects(List<DatabaseObjectId> objectIds, Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError)
+        public void LoadObjects(List<DatabaseObjectId> objectIds, Callback<List<PlayerObject>> onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<LoadObjectsOutput> c = onSuccess == null ? null : new Callback<LoadObjectsOutput>((LoadObjectsOutput f) => { onSuccess(f.Objects); });
             Call<LoadObjectsArgs, LoadObjectsOutput, PlayerIOError>(85, new LoadObjectsArgs() {ObjectIds = objectIds }, c, onError);
@@ -279,13 +277,13 @@ namespace PlayerIOClient.Internal
         /// indexValue is a list because an index key can span several values; limit caps how many
         /// objects come back.
         /// </summary>
-        public List<DatabaseObject> LoadMatchingObjects(string table, string index, List<DatabaseValue> indexValue, int limit)
+        public List<PlayerObject> LoadMatchingObjects(string table, string index, List<DatabaseValue> indexValue, int limit)
         {
             LoadMatchingObjectsOutput outputFields = Call<LoadMatchingObjectsArgs, LoadMatchingObjectsOutput, PlayerIOError>(94, new LoadMatchingObjectsArgs() {Table = table, Index = index, IndexValue = indexValue, Limit = limit });
             return outputFields.Objects;
         }
 
-        public void LoadMatchingObjects(string table, string index, List<DatabaseValue> indexValue, int limit, Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError)
+        public void LoadMatchingObjects(string table, string index, List<DatabaseValue> indexValue, int limit, Callback<List<PlayerObject>> onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<LoadMatchingObjectsOutput> c = onSuccess == null ? null : new Callback<LoadMatchingObjectsOutput>((LoadMatchingObjectsOutput f) => { onSuccess(f.Objects); });
             Call<LoadMatchingObjectsArgs, LoadMatchingObjectsOutput, PlayerIOError>(94, new LoadMatchingObjectsArgs() {Table = table, Index = index, IndexValue = indexValue, Limit = limit }, c, onError);
@@ -294,13 +292,13 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Start and stop values follow the same list layout as indexValue in LoadMatchingObjects.
         /// </summary>
-        public List<DatabaseObject> LoadIndexRange(string table, string index, List<DatabaseValue> startIndexValue, List<DatabaseValue> stopIndexValue, int limit)
+        public List<PlayerObject> LoadIndexRange(string table, string index, List<DatabaseValue> startIndexValue, List<DatabaseValue> stopIndexValue, int limit)
         {
             LoadIndexRangeOutput outputFields = Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs() {Table = table, Index = index, StartIndexValue = startIndexValue, StopIndexValue = stopIndexValue, Limit = limit });
             return outputFields.Objects;
         }
 
-        public void LoadIndexRange(string table, string index, List<DatabaseValue> startIndexValue, List<DatabaseValue> stopIndexValue, int limit, Callback<List<DatabaseObject>> onSuccess, Callback<PlayerIOError> onError)
+        public void LoadIndexRange(string table, string index, List<DatabaseValue> startIndexValue, List<DatabaseValue> stopIndexValue, int limit, Callback<List<PlayerObject>> onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<LoadIndexRangeOutput> c = onSuccess == null ? null : new Callback<LoadIndexRangeOutput>((LoadIndexRangeOutput f) => { onSuccess(f.Objects); });
             Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangeArgs() {Table = table, Index = index, StartIndexValue = startIndexValue, StopIndexValue = stopIndexValue, Limit = limit }, c, onError);
@@ -324,13 +322,13 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Sends an empty args message; the server picks the player from the current session.
         /// </summary>
-        public DatabaseObject LoadMyPlayerObject()
+        public PlayerObject LoadMyPlayerObject()
         {
             LoadMyPlayerObjectOutput outputFields = Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(103, new LoadMyPlayerObjectArgs() {});
             return outputFields.PlayerObject;
         }
 
-        public void LoadMyPlayerObject(Callback<DatabaseObject> onSuccess, Callback<PlayerIOError> onError)
+        public void LoadMyPlayerObject(Callback<PlayerObject> onSuccess, Callback<PlayerIOError> onError)
         {
             Callback<LoadMyPlayerObjectOutput> c = onSuccess == null ? null : new Callback<LoadMyPlayerObjectOutput>((LoadMyPlayerObjectOutput f) => { onSuccess(f.PlayerObject); });
             Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(103, new LoadMyPlayerObjectArgs() {}, c, onError);

@@ -20,8 +20,7 @@ namespace PlayerIOClient.Internal {
 
 		public override string CreateRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData)
 		{
-			var roomInfo = channel.CreateRoom(roomId, roomType, visible, roomData, DevelopmentServer != null);
-			return roomInfo;
+			return channel.CreateRoom(roomId, roomType, visible, roomData, DevelopmentServer != null);
 		}
 
 		public override void CreateRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData, Callback<string> successCallback, Callback<PlayerIOError> errorCallback)

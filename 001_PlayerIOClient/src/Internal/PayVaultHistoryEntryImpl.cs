@@ -3,14 +3,13 @@ using PlayerIOClient.Internal;
 namespace PlayerIOClient.Internal {
 	using PlayerIOClient;
 	using System;
-	using Msgs = PlayerIOChannel;
 
 	/// <summary>
 	/// Wraps one server history entry. Every property reads straight from the message, so no other
 	/// state is held.
 	/// </summary>
 	class PayVaultHistoryEntryImpl : PayVaultHistoryEntry {
-		private Msgs.PayVaultCommand entry;
+		private PlayerIOChannel.PayVaultCommand entry;
 
 		public override string Type { get { return entry.Type; } }
 		public override int Amount { get { return entry.Amount; } }
@@ -23,7 +22,7 @@ namespace PlayerIOClient.Internal {
 		public override string ProviderTransactionId { get { return entry.ProviderTransactionId; } }
 		public override string ProviderPrice { get { return entry.ProviderPrice; } }
 
-		public PayVaultHistoryEntryImpl(Msgs.PayVaultCommand entry) {
+		public PayVaultHistoryEntryImpl(PlayerIOChannel.PayVaultCommand entry) {
 			this.entry = entry;
 		}
 	}

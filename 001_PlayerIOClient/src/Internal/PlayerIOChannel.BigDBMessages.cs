@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	// DatabaseObject in this file is the stored-object message, not the public class.
-	using DatabaseObject = PlayerIOChannel.PlayerObject;
 
 	public abstract partial class PlayerIOChannel
 	{
@@ -30,8 +28,8 @@ namespace PlayerIOClient.Internal
 								// with no field 1 leaves Objects null rather than empty; callers
 								// must handle both.
 								if (Objects == null)
-									Objects = new List<DatabaseObject>();
-								Objects.Add(reader.ReadMessage<DatabaseObject>(new DatabaseObject()));
+									Objects = new List<PlayerObject>();
+								Objects.Add(reader.ReadMessage<PlayerObject>(new PlayerObject()));
 							}
 							else
 								throw new MessageParseException(1, "Objects");
@@ -55,7 +53,7 @@ namespace PlayerIOClient.Internal
 				{
 					if (Objects.Count > 0)
 					{
-						foreach (DatabaseObject message in Objects)
+						foreach (PlayerObject message in Objects)
 						{
 							if (message != null)
 								total_size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(message, sizeCacheId);
@@ -127,8 +125,8 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId = null;
 			private int cachedSize;
-			private List<DatabaseObject> objects;
-			public List<DatabaseObject> Objects { get { return objects; } set { this.objects = value; } }
+			private List<PlayerObject> objects;
+			public List<PlayerObject> Objects { get { return objects; } set { this.objects = value; } }
 
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
@@ -138,7 +136,7 @@ namespace PlayerIOClient.Internal
 					{
 						// Null entries are skipped here and in CalculateSize alike, so a list of
 						// three with one null writes two field-1 records and the size matches.
-						foreach (DatabaseObject message in Objects)
+						foreach (PlayerObject message in Objects)
 						{
 							if (message != null)
 							{
@@ -168,8 +166,8 @@ namespace PlayerIOClient.Internal
 								// Objects stays null when no field 1 arrives; an empty list is
 								// never produced by deserialization.
 								if (Objects == null)
-									Objects = new List<DatabaseObject>();
-								Objects.Add(reader.ReadMessage<DatabaseObject>(new DatabaseObject()));
+									Objects = new List<PlayerObject>();
+								Objects.Add(reader.ReadMessage<PlayerObject>(new PlayerObject()));
 							}
 							else
 								throw new MessageParseException(1, "Objects");
@@ -193,7 +191,7 @@ namespace PlayerIOClient.Internal
 				{
 					if (Objects.Count > 0)
 					{
-						foreach (DatabaseObject message in Objects)
+						foreach (PlayerObject message in Objects)
 						{
 							if (message != null)
 								total_size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(message, sizeCacheId);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	using OneScoreValue = PlayerIOChannel.OneScore;
 	public abstract partial class PlayerIOChannel
 	{
 		public partial class AchievementArgs : IMessage
@@ -1347,9 +1346,9 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<OneScoreValue> oneScores;
+			private List<PlayerIOChannel.OneScore> oneScores;
 
-			public List<OneScoreValue> OneScores
+			public List<PlayerIOChannel.OneScore> OneScores
 			{
 				get
 				{
@@ -1368,7 +1367,7 @@ namespace PlayerIOClient.Internal
 			{
 				if (this.OneScores != null && this.OneScores.Count > 0)
 				{
-					foreach (OneScoreValue oneScoreValue in this.OneScores)
+					foreach (PlayerIOChannel.OneScore oneScoreValue in this.OneScores)
 					{
 						if (oneScoreValue != null)
 						{
@@ -1394,11 +1393,11 @@ namespace PlayerIOClient.Internal
 					{
 						if (this.OneScores == null)
 						{
-							this.OneScores = new List<OneScoreValue>();
+							this.OneScores = new List<PlayerIOChannel.OneScore>();
 						}
-						// Each field-1 record becomes a separate new OneScoreValue appended to the
+						// Each field-1 record becomes a separate new PlayerIOChannel.OneScore appended to the
 						// list, so the list keeps the received order.
-						this.OneScores.Add(reader.ReadMessage<OneScoreValue>(new OneScoreValue()));
+						this.OneScores.Add(reader.ReadMessage<PlayerIOChannel.OneScore>(new PlayerIOChannel.OneScore()));
 					}
 					else
 					{
@@ -1418,7 +1417,7 @@ namespace PlayerIOClient.Internal
 				// Serialize writes.
 				if (this.OneScores != null && this.OneScores.Count > 0)
 				{
-					foreach (OneScoreValue oneScoreValue in this.OneScores)
+					foreach (PlayerIOChannel.OneScore oneScoreValue in this.OneScores)
 					{
 						if (oneScoreValue != null)
 						{
