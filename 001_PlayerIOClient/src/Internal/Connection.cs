@@ -37,7 +37,7 @@ namespace PlayerIOClient.Internal
 					deserializer = serializer;
 					break;
 				case ConnectionProtocol.WebsocketRfc6544Binary:
-					deserializer = new WebsocketProtocolFrameExtractor6544(serializer);
+					deserializer = new WebsocketProtocolFrameExtractor6455(serializer);
 					break;
 				case ConnectionProtocol.WebsocketV76Base64:
 					deserializer = new WebsocketProtocolFrameExtractor75(serializer);
@@ -61,11 +61,11 @@ namespace PlayerIOClient.Internal
 					if (message.SerializedCache_Websocket6455Binary == null)
 						using (var writer = new OutputMemoryStream())
 							if (message.SerializedCache_Binary == null)
-								message.SerializedCache_Websocket6455Binary = WebsocketProtocolFrameExtractor6544.Frame(	writer, 
+								message.SerializedCache_Websocket6455Binary = WebsocketProtocolFrameExtractor6455.Frame(	writer, 
 																														message,serializer,
 																														out message.SerializedCache_Binary);
 							else
-								message.SerializedCache_Websocket6455Binary = WebsocketProtocolFrameExtractor6544.Frame(writer, message.SerializedCache_Binary);
+								message.SerializedCache_Websocket6455Binary = WebsocketProtocolFrameExtractor6455.Frame(writer, message.SerializedCache_Binary);
 					b = message.SerializedCache_Websocket6455Binary;
 					goto default;
 				case ConnectionProtocol.WebsocketV76Base64:

@@ -4,10 +4,10 @@ using System.IO;
 
 namespace PlayerIOClient.Internal
 {
-	class WebsocketProtocolFrameExtractor6544 : MessageDeserializer
+	class WebsocketProtocolFrameExtractor6455 : MessageDeserializer
 	{
 		private MessageDeserializer underlyingDeserializer;
-		public WebsocketProtocolFrameExtractor6544(MessageDeserializer underlyingDeserializer)
+		public WebsocketProtocolFrameExtractor6455(MessageDeserializer underlyingDeserializer)
 		{
 			this.underlyingDeserializer = underlyingDeserializer;
 		}
